@@ -1,0 +1,28 @@
+using Solvotia.Prometheus.BillingCenterModule.Interface.Building.Views.GisExchange.ExchangeByTemplateView;
+using Solvotia.Prometheus.Infrastructure.Interface;
+using Solvotia.Prometheus.Infrastructure.Interface.Services;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
+using Microsoft.Practices.ObjectBuilder;
+using Solvotia.Prometheus.Data.Entities;
+using System.Data.SqlTypes;
+using Solvotia.Prometheus.Infrastructure.Shared.Forms;
+
+namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTemplateView
+{
+    /// <summary>
+    /// Presenter for the template exchange screen; it holds only the injected settings and exchange
+    /// services.
+    /// </summary>
+    public class ExchangeByTemplateViewPresenter : Presenter<IExchangeByTemplateView>
+    {
+        /// <summary>
+        /// ObjectBuilder sets these properties when it builds the presenter, so they are unset
+        /// before that.
+        /// </summary>
+        [Dependency]
+        public ISettingService GetSettingService { get; set; }
+        [Dependency]
+        public IExchangeService GetExchangeService { get; set; }
+
+    }
+}

@@ -1,0 +1,12 @@
+using System.Data;
+
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.HigherQuotaCalculationView
+{
+  public interface IHigherQuotaCalculationView
+  {
+    /// <summary>
+    /// Replaces the report viewer's contents with the data set.
+    /// </summary>
+    void UpdateReportViewer(DataSet dataSet);
+  }
+}

@@ -1,0 +1,13 @@
+namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities
+{
+    /// <summary>
+    /// Implicit values run 0 to 3, so inserting a member renumbers every member after it.
+    /// </summary>
+    public enum Content
+    {
+        Empty,
+        OnlyId,
+        PartiallyLoaded,
+        Full
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+
+namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
+{
+    /// <summary>
+    /// Класс с параметрами события кнопки для выбранной озоны ответственности Тепловой зоны
+    /// </summary>
+    public class HeatRegionItemChangedArgs : EventArgs
+    {
+        /// <summary>
+        /// Текущий обрабатываемый объект
+        /// </summary>
+        public HeatRegion HeatRegion { get; set; }
+
+    }
+}

@@ -1,0 +1,76 @@
+namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
+{
+    /// <summary>
+    /// Subcategory of a setting. Equality uses the id and both descriptions, but not
+    /// mssc_use_template.
+    /// </summary>
+    public class JuristSettingValueSubCategory
+    {
+        /// <summary>
+        /// Уникальный идентификатор (инциндекс) настроек на языке приложения
+        /// </summary>
+        public string mssc_id
+        {
+            get;
+            set;
+        }
+        /// <summary>
+        /// Описание назначения юридической переменной
+        /// </summary>
+        public string mssc_description
+        {
+            get;
+            set;
+        }
+        /// <summary>
+        /// Описание производного(вторичного) значения юридической переменной
+        /// </summary>
+        public string mssc_slave_description
+        {
+            get;
+            set;
+        }
+        public bool mssc_use_template
+        {
+            get;
+            set;
+        }
+        /// <summary>
+        /// Display text is the description, so it can be null.
+        /// </summary>
+        public override string ToString()
+        {
+            return mssc_description;
+        }
+        #region Сравнение переменных при отладке
+
+        /// <summary>
+        /// Сравнение категории
+        /// </summary>
+        /// <param name="obj"></param> 
+        /// <returns></returns>
+        public override bool Equals(object obj)
+        {
+            return obj is JuristSettingValueSubCategory &&
+                   mssc_id == (obj as JuristSettingValueSubCategory).mssc_id &&
+                   mssc_description == (obj as JuristSettingValueSubCategory).mssc_description &&
+                   mssc_slave_description == (obj as JuristSettingValueSubCategory).mssc_slave_description;
+        }
+
+        /// <summary>
+        /// Придумать уникальный хэш для категории 
+        /// </summary>
+        /// <returns></returns>
+        public override int GetHashCode()
+        {
+            // The seed from a new object makes hashes differ between equal instances. A null
+            // string field throws.
+            var result = new object().GetHashCode();
+            result = (result * 397) ^ mssc_id.GetHashCode();
+            result = (result * 397) ^ mssc_description.GetHashCode();
+            result = (result * 397) ^ mssc_slave_description.GetHashCode();
+            return result;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
+{
+    /// <summary>
+    /// Carries the decision being applied when the event is raised.
+    /// </summary>
+    public class SuitDecisionApplyArgs : EventArgs
+    {
+        public SuitCourtDecision Item { get; set; }
+    }
+}
