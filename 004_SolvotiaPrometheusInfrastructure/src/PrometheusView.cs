@@ -61,7 +61,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface
 			}
 		}
 
-        protected override void OnLoad(EventArgs e)
+        protected override void OnLoad(System.EventArgs e)
         {
             base.OnLoad(e);
             // Permissions are applied after base loading, so the whole control tree built in

@@ -17,7 +17,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities
         /// Клонирует текущий объект
         /// </summary>
         /// <returns>Клон объекта</returns>
-        public abstract object Clone();
+        /// <remarks>A class without its own Clone gets a shallow copy of all its fields.</remarks>
+        public virtual object Clone()
+        {
+            return MemberwiseClone();
+        }
 
         /// <summary>
         /// Получает или задает идентификатор объекта
@@ -64,8 +68,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities
             // State always starts as New, even when a stored id is given.
             Id = id;
             State = State.New;
-            // Content depends only on the id: InvalidId gives Main, and any real id gives Copy.
-            Content = id == InvalidId ? Content.Main : Content.Copy;
+            // Content depends only on the id: InvalidId gives Empty, and any real id gives OnlyId.
+            Content = id == InvalidId ? Content.Empty : Content.OnlyId;
         }
 
         /// <summary>

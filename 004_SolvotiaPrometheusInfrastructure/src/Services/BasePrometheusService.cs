@@ -723,7 +723,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Services
 
 		#region IPrometheusService ...
 
-		public class UpdateStatisticsEventArgs : EventArgs
+		public class UpdateStatisticsEventArgs : System.EventArgs
 		{
 			public string Data { get; set; }
 

@@ -4,9 +4,6 @@ using System;
 using System.Data;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Counter;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Contract;
-using Solvotia.Prometheus.Infrastructure.Interface.Cache;
-using Solvotia.Prometheus.Infrastructure.Components.ExtensionMethods;
 
 #endregion
 

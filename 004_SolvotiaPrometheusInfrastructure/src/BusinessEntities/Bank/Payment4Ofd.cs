@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using Solvotia.Prometheus.Infrastructure.Components.ExtensionMethods;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Contract;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Organization;
 
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
 {

@@ -7,6 +7,9 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
 
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Calculation
 {
+    // The namespace BusinessEntities.Utility hides the class of the same name.
+    using Utility = Solvotia.Prometheus.BillingCenterModule.Interface.BusinessEntities.Utility;
+
     /// <summary> Требование/Перерасчет </summary>
     public sealed class RecalculationAct : VersionedBusinessObject
     {

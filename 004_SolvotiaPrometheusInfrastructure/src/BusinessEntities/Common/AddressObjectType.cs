@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.Utility;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Utility;
 
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 {

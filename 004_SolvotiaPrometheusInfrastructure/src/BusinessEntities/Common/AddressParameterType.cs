@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
-using BusinessObject = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Base.BusinessObject;
 
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 {

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
-using Solvotia.Prometheus.Infrastructure.Interface.Exceptions;
 
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 {

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
-using Solvotia.Prometheus.Infrastructure.Interface.GK;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Measurements;
 
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 {

@@ -3,7 +3,6 @@
 using System;
 using System.Data;
 using System.Diagnostics;
-using Misc = Solvotia.Prometheus.Infrastructure.Interface.Constants.Misc;
 
 #endregion
 

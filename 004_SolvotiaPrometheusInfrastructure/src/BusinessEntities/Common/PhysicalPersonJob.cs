@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
-using Solvotia.Prometheus.Infrastructure.Interface.Exceptions;
 
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 {

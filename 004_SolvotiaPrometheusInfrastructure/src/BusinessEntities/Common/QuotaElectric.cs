@@ -2,15 +2,15 @@ using System;
 using System.Diagnostics;
 
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.ServiceCenter;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Reports;
 using Solvotia.Prometheus.BillingCenterModule.Interface.BusinessEntities;
-using Solvotia.Prometheus.CPM.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 {
+    // The namespace BusinessEntities.Utility hides the class of the same name.
+    using Utility = Solvotia.Prometheus.BillingCenterModule.Interface.BusinessEntities.Utility;
+
     /// <summary>
     /// Норматив Электроэнергии.
     /// </summary>

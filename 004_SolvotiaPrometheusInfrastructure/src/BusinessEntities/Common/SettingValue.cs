@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Accounting;
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 {
     /// <summary>

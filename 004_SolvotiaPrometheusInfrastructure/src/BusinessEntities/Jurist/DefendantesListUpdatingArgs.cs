@@ -6,7 +6,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 	/// <summary>
 	/// Carries a defendant list in an event.
 	/// </summary>
-	public class DefendantesListUpdatingArgs : EventArgs
+	public class DefendantesListUpdatingArgs : System.EventArgs
 	{
 		public List<Jurist.SuitDefendant> list
 		{

@@ -6,7 +6,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
     /// <summary>
     /// Класс с параметрами события кнопки для выбранной озоны ответственности Тепловой зоны
     /// </summary>
-    public class HeatRegionItemChangedArgs : EventArgs
+    public class HeatRegionItemChangedArgs : System.EventArgs
     {
         /// <summary>
         /// Текущий обрабатываемый объект

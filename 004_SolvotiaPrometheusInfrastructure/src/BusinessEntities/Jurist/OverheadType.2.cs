@@ -193,7 +193,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
     }
   }
 
-  public class ItemModifyEventArgs : EventArgs
+  public class ItemModifyEventArgs : System.EventArgs
   {
     public bool modifyed { get; set; }
     public object Item { get; set; }

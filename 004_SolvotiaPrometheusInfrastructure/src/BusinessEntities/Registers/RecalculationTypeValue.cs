@@ -31,6 +31,14 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Register
         RecalcToPaymentPenalty20 = 20L,
         RecalcByReadoutAtTheServiceOff21 = 21L,
         RecalcToConterAverageDelete31 = 31L,
-        RecalcToCreditWriteOff36 = 36L
+        RecalcToCreditWriteOff36 = 36L,
+        // Names the views use for the same values.
+        RECALC_TO_REALISATION = ManualRecalculation9,
+        RECALC_TO_ADD_PAYMENTS = RecalcToAddPayments10,
+        RECALC_SOCIAL_BENEFIT = ManualRecalculationToAddSocialPayments11,
+        RECALC_TO_OFFBALANCE_TRANSFER = RecalcToOffbalanceTransfer15,
+        RECALC_TO_OFFBALANCE_WRITEOFF = RecalcToOffbalanceWriteOff16,
+        RECALC_TO_ACCRUAL_PENALTY = RecalcToAccrualPenalty19,
+        RECALC_TO_CREDIT_WRITEOFF = RecalcToCreditWriteOff36
   }
 }

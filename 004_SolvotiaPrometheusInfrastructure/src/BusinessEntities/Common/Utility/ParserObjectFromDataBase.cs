@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Data;
 
-namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.Utility
+namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Utility
 {
 	/// <summary>
 	/// Класс предназначен для извлечения данных из базы данных в виде объектов.
