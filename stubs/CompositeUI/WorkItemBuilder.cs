@@ -124,11 +124,22 @@ namespace Microsoft.Practices.CompositeUI
                 foreach (EventSubscriptionAttribute subscription in Attribute.GetCustomAttributes(method, typeof(EventSubscriptionAttribute), true))
                     workItem.EventTopics[subscription.Topic].AddSubscription(item, method, workItem, subscription.ThreadOption);
             }
-            foreach (EventInfo eventInfo in type.GetEvents(InstanceMembers))
+            foreach (EventInfo eventInfo in OwnHierarchy(type).SelectMany(current => current.GetEvents(InstanceMembers | BindingFlags.DeclaredOnly)))
             {
                 foreach (EventPublicationAttribute publication in eventInfo.GetCustomAttributes(typeof(EventPublicationAttribute), true))
                     workItem.EventTopics[publication.Topic].AddPublication(item, eventInfo, workItem, publication.Scope);
             }
+        }
+
+        /// <summary>
+        /// The type and its bases up to the first one from the framework (object, Control, Form...), whose
+        /// members carry none of the builder's attributes.
+        /// </summary>
+        private static IEnumerable<Type> OwnHierarchy(Type type)
+        {
+            for (Type current = type; current != null && current.Assembly != typeof(object).Assembly
+                && current.Assembly != typeof(System.Windows.Forms.Control).Assembly; current = current.BaseType)
+                yield return current;
         }
 
         /// <summary>
@@ -137,7 +148,7 @@ namespace Microsoft.Practices.CompositeUI
         private static IEnumerable<PropertyInfo> AllProperties(Type type)
         {
             var seen = new HashSet<string>();
-            for (Type current = type; current != null && current != typeof(object); current = current.BaseType)
+            foreach (Type current in OwnHierarchy(type))
             {
                 foreach (PropertyInfo property in current.GetProperties(InstanceMembers | BindingFlags.DeclaredOnly))
                 {
@@ -154,7 +165,7 @@ namespace Microsoft.Practices.CompositeUI
         private static IEnumerable<MethodInfo> AllMethods(Type type)
         {
             var seen = new HashSet<RuntimeMethodHandle>();
-            for (Type current = type; current != null && current != typeof(object); current = current.BaseType)
+            foreach (Type current in OwnHierarchy(type))
             {
                 foreach (MethodInfo method in current.GetMethods(InstanceMembers | BindingFlags.DeclaredOnly))
                 {

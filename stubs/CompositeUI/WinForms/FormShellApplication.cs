@@ -21,7 +21,7 @@ namespace Microsoft.Practices.CompositeUI.WinForms
         public void Run()
         {
             RootWorkItem = new TWorkItem();
-            RootWorkItem.OnBuiltUp("RootWorkItem");
+            WorkItemBuilder.BuildUp(RootWorkItem, RootWorkItem, "RootWorkItem");
             RootWorkItem.Services.AddNew<ModuleLoaderService, IModuleLoaderService>();
             AddServices();
             IAuthenticationService authentication = RootWorkItem.Services.Get<IAuthenticationService>();
