@@ -117,7 +117,7 @@ namespace Microsoft.Practices.CompositeUI
             foreach (string id in _items.Where(pair => ReferenceEquals(pair.Value, item)).Select(pair => pair.Key).ToList())
                 _items.Remove(id);
             if (item != null)
-                _workItem.EventTopics.RemoveRegistrations(item);
+                _workItem.TearDown(item);
         }
 
         public ICollection<TSearchType> FindByType<TSearchType>()

@@ -112,7 +112,7 @@ namespace Microsoft.Practices.CompositeUI
             if (!_services.TryGetValue(serviceType, out service))
                 return;
             _services.Remove(serviceType);
-            _workItem.EventTopics.RemoveRegistrations(service);
+            _workItem.TearDown(service);
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace Microsoft.Practices.CompositeUI
         {
             foreach (object service in _owned)
             {
-                _workItem.EventTopics.RemoveRegistrations(service);
+                _workItem.TearDown(service);
                 IDisposable disposable = service as IDisposable;
                 if (disposable != null)
                     disposable.Dispose();

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using Microsoft.Practices.ObjectBuilder;
 
 namespace Microsoft.Practices.CompositeUI
 {
@@ -15,6 +16,7 @@ namespace Microsoft.Practices.CompositeUI
         private readonly ServiceCollection _services;
         private WorkItem _parent;
         private EventTopicCollection _eventTopics;
+        private List<BuilderStrategy> _builderStrategies;
 
         public WorkItem()
         {
@@ -72,7 +74,31 @@ namespace Microsoft.Practices.CompositeUI
             }
         }
 
+        /// <summary>
+        /// The application's own build-up steps, held by the root work item for the whole tree.
+        /// </summary>
+        public IList<BuilderStrategy> BuilderStrategies
+        {
+            get
+            {
+                WorkItem root = RootWorkItem;
+                if (root._builderStrategies == null)
+                    root._builderStrategies = new List<BuilderStrategy>();
+                return root._builderStrategies;
+            }
+        }
+
         public bool IsTerminated { get; private set; }
+
+        /// <summary>
+        /// Takes an object that leaves this work item out of the event broker and the builder strategies.
+        /// </summary>
+        internal void TearDown(object item)
+        {
+            EventTopics.RemoveRegistrations(item);
+            foreach (BuilderStrategy strategy in BuilderStrategies)
+                strategy.TearDown(this, item);
+        }
 
         internal void SetParent(WorkItem parent)
         {
@@ -100,7 +126,7 @@ namespace Microsoft.Practices.CompositeUI
                 child.Value.Terminate();
             foreach (object item in new List<object>(_items.Values))
             {
-                EventTopics.RemoveRegistrations(item);
+                TearDown(item);
                 IDisposable disposable = item as IDisposable;
                 if (disposable != null && !(item is WorkItem))
                     disposable.Dispose();

@@ -47,8 +47,9 @@ namespace Microsoft.Practices.CompositeUI
         }
 
         /// <summary>
-        /// Injects the marked properties, registers the event publications and subscriptions, and for a
-        /// work item attaches it to its parent and calls OnBuiltUp(id). Done once per object.
+        /// Injects the marked properties, registers the event publications and subscriptions, runs the
+        /// builder strategies, and for a work item attaches it to its parent and calls OnBuiltUp(id). Done
+        /// once per object.
         /// </summary>
         public static void BuildUp(object item, WorkItem workItem, string id)
         {
@@ -74,6 +75,8 @@ namespace Microsoft.Practices.CompositeUI
                 }
             }
             RegisterWithEventBroker(item, context);
+            foreach (BuilderStrategy strategy in context.BuilderStrategies)
+                strategy.BuildUp(context, item, id);
             if (child != null)
                 child.OnBuiltUp(id);
         }
