@@ -58,8 +58,8 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility.DBFViewer.DBFTools
             var input = DBFile.Load(fileName);
             table.Rows.Clear();
             table.Columns.Clear();
-            table.Columns.AddRange(input.Columns.OfType<DataColumn>().ToArray());
-            table.AddRows(table.RowsList());
+            table.AddColumns(input.Columns.OfType<DataColumn>().Select(column => new DataColumn(column.ColumnName, column.DataType)));
+            table.AddRows(input.RowsList());
             return table;
             
         }
@@ -73,6 +73,31 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility.DBFViewer.DBFTools
             var table = rows.ToTable();
             return table.SaveDbf(fileName);
 
+        }
+
+        public static DataTable AddColumns(this DataTable table, IEnumerable<DataColumn> columns)
+        {
+            table.Columns.AddRange(columns.ToArray());
+            return table;
+        }
+
+        public static DataTable AddRows(this DataTable table, IEnumerable<object[]> rows)
+        {
+            foreach (var row in rows)
+            {
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
+        public static DataTable AddRows(this DataTable table, IEnumerable<DataRow> rows)
+        {
+            return table.AddRows(rows.Select(row => row.ItemArray));
+        }
+
+        public static IEnumerable<DataRow> RowsList(this DataTable table)
+        {
+            return table.Rows.Cast<DataRow>();
         }
     }
 }
