@@ -7,6 +7,7 @@ bin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
 data=${PGDATA_DIR:-/tmp/prometheus-pgdata}
 port=${PGPORT:-5432}
 db=${PGDATABASE_NAME:-prometheus}
+login=$(echo "${USER:-$(id -un)}" | tr '[:upper:]' '[:lower:]') # the program connects as the machine user (Mono's Environment.UserName)
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 if ! "$bin/pg_isready" -q -h localhost -p "$port"; then
   if [ ! -s "$data/PG_VERSION" ]; then
@@ -19,6 +20,6 @@ psql() { command psql -h localhost -p "$port" -U postgres -v ON_ERROR_STOP=1 -q 
 psql -d postgres -c "DROP DATABASE IF EXISTS $db WITH (FORCE)" -c "CREATE DATABASE $db"
 for f in "$here"/*.sql; do
   [ -e "$f" ] || continue
-  psql -d "$db" -f "$f" >/dev/null
+  psql -d "$db" -v login="$login" -f "$f" >/dev/null
 done
 echo "database $db ready on localhost:$port"
