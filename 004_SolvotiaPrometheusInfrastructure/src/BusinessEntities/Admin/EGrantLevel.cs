@@ -14,6 +14,16 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
         glOnSeniorSpecialist = 6, // На старшего специалиста
         glOnSpecialistJunior = 7, // На специалиста младшего
         glSlave = 8, // Подчиненный
-        glNoAccess = -1 // Нет доступа
+        glNoAccess = -1, // Нет доступа
+        // Levels under the names of the staff positions that hold them.
+        DEVELOPER = glPostgres,
+        ADMIN = glController,
+        HEAD_MANAGEMENT = glLeader,
+        HEAD_SECTION = glSeniorSpecialist,
+        LEADING_SPECIALIST = glSpecialist,
+        JURIST = glSpecialistJunior,
+        SENIOR_ECONOMIST = glOnSeniorSpecialist,
+        JUNIOR_ECONOMIST = glOnSpecialistJunior,
+        TEXNICAL_WORK = glSlave
     }
 }

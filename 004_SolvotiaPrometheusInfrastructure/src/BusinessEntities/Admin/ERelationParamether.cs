@@ -7,6 +7,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
     {
         rpDescription = 0,
         rpOwner = 1,
-        rpOptions = 2
+        rpOptions = 2,
+        // The views and services name the same parameters in several ways.
+        Comment = rpDescription,
+        Owner = rpOwner,
+        FuncOpt = rpOptions,
+        rpFuncOptions = rpOptions
     }
 }
