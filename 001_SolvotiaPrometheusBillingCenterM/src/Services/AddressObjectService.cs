@@ -91,7 +91,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                     // Only a syntax error from the server is turned into the "not an address
                     // string" warning; any other PostgreSQL error code is swallowed silently and
                     // the method still returns null.
-                    if (RuPgErrors.GetErrorConstant(pge.Code).
+                    if (RuPgErrors.GetErrorConstant((pge as PostgresException)?.SqlState ?? string.Empty).
 Equals("42601|Oшибка синтаксиса"))
                     {
                         Informant.ShowWarning(RuPgErrors.ErrorMessage("42601|Oшибка синтаксиса"), string.Format

@@ -48,12 +48,12 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services {
             // later InitExcel builds a new instance.
             if(_excelWbooks != null) {
                 _excelWbooks.Close();
-                Marshal.ReleaseComObject(_excelWbooks);
+                if (Marshal.IsComObject(_excelWbooks)) Marshal.ReleaseComObject(_excelWbooks);
                 _excelWbooks = null;
             }
             if(_excelApp != null) {
                 _excelApp.Quit();
-                Marshal.ReleaseComObject(_excelApp);
+                if (Marshal.IsComObject(_excelApp)) Marshal.ReleaseComObject(_excelApp);
                 _excelApp = null;
             }
 
@@ -168,15 +168,15 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services {
                 }
             } finally {
                 if(rg != null) {
-                    Marshal.ReleaseComObject(rg);
+                    if (Marshal.IsComObject(rg)) Marshal.ReleaseComObject(rg);
                     rg = null;
                 }
                 if(ws != null) {
-                    Marshal.ReleaseComObject(ws);
+                    if (Marshal.IsComObject(ws)) Marshal.ReleaseComObject(ws);
                     ws = null;
                 }
                 if(sheets != null) {
-                    Marshal.ReleaseComObject(sheets);
+                    if (Marshal.IsComObject(sheets)) Marshal.ReleaseComObject(sheets);
                     sheets = null;
                 }
             }
@@ -240,7 +240,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services {
                 // application.
                 if(wb != null) {
                     wb.Close(false, _missingValue, _missingValue);
-                    Marshal.ReleaseComObject(wb);
+                    if (Marshal.IsComObject(wb)) Marshal.ReleaseComObject(wb);
                     wb = null;
                 }
                 FreeExcel();
@@ -304,14 +304,14 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services {
                     i++;
                 }
                 if(sheets != null) {
-                    Marshal.ReleaseComObject(sheets);
+                    if (Marshal.IsComObject(sheets)) Marshal.ReleaseComObject(sheets);
                     sheets = null;
                 }
                 wb.SaveAs(filename, XlFileFormat.xlOpenXMLWorkbook, _missingValue, _missingValue, _missingValue, _missingValue, XlSaveAsAccessMode.xlExclusive, _missingValue, _missingValue, _missingValue, _missingValue, _missingValue);
             } finally {
                 if(wb != null) {
                     wb.Close(false, _missingValue, _missingValue);
-                    Marshal.ReleaseComObject(wb);
+                    if (Marshal.IsComObject(wb)) Marshal.ReleaseComObject(wb);
                     wb = null;
                 }
                 FreeExcel();

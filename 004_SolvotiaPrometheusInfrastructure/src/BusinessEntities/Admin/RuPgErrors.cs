@@ -121,12 +121,12 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
         private static string ShowPgError(NpgsqlException ex, string sqlCommand)
         {
             // An unknown code is shown as the raw code itself.
-            string ERRMSG = GetErrorMessageType(ex.Code);
+            string ERRMSG = GetErrorMessageType((ex as PostgresException)?.SqlState ?? string.Empty);
             // Визуализация результата
             if (!string.IsNullOrEmpty(sqlCommand))
                 ERRMSG = string.Format("{0}{1}в{1}{2}", ERRMSG, Environment.NewLine, sqlCommand);
             else
-                ERRMSG = string.Format("{0}{1}содержание:{1}{2}", ERRMSG, Environment.NewLine, ex.BaseMessage);
+                ERRMSG = string.Format("{0}{1}содержание:{1}{2}", ERRMSG, Environment.NewLine, (ex as PostgresException)?.MessageText ?? ex.Message);
             Informant.ShowWarning("ВНИМАНИЕ!", ERRMSG, Infrastructure.Components.ButtonsSet.OK);
             return ERRMSG;
         }

@@ -55,7 +55,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
     /// </summary>
     private static void dataAdapter_RowUpdated(object sender, NpgsqlRowUpdatedEventArgs e)
     {
-      if (e.StatementType == StatementType.Insert)
+      if (e.StatementType == System.Data.StatementType.Insert)
         e.Row["id"] = ((NpgsqlParameter)e.Command.Parameters[":new_id"]).Value;
     }
 

@@ -56,7 +56,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
                 var npgsqlException = ex as NpgsqlException;
                 if (npgsqlException != null)
                 {
-                    if (RuPgErrors.GetErrorConstant(npgsqlException.Code).Equals("28000|Ошибка идентификации"))
+                    if (RuPgErrors.GetErrorConstant((npgsqlException as PostgresException)?.SqlState ?? string.Empty).Equals("28000|Ошибка идентификации"))
                     {
                         Informant.ShowWarning(RuPgErrors.ErrorMessage("28000|Ошибка идентификации"), npgsqlException.Message);
                         Environment.Exit(0);
@@ -334,7 +334,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
             var connectionTemp = new NpgsqlConnection();
             if (command.Connection == null)
             {
-                connectionTemp = _connection.Clone();
+                connectionTemp = (NpgsqlConnection)((ICloneable)_connection).Clone();
                 command.Connection = connectionTemp;
             }
             if (command.Connection.State != ConnectionState.Open)

@@ -217,11 +217,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.Exchange1CView
                     // Each COM object taken from Excel is released here, and Excel itself is
                     // released in the finally block below. The forced collection after that lets
                     // the Excel process exit instead of staying in memory.
-                    Marshal.FinalReleaseComObject(range);
-                    Marshal.FinalReleaseComObject(shs);
-                    Marshal.FinalReleaseComObject(wsh);
-                    Marshal.FinalReleaseComObject(wb);
-                    Marshal.FinalReleaseComObject(wbs);
+                    if (Marshal.IsComObject(range)) Marshal.FinalReleaseComObject(range);
+                    if (Marshal.IsComObject(shs)) Marshal.FinalReleaseComObject(shs);
+                    if (Marshal.IsComObject(wsh)) Marshal.FinalReleaseComObject(wsh);
+                    if (Marshal.IsComObject(wb)) Marshal.FinalReleaseComObject(wb);
+                    if (Marshal.IsComObject(wbs)) Marshal.FinalReleaseComObject(wbs);
                 }
                 catch (Exception ex) { exc = ex; }
             }
@@ -229,7 +229,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.Exchange1CView
             {
                 //--закрываем Excel  
                 xl.Quit();
-                Marshal.FinalReleaseComObject(xl);
+                if (Marshal.IsComObject(xl)) Marshal.FinalReleaseComObject(xl);
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }

@@ -197,14 +197,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAutodialV
                 if (_excelWbooks != null)
                 {
                     _excelWbooks.Close();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_excelWbooks);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_excelWbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_excelWbooks);
                     _excelWbooks = null;
                 }
 
                 if (_excelApp != null)
                 {
                     _excelApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_excelApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_excelApp);
                     _excelApp = null;
                 }
 

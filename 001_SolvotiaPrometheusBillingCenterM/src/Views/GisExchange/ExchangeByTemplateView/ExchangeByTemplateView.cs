@@ -349,14 +349,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
 
                 // Releasing the runtime wrappers lets Excel drop its references, so the instance
                 // can exit after Quit.
-                Marshal.FinalReleaseComObject(excelCell);
-                Marshal.FinalReleaseComObject(xArWss);
-                Marshal.FinalReleaseComObject(xArWs);
-                Marshal.FinalReleaseComObject(xArWb);
-                Marshal.FinalReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(excelCell)) Marshal.FinalReleaseComObject(excelCell);
+                if (Marshal.IsComObject(xArWss)) Marshal.FinalReleaseComObject(xArWss);
+                if (Marshal.IsComObject(xArWs)) Marshal.FinalReleaseComObject(xArWs);
+                if (Marshal.IsComObject(xArWb)) Marshal.FinalReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.FinalReleaseComObject(xArWBs);
 
-                Marshal.ReleaseComObject(xArWb);
-                Marshal.ReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.ReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.ReleaseComObject(xArWBs);
 
                 // This is shown only when every step in the try succeeded. Any failure goes to the
                 // catch message instead.
@@ -369,8 +369,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
             finally
             {
                 xArApp.Quit();
-                Marshal.FinalReleaseComObject(xArApp);
-                Marshal.ReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.FinalReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.ReleaseComObject(xArApp);
                 xArApp = null;
                 // Collect followed by WaitForPendingFinalizers runs the finalizers of wrappers
                 // never released one by one, such as the Range objects returned by Cells[...].
@@ -539,16 +539,16 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                     xArWb.Close();
                     xArWBs.Close();
 
-                    Marshal.FinalReleaseComObject(excelCell);
-                    Marshal.FinalReleaseComObject(xArWss);
-                    Marshal.FinalReleaseComObject(xArWs);
+                    if (Marshal.IsComObject(excelCell)) Marshal.FinalReleaseComObject(excelCell);
+                    if (Marshal.IsComObject(xArWss)) Marshal.FinalReleaseComObject(xArWss);
+                    if (Marshal.IsComObject(xArWs)) Marshal.FinalReleaseComObject(xArWs);
                 }
 
-                Marshal.FinalReleaseComObject(xArWb);
-                Marshal.FinalReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.FinalReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.FinalReleaseComObject(xArWBs);
 
-                Marshal.ReleaseComObject(xArWb);
-                Marshal.ReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.ReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.ReleaseComObject(xArWBs);
 
 
                 Admin.Informant.ShowApply("Файл успешно сохранен");
@@ -560,8 +560,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
             finally
             {
                 xArApp.Quit();
-                Marshal.FinalReleaseComObject(xArApp);
-                Marshal.ReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.FinalReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.ReleaseComObject(xArApp);
                 xArApp = null;
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
@@ -675,14 +675,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                 xArWb.Close();
                 xArWBs.Close();
 
-                Marshal.FinalReleaseComObject(excelCell);
-                Marshal.FinalReleaseComObject(xArWss);
-                Marshal.FinalReleaseComObject(xArWs);
-                Marshal.FinalReleaseComObject(xArWb);
-                Marshal.FinalReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(excelCell)) Marshal.FinalReleaseComObject(excelCell);
+                if (Marshal.IsComObject(xArWss)) Marshal.FinalReleaseComObject(xArWss);
+                if (Marshal.IsComObject(xArWs)) Marshal.FinalReleaseComObject(xArWs);
+                if (Marshal.IsComObject(xArWb)) Marshal.FinalReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.FinalReleaseComObject(xArWBs);
 
-                Marshal.ReleaseComObject(xArWb);
-                Marshal.ReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.ReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.ReleaseComObject(xArWBs);
 
 
                 Admin.Informant.ShowApply("Файл успешно сохранен");
@@ -694,8 +694,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
             finally
             {
                 xArApp.Quit();
-                Marshal.FinalReleaseComObject(xArApp);
-                Marshal.ReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.FinalReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.ReleaseComObject(xArApp);
                 xArApp = null;
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
@@ -770,14 +770,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                 xArWb.Close();
                 xArWBs.Close();
 
-                Marshal.FinalReleaseComObject(excelCell);
-                Marshal.FinalReleaseComObject(xArWss);
-                Marshal.FinalReleaseComObject(xArWs);
-                Marshal.FinalReleaseComObject(xArWb);
-                Marshal.FinalReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(excelCell)) Marshal.FinalReleaseComObject(excelCell);
+                if (Marshal.IsComObject(xArWss)) Marshal.FinalReleaseComObject(xArWss);
+                if (Marshal.IsComObject(xArWs)) Marshal.FinalReleaseComObject(xArWs);
+                if (Marshal.IsComObject(xArWb)) Marshal.FinalReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.FinalReleaseComObject(xArWBs);
 
-                Marshal.ReleaseComObject(xArWb);
-                Marshal.ReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.ReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.ReleaseComObject(xArWBs);
 
                 Admin.Informant.ShowApply("Файл успешно сохранен");
             }
@@ -788,8 +788,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
             finally
             {
                 xArApp.Quit();
-                Marshal.FinalReleaseComObject(xArApp);
-                Marshal.ReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.FinalReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.ReleaseComObject(xArApp);
                 xArApp = null;
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
@@ -860,14 +860,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                 xArWb.Close();
                 xArWBs.Close();
 
-                Marshal.FinalReleaseComObject(excelCell);
-                Marshal.FinalReleaseComObject(xArWss);
-                Marshal.FinalReleaseComObject(xArWs);
-                Marshal.FinalReleaseComObject(xArWb);
-                Marshal.FinalReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(excelCell)) Marshal.FinalReleaseComObject(excelCell);
+                if (Marshal.IsComObject(xArWss)) Marshal.FinalReleaseComObject(xArWss);
+                if (Marshal.IsComObject(xArWs)) Marshal.FinalReleaseComObject(xArWs);
+                if (Marshal.IsComObject(xArWb)) Marshal.FinalReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.FinalReleaseComObject(xArWBs);
 
-                Marshal.ReleaseComObject(xArWb);
-                Marshal.ReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.ReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.ReleaseComObject(xArWBs);
 
                 Admin.Informant.ShowApply("Файл успешно сохранен");
             }
@@ -878,8 +878,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
             finally
             {
                 xArApp.Quit();
-                Marshal.FinalReleaseComObject(xArApp);
-                Marshal.ReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.FinalReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.ReleaseComObject(xArApp);
                 xArApp = null;
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
@@ -963,14 +963,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                 xArWb.Close();
                 xArWBs.Close();
 
-                Marshal.FinalReleaseComObject(excelCell);
-                Marshal.FinalReleaseComObject(xArWss);
-                Marshal.FinalReleaseComObject(xArWs);
-                Marshal.FinalReleaseComObject(xArWb);
-                Marshal.FinalReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(excelCell)) Marshal.FinalReleaseComObject(excelCell);
+                if (Marshal.IsComObject(xArWss)) Marshal.FinalReleaseComObject(xArWss);
+                if (Marshal.IsComObject(xArWs)) Marshal.FinalReleaseComObject(xArWs);
+                if (Marshal.IsComObject(xArWb)) Marshal.FinalReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.FinalReleaseComObject(xArWBs);
 
-                Marshal.ReleaseComObject(xArWb);
-                Marshal.ReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.ReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.ReleaseComObject(xArWBs);
 
                 MessageBox.Show("Результ импорта сохранен в базе данных");
 
@@ -982,8 +982,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
             finally
             {
                 xArApp.Quit();
-                Marshal.FinalReleaseComObject(xArApp);
-                Marshal.ReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.FinalReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.ReleaseComObject(xArApp);
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 xArApp = null;
@@ -1075,14 +1075,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                 xArWb.Close();
                 xArWBs.Close();
 
-                Marshal.FinalReleaseComObject(excelCell);
-                Marshal.FinalReleaseComObject(xArWss);
-                Marshal.FinalReleaseComObject(xArWs);
-                Marshal.FinalReleaseComObject(xArWb);
-                Marshal.FinalReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(excelCell)) Marshal.FinalReleaseComObject(excelCell);
+                if (Marshal.IsComObject(xArWss)) Marshal.FinalReleaseComObject(xArWss);
+                if (Marshal.IsComObject(xArWs)) Marshal.FinalReleaseComObject(xArWs);
+                if (Marshal.IsComObject(xArWb)) Marshal.FinalReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.FinalReleaseComObject(xArWBs);
 
-                Marshal.ReleaseComObject(xArWb);
-                Marshal.ReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.ReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.ReleaseComObject(xArWBs);
 
                 MessageBox.Show("Результ импорта сохранен в базе данных");
 
@@ -1094,8 +1094,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
             finally
             {
                 xArApp.Quit();
-                Marshal.FinalReleaseComObject(xArApp);
-                Marshal.ReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.FinalReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.ReleaseComObject(xArApp);
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 xArApp = null;
@@ -1150,14 +1150,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                 xArWb.Close();
                 xArWBs.Close();
 
-                Marshal.FinalReleaseComObject(excelCell);
-                Marshal.FinalReleaseComObject(xArWss);
-                Marshal.FinalReleaseComObject(xArWs);
-                Marshal.FinalReleaseComObject(xArWb);
-                Marshal.FinalReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(excelCell)) Marshal.FinalReleaseComObject(excelCell);
+                if (Marshal.IsComObject(xArWss)) Marshal.FinalReleaseComObject(xArWss);
+                if (Marshal.IsComObject(xArWs)) Marshal.FinalReleaseComObject(xArWs);
+                if (Marshal.IsComObject(xArWb)) Marshal.FinalReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.FinalReleaseComObject(xArWBs);
 
-                Marshal.ReleaseComObject(xArWb);
-                Marshal.ReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.ReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.ReleaseComObject(xArWBs);
 
                 MessageBox.Show("Результ импорта сохранен в базе данных");
 
@@ -1169,8 +1169,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
             finally
             {
                 xArApp.Quit();
-                Marshal.FinalReleaseComObject(xArApp);
-                Marshal.ReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.FinalReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.ReleaseComObject(xArApp);
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 xArApp = null;
@@ -1240,14 +1240,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                 xArWb.Close();
                 xArWBs.Close();
 
-                Marshal.FinalReleaseComObject(excelCell);
-                Marshal.FinalReleaseComObject(xArWss);
-                Marshal.FinalReleaseComObject(xArWs);
-                Marshal.FinalReleaseComObject(xArWb);
-                Marshal.FinalReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(excelCell)) Marshal.FinalReleaseComObject(excelCell);
+                if (Marshal.IsComObject(xArWss)) Marshal.FinalReleaseComObject(xArWss);
+                if (Marshal.IsComObject(xArWs)) Marshal.FinalReleaseComObject(xArWs);
+                if (Marshal.IsComObject(xArWb)) Marshal.FinalReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.FinalReleaseComObject(xArWBs);
 
-                Marshal.ReleaseComObject(xArWb);
-                Marshal.ReleaseComObject(xArWBs);
+                if (Marshal.IsComObject(xArWb)) Marshal.ReleaseComObject(xArWb);
+                if (Marshal.IsComObject(xArWBs)) Marshal.ReleaseComObject(xArWBs);
 
                 MessageBox.Show("Результ импорта сохранен в базе данных");
 
@@ -1259,8 +1259,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
             finally
             {
                 xArApp.Quit();
-                Marshal.FinalReleaseComObject(xArApp);
-                Marshal.ReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.FinalReleaseComObject(xArApp);
+                if (Marshal.IsComObject(xArApp)) Marshal.ReleaseComObject(xArApp);
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 xArApp = null;
