@@ -8,7 +8,6 @@ using Solvotia.Prometheus.BillingCenterModule.Interface.Services.Exchange;
 using System.Windows.Forms;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Customs.SparkleLibrary;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.OsznExchangeView
 {
