@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Solvotia.Prometheus.Infrastructure.Interface.Properties;
@@ -134,7 +133,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface
             // Subscribers are told the view was hidden even when no containing workspace was found
             // and nothing was closed.
             if (_AfterHideView != null)
-                _AfterHideView(this, new EventArgs()); 
+                _AfterHideView(this, new System.EventArgs()); 
         }
         #endregion
 

@@ -7,6 +7,16 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
     {
         escFull = 0, // Полное совпадение
         escInside = 1, // Значение содержит
-        escEnd = 2 // Значение заканчивается
+        escEnd = 2, // Значение заканчивается
+        // The views name the same criteria in several ways.
+        escEqual = escFull,
+        Full = escFull,
+        Inside = escInside,
+        Contain = escInside,
+        End = escEnd,
+        // Criteria that only some views offer; GetConditionStr searches them as escInside.
+        scBegin = 3,
+        ESearchCriterionBegin = scBegin,
+        MostMatched = 4
     }
 }
