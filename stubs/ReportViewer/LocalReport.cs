@@ -3,6 +3,8 @@
 // not rebuilt: the report definition is kept but not laid out. What the code hands over (display name, parameters,
 // data sources, subreport data) is rendered as plain pages of text and tables: as images, as a PDF of those images,
 // or as an Excel workbook with one sheet per data source.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FastReport")]
+
 namespace Microsoft.Reporting.WinForms
 {
     using System;
@@ -161,6 +163,11 @@ namespace Microsoft.Reporting.WinForms
         internal ReportParameterInfoCollection(IList<ReportParameterInfo> list)
             : base(list)
         {
+        }
+
+        public ReportParameterInfo this[string name]
+        {
+            get { return this.FirstOrDefault(p => p.Name == name); }
         }
     }
 

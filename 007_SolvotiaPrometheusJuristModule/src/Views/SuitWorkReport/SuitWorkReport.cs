@@ -6,7 +6,6 @@ using System.ComponentModel.Design;
 using Microsoft.Reporting.WinForms;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using FastReport.Data;
 using FastReport;
 
 namespace Solvotia.Prometheus.JuristModule.Views.SuitWorkReport

@@ -38,7 +38,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExportQuotaType
         private string _reportSaveAsName = "";
         private FiltersGroup _filtersGroup;
 
-        private Report reportFR;
+        private FastReport.Report reportFR;
         /// <summary>
         /// These two strings act as combo box items and also as the branch key in the report click
         /// handler. Editing one edits both, because the handler compares by value.
@@ -138,7 +138,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExportQuotaType
                 // Registered as "Common" next to "Balance". The template refers to these data
                 // source names, so renaming either breaks the report.
                 DataTable dt = ReportCommonTable.GetFastReportTitle(_filtersGroup.ReportTitleName);
-                reportFR = new Report();
+                reportFR = new FastReport.Report();
                 reportFR.Refresh();
                 string nevin = ReportConstants.GetReportLocationFr("", _requestedReportName);
 

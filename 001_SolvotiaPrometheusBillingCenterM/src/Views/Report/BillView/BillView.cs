@@ -22,7 +22,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Print;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
-using FastReport.Barcode;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Qr = QRCoder;
 using FastReport;
