@@ -213,9 +213,14 @@ namespace BrightIdeasSoftware
         public Pen FramePen { get; set; }
     }
 
-    /// <summary>The text shown over the list.</summary>
-    public class TextOverlay
+    /// <summary>Text drawn over a control.</summary>
+    public class TextAdornment
     {
         public string Text { get; set; }
+    }
+
+    /// <summary>The text shown over the list.</summary>
+    public class TextOverlay : TextAdornment
+    {
     }
 }
