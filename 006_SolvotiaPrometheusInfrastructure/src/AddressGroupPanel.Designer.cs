@@ -144,7 +144,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI
             // 
             // pictureBoxAddressSet
             // 
-            this.pictureBoxAddressSet.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxAddressSet.Image")));
+            this.pictureBoxAddressSet.Image = global::Solvotia.Prometheus.Infrastructure.UI.Properties.Resources.ico_insert;
             this.pictureBoxAddressSet.InitialImage = null;
             this.pictureBoxAddressSet.Location = new System.Drawing.Point(22, 0);
             this.pictureBoxAddressSet.Margin = new System.Windows.Forms.Padding(0);
