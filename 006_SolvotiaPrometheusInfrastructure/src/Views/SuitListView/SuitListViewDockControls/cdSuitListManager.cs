@@ -5,12 +5,8 @@ using System.Collections;
 using Darwen.Windows.Forms.Controls.Docking;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using BrightIdeasSoftware;
-using Solvotia.Prometheus.Infrastructure.Components.Jurist.Enums;
 using Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewDockControls;
-using Solvotia.Prometheus.Infrastructure.Components.Jurist.Helpers;
 using System.Linq;
-using Solvotia.Prometheus.Infrastructure.UI.Views.SuitPassesView;
-using Solvotia.Prometheus.Infrastructure.UI.Views.SuitView;
 using Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView;
 using System.Windows.Forms;
 
