@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.Services;
+using Microsoft.Practices.CompositeUI.WinForms;
+using Solvotia.Prometheus.Infrastructure.Library.Services;
+
+namespace Solvotia.Prometheus.Infrastructure.Shell
+{
+    /// <summary>
+    /// Запуск программы: корневой WorkItem с сервисами, главное окно и модули из ProfileCatalog.xml.
+    /// </summary>
+    public class ShellApplication : FormShellApplication<WorkItem, ShellForm>
+    {
+        [STAThread]
+        public static void Main()
+        {
+            Application.EnableVisualStyles();
+            new ShellApplication().Run();
+        }
+
+        /// <summary>
+        /// Сервисы корневого WorkItem, которые модули и представления получают от него.
+        /// </summary>
+        protected override void AddServices()
+        {
+            base.AddServices();
+            var catalog = new ProfileCatalogModuleInfoStore
+            {
+                CatalogFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProfileCatalog.xml")
+            };
+            RootWorkItem.Services.Add<IModuleEnumerator>(new ModuleInfoStoreEnumerator(catalog, new SolutionProfileParser()));
+        }
+
+        protected override void AfterShellCreated()
+        {
+            base.AfterShellCreated();
+            RootWorkItem.Items.Add(Shell.MainMenu, "MainMenu");
+        }
+    }
+}
