@@ -43,11 +43,12 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Register
             get { return TransactionRegister.IsNew; }
         }
 
+        /// <summary>
+        /// Копия с тем же реестром операций, типом и основанием.
+        /// </summary>
         public object Clone()
         {
-            var result = (RecalculationRegisterDetails)MemberwiseClone();
-            result.TransactionRegister = new TransactionRegister(TransactionRegister);
-            return result;
+            return MemberwiseClone();
         }
 
         /// <summary>
