@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Solvotia.Prometheus.Infrastructure.Interface;
+using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
 
 namespace Solvotia.Prometheus.Infrastructure.Library.Utility
 {
