@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.CompositeUI.WinForms;
+using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Library.Services;
 
 namespace Solvotia.Prometheus.Infrastructure.Shell
@@ -26,6 +27,9 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
         protected override void AddServices()
         {
             base.AddServices();
+            RootWorkItem.Services.AddNew<ActionCatalogService, IActionCatalogService>();
+            RootWorkItem.Services.AddNew<SwitchContentService, ISwitchContentService>();
+            RootWorkItem.Services.AddNew<WorkspaceLocatorService, IWorkspaceLocatorService>();
             var catalog = new ProfileCatalogModuleInfoStore
             {
                 CatalogFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProfileCatalog.xml")
