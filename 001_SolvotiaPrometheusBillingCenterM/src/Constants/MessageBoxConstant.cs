@@ -5,7 +5,6 @@ using System.Linq;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Address;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Components;
 

@@ -19,7 +19,6 @@ using Solvotia.Prometheus.BillingCenterModule.Views;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Calculation;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
-using Solvotia.Prometheus.Infrastructure.UI.Views;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Components;
 using System.IO;
@@ -424,7 +423,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             account.Note = buffAccount.Note;
             account.PhysicalPersonId = buffAccount.PhysicalPersonId;
             account.RegistrationCount = buffAccount.RegistrationCount;
-            account.Content = Content.All;
+            account.Content = Content.Full;
             return account;
         }
 
@@ -693,17 +692,17 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                 //Switch based on state
                 switch (registration.State)
                 {
-                    case State.EDITED:
+                    case State.Modified:
                         command = GetStoredProcCommand("updateRegistration");
                         command.Parameters.Add(SqlParameters.AddRegistrationId( registration.Id));
                         command.Parameters.Add(SqlParameters.AddDatePeriodStart(registration.PeriodStartDate));
                         command.Parameters.Add(SqlParameters.AddDatePeriodEnd(registration.PeriodEndDate));
                         command.Parameters.Add(SqlParameters.AddNote(registration.Note));
                         // For an edited registration, the id is replaced with whatever the
-                        // procedure returns. State is not reset here, unlike in the ADDED branch.
+                        // procedure returns. State is not reset here, unlike in the New branch.
                         registration.Id =(long) ExecuteScalar(command);
                         break;
-                    case State.ADDED:
+                    case State.New:
                         command = GetStoredProcCommand("addRegistration");
                         command.Parameters.Add(SqlParameters.AddDatePeriodStart(registration.PeriodStartDate));
                         command.Parameters.Add(SqlParameters.AddDatePeriodEnd(registration.PeriodEndDate));
@@ -714,9 +713,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                         command.Parameters.Add(new NpgsqlParameter { ParameterName = "_version", NpgsqlDbType=NpgsqlDbType.Timestamp, Value = registration.Version});
 
                         registration.Id = (long)ExecuteScalar(command);
-                        // NONE marks the new registration as saved, so a second save does nothing.
-                        // States other than EDITED and ADDED are ignored.
-                        registration.State = State.NONE;
+                        // Actual marks the new registration as saved, so a second save does nothing.
+                        // States other than Modified and New are ignored.
+                        registration.State = State.Actual;
                         break;
                 }
             }
@@ -1554,7 +1553,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
             try
             {
-                ReadOnlyCollection<ApartmentOwner> result = GetObjectsFromDataReader<ApartmentOwner>(command, BasePrometheusService.GetBaseObjectFromDataReader, true);
+                ReadOnlyCollection<ApartmentOwner> result = GetObjectsFromDataReader<ApartmentOwner>(command, BasePrometheusService.GetBaseObjectFromDataReader<ApartmentOwner>, true);
                 if (result != null && result.Count > 0)
                 {
                     ApartmentOwner owner;
@@ -1745,7 +1744,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
             try
             {
-                var buff = GetObjectsFromDataReader<ApartmentOwner>(command, BasePrometheusService.GetBaseObjectFromDataReader, true);
+                var buff = GetObjectsFromDataReader<ApartmentOwner>(command, BasePrometheusService.GetBaseObjectFromDataReader<ApartmentOwner>, true);
                 if (buff != null && buff.Count > 0)
                 {
                     // Only the first returned row is used.
@@ -1937,7 +1936,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
             try
             {
-                ReadOnlyCollection<PhysicalpersonGuardianship> result = GetObjectsFromDataReader<PhysicalpersonGuardianship>(command, BasePrometheusService.GetBaseObjectFromDataReader, true);
+                ReadOnlyCollection<PhysicalpersonGuardianship> result = GetObjectsFromDataReader<PhysicalpersonGuardianship>(command, BasePrometheusService.GetBaseObjectFromDataReader<PhysicalpersonGuardianship>, true);
                 if (result != null && result.Count > 0)
                 {
                     PhysicalpersonGuardianship guard;
@@ -2025,7 +2024,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
             try
             {
-                ReadOnlyCollection<PhysicalpersonGuardianship> buff = GetObjectsFromDataReader<PhysicalpersonGuardianship>(command, BasePrometheusService.GetBaseObjectFromDataReader, true);
+                ReadOnlyCollection<PhysicalpersonGuardianship> buff = GetObjectsFromDataReader<PhysicalpersonGuardianship>(command, BasePrometheusService.GetBaseObjectFromDataReader<PhysicalpersonGuardianship>, true);
                 if (buff != null && buff.Count > 0)
                 {
                     result = CombinePhysicalpersonGuardianshipData(physicalpersonId, buff[0], ppService);

@@ -496,7 +496,7 @@ Equals("42601|Oшибка синтаксиса"))
             // Passing level 0 together with the type id selects by type only. There is no try
             // block here, so database errors reach the caller.
             var cmd = GetAddressObjectTypesNpgsqlCommand(addressObjectTypeId, 0);
-            return new AddressObjectType(base.ExecuteDataTable(cmd));
+            return new AddressObjectType(base.ExecuteDataTable(cmd), 0, string.Empty);
         }
         public List<AddressObjectType> GetAddressObjectLevelTypesOfType(long addressObjectTypeId, int incrementLevel)
         {
@@ -515,7 +515,7 @@ Equals("42601|Oшибка синтаксиса"))
             });
             // No try block: unlike most methods in this class, failures reach the caller instead
             // of the error dialog.
-            return AddressObjectType.GetAddressObjectTypes(base.ExecuteDataTable(cmd));
+            return AddressObjectType.GetAddressObjectTypes(base.ExecuteDataTable(cmd), string.Empty);
         }
         private NpgsqlCommand GetAddressObjectTypesNpgsqlCommand(long addressObjectTypeId, long addressObjectLevelId)
         {

@@ -18,7 +18,6 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank.Openings;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
@@ -240,7 +239,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                     // After a successful delete only this entry is dropped; the rest of the cache
                     // is not reloaded.
                     paymentWayCache.Remove(paymentWay.Id);
-                    RaiseBusinessObjectChangedEvent(new Infrastructure.Interface.EventArgs.BusinessObjectChangedEventArgs(paymentWay, typeof(PaymentWay), State.Deleted));
+                    RaiseBusinessObjectChangedEvent(new Infrastructure.Interface.EventArgs.BusinessObjectChangedEventArgs(paymentWay, typeof(PaymentWay), State.Removed));
                 }
             }
             catch (Exception ex)
@@ -274,6 +273,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
         public ReadOnlyCollection<Payment> GetPayments(PaymentGroup group)
         {
             return GetPayments(group.Id);
+        }
+
+        public ReadOnlyCollection<Payment> GetPayments(PaymentRegister register)
+        {
+            return new ReadOnlyCollection<Payment>(GetPaymentGroups(register).SelectMany(group => GetPayments(group)).ToList());
         }
 
         /// <summary>
@@ -347,8 +351,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                 return;
             }
 
-            // Content None or Id -1 means there is nothing stored to reload from.
-            if (paymentGroup.Content == Content.None || paymentGroup.Id == -1)
+            // Content Empty or Id -1 means there is nothing stored to reload from.
+            if (paymentGroup.Content == Content.Empty || paymentGroup.Id == -1)
             {
                 ShowError(new ArgumentException(Properties.Resources.ExceptionBusinessObjectInvalidContentState,
                                                         "paymentGroup"));
@@ -361,10 +365,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             paymentGroup.Date = newPaymentGroup.Date;
             paymentGroup.Version = newPaymentGroup.Version;
             // An Indirect group also has its payments reloaded. Otherwise it becomes Full, and in
-            // both cases it ends up unmodified (State None).
+            // both cases it ends up unmodified (State Actual).
             if (paymentGroup.Content == Content.Indirect) LoadDependency(paymentGroup);
             else paymentGroup.Content = Content.Full;
-            paymentGroup.State = State.None;
+            paymentGroup.State = State.Actual;
         }
 
         public ReadOnlyCollection<PaymentGroup> GetPaymentGroups(long transactionRegisterId)
@@ -431,7 +435,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             }
 
             // An unchanged group is not written.
-            if (paymentGroup.State == State.None) return;
+            if (paymentGroup.State == State.Actual) return;
 
             try
             {
@@ -446,7 +450,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                         // The procedure returns the new id. The state is reset before the event,
                         // so subscribers see a saved object.
                         paymentGroup.Id = (long)ExecuteScalar(command);
-                        paymentGroup.State = State.None;
+                        paymentGroup.State = State.Actual;
                         RaiseBusinessObjectChangedEvent(new Infrastructure.Interface.EventArgs.BusinessObjectChangedEventArgs(paymentGroup, typeof(PaymentGroup), State.New));
                         break;
                     // Updating needs the group's own id, its register and its date. Groups in
@@ -463,7 +467,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                         });
                         command.Parameters.Add(new NpgsqlParameter {ParameterName = "_date", NpgsqlDbType = NpgsqlDbType.Date, Value = paymentGroup.Date});
                         ExecuteNonQuery(command);
-                        paymentGroup.State = State.None;
+                        paymentGroup.State = State.Actual;
                         RaiseBusinessObjectChangedEvent(new Infrastructure.Interface.EventArgs.BusinessObjectChangedEventArgs(paymentGroup, typeof(PaymentGroup), State.Modified));
                         break;
                 }
@@ -672,7 +676,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             var command = GetStoredProcCommand("registers.DeletePaymentRegister");
             command.Parameters.Add(new NpgsqlParameter { ParameterName = "_id", NpgsqlDbType = NpgsqlDbType.Bigint, Value = paymentRegister.Id });
             ExecuteNonQuery(command);
-            RaiseBusinessObjectChangedEvent(new Infrastructure.Interface.EventArgs.BusinessObjectChangedEventArgs(paymentRegister, typeof(PaymentRegister), State.Deleted));
+            RaiseBusinessObjectChangedEvent(new Infrastructure.Interface.EventArgs.BusinessObjectChangedEventArgs(paymentRegister, typeof(PaymentRegister), State.Removed));
         }
 
         #endregion
@@ -695,7 +699,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                                        ChargePeriod = (DateTime) reader["ChargePeriod"],
                                        Scope = new BankService().GetScope((long) reader["scopeid"]),
                                        Version = (DateTime) reader["version"],
-                                       State = State.None,
+                                       State = State.Actual,
                                        Content = Content.Full,
                                        Raiting = reader["rating"] == DBNull.Value ? "" : (string) reader["rating"]
                                     };
@@ -983,7 +987,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddScopeId(scopeId));
             command.Parameters.Add(SqlParameters.AddDate(chargePeriodStartDate));
             command.Parameters.Add(SqlParameters.AddAmount(paymentAmount));
-            DataTable table = ExecuteDataTable(command, tableName: null, hasIdentityColumn: true);
+            DataTable table = ExecuteDataTable(command, tableName: null, useShedulerLog: true);
             result.AccountId = accountFullNumber.AccountId;
             result.Object = table;
             // No rows leaves Payments empty. addPayments uses that as its signal to retry with all
@@ -1127,7 +1131,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddDatePeriodEnd(periodEnd));
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -1149,7 +1153,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(new NpgsqlParameter { ParameterName = "_limit", NpgsqlDbType = NpgsqlDbType.Integer, Value = limit });
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -1178,7 +1182,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 NpgsqlTransaction transaction = command.Connection.BeginTransaction();
-                DataTable dt = ExecuteDataTable(command, hasIdentityColumn: true);
+                DataTable dt = ExecuteDataTable(command, useShedulerLog: true);
                 transaction.Commit();
                 return dt;
             }
@@ -1194,7 +1198,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             var command = GetStoredProcCommand("bank.GetSubsidyFileNames");
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -1208,7 +1212,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             var command = GetStoredProcCommand("bank.GetSubsidyPaymentFileNames");
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -1222,7 +1226,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             var command = GetStoredProcCommand("bank.GetSubsidyChargeFileNames");
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -1269,7 +1273,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             var command = GetStoredProcCommand("bank.GetObtainSubsidyServiceLink");
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -1289,7 +1293,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddDateMonth(monthDate));
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -1433,7 +1437,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(new NpgsqlParameter { ParameterName = "_filedate", NpgsqlDbType = NpgsqlDbType.Char, Value = filedate });
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -1998,7 +2002,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             var command = GetStoredProcCommand("bank.Get_Subsidy_Files");
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -2038,7 +2042,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddDateShear(dateShear));
             try
             {
-                return ExecuteDataTable(command, hasIdentityColumn: true);
+                return ExecuteDataTable(command, useShedulerLog: true);
             }
             catch (Exception ex)
             {
@@ -2112,7 +2116,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                 try
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    ReadOnlyCollection<TransactionType> dt = GetObjectsFromDataReader(command, TransactionType.GetObjFromDataReader, true);
+                    ReadOnlyCollection<TransactionType> dt = GetObjectsFromDataReader(command, GetBaseObjectFromDataReader<TransactionType>, true);
                     if(dt != null) _listTransactionType = dt.ToList();
                     Cursor.Current = Cursors.Default;
                 }
@@ -2282,7 +2286,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             ok = false;
             try
             {
-                var dt = ExecuteDataTable(command, hasIdentityColumn: true);
+                var dt = ExecuteDataTable(command, useShedulerLog: true);
                 ok = true;
                 return dt;
             }
@@ -2320,7 +2324,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                 var command = GetStoredProcCommand("jurist.overhead_types_get");
                 try
                 {
-                    var items = GetObjectsFromDataReader(command, OverheadType.GetObjFromDataReader, true);
+                    var items = GetObjectsFromDataReader(command, GetBaseObjectFromDataReader<OverheadType>, true);
                     if (items != null && items.Count > 0)
                     {
                         _listOverheadTypes = new List<OverheadType>();
@@ -2555,7 +2559,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 var command = GetStoredProcCommand("public.get_services");
                 command.Parameters.Add(SqlParameters.AddIsUsed(true));
-                command.Parameters.Add(SqlParameters.AddIsHouseService());
+                command.Parameters.Add(SqlParameters.AddIsHouseService(null));
                 try
                 {
                     _listServices = GetObjectsFromDataReaderL(command, Service.GetObjFromDataReader);

@@ -10,7 +10,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Calculation;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Infrastructure.Library.Extensions;
 using Solvotia.Prometheus.Infrastructure.Library.Services;
 using NpgsqlTypes;
 using Npgsql;
@@ -19,6 +18,8 @@ using Npgsql;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Services
 {
+    using Constants = Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
+
     /// <summary>
     /// класс CalculationService
     /// </summary>

@@ -8,7 +8,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Common.Contracts;
 
 using SqlParameters = Solvotia.Prometheus.Infrastructure.Library.Services.Constants.SqlParameters;
 

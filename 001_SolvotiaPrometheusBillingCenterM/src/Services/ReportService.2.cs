@@ -7,7 +7,6 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
     using Infrastructure.Interface.Constants;
     using Infrastructure.Interface.Services;
     using Infrastructure.Interface.Services.Common;
-    using Infrastructure.Interface.Services.Diagnostics;
     using Infrastructure.Library.Services.Constants;
     using Infrastructure.Library.Utility;
 

@@ -8,7 +8,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
-using Solvotia.Prometheus.Infrastructure.Library.Utility.Services;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Services
 {

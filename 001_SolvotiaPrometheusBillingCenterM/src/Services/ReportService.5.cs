@@ -2,13 +2,11 @@ using System;
 using System.Data;
 using Npgsql;
 using NpgsqlTypes;
-using Solvotia.Prometheus.BillingCenterModule.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.User_Interface.Controllers;
 using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
@@ -172,7 +170,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
         /// <param name="physicalFilter"></param>
         /// <returns></returns>
         public DataTable GetAccountSocialNotInPeriod(DateTime periodStart, DateTime periodEnd, string address, bool onlyActive,
-                                                     Constants.PhysicalFilter physicalFilter)
+                                                     Infrastructure.Interface.Constants.PhysicalFilter physicalFilter)
         {
             // Unlike the meeting protocol selection below, this report also takes a physical
             // filter.

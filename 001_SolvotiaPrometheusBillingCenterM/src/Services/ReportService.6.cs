@@ -88,12 +88,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -117,12 +117,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -146,12 +146,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -181,12 +181,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -206,12 +206,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -234,12 +234,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -265,12 +265,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -300,12 +300,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -327,12 +327,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -359,12 +359,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -384,12 +384,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -411,12 +411,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -438,12 +438,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -460,12 +460,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -488,13 +488,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                var data = ExecuteDataTable(command, null, setPPS: true);
+                var data = ExecuteDataTable(command, null, useShedulerLog: true);
                 return data;
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -516,12 +516,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -541,12 +541,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -562,12 +562,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -585,12 +585,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -617,12 +617,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                return ExecuteDataTable(command, null, setPPS: true);
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 var result = new DataTable();
                 return result;
             }
@@ -643,7 +643,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
-                ShowError(exception, message: null);
+                ShowError(exception, sqlCommand: null);
                 return new List<string>();
             }
         }

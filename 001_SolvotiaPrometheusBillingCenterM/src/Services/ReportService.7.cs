@@ -8,13 +8,8 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange;
-using Solvotia.Prometheus.Infrastructure.Interface.Commands;
-using Solvotia.Prometheus.Infrastructure.Interface.Events;
-using Solvotia.Prometheus.Infrastructure.Interface.Extenders;
-using Solvotia.Prometheus.Infrastructure.Interface.Presenters;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.Views;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Services

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using Npgsql;
 using NpgsqlTypes;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Utility;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;

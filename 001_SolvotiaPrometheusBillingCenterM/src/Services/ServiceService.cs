@@ -139,9 +139,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services {
             service.QuantityFromServiceId = serv.QuantityFromServiceId;
             // State and Content are set even when nothing was loaded, so the object is marked as
             // viewed and fully filled in either case.
-            service.State = Infrastructure.Interface.BusinessEntities.State.View;
+            service.State = Infrastructure.Interface.BusinessEntities.State.Actual;
             service.UnitId = serv.UnitId;
-            service.Content = Infrastructure.Interface.BusinessEntities.Content.All;
+            service.Content = Infrastructure.Interface.BusinessEntities.Content.Full;
             service.SbCode = serv.SbCode;
         }
 

@@ -577,7 +577,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                        {
                            Id = (System.DBNull.Value == reader["SocialPaymentWayTypeId"]) ? -1 : (long)reader["SocialPaymentWayTypeId"],
                            Name = (string)reader["name"],
-                           State = State.NotChanged
+                           State = State.Actual
                        };
         }
 
@@ -594,7 +594,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                 Name = (string)reader["name"],
                 SocialPaymentWayTypeId = (DBNull.Value == reader["SocialPaymentWayTypeId"]) ? -1 : (long)reader["SocialPaymentWayTypeId"],
                 Code = (DBNull.Value == reader["code"]) ? 0 : (int)reader["code"],
-                State = State.NotChanged
+                State = State.Actual
             };
         }
 

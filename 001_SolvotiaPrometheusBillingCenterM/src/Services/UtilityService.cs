@@ -5,7 +5,6 @@ using Npgsql;
 using NpgsqlTypes;
 using Solvotia.Prometheus.BillingCenterModule.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.Exceptions;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;

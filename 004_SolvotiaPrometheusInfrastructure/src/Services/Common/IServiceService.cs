@@ -32,7 +32,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Services.Common
         /// <summary>
         /// Passing null for isHouseService leaves the house-or-flat filter unset.
         /// </summary>
-        IEnumerable<Service> GetServiceses(Boolean? isHouseService);
+        IEnumerable<Service> GetServiceses(Boolean? isHouseService = null);
 
         IEnumerable<Service> GetServiceses(Boolean? isHouseService, bool isUsed);
 
