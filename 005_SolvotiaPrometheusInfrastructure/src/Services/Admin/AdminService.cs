@@ -1021,7 +1021,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Admin
       }
 
       bool ok;
-      bool registered = IsRegistered(CurrentUser, out ok, ETestMode.IS_REGISTERED);
+      bool registered = IsRegistered(CurrentUser, out ok, ETestMode.tmRegistered);
 
       if (!ok)
       {
@@ -1101,7 +1101,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Admin
 
         ok = retVal;
 
-        if (retVal && (testMode == ETestMode.IS_REGISTERED))
+        if (retVal && (testMode == ETestMode.tmRegistered))
         {
           if ((groups.Where(_i => _i != "public").ToArray().Length > 0) &&
             dbRoles.Count() == 0)
@@ -1134,7 +1134,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Admin
           }
         }
 
-        if (testMode == ETestMode.IS_REGISTERED_IF_MEMBER_MAIN_ACCESS_GROUP)
+        if (testMode == ETestMode.tmAdded)
         {
           retVal = dbRoles.Any();
         }

@@ -181,7 +181,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
                     // The defendants are written in a separate call after the suit exists, because
                     // they need the new suit id. A -1 passed here stands in for "no specific
                     // defendant" when in Add mode.
-                    if (ApplySuitDefendants(suitId, crOpt.suit_defendantes, -1, Interface.BusinessEntities.Jurist.DefendentApplyMode.Add))
+                    if (ApplySuitDefendants(suitId, crOpt.suit_defendantes, -1, Interface.BusinessEntities.Jurist.DefendentApplyMode.edamBySuit))
                         return suitId;
 
                     //Не удалось сохранить информацию о должнике

@@ -8,7 +8,6 @@ using Npgsql;
 using NpgsqlTypes;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Operational;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using System.Drawing;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
@@ -37,7 +36,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
                     {
                         // Defendants are taken as of the last day of the period's final month. For
                         // example, a last_month in March asks for the defendants on 31 March.
-                        IEnumerable<SuitDefendant> defendants = base.GetAccountDefendants(period.debtor.AccountId, base.EndOfMonth(period.last_month));
+                        IEnumerable<SuitDefendant> defendants = GetAccountDefendants(period.debtor.AccountId, EndOfMonth(period.last_month));
                         if (defendants != null)
                         {
                             // The full defendant list is kept on the period before the debtor name
@@ -537,8 +536,8 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
                                         {
                                             SqlParameters.AddAccountId(accountId),
                                             SqlParameters.AddServiceGroupId(servicegroupId),
-                                            SqlParameters.AddDate(base.BegOfMonth(firstDay)),
-                                            SqlParameters.AddDate(base.EndOfMonth(lastDay))
+                                            SqlParameters.AddDate(BegOfMonth(firstDay)),
+                                            SqlParameters.AddDate(EndOfMonth(lastDay))
                                         });
             try
             {

@@ -223,7 +223,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
         /// <param name="defList">Список, содержащий ID всех физических лиц, их доли и сведения об опеках</param>
         /// <param name="writId">ID исполнительного листа (-1, если не указывается)</param>
         /// <param name="mode">Режим добавления</param>
-        public bool ApplySuitDefendants(long suitId, SuitDefCollection defList, long writId = -1, DefendentApplyMode mode = DefendentApplyMode.Add)
+        public bool ApplySuitDefendants(long suitId, SuitDefCollection defList, long writId = -1, DefendentApplyMode mode = DefendentApplyMode.edamBySuit)
         {
             // False is returned when the procedure returns null or when an error is shown, so
             // false does not say which happened.

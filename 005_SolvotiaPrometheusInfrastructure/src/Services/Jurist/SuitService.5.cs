@@ -8,9 +8,6 @@ using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist.Reporting.ClaimProceeding;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist.Reporting.Registry;
-using Solvotia.Prometheus.Infrastructure.Interface.Constants.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
@@ -249,7 +246,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
                     // defendants and histories are linked, because both use it as their foreign
                     // key.
                     exWrit.writ_id = rit[0].writ_id;
-                    if (ApplySuitDefendants(exWrit.suit_id, exWrit.writ_defendants, exWrit.writ_id, DefendentApplyMode.Writ))
+                    if (ApplySuitDefendants(exWrit.suit_id, exWrit.writ_defendants, exWrit.writ_id, DefendentApplyMode.edamByWrit))
                     {//перепривязка ответчиков к записи исполнительного листа
                         var dbSuitDefendants = GetSuitDefendants(exWrit.suit_id);
                         // Only the defendants bound to this writ are put back into the result;

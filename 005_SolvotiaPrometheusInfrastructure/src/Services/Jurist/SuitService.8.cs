@@ -5,13 +5,8 @@ using System.Data.Common;
 using System.Linq;
 using Npgsql;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Partners;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Security;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Suits;
-using Solvotia.Prometheus.Infrastructure.Interface.Concrete;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
 

@@ -8,7 +8,6 @@ using Npgsql;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Penalty;
-using Solvotia.Prometheus.Infrastructure.Interface.DataAccess;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Penalty;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
