@@ -67,6 +67,9 @@ namespace Darwen.Windows.Forms.Controls.Docking
             get { return new PanelsBySide(panels); }
         }
 
+        /// <summary>The renderer of the original's caption strips; the stand-in's title bars are labels, so it is only kept.</summary>
+        public ToolStripRenderer Renderer { get; set; }
+
         public struct PanelsBySide
         {
             private readonly Dictionary<DockingType, DockingPanels> panels;

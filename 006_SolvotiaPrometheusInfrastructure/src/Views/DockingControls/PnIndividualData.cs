@@ -931,7 +931,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.DockingControls
             if (_accountService == null) { return; }
             ShowOrHideChoosePhysicalperson();
             // Filling the list also collapses any open guardianship editor.
-            var lst = _accountService.GuardianshipGet(_physicalperson.Id, _physicalPersonService);
+            var lst = _accountService.GuardianshipGet(_physicalperson.Id, _physicalPersonService, null);
             if (lst == null)
             {
                 return;
@@ -971,8 +971,8 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.DockingControls
             tbGuardComment.Enabled = true;
             tbGuardComment.Text = _curGuardianship.guard_comment;
             btApplyGuard.Enabled = true;
-            rbGuardian.Checked = _curGuardianship.guard_type == PhysicalpersonGuardianType.Guardian;
-            rbCustody.Checked = _curGuardianship.guard_type == PhysicalpersonGuardianType.Custody;
+            rbGuardian.Checked = _curGuardianship.guard_type == PhysicalpersonGuardianType.pgtGuardian;
+            rbCustody.Checked = _curGuardianship.guard_type == PhysicalpersonGuardianType.pgtCustody;
             // While editing, the relation type is fixed. Only the end date and comment can change.
             rbGuardian.Enabled = false;
             rbCustody.Enabled = false;
@@ -1119,7 +1119,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.DockingControls
                 _physicalperson.Id,
                 _curGuardianship,
                 _physicalPersonService,
-                ref ir);
+                out ir);
 
             if (ir)
             {

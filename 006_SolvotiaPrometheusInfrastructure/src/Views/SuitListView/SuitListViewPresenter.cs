@@ -439,7 +439,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView {
             bool retVal = false;
 
             bool dialogResult = true;
-            List<SuitDefendantToSelect> suitDefendantList = _suitService.GetSuitDefendantToSelectFromSuitList(suitsIdArray, ref dialogResult);
+            List<SuitDefendantToSelect> suitDefendantList = _suitService.GetSuitDefendantToSelectFromSuitList(suitsIdArray, out dialogResult);
             if (!dialogResult) { return retVal; }
             // An empty defendant list stops with a warning. dialogResult set to false by the
             // service stops silently.

@@ -28,7 +28,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewD
         /// </summary>
         private void InitializeComponent()
         {
-            this.panelSuitList = new Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView._panelSuitList();
+            this.panelSuitList = new Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewDockControls._panelSuitList();
             this.SuspendLayout();
             // 
             // panelSuitList
