@@ -6,8 +6,6 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
-using Solvotia.Prometheus.Infrastructure.Library.Infrastructure;
-using Solvotia.Prometheus.Infrastructure.Library.ValueObjects.Admin;
 
 namespace Solvotia.Prometheus.BillingCenterModule
 {
