@@ -12,7 +12,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Services;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Constants;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
-using Solvotia.Prometheus.JuristModule.Interface.Services;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Services
 {
