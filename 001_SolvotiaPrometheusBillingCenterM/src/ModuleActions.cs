@@ -7,6 +7,7 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Solvotia.Prometheus.BillingCenterModule.WorkItemControllers;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
@@ -120,7 +121,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
                 {
                     // {0} is the view's display title and {1} a line break, so the title appears
                     // on its own line.
-                    Informant.ShowWarning(String.Format("Недостаточно прав доступа к форме{1}‟{0}”{1}Обратитесь к Вашему системному администратору.", Constants.ViewNames.ViewTitleByViewId(eventArg.ViewName), Environment.NewLine));
+                    Informant.ShowWarning(String.Format("Недостаточно прав доступа к форме{1}‟{0}”{1}Обратитесь к Вашему системному администратору.", ViewNames.ViewTitleByViewId(eventArg.ViewName), Environment.NewLine));
                     return;
                 }
 
@@ -150,7 +151,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         [Action("ShowPaymentRegisterEditor")]
         public void ShowPaymentRegisterView(Object caller, Object target)
         {
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("PaymentRegisterView|Реестр оплат")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("PaymentRegisterView|Реестр оплат")))
             {
                 return;
             }
@@ -166,7 +167,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
             WorkItem.Items.Add(eventArg, "PaymentRegisterOpen");
 
             // The banking controller must already be registered; this action never creates it.
-            var view = (object)WorkItem.WorkItems.Get("BankingWorkItemController").SmartParts.Get(Constants.ViewNames.ViewId("PaymentRegisterView|Реестр оплат"));
+            var view = (object)WorkItem.WorkItems.Get("BankingWorkItemController").SmartParts.Get(ViewNames.ViewId("PaymentRegisterView|Реестр оплат"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -179,7 +180,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowAccountSquareView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("SquareEditorView|Площади")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("SquareEditorView|Площади")))
             {
                 return;
             }
@@ -198,7 +199,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
             // the same time.
             workItem.Items.Add(eventArg, "AccountSquareOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("SquareEditorView|Площади"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("SquareEditorView|Площади"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -206,7 +207,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowChangeAccountPersonView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("ChangeAccountPersonView|Смена отв. кв.съемщика")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("ChangeAccountPersonView|Смена отв. кв.съемщика")))
             {
                return;
             }
@@ -221,7 +222,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ChangeAccountPersonOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("ChangeAccountPersonView|Смена отв. кв.съемщика"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ChangeAccountPersonView|Смена отв. кв.съемщика"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -229,7 +230,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowChangeAccountPersonSameAccountView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("ChangeAccountPersonSameAccountView|Смена ФИО отв. кв.съемщика")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("ChangeAccountPersonSameAccountView|Смена ФИО отв. кв.съемщика")))
             {
                 return;
             }
@@ -244,7 +245,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ChangeAccountPersonSameAccountOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("ChangeAccountPersonSameAccountView|Смена ФИО отв. кв.съемщика"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ChangeAccountPersonSameAccountView|Смена ФИО отв. кв.съемщика"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -252,7 +253,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowCounterEditOpenView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("CounterEditView|ИПУ")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("CounterEditView|ИПУ")))
             {
                 return;
             }
@@ -267,7 +268,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "CounterEditOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("CounterEditView|ИПУ"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("CounterEditView|ИПУ"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -275,7 +276,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowServiceUsageVolumesOpenView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("ServiceUsageVolumesView|Объемы потребления услуг")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("ServiceUsageVolumesView|Объемы потребления услуг")))
             {
                 return;
             }
@@ -290,7 +291,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ServiceUsageVolumesOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("ServiceUsageVolumesView|Объемы потребления услуг"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ServiceUsageVolumesView|Объемы потребления услуг"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -298,7 +299,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowAccountOwnershipformOpenView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("OwnershipformView|Форма собственности")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("OwnershipformView|Форма собственности")))
             {
                 return;
             }
@@ -313,7 +314,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "OwnershipformViewOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("OwnershipformView|Форма собственности"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("OwnershipformView|Форма собственности"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -321,7 +322,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowDebitContractOpenView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("DebitContractView|Соглашение о рассрочке")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("DebitContractView|Соглашение о рассрочке")))
             {
                 return;
             }
@@ -336,7 +337,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "DebitContractViewOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("DebitContractView|Соглашение о рассрочке"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("DebitContractView|Соглашение о рассрочке"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -344,7 +345,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void CollectorAgencyContractPeriodViewOpen(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("CollectorAgencyContractPeriodView|Долг в коллекторском агентстве")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("CollectorAgencyContractPeriodView|Долг в коллекторском агентстве")))
             {
                 return;
             }
@@ -362,7 +363,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
             var view =
                 (object)
                 workItem.SmartParts.Get(
-                    Constants.ViewNames.ViewId("CollectorAgencyContractPeriodView|Долг в коллекторском агентстве"));
+                    ViewNames.ViewId("CollectorAgencyContractPeriodView|Долг в коллекторском агентстве"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -370,7 +371,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowDebitTypeOpenView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("AccountDebitTypeView|Дебиторская задолженность")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("AccountDebitTypeView|Дебиторская задолженность")))
             {
                 return;
             }
@@ -385,7 +386,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "DebitTypeViewOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("AccountDebitTypeView|Дебиторская задолженность"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("AccountDebitTypeView|Дебиторская задолженность"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -396,7 +397,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         [Action("ShowAccountEditorViewEditor")]
         public void ShowAccountEditorView(Object caller, Object target)
         {
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("AccountEditorView|Редактор ЛС")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("AccountEditorView|Редактор ЛС")))
             {
                 return;
             }
@@ -419,7 +420,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
                 workItem.Items.Add(eventArg, "AccountEditorOpen");                
             }
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("AccountEditorView|Редактор ЛС"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("AccountEditorView|Редактор ЛС"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -427,7 +428,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowAccountRegistrationView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("RegistrationView|Регистрация")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("RegistrationView|Регистрация")))
             {
                 return;
             }
@@ -442,7 +443,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "AccountRegistrationOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("RegistrationView|Регистрация"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("RegistrationView|Регистрация"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -450,7 +451,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowBillView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("BillView|Квитанция")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("BillView|Квитанция")))
             {
                 return;
             }
@@ -465,7 +466,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "BillOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("BillView|Квитанция"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("BillView|Квитанция"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -474,7 +475,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowServicesAndUtilitiesView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("ServicesAndUtilitiesEditorView|Услуги и Благоустройства")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("ServicesAndUtilitiesEditorView|Услуги и Благоустройства")))
             {
                 return;
             }
@@ -488,7 +489,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
             }
 
             workItem.Items.Add(eventArg, "ServicesAndUtilitiesOpen");
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("ServicesAndUtilitiesEditorView|Услуги и Благоустройства"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ServicesAndUtilitiesEditorView|Услуги и Благоустройства"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -496,7 +497,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowManualRecalculationView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("ManualRecalculationView|Ручной перерасчет")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("ManualRecalculationView|Ручной перерасчет")))
             {
                 return;
             }
@@ -514,7 +515,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ManualRecalculationOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("ManualRecalculationView|Ручной перерасчет"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ManualRecalculationView|Ручной перерасчет"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -522,7 +523,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowInquiryChargePaymentView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("InquiryChargePaymentView|Справка о начислении и оплатах")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("InquiryChargePaymentView|Справка о начислении и оплатах")))
             {
                 return;
             }
@@ -539,7 +540,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
                 workItem = reportWorkItem;
             }
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("InquiryChargePaymentView|Справка о начислении и оплатах"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("InquiryChargePaymentView|Справка о начислении и оплатах"));
             // Shown first, then the event fires, so the view is already active when the account
             // arrives. These report views get their input through the event rather than a keyed
             // item.
@@ -553,7 +554,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowPhysicalPersonView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("PhysicalPersonView|Физ. лица")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("PhysicalPersonView|Физ. лица")))
             {
                 return;
             }
@@ -581,7 +582,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
                 workItem = referencesWorkItem;
             }
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("PhysicalPersonView|Физ. лица"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("PhysicalPersonView|Физ. лица"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
             var topic = workItem.RootWorkItem.EventTopics["PhysicalPersonViewSetAccount"];
             // A person payload takes precedence over an account one. The parent view name is
@@ -593,7 +594,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowPublicHouseCounterView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("PublicHouseCounterView|ОДПУ")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("PublicHouseCounterView|ОДПУ")))
             {
                 return;
             }
@@ -611,7 +612,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "PublicHouseCounterOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("PublicHouseCounterView|ОДПУ"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("PublicHouseCounterView|ОДПУ"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -619,7 +620,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowPublicHouseCounterDetailsView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("PublicHouseCounterDetailsView|Редактор общедомовых счетчиков")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("PublicHouseCounterDetailsView|Редактор общедомовых счетчиков")))
             {
                 return;
             }
@@ -634,7 +635,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "PublicHouseCounterDetailsOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("PublicHouseCounterDetailsView|Редактор общедомовых счетчиков"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("PublicHouseCounterDetailsView|Редактор общедомовых счетчиков"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -642,7 +643,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowCounterInstallationView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("CounterInstallationView|Редактор услуги «Установка ОДПУ»")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("CounterInstallationView|Редактор услуги «Установка ОДПУ»")))
             {
                 return;
             }
@@ -657,7 +658,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ShowCounterInstallationOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("CounterInstallationView|Редактор услуги «Установка ОДПУ»"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("CounterInstallationView|Редактор услуги «Установка ОДПУ»"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -665,7 +666,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowTransactionRegisterView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("TransactionRegisterView|Журнал документов")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("TransactionRegisterView|Журнал документов")))
             {
                 return;
             }
@@ -680,7 +681,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "TransactionRegisterOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("TransactionRegisterView|Журнал документов"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("TransactionRegisterView|Журнал документов"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -689,7 +690,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowReturnTransactionGroupView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("ReturnTransactionGroupView|Возврат оплаты")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("ReturnTransactionGroupView|Возврат оплаты")))
             {
                 return;
             }
@@ -707,7 +708,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             var view =
                 (object)
-                workItem.SmartParts.Get(Constants.ViewNames.ViewId("ReturnTransactionGroupView|Возврат оплаты"));
+                workItem.SmartParts.Get(ViewNames.ViewId("ReturnTransactionGroupView|Возврат оплаты"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -715,7 +716,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowDebtAbsenceInformationView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("DebtAbsenceInformationView|Справка о незадолженности")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("DebtAbsenceInformationView|Справка о незадолженности")))
             {
                 return;
             }
@@ -732,7 +733,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
                 workItem = reportWorkItem;
             }
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("DebtAbsenceInformationView|Справка о незадолженности"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("DebtAbsenceInformationView|Справка о незадолженности"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
             // Fired after Show, so the report view is already active when it receives the account.
             var topic = workItem.RootWorkItem.EventTopics["DebtAbsenceInformationViewSetAccount"];
@@ -743,7 +744,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
         public void ShowAccountAdditionalInfoView(Object caller, Object target)
         {
             if (target == null) return;
-            if (!IsAllowedAccessToView(Constants.ViewNames.ViewId("AccountAdditionalInfoView|Дополнительные атрибуты")))
+            if (!IsAllowedAccessToView(ViewNames.ViewId("AccountAdditionalInfoView|Дополнительные атрибуты")))
             {
                 return;
             }
@@ -759,7 +760,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "AccountAdditionalInfoViewOpen");
 
-            var view = (object)workItem.SmartParts.Get(Constants.ViewNames.ViewId("AccountAdditionalInfoView|Дополнительные атрибуты"));
+            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("AccountAdditionalInfoView|Дополнительные атрибуты"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
             // Besides the keyed item, this view is also sent the account through an event, so it
             // receives the same value both ways.

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Microsoft.Practices.CompositeUI.UIElements;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.BillingCenterModule.Services;
 using Solvotia.Prometheus.BillingCenterModule.WorkItemControllers;

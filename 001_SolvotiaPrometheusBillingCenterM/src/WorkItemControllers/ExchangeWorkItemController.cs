@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Solvotia.Prometheus.BillingCenterModule.Services;
-using Solvotia.Prometheus.BillingCenterModule.Services.Common;
 using Solvotia.Prometheus.BillingCenterModule.Views.Exchange.AccountsWithoutDebtView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CounterRegistrationImportView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CountersRegisterExportView;

@@ -1,5 +1,4 @@
 using Solvotia.Prometheus.BillingCenterModule.Services;
-using Solvotia.Prometheus.BillingCenterModule.Services.Common;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.AddQuotaElectricView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.AddQuotaView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.AddressEditView;
