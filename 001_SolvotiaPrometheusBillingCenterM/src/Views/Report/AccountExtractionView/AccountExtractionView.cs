@@ -37,7 +37,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.AccountExtraction
             base.OnLoad(e);
             base.ViewTitle = labelTitle.Text;
             _presenter.OnViewReady();
-            dateTimePickerStart.MinDate = Constants.Base.DatePeriodStart;
+            dateTimePickerStart.MinDate = Infrastructure.Interface.Constants.Base.DatePeriodStart;
             // The month is capped at the current month, and the day is pinned to the first so that
             // the debt is read as of the first day of the month.
             dateTimePickerStart.MaxDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);

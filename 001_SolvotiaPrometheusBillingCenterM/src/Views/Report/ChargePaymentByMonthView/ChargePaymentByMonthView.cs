@@ -15,7 +15,6 @@ using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.JuristModule.Interface;
-using Solvotia.Prometheus.BillingCenterModule.Constants.Reports;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ChargePaymentByMonthView
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Solvotia.Prometheus.Infrastructure.Components;
-using Solvotia.Prometheus.BillingCenterModule.Reports.ChargePayment;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
@@ -74,12 +73,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ChargePaymentView
             this.ViewTitle = labelTitle.Text;
             this._presenter.OnViewReady();
 
-            Constants.Base.ControlDateTimeLimitSet(dtMonth);
+            Infrastructure.Interface.Constants.Base.ControlDateTimeLimitSet(dtMonth);
             // Defaults to the first day of the previous month; only month and year matter, as
             // shown by the picker format and the "MM-yyyy" names.
             dtMonth.Value = new DateTime(DateTime.Now.AddMonths(-1).Year, DateTime.Now.AddMonths(-1).Month, 1); // отчет всегда за прошлый месяц
 
-            cbPhysicalGroup.Items.AddRange(Constants.Base.GetPhysicalTypes());
+            cbPhysicalGroup.Items.AddRange(Infrastructure.Interface.Constants.Base.GetPhysicalTypes());
             // Setting the index raises SelectedIndexChanged, which copies the chosen type into the
             // filter; index 1 requires GetPhysicalTypes to return at least two items.
             cbPhysicalGroup.SelectedIndex = 1;

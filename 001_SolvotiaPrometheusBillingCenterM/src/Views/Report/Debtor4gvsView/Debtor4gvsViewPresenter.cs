@@ -10,12 +10,8 @@ using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Accounting;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Accounting;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Database;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.LogEntities;
 
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.Debtor4gvsView

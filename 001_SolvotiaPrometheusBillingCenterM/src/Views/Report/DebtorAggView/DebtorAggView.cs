@@ -28,7 +28,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorAggView
     	private string _requestedReportName = "";
 	    private string _reportSaveAsName = "";
 
-        private Report reportFR;
+        private FastReport.Report reportFR;
 
         private FiltersGroup _filtersGroup = new FiltersGroup();
 
@@ -160,7 +160,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorAggView
 
                 var reportTable = ReportCommonTable.GetFastReportTitleAndFilters(_filtersGroup.ReportTitleName, selectableInterval);
 
-                reportFR = new Report();
+                reportFR = new FastReport.Report();
                 reportFR.Refresh();
 
                 string reportLocationFr = ReportConstants.GetReportLocationFr("Debtor", _requestedReportName);

@@ -19,6 +19,7 @@ using Solvotia.Prometheus.Infrastructure.Library;
 using Microsoft.Practices.CompositeUI.SmartParts;
 
 using FastReport;
+using Utility = Solvotia.Prometheus.Infrastructure.Library.Utility;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorEmployeesView
 {

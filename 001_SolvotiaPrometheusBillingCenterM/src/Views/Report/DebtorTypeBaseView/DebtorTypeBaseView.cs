@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface;
@@ -14,6 +15,7 @@ using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Components;
+using Utility = Solvotia.Prometheus.Infrastructure.Library.Utility;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorTypeBaseView
 {

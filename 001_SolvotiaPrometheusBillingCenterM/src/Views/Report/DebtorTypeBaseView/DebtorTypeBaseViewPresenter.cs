@@ -1,13 +1,10 @@
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Microsoft.Practices.CompositeUI.Common;
 using System.Data;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.BillingCenterModule.StaticClass;
-using Solvotia.Prometheus.Infrastructure.Library.StaticClass;
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorTypeBaseView
 {
     /// <summary>

@@ -13,7 +13,6 @@ using Solvotia.Prometheus.Infrastructure.Library.Utility;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Reports;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.BillingCenterModule.Constants;

@@ -6,7 +6,6 @@ using Microsoft.Reporting.WinForms;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.BillingCenterModule;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.BillingCenterModule.Views.Report.BillFlatView;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;

@@ -20,6 +20,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.UI;
+using Utility = Solvotia.Prometheus.Infrastructure.Library.Utility;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.HeatingView
 {

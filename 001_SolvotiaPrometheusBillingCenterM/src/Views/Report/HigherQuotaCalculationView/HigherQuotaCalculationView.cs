@@ -12,6 +12,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
+using Components = Solvotia.Prometheus.Infrastructure.Components;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.HigherQuotaCalculationView
 {
@@ -66,7 +67,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.HigherQuotaCalcul
             #region запрет для выбора "свежих" лицевых счетов
 
             // Limits the date picker before the default month is assigned.
-            Constants.Base.ControlDateTimeLimitSet(dtReportMonth);
+            Infrastructure.Interface.Constants.Base.ControlDateTimeLimitSet(dtReportMonth);
 
             #endregion
 
@@ -80,7 +81,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.HigherQuotaCalcul
 
             #region Комбобокс "учет физиков"
 
-            cbPhysicalGroup.Items.AddRange(Constants.Base.GetPhysicalTypes());
+            cbPhysicalGroup.Items.AddRange(Infrastructure.Interface.Constants.Base.GetPhysicalTypes());
             // Setting SelectedIndex raises the change handler, which fills the filter; index 1
             // requires at least two physical types.
             cbPhysicalGroup.SelectedIndex = 1;

@@ -1,5 +1,4 @@
 using System;
-using Solvotia.Prometheus.BillingCenterModule.Views.Report.BillFlatView;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using System.Windows.Forms;
 using Microsoft.Practices.ObjectBuilder;

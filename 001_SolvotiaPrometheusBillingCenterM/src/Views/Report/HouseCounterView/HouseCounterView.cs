@@ -5,16 +5,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.HouseCounterView
     using System.Windows.Forms;
     using Infrastructure.Components;
     using Constants;
-    using Infrastructure.BusinessEntities;
-    using Infrastructure.BusinessEntities.HouseCounter;
     using Infrastructure.Interface.BusinessEntities;
     using Infrastructure.Interface.BusinessEntities.Admin;
     using Infrastructure.Interface.BusinessEntities.Common;
-    using Infrastructure.Interface.BusinessEntities.Settings;
     using Infrastructure.Interface.Constants;
     using Infrastructure.Interface.Services.Common;
     using Infrastructure.Library.Utility;
-    using Infrastructure.UI.Base;
     using Microsoft.Practices.CompositeUI.SmartParts;
     using Microsoft.Practices.ObjectBuilder;
     using Microsoft.Reporting.WinForms;

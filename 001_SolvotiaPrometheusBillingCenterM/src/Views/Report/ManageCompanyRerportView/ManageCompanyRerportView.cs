@@ -13,6 +13,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
+using Admin = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ManageCompanyRerportView
 {
@@ -51,24 +52,24 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ManageCompanyRerp
 
             // Limits are applied before Value is assigned, so the assigned date must fall inside
             // them.
-            Constants.Base.ControlDateTimeLimitSet(dtPeriodStart);
-            Constants.Base.ControlDateTimeLimitSet(dtPeriodEnd);
+            Infrastructure.Interface.Constants.Base.ControlDateTimeLimitSet(dtPeriodStart);
+            Infrastructure.Interface.Constants.Base.ControlDateTimeLimitSet(dtPeriodEnd);
             // This is the first day of the previous month; for example, while in mid-March it
             // gives the 1st of February. Assigning it fires dtMonth_ValueChanged, which copies it
             // into _filtersGroup.Month.
             dtPeriodStart.Value = new DateTime(DateTime.Now.AddMonths(- 1).Year, DateTime.Now.AddMonths(- 1).Month, 1);
             dtPeriodEnd.Value = dtPeriodStart.Value;
             
-            cbPhysicalGroup.Items.AddRange(Constants.Base.GetPhysicalTypes());
+            cbPhysicalGroup.Items.AddRange(Infrastructure.Interface.Constants.Base.GetPhysicalTypes());
             // Setting SelectedIndex fires the matching SelectedIndexChanged handler, which writes
             // the default into _filtersGroup without any user action. Index 1 needs at least two
             // physical types.
             cbPhysicalGroup.SelectedIndex = 1;
 
-            cbAccountStatus.Items.AddRange(Constants.Base.GetAccountStatus);
+            cbAccountStatus.Items.AddRange(Infrastructure.Interface.Constants.Base.GetAccountStatus);
             cbAccountStatus.SelectedIndex = 0;
 
-            cbMultiFlatFilter.Items.AddRange(Constants.Base.FillBooleanFilters());
+            cbMultiFlatFilter.Items.AddRange(Infrastructure.Interface.Constants.Base.FillBooleanFilters());
             cbMultiFlatFilter.SelectedIndex = 0;
 
             cbReportType.Items.Add(Reports.ServicesAvailabilityByHeatregion);
@@ -266,7 +267,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ManageCompanyRerp
         {
             // -1 marks that no multi-flat choice is selected.
             _filtersGroup.IsMultiflat = (cbMultiFlatFilter.SelectedItem != null)
-                ? Constants.Base.GetBooleanFilters(cbMultiFlatFilter)
+                ? Infrastructure.Interface.Constants.Base.GetBooleanFilters(cbMultiFlatFilter)
                 : -1;
         }
 

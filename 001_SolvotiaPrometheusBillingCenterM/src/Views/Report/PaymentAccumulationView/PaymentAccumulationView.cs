@@ -123,10 +123,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.PaymentAccumulati
             _presenter.OnViewReady();
             _lcd = _presenter.GetSettingService.GetLastChargeDate;
 
-            Constants.Base.ControlDateTimeLimitSet(dtPeriodStart1);
-            Constants.Base.ControlDateTimeLimitSet(dtPeriodStart2);
-            Constants.Base.ControlDateTimeLimitSet(dtPeriodEnd1);
-            Constants.Base.ControlDateTimeLimitSet(dtPeriodEnd2);
+            Infrastructure.Interface.Constants.Base.ControlDateTimeLimitSet(dtPeriodStart1);
+            Infrastructure.Interface.Constants.Base.ControlDateTimeLimitSet(dtPeriodStart2);
+            Infrastructure.Interface.Constants.Base.ControlDateTimeLimitSet(dtPeriodEnd1);
+            Infrastructure.Interface.Constants.Base.ControlDateTimeLimitSet(dtPeriodEnd2);
             // Period 1 defaults to January through May of the year before the last charge date,
             // and period 2 is the same months a year later. Example: last charge 2024-03 gives
             // 2023-01..2023-05 and 2024-01..2024-05.
@@ -135,7 +135,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.PaymentAccumulati
             dtPeriodStart2.Value = dtPeriodStart1.Value.AddYears(1);
             dtPeriodEnd2.Value = dtPeriodEnd1.Value.AddYears(1);
 
-            cbPhysicalGroup.Items.AddRange(Constants.Base.GetPhysicalTypes());
+            cbPhysicalGroup.Items.AddRange(Infrastructure.Interface.Constants.Base.GetPhysicalTypes());
             // Setting the index raises SelectedIndexChanged, which fills PhysicalFilter. This
             // needs at least two consumer types in the list.
             cbPhysicalGroup.SelectedIndex = 1;

@@ -24,7 +24,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.PaymentAggView
     {
         PhysicalFilter _physicalFilter;
         private string _requestedReportName = "";
-        private Report reportFR;
+        private FastReport.Report reportFR;
         private string _reportSaveAsName = "";
         private FiltersGroup _filtersGroup = new FiltersGroup();
         private PaymentAggViewPresenter _presenter;
@@ -167,7 +167,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.PaymentAggView
             if (this.IsValidateFilters())
             {
                 Generate();
-                reportFR = new Report();
+                reportFR = new FastReport.Report();
                 reportFR.Refresh();
 
                 String reportName = ReportConstants.GetReportLocationFr("Payment", _requestedReportName);

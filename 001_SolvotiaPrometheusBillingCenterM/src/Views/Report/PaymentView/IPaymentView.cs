@@ -1,5 +1,4 @@
 using System.Data;
-using Solvotia.Prometheus.BillingCenterModule.Presenters.Report.TransactionRegisterPresenter;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.PaymentView
 {

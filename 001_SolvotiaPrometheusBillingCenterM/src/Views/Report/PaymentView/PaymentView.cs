@@ -1,7 +1,6 @@
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.PaymentView
 {
     using Solvotia.Prometheus.BillingCenterModule.Constants;
-    using Solvotia.Prometheus.BillingCenterModule.Reports;
     using Solvotia.Prometheus.Infrastructure.Components;
     using Solvotia.Prometheus.Infrastructure.Interface;
     using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange.LiteBoxService;

@@ -2,7 +2,6 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.Infrastructure.Library.DALParameters;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.QuotaView
 {

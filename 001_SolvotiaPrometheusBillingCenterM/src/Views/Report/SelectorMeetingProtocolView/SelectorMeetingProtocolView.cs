@@ -2,10 +2,8 @@ using System;
 using System.Data;
 
 using System.Windows.Forms;
-using Solvotia.Prometheus.BillingCenterModule.Reports;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
-using Solvotia.Prometheus.Infrastructure.Library.Utility.Report;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.UI;

@@ -1,5 +1,4 @@
 using System.Data;
-using Solvotia.Prometheus.BillingCenterModule.Presenters.Report.ServiceCardPresenter;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.SocialChargePaymentView
 {

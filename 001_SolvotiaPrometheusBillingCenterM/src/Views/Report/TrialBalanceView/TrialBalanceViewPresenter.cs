@@ -1,24 +1,12 @@
 using System.Windows.Forms;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.BillingCenterModule.Logic;
-using Solvotia.Prometheus.BillingCenterModule.Views.Common;
-using Solvotia.Prometheus.BillingCenterModule.Views.Report.BaseView;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.JuristModule.Interface.Services.SourceServices.BankOperationsServices;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
-using Solvotia.Prometheus.JuristModule.Interface.BusinessEntity.BankOperations;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Charging;
-using Solvotia.Prometheus.Infrastructure.Library.Logic;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Banking;
-using Solvotia.Prometheus.BillingCenterModule.Logic.Reports;
-using Solvotia.Prometheus.BillingCenterModule.Logic.BankOperations;
-using Solvotia.Prometheus.JuristModule.Interface.Services.SourceServices.JuristDocumentsServices;
-using Solvotia.Prometheus.JuristModule.Interface.BusinessEntity.JuristDocuments;
 using Solvotia.Prometheus.Infrastructure.Library;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.TrialBalanceView

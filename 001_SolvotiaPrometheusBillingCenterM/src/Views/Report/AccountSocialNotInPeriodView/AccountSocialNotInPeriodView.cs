@@ -1,0 +1,87 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI.SmartParts;
+using Microsoft.Practices.ObjectBuilder;
+using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.Infrastructure.Interface;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
+using Solvotia.Prometheus.Infrastructure.Library.Utility;
+
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.AccountSocialNotInPeriodView
+{
+    /// <summary>
+    /// Отчет об абонентах не получавших соцвыплату за период
+    /// </summary>
+    [SmartPart]
+    public partial class AccountSocialNotInPeriodView : PrometheusView, IAccountSocialNotInPeriodView
+    {
+        private const string RequestedReportName = "AccountSocialNotInPeriod";
+        private AccountSocialNotInPeriodViewPresenter _presenter;
+        private string _reportSaveAsName = "";
+
+        public AccountSocialNotInPeriodView()
+        {
+            InitializeComponent();
+        }
+
+        [CreateNew]
+        public AccountSocialNotInPeriodViewPresenter Presenter
+        {
+            set
+            {
+                _presenter = value;
+                _presenter.View = this;
+            }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            _presenter.OnViewReady();
+            base.OnLoad(e);
+            ViewTitle = labelTitle.Text;
+
+            addressPanel1.ServiceSettingService = _presenter.GetSettingService;
+            addressPanel1.AddressService = (IAddressPanelService)_presenter.GetAcccounPickerService;
+
+            // Both months default to the month of the last charge.
+            Base.ControlDateTimeLimitSet(dtPeriodStart);
+            Base.ControlDateTimeLimitSet(dtPeriodEnd);
+            DateTime lastChargeDate = _presenter.GetSettingService.GetLastChargeDate;
+            dtPeriodStart.Value = new DateTime(lastChargeDate.Year, lastChargeDate.Month, 1);
+            dtPeriodEnd.Value = dtPeriodStart.Value;
+
+            cbPhysicalGroup.Items.AddRange(Base.GetPhysicalTypes());
+            cbPhysicalGroup.SelectedIndex = 1;
+        }
+
+        private void btnGenerate_Click(object sender, EventArgs e)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            string reportTitle = string.Format("{0} ({1} - {2}; {3})", labelTitle.Text,
+                dtPeriodStart.Value.ToString("yyyy-MM"), dtPeriodEnd.Value.ToString("yyyy-MM"), addressPanel1.SelectedText);
+            _reportSaveAsName = UtilityBillingCenter.UppercaseFirstForAll(reportTitle, ' ', true);
+
+            string error = _presenter.GetAccountSocialNotInPeriod(reportTitle, dtPeriodStart.Value, dtPeriodEnd.Value,
+                addressPanel1.SelectedText, cbOnlyActive.Checked, (PhysicalFilter)cbPhysicalGroup.SelectedItem);
+            Cursor.Current = Cursors.Default;
+            if (!string.IsNullOrEmpty(error))
+            {
+                Informant.ShowWarning(error, ButtonsSet.Ok);
+            }
+        }
+
+        public void UpdateReportViewer(DataSet dataSet)
+        {
+            ReportViewerFiller.Fill(reportViewer, RequestedReportName, dataSet,
+                _presenter.GetSettingService.GetHeatRegion().RegionCode + "_" + _reportSaveAsName);
+        }
+
+        private void btHide_Click(object sender, EventArgs e)
+        {
+            HideView();
+        }
+    }
+}
