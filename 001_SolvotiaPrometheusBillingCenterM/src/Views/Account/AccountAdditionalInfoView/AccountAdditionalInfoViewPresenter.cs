@@ -8,7 +8,6 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Criteria;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountAdditionalInfoView
 {

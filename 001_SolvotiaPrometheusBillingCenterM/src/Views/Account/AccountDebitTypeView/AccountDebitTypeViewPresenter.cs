@@ -1,9 +1,7 @@
-using Solvotia.Prometheus.BillingCenterModule.Utility;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using System;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.Infrastructure.Interface.Exceptions;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;

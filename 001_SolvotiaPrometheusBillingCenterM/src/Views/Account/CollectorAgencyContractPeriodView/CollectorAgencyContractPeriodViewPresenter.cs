@@ -5,10 +5,8 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.UISettings;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.UISettings;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.CollectorAgencyContractPeriodView
 {

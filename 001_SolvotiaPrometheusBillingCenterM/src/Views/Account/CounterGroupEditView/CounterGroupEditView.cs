@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Charges;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Microsoft.Practices.CompositeUI.SmartParts;

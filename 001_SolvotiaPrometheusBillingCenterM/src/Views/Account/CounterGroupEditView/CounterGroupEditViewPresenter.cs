@@ -5,7 +5,6 @@ using Solvotia.Prometheus.Infrastructure.UI;
 
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.Models;
 
 using Solvotia.Prometheus.BillingCenterModule.Views;
 

@@ -1,25 +1,14 @@
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.Infrastructure.Interface.Exceptions;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
 using System;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Constants;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Reports;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Library;
-using Solvotia.Prometheus.Infrastructure.Library.Constants;
-using Solvotia.Prometheus.Infrastructure.Library.Utilities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Views;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Views.Personnel;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.JuristModule.Interface.Workflow;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Constants.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Constants.Personnel;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Common.Reports;
 
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.DebitContractView

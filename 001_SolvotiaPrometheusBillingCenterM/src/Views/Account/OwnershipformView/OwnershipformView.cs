@@ -13,10 +13,7 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
-using Solvotia.Prometheus.Infrastructure.Interface.Interfaces.Views;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Interfaces;
-using Solvotia.Prometheus.Infrastructure.Library.Extentions;
 using Solvotia.Prometheus.Infrastructure.UI;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.OwnershipformView

@@ -10,12 +10,10 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
-using Solvotia.Prometheus.Infrastructure.Interface.DataAccess.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
 using Microsoft.Reporting.WinForms;
-using Solvotia.Prometheus.Infrastructure.Library.DbUtility;
 using System.IO;
 using System.Reflection;
 

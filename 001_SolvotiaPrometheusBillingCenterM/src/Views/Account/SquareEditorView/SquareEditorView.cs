@@ -175,10 +175,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.SquareEditorView
       accountPicker1.AccountFullNumberSelected += AccountIdSelectedHandler;
       accountPicker1.AddressChanged += AddressSelectedHandler;
 
-      Constants.Base.ControlDateTimeLimitSet(dtSquareStart);
-      Constants.Base.ControlDateTimeLimitSet(dtSquareEnd);
-      Constants.Base.ControlDateTimeLimitSet(dtAddressParameterStart);
-      Constants.Base.ControlDateTimeLimitSet(dtAddressParameterEnd);
+      Base.ControlDateTimeLimitSet(dtSquareStart);
+      Base.ControlDateTimeLimitSet(dtSquareEnd);
+      Base.ControlDateTimeLimitSet(dtAddressParameterStart);
+      Base.ControlDateTimeLimitSet(dtAddressParameterEnd);
       dtSquareStart.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
       // The default parameter start is the day after the last charge, the same rule
       // FillAddressParameterPeriod applies to new records.
@@ -279,7 +279,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.SquareEditorView
         resultError += string.Format("'{1}' должна быть > 0{0}", "\n\r", labelLivingSquare.Text);
       }
 
-      if (dtSquareStart.Value < Constants.Base.DatePeriodStart)
+      if (dtSquareStart.Value < Base.DatePeriodStart)
       {
         resultError += string.Format("'{1}'меньше допустимой даты{0}", "\n\r", labelStartDate.Text);
       }
@@ -413,7 +413,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.SquareEditorView
               string.Format("{0} кв.м.", ap.Square), 
               string.Format("{0} кв.м.", ap.LivingSquare),
               ap.PeriodStartDate.ToShortDateString(),
-              Constants.Base.GetShortDateByDispayLimit( ap.PeriodEndDate),
+              Base.GetShortDateByDispayLimit( ap.PeriodEndDate),
               !ap.IsRecalculation ? "-" : ap.TransactionRegisterId.ToString(),
               ap.Note,
             }
@@ -483,7 +483,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.SquareEditorView
           // A plain record can be deleted only when it starts after the last charge date and is
           // still open, meaning its end equals DatePeriodMax. A closed or already charged period
           // keeps the button off.
-          btnDeleteSquare.Enabled = _accountPeriod.PeriodStartDate > _presenter.GetSettingService.GetLastChargeDateByHeatRegion(accountPicker1.CurrentHeatRegion) && _accountPeriod.PeriodEndDate == Constants.Base.DatePeriodMax;
+          btnDeleteSquare.Enabled = _accountPeriod.PeriodStartDate > _presenter.GetSettingService.GetLastChargeDateByHeatRegion(accountPicker1.CurrentHeatRegion) && _accountPeriod.PeriodEndDate == Base.DatePeriodMax;
         }
       }
       FillDocumentList();
@@ -721,7 +721,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.SquareEditorView
       // The Max buttons act only while the matching end date is editable.
       if (dtAddressParameterEnd.Enabled)
       {
-        dtAddressParameterEnd.Value = Constants.Base.DatePeriodMax;
+        dtAddressParameterEnd.Value = Base.DatePeriodMax;
       }
     }
 
@@ -732,7 +732,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.SquareEditorView
     {
       if (dtSquareEnd.Enabled)
       {
-        dtSquareEnd.Value = Constants.Base.DatePeriodMax;
+        dtSquareEnd.Value = Base.DatePeriodMax;
       }
     }
 

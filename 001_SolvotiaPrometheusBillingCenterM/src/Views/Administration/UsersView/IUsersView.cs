@@ -1,6 +1,13 @@
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
 {
   /// <summary>
+  /// The users and rights screen; its presenter asks nothing of it.
+  /// </summary>
+  public interface IUsersView
+  {
+  }
+
+  /// <summary>
   /// Tells whether a menu action came from the context menu or from a button.
   /// </summary>
   public enum EMenuEventer

@@ -8,8 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using BrightIdeasSoftware;
-using Solvotia.Prometheus.BillingCenterModule.Interface.UIModules.Admin;
-using Solvotia.Prometheus.BillingCenterModule.Interface.UIModules;
 using Solvotia.Prometheus.BillingCenterModule.Properties;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;

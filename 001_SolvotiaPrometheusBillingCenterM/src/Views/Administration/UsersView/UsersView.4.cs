@@ -8,7 +8,6 @@ using BrightIdeasSoftware;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
-using Solvotia.Prometheus.Infrastructure.UI.Helpers;
 
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView

@@ -3,21 +3,16 @@ using BrightIdeasSoftware;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.Infrastructure.Core;
-using Solvotia.Prometheus.Infrastructure.Core.ServiceResults;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Administration;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.UI;
-using Solvotia.Prometheus.Infrastructure.UI.Forms;
 using Solvotia.Prometheus.JuristModule.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Solvotia.Prometheus.Infrastructure.Components;
-using Solvotia.Prometheus.Infrastructure.Components.Forms;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
 {

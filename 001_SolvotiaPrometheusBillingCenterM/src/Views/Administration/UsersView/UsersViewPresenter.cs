@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Practices.CompositeUI;
-using Solvotia.Prometheus.Infrastructure.Core;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
@@ -11,7 +10,6 @@ using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.UI;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Administration;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
 {
