@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Practices.CompositeUI.Collections;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface;

@@ -9,15 +9,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.Payment2SuitLink
     using Microsoft.Practices.CompositeUI.EventBroker;
     using Microsoft.Practices.CompositeUI.SmartParts;
     using Solvotia.Prometheus.Infrastructure.Interface;
-    using Solvotia.Prometheus.Infrastructure.Interface.BusinessData;
     using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
     using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
     using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
     using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
     using Solvotia.Prometheus.Infrastructure.UI;
-    using Solvotia.Prometheus.BillingCenterModule.Views.WorkSpaces;
-    using Solvotia.Prometheus.Infrastructure.UI.WorkItems;
-    using Solvotia.Prometheus.Infrastructure.Common;
     using Solvotia.Prometheus.Infrastructure.Library;
     using Solvotia.Prometheus.BillingCenterModule.Interface;
     using Solvotia.Prometheus.Infrastructure.UI.Views;

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Views.Banking.PaymentRegisterJournalView;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 using System.Windows.Forms;
-using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
-using Solvotia.Prometheus.BillingCenterModule.CustomControls;
-using Solvotia.Prometheus.BillingCenterModule.Edit;
-using Solvotia.Prometheus.BillingCenterModule.Helpers;
-using Solvotia.Prometheus.BillingCenterModule.Helpers.GisGkh;
 using Solvotia.Prometheus.BillingCenterModule.Interface;
 using Solvotia.Prometheus.BillingCenterModule.Services;
 using Solvotia.Prometheus.Infrastructure.Components;
@@ -17,22 +12,11 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Guid;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Library.Constants;
-using Solvotia.Prometheus.Infrastructure.UI.Notice;
 using System.Collections.ObjectModel;
 using Solvotia.Prometheus.JuristModule.Interface;
-using Solvotia.Prometheus.BillingCenterModule.Helpers.Ofd;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.BillingCenterModule.Dialogs.DialogChoice;
 using Solvotia.Prometheus.Infrastructure.Library.Services;
-using ms = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank.FiscalMode;
-using Solvotia.Prometheus.BillingCenterModule.CustomControls.Detailer;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin.Logging;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Spraves;
-using Solvotia.Prometheus.Infrastructure.Library.Properties;
-using Solvotia.Prometheus.Infrastructure.UI.CustomControls.Readers.BarcodeReader;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView
 {

@@ -9,12 +9,10 @@ using BrightIdeasSoftware;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.UI;
-using Solvotia.Prometheus.Infrastructure.UI.Notice;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Library.Helpers.Controlling;
 
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView

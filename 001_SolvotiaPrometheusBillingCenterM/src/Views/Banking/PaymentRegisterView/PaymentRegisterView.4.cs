@@ -7,26 +7,15 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Banking.PaymentRegisterService;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Calculation.RecordStatementService;
 using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange.LiteBoxService;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange.LiteBoxService.ServiceModels;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Navigation;
-using Solvotia.Prometheus.Infrastructure.Interface.UICollection;
-using Solvotia.Prometheus.Infrastructure.Interface.UICollection.MenuBar.EditMenuBar;
-using Solvotia.Prometheus.Infrastructure.Interface.UICollection.MenuBar.FileMenuBar;
-using Solvotia.Prometheus.Infrastructure.Interface.UICollection.MenuBar.LogicalOperationMenuBar;
-using Solvotia.Prometheus.Infrastructure.Interface.UICollection.MenuBar.ViewMenuBar;
-using Solvotia.Prometheus.Infrastructure.Interface.UICollection.StatusBar;
-using Solvotia.Prometheus.Infrastructure.Interface.UICollection.UsersControl;
 using Solvotia.Prometheus.Infrastructure.UI;
-using Solvotia.Prometheus.Infrastructure.UI.Notice;
-using Solvotia.Prometheus.JuristModule.Interface.Suit.SuitService;
 using ServiceStack;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView

@@ -23,7 +23,6 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister
     using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
     using Solvotia.Prometheus.Infrastructure.Interface.Constants;
     using Solvotia.Prometheus.Infrastructure.Library.Utility;
-    using Solvotia.Prometheus.Infrastructure.Library.Wrapper;
     using Solvotia.Prometheus.Infrastructure.UI;
 
     [SmartPart]

@@ -1,11 +1,8 @@
-using Solvotia.Prometheus.BillingCenterModule.Interface.Model;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Tables;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.Infrastructure.Interface.Utilities;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationByFactorEditorView
 {

@@ -15,7 +15,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
 using Solvotia.Prometheus.Infrastructure.UI;
-using Solvotia.Prometheus.JuristModule.Interface.Events;
 using Solvotia.Prometheus.BillingCenterModule.Interface.BusinessEntities;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationByFactorView

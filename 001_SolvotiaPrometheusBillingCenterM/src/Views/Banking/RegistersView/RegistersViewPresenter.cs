@@ -1,5 +1,4 @@
 using System;
-using Solvotia.Prometheus.BillingCenterModule.ManualProcessing;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;

@@ -8,7 +8,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
-using Solvotia.Prometheus.Infrastructure.Library.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Jurist;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;

@@ -18,8 +18,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Bank;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Registers;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.UI;
 using BrightIdeasSoftware;

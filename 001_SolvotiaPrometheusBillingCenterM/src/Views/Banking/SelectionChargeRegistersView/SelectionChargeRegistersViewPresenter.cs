@@ -2,7 +2,6 @@ using Solvotia.Prometheus.BillingCenterModule.Views.Banking.CalculationView;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Calculation;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
-using Solvotia.Prometheus.Infrastructure.Interface.LookUp;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 

@@ -693,7 +693,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterVie
                                 Cursor.Current = Cursors.WaitCursor;
 
                                 result = _presenter.GetCalculationService.AddCharge(chargedId,
-                                    _accountFullNumber.AddressObjectId);
+                                    _accountFullNumber.AddressObjectId, string.Empty, false);
                                 if (result != string.Empty)
                                 {
                                     Constants.MessageBoxConstant.ChargeAbort("", result);
@@ -788,7 +788,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterVie
                     // Вычисление id начисления для получения согласия на изменение показаний
                     chargedId = _presenter.GetRegisterService.GetExistsChargeHouse4Account(_accountFullNumber.AccountId);
                     // Подтвердить изменение показаний прошлого периода
-                    if (chargedId > 0 && !Constants.MessageBoxConstant.ChangeCounterRegistrationConfirm(_registrationIpu.ErorrDatePermit))
+                    if (chargedId > 0 && !Constants.MessageBoxConstant.ChangeCounterRegistrationConfirm(_registrationIpu.ErorrDatePermit, true))
                     {
                         Constants.MessageBoxConstant.AddAbort("показания счетчика", _registrationIpu.ErorrDatePermit);
                         return;
@@ -827,7 +827,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterVie
                     {
                         Cursor.Current = Cursors.WaitCursor;
 
-                        invalidSettings = _presenter.GetCalculationService.AddCharge(chargedId, _accountFullNumber.AddressObjectId);
+                        invalidSettings = _presenter.GetCalculationService.AddCharge(chargedId, _accountFullNumber.AddressObjectId, string.Empty, false);
                         if (invalidSettings != string.Empty)
                         {
                             Constants.MessageBoxConstant.ChargeAbort("", invalidSettings);

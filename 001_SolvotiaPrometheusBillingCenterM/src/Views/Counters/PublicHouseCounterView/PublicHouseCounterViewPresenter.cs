@@ -1,5 +1,4 @@
 using System;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Views.Counters.PublicHouseCounterView;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;

@@ -1,0 +1,6 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationByFactorEditorView
+{
+  public interface IRecalculationByFactorEditorView
+  {
+  }
+}

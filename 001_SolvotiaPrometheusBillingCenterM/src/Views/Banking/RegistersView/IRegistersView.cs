@@ -1,0 +1,6 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RegistersView
+{
+  public interface IRegistersView
+  {
+  }
+}

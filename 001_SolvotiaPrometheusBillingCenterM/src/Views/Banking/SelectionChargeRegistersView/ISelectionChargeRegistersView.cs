@@ -1,0 +1,6 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.SelectionChargeRegistersView
+{
+  public interface ISelectionChargeRegistersView
+  {
+  }
+}

@@ -1,0 +1,6 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterView
+{
+  public interface ICounterMeterView
+  {
+  }
+}

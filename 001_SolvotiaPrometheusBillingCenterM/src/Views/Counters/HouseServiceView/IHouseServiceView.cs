@@ -1,0 +1,6 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.HouseServiceView
+{
+  public interface IHouseServiceView
+  {
+  }
+}
