@@ -1,24 +1,9 @@
 using System.Windows.Forms;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.BillingCenterModule.Classes.Exchange;
 using Solvotia.Prometheus.BillingCenterModule.Interface;
 using Solvotia.Prometheus.BillingCenterModule.Services;
-using Solvotia.Prometheus.BillingCenterModule.Views.BarCode;
-using Solvotia.Prometheus.BillingCenterModule.Views.ClientCalc;
-using Solvotia.Prometheus.BillingCenterModule.Views.Cost.COSTView;
-using Solvotia.Prometheus.BillingCenterModule.Views.Cost.MatricView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Exchange.BankExportView;
-using Solvotia.Prometheus.BillingCenterModule.Views.ExportE.EnergoCenter;
-using Solvotia.Prometheus.BillingCenterModule.Views.ExportE.EnergoSbit;
-using Solvotia.Prometheus.BillingCenterModule.Views.ExportE.JESExportJES;
-using Solvotia.Prometheus.BillingCenterModule.Views.ExportHouse;
-using Solvotia.Prometheus.BillingCenterModule.Views.ExportIPU;
-using Solvotia.Prometheus.BillingCenterModule.Views.House;
-using Solvotia.Prometheus.BillingCenterModule.Views.IpuModul.Classes.Exchange;
-using Solvotia.Prometheus.BillingCenterModule.Views.Passport;
-using Solvotia.Prometheus.BillingCenterModule.Views.Payment;
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.Infrastructure.Interface.Classes;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 

@@ -2,12 +2,9 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.Infrastructure.Events.Common;
-using Solvotia.Prometheus.Infrastructure.Events.EventArgs.Common;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Services;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.Exchange1CView
 {

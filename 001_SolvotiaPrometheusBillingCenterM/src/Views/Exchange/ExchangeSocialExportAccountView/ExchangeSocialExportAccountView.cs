@@ -49,7 +49,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialE
             ViewTitle = labelTitle.Text;
           
 
-            Constants.Base.ControlDateTimeLimitSet(dtMonthAccountCreate);
+            Infrastructure.Interface.Constants.Base.ControlDateTimeLimitSet(dtMonthAccountCreate);
 
             // The default is the first day of the current month, because only the month and year
             // are shown and used.

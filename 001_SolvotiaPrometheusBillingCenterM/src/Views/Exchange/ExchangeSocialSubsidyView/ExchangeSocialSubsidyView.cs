@@ -20,7 +20,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
 using Solvotia.Prometheus.Infrastructure.UI;

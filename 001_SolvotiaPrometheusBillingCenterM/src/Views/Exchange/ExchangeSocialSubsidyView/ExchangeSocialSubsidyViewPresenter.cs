@@ -1,6 +1,5 @@
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Practices.ObjectBuilder;
-using Microsoft.Practices.CompositeUI.Commands;
 
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
@@ -9,7 +8,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Infrastructure.Library.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Components;
 using System.Windows.Forms;

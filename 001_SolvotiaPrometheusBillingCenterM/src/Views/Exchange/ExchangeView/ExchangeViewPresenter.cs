@@ -2,7 +2,6 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
-using Solvotia.Prometheus.BillingCenterModule.Services.Interface;
 using System.Collections.Generic;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 

@@ -16,8 +16,6 @@ using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Components;
-using Solvotia.Prometheus.BillingCenterModule.Constants.ReportColumnDefinition;
-using Solvotia.Prometheus.Infrastructure.Library.Utility.Definition;
 using System.Reflection;
 using FastReport;
 using System.IO;
@@ -118,7 +116,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExportQuotaType
                                                         "(по сравнению с предыдущим месяцем) изменилась периодичность оплаты по услуге '{2}'.",
                                                         _filtersGroup.Month.Month, _filtersGroup.Month.Year, _filtersGroup.Service.Name);
                     _reportSaveAsName = String.Format("{0} {1}.{2}.{3}",
-                       "Приложение № 3 изменение периодичности оплаты_".UppercaseFirstForAll(' ', true),
+                       UtilityBillingCenter.UppercaseFirstForAll("Приложение № 3 изменение периодичности оплаты_", ' ', true),
                        _filtersGroup.Month.Month, _filtersGroup.Month.Year, _filtersGroup.Service.Name);
                     _requestedReportName = "QuotaTypeReviseAccount";
                     balanceTable = _presenter.GetReportService.GetQuotaTypeRevise(_filtersGroup);
@@ -129,7 +127,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExportQuotaType
                     _filtersGroup.ReportTitleName = string.Format("Приложение  № 3. Список граждан у которых в {0}.{1} был установлен ОПУ по услуге '{2}'.",
                                                         _filtersGroup.Month.Month, _filtersGroup.Month.Year, _filtersGroup.Service.Name);
                     _reportSaveAsName = String.Format("{0} {1}.{2}.{3}",
-                       "Приложение № 3 добавленОПУ_".UppercaseFirstForAll(' ', true),
+                       UtilityBillingCenter.UppercaseFirstForAll("Приложение № 3 добавленОПУ_", ' ', true),
                        _filtersGroup.Month.Month, _filtersGroup.Month.Year, _filtersGroup.Service.Name);
                     _requestedReportName = "QuotaTypeReviseByOpu";
                     balanceTable = _presenter.GetReportService.GetQuotaTypeReviseByOpu(_filtersGroup);

@@ -1,19 +1,10 @@
 using System.Runtime;
 using Solvotia.Prometheus.BillingCenterModule.Interface;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Views.Exchange.ImportAccountView;
-using Solvotia.Prometheus.Data.Entities;
-using Solvotia.Prometheus.Data.Entities.CustomGis;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Microsoft.Practices.CompositeUI.Commands;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI;
-using Solvotia.Prometheus.Infrastructure.Shared.Dialog;
-using Solvotia.Prometheus.Infrastructure.Shared.Forms;
-using MessageBoxButton = Solvotia.Prometheus.Infrastructure.Shared.Forms.MessageBoxButton;
-using MessageBoxIcon = Solvotia.Prometheus.Infrastructure.Shared.Forms.MessageBoxIcon;
-using MessageBoxImage = Solvotia.Prometheus.Infrastructure.Shared.Forms.MessageBoxImage;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAccountView
 {

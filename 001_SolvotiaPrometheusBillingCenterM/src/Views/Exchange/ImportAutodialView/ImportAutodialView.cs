@@ -8,7 +8,6 @@ using BrightIdeasSoftware;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Security;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
@@ -17,7 +16,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
-using Solvotia.Prometheus.Infrastructure.Library.Constants;
 using Solvotia.Prometheus.Infrastructure.Components;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAutodialView

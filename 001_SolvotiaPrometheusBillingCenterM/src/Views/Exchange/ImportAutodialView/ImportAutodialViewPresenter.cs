@@ -2,7 +2,6 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.Infrastructure.Library.Constants;
 
 using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.SmartParts;

@@ -4,8 +4,6 @@ using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.DynmanicData;
-using Solvotia.Prometheus.Infrastructure.Interface.Page.Exchange.ObtainSubsidyView;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyView.StructureClasses;

@@ -2,11 +2,8 @@ using System.Net.NetworkInformation;
 
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Services;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Services.Exchange;
 using System.Windows.Forms;
-using Solvotia.Prometheus.JuristModule.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.OsznExchangeView

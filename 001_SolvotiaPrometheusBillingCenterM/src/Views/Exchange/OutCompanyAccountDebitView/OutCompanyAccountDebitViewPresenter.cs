@@ -3,7 +3,6 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library;
-using Solvotia.Prometheus.Infrastructure.Library.Logger;
 using Microsoft.Practices.ObjectBuilder;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.OutCompanyAccountDebitView

@@ -18,7 +18,6 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
     using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
     using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
     using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Import.CSV;
-    using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Import.CSV.CSV.Exceptions;
     using Solvotia.Prometheus.Infrastructure.Interface.Constants;
     using Solvotia.Prometheus.Infrastructure.Interface.Services;
     using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
@@ -516,7 +515,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             foreach (var field in row.Fields)
             {
                 var errorMessage = string.Empty;
-                if (field.Key == ImportFileType.SbAccountColumns.AccountNumber.ToString())
+                if (field.Key == ImportFileType.SbAccountColumns.LS.ToString())
                 {
                     var accNumber = field.Value.Value.Replace(AccountFullNumber.Separator, string.Empty).Trim();
                     long longValue;
@@ -532,29 +531,28 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                             errorMessage += string.Format("Аккаунта с номером '{0}' не существует", field.Value.Value);
                     }
                 }
-                else if (field.Key == ImportFileType.SbAccountColumns.BillMonth.ToString() && !string.IsNullOrEmpty(field.Value.Value))
+                else if (field.Key == ImportFileType.SbAccountColumns.PERIOD.ToString() && !string.IsNullOrEmpty(field.Value.Value))
                 {
                     string value = field.Value.Value;
                     errorMessage += ValidateDate("01." + (value.Length > 2 ? value.Insert(2, ".") : value), "Период оплаты");
                 }
-                else if (field.Key == ImportFileType.SbAccountColumns.PaymentDate.ToString())
+                else if (field.Key == ImportFileType.SbAccountColumns.DATAPL.ToString())
                 {
                     var importedDateValue = Convert.ToString(field.Value.Value).Replace('-', '.');
                     errorMessage += ValidateDate(importedDateValue, "Дата оплаты");
                 }
-                else if (field.Key.StartsWith(ImportFileType.SbCountersColumns.CounterReadings.ToString()) && row.FinedAccountFullNumber.AccountId >= 1 && !string.IsNullOrEmpty(field.Value.Value))
+                else if (field.Key.StartsWith(ImportFileType.SbCountersColumns.SCHVALTEK.ToString()) && row.FinedAccountFullNumber.AccountId >= 1 && !string.IsNullOrEmpty(field.Value.Value))
                 {
-                    var fieldNamesList = row.Fields.Keys.Where(fieldName => fieldName.StartsWith(ImportFileType.SbCountersColumns.CounterReadings.ToString())).ToList();
+                    var fieldNamesList = row.Fields.Keys.Where(fieldName => fieldName.StartsWith(ImportFileType.SbCountersColumns.SCHVALTEK.ToString())).ToList();
                     ValidateSbCounter(importFile, row, fieldNamesList.IndexOf(field.Key) + 1);
                 }
-                else if (field.Key.StartsWith(ImportFileType.SbServicesColumns.SbServiceCode.ToString()) && row.FinedAccountFullNumber.AccountId >= 1 && !string.IsNullOrEmpty(field.Value.Value))
+                else if (field.Key.StartsWith(ImportFileType.SbServicesColumns.USLSUM.ToString()) && row.FinedAccountFullNumber.AccountId >= 1 && !string.IsNullOrEmpty(field.Value.Value))
                 {
-                    var servCodeString = field.Key.Replace(ImportFileType.SbServicesColumns.SbServiceCode.ToString(), string.Empty);
+                    var servCodeString = field.Key.Replace(ImportFileType.SbServicesColumns.USLSUM.ToString(), string.Empty);
                     long serviceId;
-                    // The service Id is read from the ServiceAmount column with the same suffix,
-                    // and the amount is read from the code column. The import step in
-                    // ImportCSVFileCberbank reads the same swapped pair.
-                    if (!long.TryParse(row.Fields[field.Key.Replace(ImportFileType.SbServicesColumns.SbServiceCode.ToString(), ImportFileType.SbServicesColumns.ServiceAmount.ToString())].Value, out serviceId))
+                    // The service Id is read from the USLKOD column with the same suffix; this
+                    // USLSUM column holds the amount. ImportCSVFileCberbank reads the same pair.
+                    if (!long.TryParse(row.Fields[field.Key.Replace(ImportFileType.SbServicesColumns.USLSUM.ToString(), ImportFileType.SbServicesColumns.USLKOD.ToString())].Value, out serviceId))
                     {
                         errorMessage += $"Код услуги {servCodeString} имеет неверный формат";
                     }
@@ -578,7 +576,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         servicesSum += paymont;
                     }
                 }
-                else if (field.Key == ImportFileType.SbSummaryColumns.TotalSum.ToString() && row.FinedAccountFullNumber.AccountId >= 1)
+                else if (field.Key == ImportFileType.SbSummaryColumns.SUMPL.ToString() && row.FinedAccountFullNumber.AccountId >= 1)
                 {
                     if (!decimal.TryParse(field.Value.Value.Replace(",", decimalSeparator), NumberStyles.Float, CultureInfo.CurrentCulture.NumberFormat, out var totalSum))
                     {
@@ -588,7 +586,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                     {
                         errorMessage += "Итоговая сумма отрицательная";
                     }
-                    else if (row.Fields.ToList().Exists(rowField => rowField.Key.StartsWith(ImportFileType.SbServicesColumns.SbServiceCode.ToString()) && !string.IsNullOrEmpty(rowField.Value.ErrorMessage)))
+                    else if (row.Fields.ToList().Exists(rowField => rowField.Key.StartsWith(ImportFileType.SbServicesColumns.USLSUM.ToString()) && !string.IsNullOrEmpty(rowField.Value.ErrorMessage)))
                     {
                         errorMessage += "Итоговая сумма не соответствует поуслужной сумме";
                     }
@@ -608,9 +606,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             // month and total sum fields exist without errors. Errors on counters or single
             // services alone do not reject the row.
             row.IsCorrect = !row.Fields.ToList().Exists(field => field.Key.StartsWith("ErrorColumn"))
-                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbAccountColumns.AccountNumber.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
-                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbAccountColumns.BillMonth.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
-                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbSummaryColumns.TotalSum.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage));
+                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbAccountColumns.LS.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
+                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbAccountColumns.PERIOD.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
+                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbSummaryColumns.SUMPL.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage));
 
             StatisticsViewLabel.Text = String.Format(CheckedRowsStatisticsText, new FileInfo(importFile.Name).Name, row.Number + 1, importFile.Rows.Count);
             // DoEvents keeps the label refreshing during long checks. It also lets the user
@@ -624,7 +622,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             foreach (var field in row.Fields)
             {
                 var errorMessage = string.Empty;
-                if (field.Key == ImportFileType.SbIpuColumns202001.AccountNumber.ToString())
+                if (field.Key == ImportFileType.SbIpuColumns202001.LS.ToString())
                 {
                     var accNumber = field.Value.Value.Replace(AccountFullNumber.Separator, string.Empty).Trim();
                     long longValue = 0;
@@ -647,7 +645,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         break;
                     }
                 }
-                else if (field.Key == ImportFileType.SbIpuColumns202001.CounterRegistrationDate.ToString())
+                else if (field.Key == ImportFileType.SbIpuColumns202001.DATAPOK.ToString())
                 {
                     string subErrorMessage = ValidateSbIpuDate(field.Value.Value, "Дата показаний", GetSettingService.GetLastChargeDateByHeatRegion(row.FinedAccountFullNumber.HeatRegion));
                     if (string.IsNullOrEmpty(subErrorMessage))
@@ -682,8 +680,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             // Besides a valid account and date, the row needs at least one counter Id with a
             // non-empty reading, both without errors. A row that has only empty counter pairs is
             // rejected.
-            row.IsCorrect = row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbIpuColumns202001.AccountNumber.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
-                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbIpuColumns202001.CounterRegistrationDate.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
+            row.IsCorrect = row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbIpuColumns202001.LS.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
+                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.SbIpuColumns202001.DATAPOK.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
                                 && row.Fields.ToList().Exists(field => field.Key.StartsWith("SCHID") && !string.IsNullOrEmpty(field.Value.Value) && string.IsNullOrEmpty(field.Value.ErrorMessage) &&
                                                                         row.Fields.ToList().Exists(valueField => valueField.Key == field.Key.Replace("SCHID", "SCHVAL") && !string.IsNullOrEmpty(valueField.Value.Value) && string.IsNullOrEmpty(valueField.Value.ErrorMessage)));
 
@@ -700,7 +698,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             foreach (var field in row.Fields)
             {
                 var errorMessage = string.Empty;
-                if (field.Key == ImportFileType.VtbAccountColumns.AccountNumber.ToString())
+                if (field.Key == ImportFileType.VtbAccountColumns.LS.ToString())
                 {
                     var accNumber = field.Value.Value.Replace(AccountFullNumber.Separator, string.Empty).Trim();
                     long longValue;
@@ -716,20 +714,20 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                             errorMessage += string.Format("Аккаунта с номером '{0}' не существует", field.Value.Value);
                     }
                 }
-                else if (field.Key == ImportFileType.VtbAccountColumns.BillMonth.ToString() && !string.IsNullOrEmpty(field.Value.Value))
+                else if (field.Key == ImportFileType.VtbAccountColumns.PERIOD.ToString() && !string.IsNullOrEmpty(field.Value.Value))
                 {
                     string value = field.Value.Value;
                     errorMessage += ValidateDate("01." + (value.Length > 2 ? value.Insert(2, ".") : value), "Период оплаты");
                 }
-                else if (field.Key == ImportFileType.VtbAccountColumns.PaymentDate.ToString())
+                else if (field.Key == ImportFileType.VtbAccountColumns.DATAPL.ToString())
                 {
                     var importedDateValue = Convert.ToString(field.Value.Value).Replace('/', '.');
                     errorMessage += ValidateDate(importedDateValue, "Дата оплаты");
                 }
-                else if (field.Key.StartsWith(ImportFileType.VtbCountersColumns.CounterId.ToString()) && row.FinedAccountFullNumber.AccountId >= 1)
+                else if (field.Key.StartsWith(ImportFileType.VtbCountersColumns.SCHKOD.ToString()) && row.FinedAccountFullNumber.AccountId >= 1)
                 {
-                    var counterIndex = field.Key.Replace(ImportFileType.VtbCountersColumns.CounterId.ToString(), string.Empty);
-                    var ipuValueKey = ImportFileType.VtbCountersColumns.IpuValue.ToString() + counterIndex;
+                    var counterIndex = field.Key.Replace(ImportFileType.VtbCountersColumns.SCHKOD.ToString(), string.Empty);
+                    var ipuValueKey = ImportFileType.VtbCountersColumns.SCHVALTEK.ToString() + counterIndex;
                     if (!row.Fields.ContainsKey(ipuValueKey)) continue;
 
                     var ipuValueField = row.Fields.Single(valueField => valueField.Key == ipuValueKey);
@@ -737,11 +735,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
 
                     ValidateSbIpu012020(field, ipuValueField, counterIndex, row.FinedAccountFullNumber);
                 }
-                else if (field.Key.StartsWith(ImportFileType.VtbServicesColumns.VtbSmpCode.ToString()) && row.FinedAccountFullNumber.AccountId >= 1 && !string.IsNullOrEmpty(field.Value.Value))
+                else if (field.Key.StartsWith(ImportFileType.VtbServicesColumns.USLSUM.ToString()) && row.FinedAccountFullNumber.AccountId >= 1 && !string.IsNullOrEmpty(field.Value.Value))
                 {
-                    var servCodeString = field.Key.Replace(ImportFileType.VtbServicesColumns.VtbSmpCode.ToString(), string.Empty);
+                    var servCodeString = field.Key.Replace(ImportFileType.VtbServicesColumns.USLSUM.ToString(), string.Empty);
                     long serviceId;
-                    if (!long.TryParse(row.Fields[field.Key.Replace(ImportFileType.VtbServicesColumns.VtbSmpCode.ToString(), ImportFileType.VtbServicesColumns.ServiceAmount.ToString())].Value, out serviceId))
+                    if (!long.TryParse(row.Fields[field.Key.Replace(ImportFileType.VtbServicesColumns.USLSUM.ToString(), ImportFileType.VtbServicesColumns.USLKOD.ToString())].Value, out serviceId))
                     {
                         errorMessage += $"Код услуги {servCodeString} имеет неверный формат";
                     }
@@ -765,7 +763,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         servicesSum += paymont;
                     }
                 }
-                else if (field.Key == ImportFileType.VtbSummaryColumns.TotalSum.ToString() && row.FinedAccountFullNumber.AccountId >= 1)
+                else if (field.Key == ImportFileType.VtbSummaryColumns.SUMPL.ToString() && row.FinedAccountFullNumber.AccountId >= 1)
                 {
                     if (!decimal.TryParse(field.Value.Value.Replace(".", decimalSeparator), NumberStyles.Float, CultureInfo.CurrentCulture.NumberFormat, out var totalSum))
                     {
@@ -775,7 +773,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                     {
                         errorMessage += "Итоговая сумма отрицательная";
                     }
-                    else if (row.Fields.ToList().Exists(rowField => rowField.Key.StartsWith(ImportFileType.VtbServicesColumns.VtbSmpCode.ToString()) && !string.IsNullOrEmpty(rowField.Value.ErrorMessage)))
+                    else if (row.Fields.ToList().Exists(rowField => rowField.Key.StartsWith(ImportFileType.VtbServicesColumns.USLSUM.ToString()) && !string.IsNullOrEmpty(rowField.Value.ErrorMessage)))
                     {
                         errorMessage += "Итоговая сумма не соответствует поуслужной сумме";
                     }
@@ -793,9 +791,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             }
 
             row.IsCorrect = !row.Fields.ToList().Exists(field => field.Key.StartsWith("ErrorColumn"))
-                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.VtbAccountColumns.AccountNumber.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
-                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.VtbAccountColumns.BillMonth.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
-                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.VtbSummaryColumns.TotalSum.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage));
+                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.VtbAccountColumns.LS.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
+                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.VtbAccountColumns.PERIOD.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage))
+                                && row.Fields.ToList().Exists(field => field.Key == ImportFileType.VtbSummaryColumns.SUMPL.ToString() && string.IsNullOrEmpty(field.Value.ErrorMessage));
 
             StatisticsViewLabel.Text = string.Format(CheckedRowsStatisticsText, new FileInfo(importFile.Name).Name, row.Number + 1, importFile.Rows.Count);
             Application.DoEvents();
@@ -812,7 +810,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             foreach (var field in row.Fields)
             {
                 string errorMessage = "";
-                if (field.Key == ImportFileType.RnkoColumns.AccountNumber.ToString())
+                if (field.Key == ImportFileType.RnkoColumns.IDENT.ToString())
                 {
                     var accNumber = field.Value.Value.Replace(AccountFullNumber.Separator, "").Trim();
                     long longValue = 0;
@@ -830,82 +828,82 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         }
                     }
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.BillMonth.ToString())
+                else if (field.Key == ImportFileType.RnkoColumns.PERIOD.ToString())
                 {
                     errorMessage += ValidateDate("01." + field.Value.Value, "Период оплаты");
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.FirstCounterId.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
+                else if (field.Key == ImportFileType.RnkoColumns.SCHVAL1.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
                 {
                     // Counters are checked only while no field of the row has an error yet. Fields
                     // are visited in order, so an error in a later field does not undo counter
                     // checks that already ran.
                     if (row.Fields.All(fieldValue => String.IsNullOrEmpty(fieldValue.Value.ErrorMessage)))
                     {
-                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.FirstCounterReading.ToString()].Value,
+                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.SCHNUM1.ToString()].Value,
                             field.Value.Value, 1, importFile, row);
                     }
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.SecondCounterId.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
+                else if (field.Key == ImportFileType.RnkoColumns.SCHVAL2.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
                 {
                     if (row.Fields.All(fieldValue => String.IsNullOrEmpty(fieldValue.Value.ErrorMessage)))
                     {
-                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.SecondCounterReading.ToString()].Value,
+                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.SCHNUM2.ToString()].Value,
                             field.Value.Value, 2, importFile, row);
                     }
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.ThirdCounterId.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
+                else if (field.Key == ImportFileType.RnkoColumns.SCHVAL3.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
                 {
                     if (row.Fields.All(fieldValue => String.IsNullOrEmpty(fieldValue.Value.ErrorMessage)))
                     {
-                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.ThirdCounterReading.ToString()].Value,
+                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.SCHNUM3.ToString()].Value,
                             field.Value.Value, 3, importFile, row);
                     }
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.FourthCounterId.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
+                else if (field.Key == ImportFileType.RnkoColumns.SCHVAL4.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
                 {
                     if (row.Fields.All(fieldValue => String.IsNullOrEmpty(fieldValue.Value.ErrorMessage)))
                     {
-                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.FourthCounterReading.ToString()].Value,
+                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.SCHNUM4.ToString()].Value,
                             field.Value.Value, 4, importFile, row);
                     }
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.FifthCounterId.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
+                else if (field.Key == ImportFileType.RnkoColumns.SCHVAL5.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
                 {
                     if (row.Fields.All(fieldValue => String.IsNullOrEmpty(fieldValue.Value.ErrorMessage)))
                     {
-                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.FifthCounterReading.ToString()].Value,
+                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.SCHNUM5.ToString()].Value,
                             field.Value.Value, 5, importFile, row);
                     }
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.SixthCounterId.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
+                else if (field.Key == ImportFileType.RnkoColumns.SCHVAL6.ToString() && (row.FinedAccountFullNumber.AccountId >= 1))
                 {
                     if (row.Fields.All(fieldValue => String.IsNullOrEmpty(fieldValue.Value.ErrorMessage)))
                     {
-                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.SixthCounterReading.ToString()].Value,
+                        errorMessage += ValidateCounter(row.Fields[ImportFileType.RnkoColumns.SCHNUM6.ToString()].Value,
                             field.Value.Value, 6, importFile, row);
                     }
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.SummWithPeny.ToString())
+                else if (field.Key == ImportFileType.RnkoColumns.SUMPL.ToString())
                 {
                     errorMessage += ValidateSumm(field.Value.Value, "Сумма без пени");
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.SummOfPeny.ToString())
+                else if (field.Key == ImportFileType.RnkoColumns.SUMPENI.ToString())
                 {
                     errorMessage += ValidateSumm(field.Value.Value, "Сумма пени");
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.SummOfLawyer.ToString())
+                else if (field.Key == ImportFileType.RnkoColumns.SUMDUTY.ToString())
                 {
                     errorMessage += ValidateSumm(field.Value.Value, "Сумма судебных расходов");
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.DateOfOperation.ToString())
+                else if (field.Key == ImportFileType.RnkoColumns.DATADOC.ToString())
                 {
                     errorMessage += ValidateDate(field.Value.Value, "Дата приема платежа");
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.DateOfSetPayment.ToString())
+                else if (field.Key == ImportFileType.RnkoColumns.DATAPR.ToString())
                 {
                     errorMessage += ValidatePrDate(field.Value.Value, "Дата платежного поручения");
                 }
-                else if (field.Key == ImportFileType.RnkoColumns.ServiceCode.ToString())
+                else if (field.Key == ImportFileType.RnkoColumns.TYPE_USL.ToString())
                 {
                     errorMessage += ValidateService(field.Value.Value, 3);
                 }
@@ -931,7 +929,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             foreach (var field in row.Fields)
             {
                 string errorMessage = "";
-                if (field.Key == ImportFileType.PbColumns.AccountNumber.ToString())
+                if (field.Key == ImportFileType.PbColumns.IDENT.ToString())
                 {
                     var accNumber = field.Value.Value.Replace(AccountFullNumber.Separator, "").Trim();
                     long longValue = 0;
@@ -949,49 +947,49 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         }
                     }
                 }
-                else if (field.Key == ImportFileType.PbColumns.CounterId0.ToString())
+                else if (field.Key == ImportFileType.PbColumns.SCHVAL1.ToString())
                 {
-                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.CounterRegister0.ToString()].Value,
+                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.SCHNUM1.ToString()].Value,
                            field.Value.Value, 1, importFile, row);
                 }
-                else if (field.Key == ImportFileType.PbColumns.CounterId1.ToString())
+                else if (field.Key == ImportFileType.PbColumns.SCHVAL2.ToString())
                 {
-                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.CounterRegister1.ToString()].Value,
+                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.SCHNUM2.ToString()].Value,
                         field.Value.Value, 2, importFile, row);
                 }
-                else if (field.Key == ImportFileType.PbColumns.CounterId2.ToString())
+                else if (field.Key == ImportFileType.PbColumns.SCHVAL3.ToString())
                 {
-                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.CounterRegister2.ToString()].Value,
+                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.SCHNUM3.ToString()].Value,
                         field.Value.Value, 3, importFile, row);
                 }
-                else if (field.Key == ImportFileType.PbColumns.CounterId3.ToString())
+                else if (field.Key == ImportFileType.PbColumns.SCHVAL4.ToString())
                 {
-                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.CounterRegister3.ToString()].Value,
+                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.SCHNUM4.ToString()].Value,
                         field.Value.Value, 4, importFile, row);
                 }
-                else if (field.Key == ImportFileType.PbColumns.CounterId4.ToString())
+                else if (field.Key == ImportFileType.PbColumns.SCHVAL5.ToString())
                 {
-                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.CounterRegister4.ToString()].Value,
+                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.SCHNUM5.ToString()].Value,
                         field.Value.Value, 5, importFile, row);
                 }
-                else if (field.Key == ImportFileType.PbColumns.CounterId5.ToString())
+                else if (field.Key == ImportFileType.PbColumns.SCHVAL6.ToString())
                 {
-                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.CounterRegister5.ToString()].Value,
+                    errorMessage += ValidateCounter(row.Fields[ImportFileType.PbColumns.SCHNUM6.ToString()].Value,
                         field.Value.Value, 6, importFile, row);
                 }
-                else if (field.Key == ImportFileType.PbColumns.SumWithoutPeny.ToString())
+                else if (field.Key == ImportFileType.PbColumns.SUMMAPL.ToString())
                 {
                     errorMessage += ValidateSumm(field.Value.Value, "Сумма без пени");
                 }
-                else if (field.Key == ImportFileType.PbColumns.SumOfPeny.ToString())
+                else if (field.Key == ImportFileType.PbColumns.SUMMAPENI.ToString())
                 {
                     errorMessage += ValidateSumm(field.Value.Value, "Сумма пени");
                 }
-                else if (field.Key == ImportFileType.PbColumns.DateOfOperation.ToString())
+                else if (field.Key == ImportFileType.PbColumns.DATADOC.ToString())
                 {
                     errorMessage += ValidateDate(field.Value.Value, "Дата приема платежа");
                 }
-                else if (field.Key == ImportFileType.PbColumns.ServiceCode.ToString() && field.Value.Value != "A")
+                else if (field.Key == ImportFileType.PbColumns.SERVICES.ToString() && field.Value.Value != "A")
                 {
                     errorMessage += ValidateService(field.Value.Value, 27);
                 }
@@ -1017,7 +1015,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             foreach (var field in row.Fields)
             {
                 string errorMessage = "";
-                if (field.Key == ImportFileType.PostColumns.AccountNumber.ToString())
+                if (field.Key == ImportFileType.PostColumns.IDENT.ToString())
                 {
                     var accNumber = field.Value.Value.Replace(AccountFullNumber.Separator, "").Trim();
                     long longValue = 0;
@@ -1035,27 +1033,27 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         }
                     }
                 }
-                else if (field.Key == ImportFileType.PostColumns.BillMonth.ToString())
+                else if (field.Key == ImportFileType.PostColumns.PERIOD.ToString())
                 {
                     errorMessage += ValidateDate("01." + field.Value.Value, "Период оплаты");
                 }
-                else if (field.Key == ImportFileType.PostColumns.SummWithPeny.ToString())
+                else if (field.Key == ImportFileType.PostColumns.SUMPL.ToString())
                 {
                     errorMessage += ValidateSumm(field.Value.Value, "Сумма без пени");
                 }
-                else if (field.Key == ImportFileType.PostColumns.SummOfPeny.ToString())
+                else if (field.Key == ImportFileType.PostColumns.SUMPENI.ToString())
                 {
                     errorMessage += ValidateSumm(field.Value.Value, "Сумма пени");
                 }
-                else if (field.Key == ImportFileType.PostColumns.DateOfOperation.ToString())
+                else if (field.Key == ImportFileType.PostColumns.DATADOC.ToString())
                 {
                     errorMessage += ValidateDate(field.Value.Value, "Дата приема платежа");
                 }
-                else if (field.Key == ImportFileType.PostColumns.DateOfSetPayment.ToString())
+                else if (field.Key == ImportFileType.PostColumns.DATAPR.ToString())
                 {
                     errorMessage += ValidatePrDate(field.Value.Value, "Дата платежного поручения");
                 }
-                else if (field.Key == ImportFileType.PostColumns.ServiceCode.ToString())
+                else if (field.Key == ImportFileType.PostColumns.TYPE_USL.ToString())
                 {
                     errorMessage += ValidateService(field.Value.Value, 3);
                 }
@@ -1081,7 +1079,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             foreach (var field in row.Fields)
             {
                 string errorMessage = "";
-                if (field.Key == ImportFileType.CashBoxColumns.AccountNumber.ToString())
+                if (field.Key == ImportFileType.CashBoxColumns.IDENT.ToString())
                 {
                     var accNumber = field.Value.Value.Replace(AccountFullNumber.Separator, "").Trim();
                     long longValue = 0;
@@ -1099,19 +1097,19 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         }
                     }
                 }
-                else if (field.Key == ImportFileType.CashBoxColumns.BillMonth.ToString())
+                else if (field.Key == ImportFileType.CashBoxColumns.PERIOD.ToString())
                 {
                     errorMessage += ValidateDate("01." + field.Value.Value, "Период оплаты");
                 }
-                else if (field.Key == ImportFileType.CashBoxColumns.SummWithoutPeny.ToString())
+                else if (field.Key == ImportFileType.CashBoxColumns.SUMPL.ToString())
                 {
                     errorMessage += ValidateSumm(field.Value.Value, "Сумма без пени");
                 }
-                else if (field.Key == ImportFileType.CashBoxColumns.DateOfOperation.ToString())
+                else if (field.Key == ImportFileType.CashBoxColumns.DATADOC.ToString())
                 {
                     errorMessage += ValidateDate(field.Value.Value, "Дата приема платежа");
                 }
-                else if (field.Key == ImportFileType.CashBoxColumns.ServiceCode.ToString())
+                else if (field.Key == ImportFileType.CashBoxColumns.TYPE_USL.ToString())
                 {
                     errorMessage += ValidateService(field.Value.Value, 3);
                 }
@@ -1353,10 +1351,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
         private void ValidateSbCounter(ImportCSVFile importFile, CSVFileRow row, int counterIndex)
         {
             long counterId;
-            var errorKey = ImportFileType.SbCountersColumns.CounterNumber.ToString() + counterIndex.ToString();
+            var errorKey = ImportFileType.SbCountersColumns.SCHKOD.ToString() + counterIndex.ToString();
             var decimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-            var counterIdString = row.Fields[ImportFileType.SbCountersColumns.CounterNumber.ToString() + counterIndex.ToString()].Value;
-            var newCounterValue = row.Fields[ImportFileType.SbCountersColumns.CounterReadings.ToString() + counterIndex].Value.Replace(".", decimalSeparator);
+            var counterIdString = row.Fields[ImportFileType.SbCountersColumns.SCHKOD.ToString() + counterIndex.ToString()].Value;
+            var newCounterValue = row.Fields[ImportFileType.SbCountersColumns.SCHVALTEK.ToString() + counterIndex].Value.Replace(".", decimalSeparator);
             // An Id that does not parse, or a counter not on the account, yields
             // default(FlatCounter) and is reported as non_exists.
             var flatCounter = long.TryParse(counterIdString, out counterId) ? GetCounterService.GetFlatCounters(row.FinedAccountFullNumber.AccountId).FirstOrDefault(cntr => cntr.Id == counterId) : default(FlatCounter);
@@ -1686,23 +1684,23 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                 if (row.IsCorrect)
                 {
                     var chargePeriod = new ChargePeriod();
-                    chargePeriod.StartDate = ParseDate("01." + row.Fields[ImportFileType.RnkoColumns.BillMonth.ToString()].Value);
-                    decimal paymentValue = ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SummWithPeny.ToString()].Value);
-                    decimal penyValue = ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SummOfPeny.ToString()].Value);
+                    chargePeriod.StartDate = ParseDate("01." + row.Fields[ImportFileType.RnkoColumns.PERIOD.ToString()].Value);
+                    decimal paymentValue = ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SUMPL.ToString()].Value);
+                    decimal penyValue = ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SUMPENI.ToString()].Value);
                     decimal lawyerValue = 0;
                     string payerName = string.Empty;
-                    string paymentPoint = row.Fields[ImportFileType.RnkoColumns.PaymentPoint.ToString()].Value;
-                    long?[] servicesIdList = getServicesIdList(row.Fields[ImportFileType.RnkoColumns.ServiceCode.ToString()].Value, serviceIdToBankCode);
+                    string paymentPoint = row.Fields[ImportFileType.RnkoColumns.KASAP.ToString()].Value;
+                    long?[] servicesIdList = getServicesIdList(row.Fields[ImportFileType.RnkoColumns.TYPE_USL.ToString()].Value, serviceIdToBankCode);
                     // Each row overwrites registerDate, so AddPayments uses the date from the last
                     // correct row for the whole file.
-                    registerDate = ParseDate(row.Fields[ImportFileType.RnkoColumns.DateOfSetPayment.ToString()].Value);
+                    registerDate = ParseDate(row.Fields[ImportFileType.RnkoColumns.DATAPR.ToString()].Value);
                     long transactionId = -1;
-                    DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.RnkoColumns.DateOfOperation.ToString()].Value);
+                    DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.RnkoColumns.DATADOC.ToString()].Value);
 
                     if (ImportFileTypeValue != "Почта России")
                     {
-                        lawyerValue = ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SummOfLawyer.ToString()].Value);
-                        payerName = row.Fields[ImportFileType.RnkoColumns.PayerName.ToString()].Value;
+                        lawyerValue = ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SUMDUTY.ToString()].Value);
+                        payerName = row.Fields[ImportFileType.RnkoColumns.INFO.ToString()].Value;
                         if (lawyerValue > 0)
                             paymentList.Add(new PaymentData(row.FinedAccountFullNumber, 4, servicesIdList, lawyerValue, chargePeriod, registerDate, operationDate, transactionId, paymentPoint, payerName));
                     }
@@ -1768,7 +1766,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                 if (!row.IsCorrect)
                     continue;
 
-                string billMonth = row.Fields[ImportFileType.SbAccountColumns.BillMonth.ToString()].Value;
+                string billMonth = row.Fields[ImportFileType.SbAccountColumns.PERIOD.ToString()].Value;
                 // An empty bill month means the month before the open period. "MMyyyy" becomes
                 // "01.MM.yyyy".
                 var chargePeriod = new ChargePeriod
@@ -1777,23 +1775,23 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         ? previousMonthStart
                         : DateTime.ParseExact("01." + billMonth.Insert(2, "."), "dd.MM.yyyy", DateTimeFormatInfo.CurrentInfo, DateTimeStyles.None)
                 };
-                string payerName = row.Fields[ImportFileType.SbAccountColumns.PayerName.ToString()].Value;
-                DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.SbAccountColumns.PaymentDate.ToString()].Value);
+                string payerName = row.Fields[ImportFileType.SbAccountColumns.FIO.ToString()].Value;
+                DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.SbAccountColumns.DATAPL.ToString()].Value);
 
                 if (row.IsSummaryPayment)
                 {
-                    decimal totalSum = decimal.Parse(row.Fields[ImportFileType.SbSummaryColumns.TotalSum.ToString()].Value.Replace(",", decimalSeparator), NumberStyles.Float, CultureInfo.CurrentCulture.NumberFormat);
+                    decimal totalSum = decimal.Parse(row.Fields[ImportFileType.SbSummaryColumns.SUMPL.ToString()].Value.Replace(",", decimalSeparator), NumberStyles.Float, CultureInfo.CurrentCulture.NumberFormat);
                     paymentList.Add(new PaymentData(row.FinedAccountFullNumber, 1, new long?[0], totalSum, chargePeriod, registerDate, operationDate, -1, string.Empty));
                 }
                 else
                 {
-                    foreach (var serviceField in row.Fields.Where(field => field.Key.StartsWith(ImportFileType.SbServicesColumns.SbServiceCode.ToString()) && string.IsNullOrEmpty(field.Value.ErrorMessage) && !string.IsNullOrEmpty(field.Value.Value)))
+                    foreach (var serviceField in row.Fields.Where(field => field.Key.StartsWith(ImportFileType.SbServicesColumns.USLSUM.ToString()) && string.IsNullOrEmpty(field.Value.ErrorMessage) && !string.IsNullOrEmpty(field.Value.Value)))
                     {
                         decimal serviceSum = decimal.Parse(serviceField.Value.Value.Replace(",", decimalSeparator), NumberStyles.Float, CultureInfo.CurrentCulture.NumberFormat);
                         if (serviceSum <= 0)
                             continue;
 
-                        long serviceId = long.Parse(row.Fields[serviceField.Key.Replace(ImportFileType.SbServicesColumns.SbServiceCode.ToString(), ImportFileType.SbServicesColumns.ServiceAmount.ToString())].Value);
+                        long serviceId = long.Parse(row.Fields[serviceField.Key.Replace(ImportFileType.SbServicesColumns.USLSUM.ToString(), ImportFileType.SbServicesColumns.USLKOD.ToString())].Value);
                         // A composite service is paid out across its member services from
                         // _serviceIdMemberLinks. Any other Id is paid as itself.
                         long[] memberServiceIds = _serviceIdMemberLinks.ContainsKey(serviceId) ? _serviceIdMemberLinks[serviceId].ToArray() : new[] { serviceId };
@@ -1817,7 +1815,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
 
             StatisticsViewLabel.Text = string.Format(PaymentsImportStatisticsText, fileName);
             Application.DoEvents();
-            return AddPayments(userImportFile, paymentList, null, "\"" + ImportFileType.SbServicesColumns.SbServiceCode + "\"");
+            return AddPayments(userImportFile, paymentList, null, "\"" + ImportFileType.SbServicesColumns.USLSUM + "\"");
         }
 
         /// <summary>
@@ -1838,30 +1836,30 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                 if (!row.IsCorrect)
                     continue;
 
-                string billMonth = row.Fields[ImportFileType.VtbAccountColumns.BillMonth.ToString()].Value;
+                string billMonth = row.Fields[ImportFileType.VtbAccountColumns.PERIOD.ToString()].Value;
                 var chargePeriod = new ChargePeriod
                 {
                     StartDate = string.IsNullOrEmpty(billMonth)
                         ? previousMonthStart
                         : DateTime.ParseExact("01." + billMonth.Insert(2, "."), "dd.MM.yyyy", DateTimeFormatInfo.CurrentInfo, DateTimeStyles.None)
                 };
-                string payerName = row.Fields[ImportFileType.VtbAccountColumns.PayerName.ToString()].Value;
-                DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.VtbAccountColumns.PaymentDate.ToString()].Value);
+                string payerName = row.Fields[ImportFileType.VtbAccountColumns.FIO.ToString()].Value;
+                DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.VtbAccountColumns.DATAPL.ToString()].Value);
 
                 if (row.IsSummaryPayment)
                 {
-                    decimal totalSum = decimal.Parse(row.Fields[ImportFileType.VtbSummaryColumns.TotalSum.ToString()].Value.Replace(".", decimalSeparator), NumberStyles.Float, CultureInfo.CurrentCulture.NumberFormat);
+                    decimal totalSum = decimal.Parse(row.Fields[ImportFileType.VtbSummaryColumns.SUMPL.ToString()].Value.Replace(".", decimalSeparator), NumberStyles.Float, CultureInfo.CurrentCulture.NumberFormat);
                     paymentList.Add(new PaymentData(row.FinedAccountFullNumber, 1, new long?[0], totalSum, chargePeriod, registerDate, operationDate, -1, string.Empty));
                 }
                 else
                 {
-                    foreach (var serviceField in row.Fields.Where(field => field.Key.StartsWith(ImportFileType.VtbServicesColumns.VtbSmpCode.ToString()) && string.IsNullOrEmpty(field.Value.ErrorMessage) && !string.IsNullOrEmpty(field.Value.Value)))
+                    foreach (var serviceField in row.Fields.Where(field => field.Key.StartsWith(ImportFileType.VtbServicesColumns.USLSUM.ToString()) && string.IsNullOrEmpty(field.Value.ErrorMessage) && !string.IsNullOrEmpty(field.Value.Value)))
                     {
                         decimal serviceSum = decimal.Parse(serviceField.Value.Value.Replace(".", decimalSeparator), NumberStyles.Float, CultureInfo.CurrentCulture.NumberFormat);
                         if (serviceSum <= 0)
                             continue;
 
-                        long serviceId = long.Parse(row.Fields[serviceField.Key.Replace(ImportFileType.VtbServicesColumns.VtbSmpCode.ToString(), ImportFileType.VtbServicesColumns.ServiceAmount.ToString())].Value);
+                        long serviceId = long.Parse(row.Fields[serviceField.Key.Replace(ImportFileType.VtbServicesColumns.USLSUM.ToString(), ImportFileType.VtbServicesColumns.USLKOD.ToString())].Value);
                         long[] memberServiceIds = _serviceIdMemberLinks.ContainsKey(serviceId) ? _serviceIdMemberLinks[serviceId].ToArray() : new[] { serviceId };
                         long?[] servicesIdList = memberServiceIds.Select(id => (long?)id).ToArray();
                         long paymentType = serviceId == 16 ? 2 : serviceId == 999 ? 4 : 1;
@@ -1878,7 +1876,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
 
             StatisticsViewLabel.Text = string.Format(PaymentsImportStatisticsText, fileName);
             Application.DoEvents();
-            return AddPayments(userImportFile, paymentList, null, "\"" + ImportFileType.VtbServicesColumns.VtbSmpCode + "\"");
+            return AddPayments(userImportFile, paymentList, null, "\"" + ImportFileType.VtbServicesColumns.USLSUM + "\"");
         }
 
         /// <summary>
@@ -1899,12 +1897,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                     // Primorye payments always go to the month of the last charge date, whatever
                     // the row contains.
                     chargePeriod.StartDate = new DateTime(GetSettingService.GetLastChargeDate.Year, GetSettingService.GetLastChargeDate.Month, 1);
-                    decimal paymentValue = ParseDecimal(row.Fields[ImportFileType.PbColumns.SumWithoutPeny.ToString()].Value);
-                    decimal penyValue = ParseDecimal(row.Fields[ImportFileType.PbColumns.SumOfPeny.ToString()].Value);
-                    string paymentPoint = row.Fields[ImportFileType.PbColumns.PaymentPoint.ToString()].Value;
-                    long?[] servicesIdList = getServicesIdList(row.Fields[ImportFileType.PbColumns.ServiceCode.ToString()].Value, serviceIdToBankCode);
-                    DateTime paymentDate = ParseDate(row.Fields[ImportFileType.PbColumns.DateOfSetPayment.ToString()].Value);
-                    DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.PbColumns.DateOfOperation.ToString()].Value);
+                    decimal paymentValue = ParseDecimal(row.Fields[ImportFileType.PbColumns.SUMMAPL.ToString()].Value);
+                    decimal penyValue = ParseDecimal(row.Fields[ImportFileType.PbColumns.SUMMAPENI.ToString()].Value);
+                    string paymentPoint = row.Fields[ImportFileType.PbColumns.KASAP.ToString()].Value;
+                    long?[] servicesIdList = getServicesIdList(row.Fields[ImportFileType.PbColumns.SERVICES.ToString()].Value, serviceIdToBankCode);
+                    DateTime paymentDate = ParseDate(row.Fields[ImportFileType.PbColumns.DATAPR.ToString()].Value);
+                    DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.PbColumns.DATADOC.ToString()].Value);
                     if (paymentDate < RegisterDate)
                         registerDate = paymentDate;
 
@@ -1941,15 +1939,15 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                 if (!row.IsCorrect)
                     continue;
 
-                var chargePeriod = new ChargePeriod { StartDate = ParseDate("01." + row.Fields[ImportFileType.CashBoxColumns.BillMonth.ToString()].Value) };
-                decimal paymentValue = ParseDecimal(row.Fields[ImportFileType.CashBoxColumns.SummWithoutPeny.ToString()].Value);
-                DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.CashBoxColumns.DateOfOperation.ToString()].Value);
+                var chargePeriod = new ChargePeriod { StartDate = ParseDate("01." + row.Fields[ImportFileType.CashBoxColumns.PERIOD.ToString()].Value) };
+                decimal paymentValue = ParseDecimal(row.Fields[ImportFileType.CashBoxColumns.SUMPL.ToString()].Value);
+                DateTime operationDate = Convert.ToDateTime(row.Fields[ImportFileType.CashBoxColumns.DATADOC.ToString()].Value);
                 // Rows with zero or negative sums are skipped before the progress counter runs, so
                 // the count shown can stop short of the total.
                 if (paymentValue <= 0)
                     continue;
 
-                long?[] servicesIdList = getServicesIdList(row.Fields[ImportFileType.CashBoxColumns.ServiceCode.ToString()].Value, serviceIdToBankCode);
+                long?[] servicesIdList = getServicesIdList(row.Fields[ImportFileType.CashBoxColumns.TYPE_USL.ToString()].Value, serviceIdToBankCode);
                 paymentList.Add(new PaymentData(row.FinedAccountFullNumber, 1, servicesIdList, paymentValue, chargePeriod, RegisterDate, operationDate, -1, "C"));
                 StatisticsViewLabel.Text = string.Format(ImportProcessedRowsStatisticsText, fileName, ++processedRowsCount, correctRowsCount);
                 Application.DoEvents();
@@ -2030,9 +2028,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
 
             if (ImportFileTypeValue == "Сбербанк" || ImportFileTypeValue == "ООО РЦ (Большой Камень с 06.2020)" || ImportFileTypeValue == "Сбербанк (формат с ЕЛС от 11.2020)")
             {
-                foreach (var readingField in row.Fields.Where(fld => fld.Key.StartsWith(ImportFileType.SbCountersColumns.CounterReadings.ToString()) && !string.IsNullOrEmpty(fld.Value.Value)))
+                foreach (var readingField in row.Fields.Where(fld => fld.Key.StartsWith(ImportFileType.SbCountersColumns.SCHVALTEK.ToString()) && !string.IsNullOrEmpty(fld.Value.Value)))
                 {
-                    string counterId = row.Fields[readingField.Key.Replace(ImportFileType.SbCountersColumns.CounterReadings.ToString(), ImportFileType.SbCountersColumns.CounterNumber.ToString())].Value;
+                    string counterId = row.Fields[readingField.Key.Replace(ImportFileType.SbCountersColumns.SCHVALTEK.ToString(), ImportFileType.SbCountersColumns.SCHKOD.ToString())].Value;
                     // When a row repeats a counter, only its first reading is kept.
                     if (!counterValues.ContainsKey(counterId))
                         counterValues.Add(counterId, decimal.Parse(readingField.Value.Value.Replace(".", decimalSeparator), NumberStyles.Float, CultureInfo.CurrentCulture.NumberFormat));
@@ -2040,8 +2038,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             }
             else if (ImportFileTypeValue == "Сбербанк (ИПУ с 01.2020)" || ImportFileTypeValue == "Сбербанк (ИПУ с 05.2020)" || ImportFileTypeValue == "ПАО «ВТБ»")
             {
-                string ipuIdColumnPart = ImportFileTypeValue == "ПАО «ВТБ»" ? ImportFileType.VtbCountersColumns.CounterId.ToString() : "SCHID";
-                string ipuValueColumnPart = ImportFileTypeValue == "ПАО «ВТБ»" ? ImportFileType.VtbCountersColumns.IpuValue.ToString() : "SCHVAL";
+                string ipuIdColumnPart = ImportFileTypeValue == "ПАО «ВТБ»" ? ImportFileType.VtbCountersColumns.SCHKOD.ToString() : "SCHID";
+                string ipuValueColumnPart = ImportFileTypeValue == "ПАО «ВТБ»" ? ImportFileType.VtbCountersColumns.SCHVALTEK.ToString() : "SCHVAL";
                 foreach (var ipuIdField in row.Fields.Where(fld => fld.Key.StartsWith(ipuIdColumnPart) && !string.IsNullOrEmpty(fld.Value.Value) && string.IsNullOrEmpty(fld.Value.ErrorMessage)
                                                                    && row.Fields.ToList().Exists(valueField => valueField.Key == fld.Key.Replace(ipuIdColumnPart, ipuValueColumnPart) && string.IsNullOrEmpty(valueField.Value.ErrorMessage))))
                 {
@@ -2057,18 +2055,18 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                 {
                     if (!counterValues.ContainsKey(field.Value.Value) && !string.IsNullOrEmpty(field.Value.Value))
                     {
-                        if (field.Key == ImportFileType.RnkoColumns.FirstCounterReading.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.FirstCounterId.ToString()].Value));
-                        else if (field.Key == ImportFileType.RnkoColumns.SecondCounterReading.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SecondCounterId.ToString()].Value));
-                        else if (field.Key == ImportFileType.RnkoColumns.ThirdCounterReading.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.ThirdCounterId.ToString()].Value));
-                        else if (field.Key == ImportFileType.RnkoColumns.FourthCounterReading.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.FourthCounterId.ToString()].Value));
-                        else if (field.Key == ImportFileType.RnkoColumns.FifthCounterReading.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.FifthCounterId.ToString()].Value));
-                        else if (field.Key == ImportFileType.RnkoColumns.SixthCounterReading.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SixthCounterId.ToString()].Value));
+                        if (field.Key == ImportFileType.RnkoColumns.SCHNUM1.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SCHVAL1.ToString()].Value));
+                        else if (field.Key == ImportFileType.RnkoColumns.SCHNUM2.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SCHVAL2.ToString()].Value));
+                        else if (field.Key == ImportFileType.RnkoColumns.SCHNUM3.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SCHVAL3.ToString()].Value));
+                        else if (field.Key == ImportFileType.RnkoColumns.SCHNUM4.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SCHVAL4.ToString()].Value));
+                        else if (field.Key == ImportFileType.RnkoColumns.SCHNUM5.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SCHVAL5.ToString()].Value));
+                        else if (field.Key == ImportFileType.RnkoColumns.SCHNUM6.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.RnkoColumns.SCHVAL6.ToString()].Value));
                     }
                 }
             }
@@ -2078,18 +2076,18 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                 {
                     if (!counterValues.ContainsKey(field.Value.Value) && !string.IsNullOrEmpty(field.Value.Value))
                     {
-                        if (field.Key == ImportFileType.PbColumns.CounterRegister0.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.CounterId0.ToString()].Value));
-                        else if (field.Key == ImportFileType.PbColumns.CounterRegister1.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.CounterId1.ToString()].Value));
-                        else if (field.Key == ImportFileType.PbColumns.CounterRegister2.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.CounterId2.ToString()].Value));
-                        else if (field.Key == ImportFileType.PbColumns.CounterRegister3.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.CounterId3.ToString()].Value));
-                        else if (field.Key == ImportFileType.PbColumns.CounterRegister4.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.CounterId4.ToString()].Value));
-                        else if (field.Key == ImportFileType.PbColumns.CounterRegister5.ToString())
-                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.CounterId5.ToString()].Value));
+                        if (field.Key == ImportFileType.PbColumns.SCHNUM1.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.SCHVAL1.ToString()].Value));
+                        else if (field.Key == ImportFileType.PbColumns.SCHNUM2.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.SCHVAL2.ToString()].Value));
+                        else if (field.Key == ImportFileType.PbColumns.SCHNUM3.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.SCHVAL3.ToString()].Value));
+                        else if (field.Key == ImportFileType.PbColumns.SCHNUM4.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.SCHVAL4.ToString()].Value));
+                        else if (field.Key == ImportFileType.PbColumns.SCHNUM5.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.SCHVAL5.ToString()].Value));
+                        else if (field.Key == ImportFileType.PbColumns.SCHNUM6.ToString())
+                            counterValues.Add(field.Value.Value, ParseDecimal(row.Fields[ImportFileType.PbColumns.SCHVAL6.ToString()].Value));
                     }
                 }
             }

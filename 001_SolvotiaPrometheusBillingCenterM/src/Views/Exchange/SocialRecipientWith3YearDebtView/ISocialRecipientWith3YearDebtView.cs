@@ -1,4 +1,3 @@
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Debt;
 using System.Data;
 using System.Windows.Forms;
 

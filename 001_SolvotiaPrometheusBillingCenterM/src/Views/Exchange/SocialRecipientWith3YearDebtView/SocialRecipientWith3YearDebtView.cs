@@ -5,7 +5,6 @@ using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange.Resident;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;

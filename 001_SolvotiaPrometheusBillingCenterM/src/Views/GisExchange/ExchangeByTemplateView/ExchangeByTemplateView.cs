@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Solvotia.Prometheus.BillingCenterModule.Views.ExchangeView;
 using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;

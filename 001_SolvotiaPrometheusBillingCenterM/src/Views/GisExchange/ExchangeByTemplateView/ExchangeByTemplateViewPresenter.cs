@@ -1,11 +1,8 @@
-using Solvotia.Prometheus.BillingCenterModule.Interface.Building.Views.GisExchange.ExchangeByTemplateView;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.Data.Entities;
 using System.Data.SqlTypes;
-using Solvotia.Prometheus.Infrastructure.Shared.Forms;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTemplateView
 {

@@ -1,5 +1,4 @@
 using System;
-using Solvotia.Prometheus.Infrastructure.Interface.Utility;
 using System.Data;
 using System.IO;
 using Solvotia.Prometheus.Infrastructure.Library.Utility.DBFExporter;

@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CounterRegistrationImportView
+{
+    /// <summary>
+    /// Представление импорта показаний счётчиков.
+    /// </summary>
+    public interface ICounterRegistrationImportView
+    {
+    }
+}

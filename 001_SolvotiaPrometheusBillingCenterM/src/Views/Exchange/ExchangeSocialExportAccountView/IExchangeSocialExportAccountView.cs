@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialExportAccountView
+{
+    /// <summary>
+    /// Представление выгрузки абонентов для соцзащиты.
+    /// </summary>
+    public interface IExchangeSocialExportAccountView
+    {
+    }
+}

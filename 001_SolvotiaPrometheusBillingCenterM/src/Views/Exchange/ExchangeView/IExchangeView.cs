@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeView
+{
+    /// <summary>
+    /// Представление списка задач обмена данными.
+    /// </summary>
+    public interface IExchangeView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTemplateView
+{
+    /// <summary>
+    /// Представление обмена данными с ГИС ЖКХ через шаблоны.
+    /// </summary>
+    public interface IExchangeByTemplateView
+    {
+    }
+}
