@@ -23,6 +23,8 @@ using Solvotia.Prometheus.BillingCenterModule.Constants;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialAssignView
 {
+    using Account = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.Account;
+
     [Microsoft.Practices.CompositeUI.SmartParts.SmartPart]
     public class ExchangeSocialAssignView : PrometheusView, IExchangeSocialAssignView
     {
