@@ -107,6 +107,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
             _old_values.Clear();
         }
 
+        public PrometheusRole Clone()
+        {
+            return (PrometheusRole)MemberwiseClone();
+        }
+
         private static string Quote(string value)
         {
             return (value ?? string.Empty).Replace("'", "''");
