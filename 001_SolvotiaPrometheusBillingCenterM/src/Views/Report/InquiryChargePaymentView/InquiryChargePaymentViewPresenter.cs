@@ -13,6 +13,8 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Penalty;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.InquiryChargePaymentView
 {
+    using Account = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.Account;
+
     /// <summary>
     /// Presenter for the penalty inquiry screen: shows penalty calculations, monthly penalty
     /// balances and attributes for one account, and can hand the account back to the account
