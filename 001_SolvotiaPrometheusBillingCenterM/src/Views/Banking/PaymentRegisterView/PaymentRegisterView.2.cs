@@ -13,6 +13,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
+using Solvotia.Prometheus.Infrastructure.UI.Notice;
 using System.Collections.ObjectModel;
 using Solvotia.Prometheus.JuristModule.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;

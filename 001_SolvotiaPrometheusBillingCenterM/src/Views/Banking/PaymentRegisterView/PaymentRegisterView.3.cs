@@ -9,6 +9,7 @@ using BrightIdeasSoftware;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Infrastructure.UI.Notice;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
@@ -19,6 +20,19 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
 {
     public partial class PaymentRegisterView : Infrastructure.Interface.PrometheusView, IPaymentRegisterView
     {
+        /// <summary>
+        /// Суды ищутся по выбранному адресу только на вкладках поиска после первой
+        /// </summary>
+        private bool seek;
+        /// <summary>
+        /// Строка последнего поиска иска
+        /// </summary>
+        private string strSearch = string.Empty;
+        private SearchSuitForm SearchForm;
+        /// <summary>
+        /// Дата оплаты по решению суда, выбранная последней
+        /// </summary>
+        private DateTime SuitPaymentDate;
 
 
         /// <summary>
@@ -296,7 +310,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
             {
                 strSearch = tbSearch.Text;
 
-                SearchForm = new Forms.SearchSuitForm() { PaymentPreseter = this._presenter, SearchParameter = tbSearch.Text };
+                SearchForm = new SearchSuitForm() { PaymentPreseter = this._presenter, SearchParameter = tbSearch.Text };
                 // The search form is shown only when it found at least one match; otherwise the
                 // warning reuses its search parameter.
                 if (SearchForm.Count != 0)

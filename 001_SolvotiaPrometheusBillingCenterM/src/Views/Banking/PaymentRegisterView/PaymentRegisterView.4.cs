@@ -16,10 +16,13 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange.Lit
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange.LiteBoxService.ServiceModels;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Infrastructure.UI.Notice;
 using ServiceStack;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView
 {
+    using Company = Infrastructure.Interface.BusinessEntities.Exchange.LiteBoxService.Company;
+
     public partial class PaymentRegisterView : PrometheusView, IPaymentRegisterView
     {
         private void tbSearch_Leave(object sender, EventArgs e)

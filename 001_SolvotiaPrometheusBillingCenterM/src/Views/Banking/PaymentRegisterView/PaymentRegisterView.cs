@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using Microsoft.Practices.ObjectBuilder;
+using Solvotia.Prometheus.Infrastructure.UI.Notice;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
@@ -22,6 +24,9 @@ using ServiceStack;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView
 {
+    using Admin = Infrastructure.Interface.BusinessEntities.Admin;
+    using Constants = Infrastructure.Interface.Constants;
+
     /// <summary>
     /// The class implementing the view of a register of payments
     /// </summary>
@@ -88,6 +93,17 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
 
         private DataSet _ds;
         private WSuit wSuit;
+        private PaymentRegisterViewPresenter _presenter;
+
+        [CreateNew]
+        public PaymentRegisterViewPresenter Presenter
+        {
+            set
+            {
+                _presenter = value;
+                _presenter.View = this;
+            }
+        }
         /// <summary>
         /// Initializes a new instance of the <see cref="PaymentRegisterView"/> class
         /// </summary>
@@ -119,7 +135,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
             _services = _presenter.GetServiceService.GetServiceses().ToList();
             cbQualitySurvey.Items.AddRange(Constants.Base.GetRatingConsts());
             var qualSurvVal = _presenter.GetSettingService.SettingValueGet(_presenter.GetSettingService.GetHeatRegion().Id,
-                "IsQuailitySurveyDisplay", DateTime.Now);
+                "IsQuailitySurveyDisplay", DateTime.Now, Constants.Base.InvalidId);
             // The survey controls are shown only when the setting exists and its first value is
             // exactly the lower-case text "true"; no row or any other value hides them.
             _isQualitySurveyDisplay = qualSurvVal.Rows.Count > 0 && qualSurvVal.Rows[0].ItemArray[0].ToString() == "true";
@@ -296,7 +312,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
                         var register = _presenter.GetRegisterService.SavePaymentRegister(_paymentRegister);
                         if (register == null)
                             return;
-                        var resultMessage = _presenter.GetRegisterService.AddPaymentsForDiscountFromSolvotialo(register,
+                        var resultMessage = _presenter.GetRegisterService.AddPaymentsForDiscountFromMileria(register,
                             _presenter.GetSettingService.GetHeatRegion());
                         if (!string.IsNullOrEmpty(resultMessage))
                         {
