@@ -5,7 +5,10 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Library.Services;
+using Solvotia.Prometheus.Infrastructure.Library.Services.Admin;
+using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
 
 namespace Solvotia.Prometheus.Infrastructure.Shell
 {
@@ -27,6 +30,8 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
         protected override void AddServices()
         {
             base.AddServices();
+            RootWorkItem.Services.AddNew<DataAccessService, IDataAccessService>();
+            RootWorkItem.Services.AddNew<AdminService, IAuthenticationService>();
             RootWorkItem.Services.AddNew<ActionCatalogService, IActionCatalogService>();
             RootWorkItem.Services.AddNew<SwitchContentService, ISwitchContentService>();
             RootWorkItem.Services.AddNew<WorkspaceLocatorService, IWorkspaceLocatorService>();
