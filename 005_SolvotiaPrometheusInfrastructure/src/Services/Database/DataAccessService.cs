@@ -331,6 +331,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
         public DataTable ExecuteDataTable(NpgsqlCommand command, String tableName = null)
         {
             var result = new DataTable(tableName);
+            PassArgumentsByPosition(command);
             var connectionTemp = new NpgsqlConnection();
             if (command.Connection == null)
             {
@@ -370,12 +371,25 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
 
         public void OpenConnection(DbCommand command)
         {
+            PassArgumentsByPosition(command);
             if (command.Connection == null)
             {
                 command.Connection = _connection;
             }
             if (_connection != null && _connection.State != ConnectionState.Open)
                 _connection.Open();
+        }
+
+        /// <summary>
+        /// A stored function gets its arguments by position: the names that the callers give the
+        /// parameters are not the function's own, and one call may give several the same name.
+        /// </summary>
+        private static void PassArgumentsByPosition(DbCommand command)
+        {
+            if (command.CommandType != CommandType.StoredProcedure)
+                return;
+            foreach (DbParameter parameter in command.Parameters)
+                parameter.ParameterName = string.Empty;
         }
 
         public IDataReader ExecuteReader(DbCommand command)
