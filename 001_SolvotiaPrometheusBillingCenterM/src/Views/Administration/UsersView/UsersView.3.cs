@@ -38,7 +38,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
             if (_activeOlv.Equals(olvViews))
             {
                 var grOwners = _presenter.AdminService.GetExistsGrantsToMeta(_curRole.role_name,
-                    ref readStat, -1, ((PrometheusViewAccess)item.RowObject).view_name);
+                    out readStat, -1, ((PrometheusViewAccess)item.RowObject).view_name);
                 // Here | binds tighter than ||, so this reads (!readStat | null) || Count. A null
                 // list makes the left side true, and Count() is then never reached.
                 if ((!readStat) | (grOwners == null) || (grOwners.Count() <= 0))
@@ -58,7 +58,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
             else
             {
                 var grOwners = _presenter.AdminService.GetExistsGrantsToMeta(_curRole.role_name,
-                    ref readStat, ((GrantRelation) item.RowObject).rel_oid, string.Empty);
+                    out readStat, ((GrantRelation) item.RowObject).rel_oid, string.Empty);
                 if ((!readStat) | (grOwners == null) || (grOwners.Count() <= 0))
                     return;
 
@@ -399,7 +399,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                     return;
                  bool readStat = false;
                  IEnumerable<GrantRelation> rels = _presenter.AdminService.GetGrantRelations(_curRole.role_name, _relType,
-                            ref readStat, GetCurrentSchema());
+                            out readStat, GetCurrentSchema());
                  // The list is filled only on a successful read with at least one row; otherwise
                  // it stays cleared.
                  if (readStat)
@@ -441,7 +441,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                     {
                         bool readStat = false;
                         IEnumerable<GrantRelation> rels = _presenter.AdminService.GetGrantRelations(_curRole.role_name, _relType,
-                            ref readStat, GetCurrentSchema());
+                            out readStat, GetCurrentSchema());
                         // Rows are loaded only while _IsFormActivate is false. During that phase
                         // the list is left empty.
                         if ((readStat) & (_IsFormActivate == false))
@@ -472,7 +472,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                     if (!_curRole.is_new)
                     {
                         bool readStat = false;
-                        var views = _presenter.AdminService.GetPrometheusViewsAccess(_curRole.role_name, ref readStat);
+                        var views = _presenter.AdminService.GetPrometheusViewsAccess(_curRole.role_name, out readStat);
                         if ((readStat) && (views != null) && (views.Count() > 0))
                             olvViews.Objects = views;
                     }
@@ -601,7 +601,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
         private void ShowFuncDetails()
         {
             bool readStat = false;
-            _funcOption = _presenter.AdminService.GetFuncOptions(_curRelation.rel_oid, ref readStat);
+            _funcOption = _presenter.AdminService.GetFuncOptions(_curRelation.rel_oid, out readStat);
             // The options panel is shown only on a successful read. Otherwise it keeps the state
             // HideFuncDetails left.
             if ((readStat) & (_funcOption != null))
@@ -643,7 +643,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                 Cursor.Current = Cursors.WaitCursor;
                 olvFuncDependences.BeginUpdate();
 
-                var rels = _presenter.AdminService.GetFuncDependences(_curRole.role_name, _curRelation.rel_oid, ref readStat);
+                var rels = _presenter.AdminService.GetFuncDependences(_curRole.role_name, _curRelation.rel_oid, out readStat);
                 if (readStat) 
                     if (rels != null)
                         olvFuncDependences.Objects = rels.ToList<GrantRelation>();

@@ -154,7 +154,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                     var prUser = new PrometheusUser(user) { is_new = true, role_description = description };
                     // rslt is reused here as the success flag of the lookup. A failed lookup
                     // aborts the add even when the user is not registered.
-                    var isRegistered = this._presenter.AdminService.IsRegistered(prUser, out rslt);
+                    var isRegistered = this._presenter.AdminService.IsRegistered(prUser, out rslt, ETestMode.tmAdded);
                     if (isRegistered)
                     {
                         if (rslt)
@@ -547,7 +547,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
             // Toggles the privilege: a cell in state None or With becomes All, and any other state
             // becomes None.
             ePt = (ePt == EPrivilegeOption.None || ePt == EPrivilegeOption.With) ? EPrivilegeOption.All : EPrivilegeOption.None;
-            this.SetGrant(this.olvFuncDependences, ePt, eGt);
+            this.SetGrant(this.olvFuncDependences, ePt, eGt, ESetGrantMode.Line);
         }
 
         private void miCmDependences_Click(Object sender, EventArgs e)

@@ -160,7 +160,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
 
                         // Changes are made on a clone, so the row in the grid keeps its old rights
                         // until the service confirms the new ones.
-                        GrantRelation changedGrantRelation = unchangedGrantRelation.Clone();
+                        GrantRelation changedGrantRelation = (GrantRelation)unchangedGrantRelation.Clone();
                         switch (grantType)
                         {
                             case EGrantType.TR_SELECT:
@@ -481,7 +481,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                 });
 
                 {
-                    // First pass: users with a display name, in DEFAULT row style. The postgres
+                    // First pass: users with a display name, in the default row style. The postgres
                     // role is left out of both passes.
                     foreach (PrometheusUser pu in lu)
                     {
@@ -501,13 +501,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                             drow1[2] = pu.Title;
                             drow1[3] = pu.UserGroupsToString();
                             drow1[4] = iu1;
-                            drow1[5] = ExcelRowStyle.DEFAULT;
+                            drow1[5] = ExcelRowStyle.ersDefault;
                             dt1.Rows.Add(drow1);
                         }
                     }
 
                     // Second pass: users with no display name, added after all named users and
-                    // marked with the MIN_SPLITTER style.
+                    // marked with the bad-row style.
                     foreach (PrometheusUser pu in lu)
                     {
                         if ((pu.DisplayName.Equals(string.Empty)) && (!pu.role_name.Equals("postgres")))
@@ -524,7 +524,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                             drow1[2] = pu.Title;
                             drow1[3] = pu.UserGroupsToString();
                             drow1[4] = iu1;
-                            drow1[5] = ExcelRowStyle.MIN_SPLITTER;
+                            drow1[5] = ExcelRowStyle.ersBad;
                             dt1.Rows.Add(drow1);
                         }
                     }

@@ -49,6 +49,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
         private string[] _searchStr = new string[] {string.Empty, string.Empty, string.Empty};
         private ESearchIn _searchIn;
 
+        private bool _IsFormActivate;                                                               // Признак активации формы: пока установлен, права не загружаются
+
+        // Получатели картинок колонок прав, общие для всех списков прав
+        private static ImageGetterDelegate sr, st, sv, sx, sz, tb, td, tf;
+
         #endregion
 
         // Главный презентер
@@ -558,7 +563,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                     // The new text is set on the relation before the call because the service
                     // builds its update from the object; on failure it is rolled back below.
                     _curRelation.table_description = descr;
-                    GrantRelation result = _presenter.AdminService.GrantRelationParamsApply(_curRelation, ERelationParamether.rpDescription, _curRole.role_name, ref done);
+                    GrantRelation result = _presenter.AdminService.GrantRelationParamsApply(_curRelation, ERelationParamether.rpDescription, _curRole.role_name, out done);
 
                     // Both a returned object and done set to true are needed to count as saved.
                     if (result != null && done != false)

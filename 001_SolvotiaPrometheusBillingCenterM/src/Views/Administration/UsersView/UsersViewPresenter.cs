@@ -45,11 +45,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
         }
         public List<PrometheusSchema> GetShemas()
         {
-            bool err = false;
-            // The service reports failure through the ref flag. An error or a null result gives an
-            // empty list, so callers never get null.
-            var schemas = AdminService.GetSchemas(ref err);
-            if (!err && schemas != null) return schemas.ToList();
+            bool ok;
+            // The service reports success through the out flag. An error or a null result gives
+            // an empty list, so callers never get null.
+            var schemas = AdminService.GetSchemas(out ok);
+            if (ok && schemas != null) return schemas.ToList();
             return new List<PrometheusSchema>();
         }
         /// <summary>

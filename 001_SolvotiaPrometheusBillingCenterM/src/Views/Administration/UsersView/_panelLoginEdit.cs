@@ -526,7 +526,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
             if(blOk && !string.IsNullOrEmpty(accName)) {
                 // The check is by name only. A failed check (blOk false) ends the handler without
                 // a message.
-                bool blRegistered = _adminService.IsRegistered(new PrometheusUser(accName), out blOk, ETestMode.Name);
+                bool blRegistered = _adminService.IsRegistered(new PrometheusUser(accName), out blOk, ETestMode.tmAdded);
                 if(blOk) {
                     if(blRegistered) {
                         Informant.ShowCancel(string.Format("Пользователь \"{0}\" уже зарегистрирован!", accName));
@@ -562,7 +562,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
             // AuthenticateUser fills this two-element array. Only the second element is used, as
             // the password.
             string[] sa = new string[] { string.Empty, string.Empty };
-            if(_adminService.AuthenticateUser(ref sa, _login.user_name, false)) {
+            if(_adminService.AuthenticateUser(out sa, _login.user_name, false)) {
                 _login.password = sa[1];
                 Result = true;
             }  // if (_adminService.AuthenticateUser())

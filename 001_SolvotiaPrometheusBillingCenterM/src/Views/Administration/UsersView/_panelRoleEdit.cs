@@ -479,7 +479,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
             string adGroup = string.Empty;
             //---------
             var goodAct = this._adminService.ChooseGroupAccounts(
-                Application.OpenForms[0], ref adGroup);
+                Application.OpenForms[0], out adGroup);
             // A cancelled dialog or an empty group changes nothing. Listeners get the SQL text as
             // sender, before execution and, on success only, after it.
             if (goodAct && !string.IsNullOrEmpty(adGroup))
