@@ -94,14 +94,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
             _presenter.ImportFileTypeValue = cbImportType.Text;
             _presenter.PhoenixImport = cbImportType.Text == ImportFileType.Phoenix;
             _presenter.FileNames = lbFiles.Items.Cast<string>().ToList();
-            _presenter.ImportFiles = _presenter.FileNames.Select(name => new ImportCSVFile { Name = name }).ToList();
             Cursor.Current = Cursors.WaitCursor;
             try
             {
+                _presenter.ImportFiles = _presenter.GetCSVImportService.InitImport(_presenter.FileNames.ToArray(), _presenter.ImportDirectory, _presenter.ArchiveDirectory);
                 _presenter.GetServiceToSbCodeDictionary();
                 _presenter.PrepareImport();
             }
-            catch (ArgumentException exception)
+            catch (Exception exception) when (exception is ArgumentException || exception is IOException)
             {
                 Informant.ShowWarning(exception.Message, ButtonsSet.Ok);
             }
