@@ -84,7 +84,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Services.Common
         /// <param name="servicegroupId"></param>
         /// <returns></returns>
         List<DocumentPeriod> GetDocumentsByFilters(DocumentType documentType, bool isIncludeDefaultDocType, DateTime periodStart, DateTime periodEnd,
-                                            string documentNumber, long servicegroupId);
+                                            string documentNumber, long servicegroupId = -1);
         /// <summary>
         /// Метод получения платежного документа по первичному ключу типа события [8772]
         /// </summary>

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.BillingCenterModule.Interface.BusinessEntities;
-using Solvotia.Prometheus.BillingCenterModule.Interface.Services.Registers;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface;

@@ -1,11 +1,8 @@
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Library;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.Infrastructure.Interface.Models.DataViews.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.Infrastructure.Interface.Models.References.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.Enums;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.References.AddressHouseDetailView
 {

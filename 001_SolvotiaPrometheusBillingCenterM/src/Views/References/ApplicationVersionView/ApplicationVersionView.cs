@@ -9,7 +9,6 @@ using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
-using Solvotia.Prometheus.Infrastructure.Interface.Events;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.References.ApplicationVersionView

@@ -3,17 +3,10 @@
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.BillingCenterModule.Report;
-using Solvotia.Prometheus.BillingCenterModule.Report.Library;
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.Infrastructure.Interface.Exceptions;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library;
-using Solvotia.Prometheus.Infrastructure.Model.Model.Common;
-using Solvotia.Prometheus.Infrastructure.UI.Config;
-using Solvotia.Prometheus.Infrastructure.UI.Extensions;
-using Solvotia.Prometheus.Infrastructure.UI.Helpers;
 
 #endregion
 

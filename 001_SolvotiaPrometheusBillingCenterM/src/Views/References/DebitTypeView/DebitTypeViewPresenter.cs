@@ -3,7 +3,6 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 
-using Solvotia.Prometheus.Infrastructure.Library.Common;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.References.DebitTypeView
 {

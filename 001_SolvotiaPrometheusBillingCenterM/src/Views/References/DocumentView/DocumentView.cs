@@ -12,11 +12,12 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Infrastructure.Components;
-using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.References.DocumentView
 {
+    using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
+
     [SmartPart]
     public class DocumentView : PrometheusView, IDocumentView
     {

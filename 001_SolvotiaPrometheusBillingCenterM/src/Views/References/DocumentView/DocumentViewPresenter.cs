@@ -2,7 +2,6 @@ using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.Infrastructure.Library.Common;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.References.DocumentView
 {

@@ -5,23 +5,19 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
-using Solvotia.Prometheus.BillingCenterModule.Constants.UserSetting;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Base;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.UI;
-using Solvotia.Prometheus.Infrastructure.UI.Interface;
 using DatePeriodConstants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.References.HeatingSeasonView
 {
     using Infrastructure.Interface.BusinessEntities.Common;
-    using Infrastructure.Interface.BusinessEntities.Priv;
     using Infrastructure.Interface.Services.Common;
 
     [SmartPart]

@@ -18,7 +18,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.Infrastructure.Interface.Views;
 using Solvotia.Prometheus.Infrastructure.UI.Views.DockingControls;
 using Solvotia.Prometheus.JuristModule.Interface;
 using Solvotia.Prometheus.JuristModule.Interface.Services;

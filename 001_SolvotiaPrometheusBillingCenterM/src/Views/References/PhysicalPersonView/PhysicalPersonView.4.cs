@@ -9,7 +9,6 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.BillingCenterModule.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Accounting;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 
 

@@ -6,16 +6,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.Infrastructure.Components.Delegates;
 using Solvotia.Prometheus.BillingCenterModule.Interface;
 using Solvotia.Prometheus.Infrastructure.Components.Structures;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.UI;
-using Solvotia.Prometheus.Infrastructure.Structures;
-using Solvotia.Prometheus.Infrastructure.Config;
-using Solvotia.Prometheus.Infrastructure.Controls;
-using Solvotia.Prometheus.Infrastructure.Enums;
-using Solvotia.Prometheus.BillingCenterModule.Objects;
 
 #endregion
 

@@ -4,13 +4,8 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
-using Solvotia.Prometheus.BillingCenterModule.Views.OtherReferences.Taxes;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Statistic;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Statistic;
-using Solvotia.Prometheus.Infrastructure.Interface.SystemConfig;
-using Solvotia.Prometheus.Infrastructure.UI.FormStyles;
 
 #endregion
 

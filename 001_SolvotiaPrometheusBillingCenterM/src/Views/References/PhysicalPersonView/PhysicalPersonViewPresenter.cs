@@ -5,14 +5,10 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Statistic;
-using Solvotia.Prometheus.Infrastructure.Interface.Commands;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Statistic;
-using Solvotia.Prometheus.Infrastructure.Interface.SystemConfig;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPersonView
 {

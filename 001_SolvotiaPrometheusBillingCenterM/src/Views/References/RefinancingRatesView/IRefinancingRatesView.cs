@@ -10,4 +10,15 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.RefinancingRa
     /// </summary>
     void ShowPaymentWays();
   }
+
+  /// <summary>
+  /// Состояние редактора ставок: заблокирован, просмотр списка, добавление или изменение ставки.
+  /// </summary>
+  public enum EditorMode
+  {
+    modeDisabled,
+    modeBrowsing,
+    modeInserting,
+    modeEditing
+  }
 }

@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.References.AddQuotaView
+{
+  /// <summary>
+  /// Представление нормативов.
+  /// </summary>
+  public interface IAddQuotaView
+  {
+  }
+}

@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.References.ArchivalServicesView
+{
+  /// <summary>
+  /// Представление архивных услуг.
+  /// </summary>
+  public interface IArchivalServicesView
+  {
+  }
+}

@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.References.DebitTypeView
+{
+  /// <summary>
+  /// Представление типов дебиторской задолженности.
+  /// </summary>
+  public interface IDebitTypeView
+  {
+  }
+}

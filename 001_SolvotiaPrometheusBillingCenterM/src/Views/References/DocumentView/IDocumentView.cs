@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.BillingCenterModule.Views.References.DocumentView
+{
+  /// <summary>
+  /// Представление нормативных документов и актов.
+  /// </summary>
+  public interface IDocumentView
+  {
+  }
+}
