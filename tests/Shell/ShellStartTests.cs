@@ -4,7 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
+using Microsoft.Practices.CompositeUI.SmartParts;
+using Solvotia.Prometheus.Infrastructure.Interface;
 using Npgsql;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
@@ -25,13 +28,30 @@ namespace Solvotia.Prometheus.Tests.Shell
         {
             public List<string> LoadedModules;
             public List<string> Menus;
-            public object ContentWorkspace;
+            public object ShownView;
+            public ActivationListener Listener;
 
             protected override void Start()
             {
                 LoadedModules = RootWorkItem.Services.Get<IModuleLoaderService>().LoadedModules.Select(assembly => assembly.GetName().Name).ToList();
                 Menus = RootWorkItem.Items.Get<MenuStrip>("MainMenu").Items.Cast<ToolStripItem>().Select(item => item.Text).ToList();
-                ContentWorkspace = RootWorkItem.Workspaces["ContentWorkspace"];
+                Listener = RootWorkItem.Items.AddNew<ActivationListener>();
+                ShownView = new UserControl();
+                RootWorkItem.Workspaces["ContentWorkspace"].Show(ShownView);
+            }
+        }
+
+        /// <summary>
+        /// Subscribes to the topic as the presenters that refresh their view on its activation do.
+        /// </summary>
+        public class ActivationListener
+        {
+            public object Activated;
+
+            [EventSubscription("SmartPartActivated", ThreadOption.UserInterface)]
+            public void OnViewActivated(object sender, EventArgs<WorkspaceEventArgs> e)
+            {
+                Activated = e.Data.SmartPart;
             }
         }
 
@@ -75,7 +95,7 @@ namespace Solvotia.Prometheus.Tests.Shell
 
             Assert.Empty(DialogsOf(shell.Run));
             Assert.Equal(new[] { "Solvotia.Prometheus.Infrastructure.UI", "Solvotia.Prometheus.BillingCenterModule", "Solvotia.Prometheus.JuristModule" }, shell.LoadedModules);
-            Assert.NotNull(shell.ContentWorkspace);
+            Assert.Same(shell.ShownView, shell.Listener.Activated);
             if (HasModule("Solvotia.Prometheus.BillingCenterModule"))
                 Assert.Contains("Абоненты", shell.Menus);
             if (HasModule("Solvotia.Prometheus.JuristModule"))
