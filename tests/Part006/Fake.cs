@@ -38,9 +38,10 @@ namespace Solvotia.Prometheus.Tests.Part006
             var method = (MethodInfo)call.MethodBase;
             Calls.Add(method.Name);
             Func<object[], object> answer;
-            object result = _answers.TryGetValue(method.Name, out answer)
-                ? answer(call.Args)
+            object result = _answers.TryGetValue(method.Name, out answer) ? answer(call.Args)
                 : method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
+            if (method.ReturnType == typeof(void))
+                result = null;
             return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
         }
     }
