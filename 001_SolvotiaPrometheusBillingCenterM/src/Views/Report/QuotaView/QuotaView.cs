@@ -64,7 +64,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.QuotaView {
 
             accountPicker1.AccountPickerService = _presenter.GetAcccounPickerService;
 
-            cbServiceList.Items.AddRange(_presenter.GetServiceService.GetServiceses(service_is_for_period: true).ToArray());
+            // The services in use, house and flat ones, as the other report screens list them.
+            cbServiceList.Items.AddRange(_presenter.GetServiceService.GetServiceses(null, true).ToArray());
 
             addressGroupPanel1.ServiceSettingService = _presenter.GetSettingService;
             addressGroupPanel1.AddressService = _presenter.GetAcccounPickerService;
