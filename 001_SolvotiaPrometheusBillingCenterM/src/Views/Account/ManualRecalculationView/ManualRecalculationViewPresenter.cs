@@ -86,13 +86,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculat
         //---------------------------------------------------------------------
         public decimal GetPenaltyBalanceAmount(long accountId, long servicegroupId, DateTime start, DateTime end, out bool ok)
         {
-            // Reset first so a caller never sees a stale true; the service receives it by ref and
-            // decides the final value.
+            // Reset first so a caller never sees a stale true; the service sets the final value.
             ok = false;
             // Always asks for the current month code; the date range and service group narrow the
             // result.
             return _penaltyService.GetPenaltyCalcOrBalanceAmount(accountId, servicegroupId,
-                    (long)Solvotia.Prometheus.Infrastructure.Interface.Consts.MonthCodes.Current, start, end, ref ok);
+                    (int)Solvotia.Prometheus.Infrastructure.Interface.Consts.MonthCodes.Current, start, end, out ok);
         }
 
         //---------------------------------------------------------------------
