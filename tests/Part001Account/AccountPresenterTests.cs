@@ -5,6 +5,7 @@ using System.Linq;
 using Solvotia.Prometheus.BillingCenterModule.Views.Account.DebitContractView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Account.NewAccountView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Account.RegistrationView;
+using Solvotia.Prometheus.BillingCenterModule.Views.Account.SquareEditorView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersOperationsView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView;
 using Solvotia.Prometheus.Infrastructure.Interface;
@@ -15,6 +16,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
+using Microsoft.Practices.CompositeUI.EventBroker;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Part001Account
@@ -25,6 +27,24 @@ namespace Solvotia.Prometheus.Tests.Part001Account
     /// </summary>
     public class AccountPresenterTests
     {
+        [Fact]
+        public void AnAccountScreenOpensOnItsEventWithTheAccountAndIgnoresOneWithout()
+        {
+            var world = new AccountWorld();
+            world.Service<IDocumentService>();
+            world.Service<IUiDataSourceService>();
+            world.Service<IRegisterService>();
+            world.Service<IAccountService>();
+            world.Service<ISettingService>();
+            var presenter = world.Controller.Items.AddNew<SquareEditorViewPresenter>();
+            presenter.View = world.Service<ISquareEditorView>();
+
+            world.Root.EventTopics["AccountSquareOpen"].Fire(this, new EventArgs<AccountFullNumber>(new AccountFullNumber(42, 1)), null, PublicationScope.Global);
+            world.Root.EventTopics["AccountSquareOpen"].Fire(this, new EventArgs<AccountFullNumber>(null), null, PublicationScope.Global);
+
+            Assert.Equal(new[] { "ShowAccountSquare(" + new AccountFullNumber(42, 1) + ")" }, world.Calls.ToArray());
+        }
+
         private static RegistrationViewPresenter RegistrationPresenter(AccountWorld world, string duration)
         {
             world.Service<ISettingService>((member, args) => member == "GetNewSettingValueInLastDateByCurrentHeatRegion" ? duration : null);
