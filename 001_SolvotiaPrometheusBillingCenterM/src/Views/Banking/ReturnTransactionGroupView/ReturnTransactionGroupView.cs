@@ -69,13 +69,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                 switch (rb.TabIndex)
                 {
                     case 0:
-                        rb.Tag = OperationMode.ReturnPayment;
+                        rb.Tag = OperationMode.enOpReturnOnly;
                         break;
                     case 1:
-                        rb.Tag = OperationMode.TransferPayment;
+                        rb.Tag = OperationMode.enOpSend;
                         break;
                     case 2:
-                        rb.Tag = OperationMode.ModifyPayment;
+                        rb.Tag = OperationMode.enOpModify;
                         break;
                 }
             }
@@ -99,7 +99,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                 btGo.Enabled = false;
                 if (rbOpSend.Checked)
                 {
-                    ActivateGbNewGroupMembers(_operationMode != OperationMode.ReturnPayment);
+                    ActivateGbNewGroupMembers(_operationMode != OperationMode.enOpReturnOnly);
                 }
             }
         }
@@ -115,7 +115,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
             _operationMode = operationMode;
             switch (operationMode)
             {
-                case OperationMode.ReturnPayment:
+                case OperationMode.enOpReturnOnly:
                     accountPicker.SelectDefaultAddress();
                     accountPicker.Enabled = false;
                     // Until the payment group has loaded, the period falls back to the last charge
@@ -124,14 +124,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                     btGo.Enabled = true;
                     ActivateGbNewGroupMembers(false);
                     break;
-                case OperationMode.TransferPayment:
-                case OperationMode.ModifyPayment:
+                case OperationMode.enOpSend:
+                case OperationMode.enOpModify:
                     accountPicker.SelectDefaultAddress();
                     // Only a transfer lets the operator pick another account. Run stays disabled
                     // in transfer mode until a different account is selected in
                     // AccountIdSelectedHandler.
-                    accountPicker.Enabled = operationMode.Equals(OperationMode.TransferPayment);
-                    btGo.Enabled = operationMode.Equals(OperationMode.ModifyPayment);
+                    accountPicker.Enabled = operationMode.Equals(OperationMode.enOpSend);
+                    btGo.Enabled = operationMode.Equals(OperationMode.enOpModify);
                     _paymentItem.payment_month = _paymentGroup != null ? _paymentGroup.ChargePeriod : _lcm;
                     ActivateGbNewGroupMembers(true);
                     break;
@@ -381,7 +381,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                 if (userChoise == DialogResult.No)
                     return;
             }
-            if (!_operationMode.Equals(OperationMode.ReturnPayment))
+            if (!_operationMode.Equals(OperationMode.enOpReturnOnly))
             {
                 List<ReturnPaymentItem> newGroups = (List<ReturnPaymentItem>)olvNewGroups.Objects;
                 decimal retSum = newGroups.Sum(i => i.payment_amount);
@@ -413,12 +413,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                     return;
                 }
                 // Only a transfer needs a recipient. A modification keeps the original account.
-                if (_operationMode == OperationMode.TransferPayment && accountPicker.AccountId <= 0)
+                if (_operationMode == OperationMode.enOpSend && accountPicker.AccountId <= 0)
                 {
                     Informant.ShowCancel("Не указан лицевой счёт получателя!");
                     return;
                 }
-                if (_operationMode == OperationMode.TransferPayment)
+                if (_operationMode == OperationMode.enOpSend)
                 {
                     // Transferring a payment to the account it came from would change nothing, so
                     // it is refused.
@@ -440,7 +440,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                 return;
             }
 
-            if (!_operationMode.Equals(OperationMode.ReturnPayment))
+            if (!_operationMode.Equals(OperationMode.enOpReturnOnly))
             {
                 // Zero rows are refused only at this point, because btAddGroup_Click may create a
                 // zero row when the split is already complete.
@@ -453,7 +453,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
             List<ReturnPaymentItem> retList = new List<ReturnPaymentItem>();
             // A plain refund sends a single item covering the whole amount. The other modes send
             // the rows the operator edited.
-            if (_operationMode.Equals(OperationMode.ReturnPayment))
+            if (_operationMode.Equals(OperationMode.enOpReturnOnly))
             {
                 retList.Add(this._paymentItem);
             }
@@ -467,12 +467,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
         private void ReturnTransactionGroup(List<ReturnPaymentItem> retList)
         {
             if (this._presenter.GetBankService.ReturnTransactionGroup(this._paymentGroup.Id, _operationMode, retList, tbNote.Text,
-                _operationMode.Equals(OperationMode.TransferPayment) ? accountPicker.AccountId : -1))
+                _operationMode.Equals(OperationMode.enOpSend) ? accountPicker.AccountId : -1))
             {
                 string informantMessage 
-                    = _operationMode == OperationMode.TransferPayment 
+                    = _operationMode == OperationMode.enOpSend 
                     ? "Перевод платежа выполнен." 
-                    : _operationMode == OperationMode.ModifyPayment
+                    : _operationMode == OperationMode.enOpModify
                     ? "Модификация платежа выполнена."
                     : "Возврат платежа выполнен."
                     ;
@@ -532,7 +532,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
         private void btClearGroups_Click(object sender, EventArgs e)
         {
             // Clear returns the split to one full-amount row in the current non-refund mode.
-            SetOperationMode(rbOpSend.Checked ? OperationMode.TransferPayment : OperationMode.ModifyPayment);
+            SetOperationMode(rbOpSend.Checked ? OperationMode.enOpSend : OperationMode.enOpModify);
         }
 
         private void btAddGroup_Click(object sender, EventArgs e)
@@ -954,7 +954,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                     {
                         // In a transfer the period depends on the recipient account, so one must
                         // be chosen first.
-                        if (_operationMode.Equals(OperationMode.TransferPayment))
+                        if (_operationMode.Equals(OperationMode.enOpSend))
                         {
                             if (accountPicker.AccountId <= 0 || accountPicker.AccountId == _paymentGroup.AccountFullNumber.AccountId)
                             {
@@ -980,7 +980,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                 // account, and the edit is always cancelled afterwards.
                 case "ID иска":
                     // указать претензионный документ, на который распространяется платеж
-                    if (_operationMode.Equals(OperationMode.TransferPayment)
+                    if (_operationMode.Equals(OperationMode.enOpSend)
                         && (accountPicker.AccountId <= 0 || accountPicker.AccountId == _paymentGroup.AccountFullNumber.AccountId))
                     {
                         Informant.ShowWarning("Предварительно укажите адрес получателя!");
@@ -989,7 +989,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                     {
                         // получить список документов для аккаунта
                         AccountFullNumber accountFullNumber 
-                            = this._operationMode.Equals(OperationMode.TransferPayment) 
+                            = this._operationMode.Equals(OperationMode.enOpSend) 
                             ? accountPicker.AccountFullNumber 
                             : this._paymentGroup.AccountFullNumber;
                         Cursor.Current = Cursors.WaitCursor;
@@ -1090,7 +1090,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                 else if (e.Control is DateTimePicker && e.Column == col_payment_month && payment_item.payment_month != ((DateTimePicker)e.Control).Value)
                 {
                     DateTime newDate = ((DateTimePicker)e.Control).Value;
-                    if (_operationMode.Equals(OperationMode.TransferPayment))
+                    if (_operationMode.Equals(OperationMode.enOpSend))
                     {
                         // The earliest period depends on the recipient's service group, so it
                         // cannot be checked until the recipient account has one.
@@ -1107,7 +1107,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                     // In ModifyPayment the payment stays on its own account, so that account's
                     // service group sets the earliest period. In TransferPayment the recipient's
                     // service group is used, and the check above ensures it is set.
-                    DateTime serviceGroupStartPrometheusDebt = _presenter.GetBankService.GetStartPrometheusDebt(_operationMode == OperationMode.ModifyPayment
+                    DateTime serviceGroupStartPrometheusDebt = _presenter.GetBankService.GetStartPrometheusDebt(_operationMode == OperationMode.enOpModify
                         ? _paymentGroup.AccountFullNumber.ServiceGroupId
                         : accountPicker.AccountFullNumber.ServiceGroupId);
                     // A new period is accepted only if it is not before the service group's start
@@ -1152,7 +1152,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
 
         private void olvNewGroups_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!_operationMode.Equals(OperationMode.ReturnPayment))
+            if (!_operationMode.Equals(OperationMode.enOpReturnOnly))
             {
                 this.SetOlvNewGroupsButtonsEnabled();
             }
