@@ -8,7 +8,7 @@ namespace Solvotia.Prometheus.Infrastructure.Components
     /// <summary>
     /// Поле ввода числа; кнопка поля открывает калькулятор
     /// </summary>
-    public class NumericEdit : ButtonTextBox
+    public class NumericEdit : ButtonTextBox, ISupportInitialize
     {
         private decimal _value;
         private decimal _minimum;
@@ -145,6 +145,17 @@ namespace Solvotia.Prometheus.Infrastructure.Components
         {
             AcceptText();
             base.OnValidating(e);
+        }
+
+        /// <summary>
+        /// Конструктор форм обрамляет настройку поля вызовами BeginInit и EndInit; поле ничего не откладывает.
+        /// </summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }
