@@ -112,7 +112,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
         /// <summary>
         /// Сообщает об ошибке; для PrometheusException берутся её адрес, место и подробности.
         /// </summary>
-        public static DialogResult ShowError(Exception exception)
+        public static DialogResult ShowError(this Exception exception)
         {
             var prometheusException = exception as PrometheusException;
             return prometheusException == null

@@ -553,7 +553,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Services.Common
         /// <param name="actualyDay">Актульность данных на определенный день</param>
         /// <param name="onlyCustody"> только опека </param>
         /// <returns>Список опек</returns>
-        List<PhysicalpersonGuardianship> GuardianshipGet(Int64 physicalpersonId, IPhysicalPersonService ppService,  DateTime? actualyDay, Boolean onlyCustody = false );
+        List<PhysicalpersonGuardianship> GuardianshipGet(Int64 physicalpersonId, IPhysicalPersonService ppService,  DateTime? actualyDay = null, Boolean onlyCustody = false );
 
         /// <summary>
         ///  Удаление опеки

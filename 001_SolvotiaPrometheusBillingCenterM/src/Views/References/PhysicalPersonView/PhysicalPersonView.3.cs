@@ -225,8 +225,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
             tbGuardComment.Enabled = true;
             tbGuardComment.Text = _curGuardianship.guard_comment;
             btApplyGuard.Enabled = true;
-            rbGuardian.Checked = this._curGuardianship.guard_type == PhysicalpersonGuardianType.Guardian;
-            rbCustody.Checked = this._curGuardianship.guard_type == PhysicalpersonGuardianType.Custody;
+            rbGuardian.Checked = this._curGuardianship.guard_type == PhysicalpersonGuardianType.pgtGuardian;
+            rbCustody.Checked = this._curGuardianship.guard_type == PhysicalpersonGuardianType.pgtCustody;
 
             // The direction of an existing link cannot be changed; only the end date and the
             // comment are editable.

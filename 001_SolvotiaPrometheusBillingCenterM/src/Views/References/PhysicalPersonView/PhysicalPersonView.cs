@@ -14,6 +14,7 @@ using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.UI;
@@ -24,6 +25,208 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
 {
     public partial class PhysicalPersonView : PrometheusView, IPhysicalPersonView
     {
+        #region Поля
+
+        /// <summary>
+        /// Имена групп списка регистраций: лицевые счета и регистрации
+        /// </summary>
+        private const string LvgAccounts = "lvgAccounts";
+        private const string LvgRegistrations = "lvgRegistrations";
+
+        /// <summary>
+        /// Текст пустого сотового телефона: одни литералы маски "+70000000000"
+        /// </summary>
+        private const string EmptyCellPhoneNumber = "+7";
+
+        private PhysicalPersonViewPresenter _presenter;
+        private PhysicalPerson _physicalPerson = new PhysicalPerson(-1);
+        private DocumentPeriod _documentPeriod = new DocumentPeriod();
+        private PhysicalPersonJob _physicalPersonJob = new PhysicalPersonJob();
+        private DepartmentJob _departmentJob = new DepartmentJob();
+        private PhysicalpersonGuardianship _curGuardianship;
+        private PhysicalPersonSearchParameter _searchParameter = new PhysicalPersonSearchParameter
+        {
+            SearchBy = ESearchBy.ByFIO,
+            SearchCriterion = ESearchCriterion.Inside
+        };
+        private List<RegistrationType> _regTypes = new List<RegistrationType>();
+        private List<DocumentType> _documentTypes = new List<DocumentType>();
+
+        /// <summary>
+        /// Лицевой счет и жилец, с которыми открыто представление, и представление, в которое
+        /// возвращается кнопка "Назад"
+        /// </summary>
+        private AccountFullNumber _accountFullNumber;
+        private FlatLodger _flatLodger;
+        private string _parentViewName = string.Empty;
+
+        #endregion
+
+        public PhysicalPersonView()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            _presenter.OnViewReady();
+            base.OnLoad(e);
+            ViewTitle = labelTitle.Text;
+
+            searchObjectPanel1.SearchObjectService = _presenter.GetPhysicalPersonService;
+            searchObjectPanel1.FinedObjectSelect += FinedObjectSelectHandler;
+            searchObjectPanel1.WaitngSelectFinedObject += WaitngSelectFinedObjectHandler;
+            accountPicker1.AccountPickerService = _presenter.GetAcccounPickerService;
+
+            _regTypes = _presenter.GetAccountService.GetRegistrationTypes().ToList();
+            _documentTypes = _presenter.GetDocumentService.GetDocumentTypes();
+            cbDocumentType.Items.Clear();
+            cbDocumentType.Items.AddRange(_documentTypes.ToArray());
+
+            FillPhysicalPersonDetail();
+            StateEditDetail(false);
+            StateSaveButtons(false);
+            btnToBackView.Enabled = !string.IsNullOrEmpty(_parentViewName);
+        }
+
+        #region IPhysicalPersonView
+
+        public void SetParentViewName(string viewName = "")
+        {
+            _parentViewName = viewName ?? string.Empty;
+            btnToBackView.Enabled = _parentViewName.Length > 0;
+        }
+
+        public string GetParentViewName()
+        {
+            return _parentViewName;
+        }
+
+        /// <summary>
+        /// Открывает физлицо - жильца лицевого счета; кнопка "Назад" вернет этот лицевой
+        /// </summary>
+        public void SetAccountFullNumber(AccountFullNumber flatLodger)
+        {
+            _accountFullNumber = flatLodger;
+            _flatLodger = _presenter.GetAcccounPickerService.GetFlatLodgerByAccountId(flatLodger.AccountId);
+            accountPicker1.AccountFullNumber = flatLodger;
+            searchObjectPanel1.Clear();
+            if (_flatLodger != null)
+            {
+                searchObjectPanel1.SearchObjectById(_flatLodger.PhysicalPersonId);
+            }
+        }
+
+        public void SetPhysicalPerson(PhysicalPerson person)
+        {
+            searchObjectPanel1.Clear();
+            searchObjectPanel1.SearchObjectById(person.Id);
+        }
+
+        public PhysicalPerson GetPhysicalPerson()
+        {
+            return _physicalPerson;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Заполнить карточку физлица
+        /// </summary>
+        private void FillPhysicalPersonDetail()
+        {
+            tbSurName.Text = _physicalPerson.Surname;
+            tbName.Text = _physicalPerson.Name;
+            tbMiddleName.Text = _physicalPerson.MiddleName;
+            dtBirthday.Value = _physicalPerson.Birthday;
+            tbBirthplace.Text = _physicalPerson.Birthplace;
+            tbPassportSeries.Text = _physicalPerson.PassportSeries;
+            tbPassportNumber.Text = _physicalPerson.PassportNumber;
+            dtPassportGaveDate.Value = _physicalPerson.PassportGaveDate;
+            tbPassportWhoGave.Text = _physicalPerson.PassportWhoGave;
+            tbPassportGaveCode.Text = _physicalPerson.PassportGaveCode;
+            tbDrivingLicenseSeries.Text = _physicalPerson.DrivingLicenseSeries;
+            tbDrivingLicenseNumber.Text = _physicalPerson.DrivingLicenseNumber;
+            dtDrivingLicenseEndDate.Value = _physicalPerson.DrivingLicenseEndDate;
+            tbPostAddress.Text = _physicalPerson.PostAddress;
+            tbINN.Text = _physicalPerson.Inn;
+            tbPensionerNumber.Text = _physicalPerson.PensionerNumber;
+            tbNote.Text = _physicalPerson.Note;
+            mtbCellPhoneNumber.Text = _physicalPerson.CellPhoneNumber;
+            tbHomePhoneNumber.Text = _physicalPerson.HomePhoneNumber;
+            tbWorkingPlace.Text = _physicalPerson.WorkingPlace;
+            cbIsGovernment.Checked = _physicalPerson.IsGovernment;
+            tbEmail.Text = _physicalPerson.Email;
+            SetHomePhoneNumberEditColor();
+
+            DocumentPeriod storageAgreement = _physicalPerson.StorageAgreementDocument ?? new DocumentPeriod();
+            tbStorageAgreementNumber.Text = storageAgreement.Number;
+            dtStorageAgreementDate.Value = storageAgreement.IsNew ? DateTime.Now : storageAgreement.DocumentDate;
+            tbStorageAgreementFilePath.Text = storageAgreement.IsNew ? string.Empty : storageAgreement.GetFullFileName(_presenter.GetSettingService.GetFolder4Documents);
+            tbStorageAgreementNote.Text = _physicalPerson.StorageAgreementNote;
+
+            FillDeathInfo();
+            FillRegistrationList();
+
+            _departmentJob = _physicalPerson.IsNew ? new DepartmentJob() : _presenter.GetPhysicalPersonService.GetDepartmentJobByPhysicalPerson(_physicalPerson);
+            _physicalPersonJob = _physicalPerson.IsNew ? new PhysicalPersonJob() : _presenter.GetPhysicalPersonService.GetPhysicalpersonJobLink(_physicalPerson);
+            dtDeclarationWritten.Value = _physicalPersonJob.DeclarationWritten;
+            dtDeclarationStart.Value = _physicalPersonJob.DeclarationStart;
+            dtDeclarationEnd.Value = _physicalPersonJob.DeclarationEnd;
+            numDeclarationAmount.Value = _physicalPersonJob.DeclarationAmount;
+            numDeclarationPercent.Value = _physicalPersonJob.DeclarationPercent;
+            FillDepartmentJob();
+
+            FillGuardians();
+            FillOwnersips();
+            FillSuits();
+        }
+
+        /// <summary>
+        /// Дата смерти ниже наибольшей даты поля означает смерть: открываются поля документа о смерти
+        /// </summary>
+        private void dtDeathDate_ValueChanged(object sender, EventArgs e)
+        {
+            bool isDead = dtDeathDate.Value.Date < dtDeathDate.MaxDate.Date;
+            cbDocumentType.Enabled = isDead;
+            tbDocumentNumber.Enabled = isDead;
+            tbPartnerName.Enabled = isDead;
+            dtDocumentDate.Enabled = isDead;
+            tbFilePathSource.Enabled = isDead;
+            btnFileLoad.Enabled = isDead;
+            btnFileView.Enabled = isDead;
+            btnDeleteDocument.Enabled = isDead;
+        }
+
+        /// <summary>
+        /// Серия паспорта по первому знаку: цифры - паспорт РФ, римские цифры, дефис и буквы -
+        /// паспорт СССР; прочие знаки не вводятся
+        /// </summary>
+        private void tbPassportSeries_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (char.IsControl(e.KeyChar))
+            {
+                return;
+            }
+
+            char first = tbPassportSeries.Text.Length > 0 ? tbPassportSeries.Text[0] : e.KeyChar;
+            serialType type = char.IsDigit(first) ? serialType.typeRF
+                              : "IVXLC".IndexOf(char.ToUpper(first)) >= 0 ? serialType.typeSSSR
+                              : serialType.typeUnc;
+            switch (type)
+            {
+                case serialType.typeRF:
+                    e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != ' ';
+                    break;
+                case serialType.typeSSSR:
+                    e.Handled = !char.IsLetter(e.KeyChar) && e.KeyChar != '-';
+                    break;
+                default:
+                    e.Handled = true;
+                    break;
+            }
+        }
+
         #region Заполнение данных
 
         /// <summary>
