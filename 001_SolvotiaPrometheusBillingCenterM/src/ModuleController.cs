@@ -95,7 +95,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
         /// <summary>
         /// Builds one clickable entry for a "ViewConst|Title" constant. Returns null when the view
-        /// id is not in _fullViewNames, so callers receive null entries for unknown screens.
+        /// id is not in _fullViewNames, so unknown screens get no menu entry.
         /// </summary>
         private ToolStripMenuItem CreateSubMenuItem(string viewConstName)
         {
@@ -270,8 +270,8 @@ namespace Solvotia.Prometheus.BillingCenterModule
                     Tag = mapping.ControllerName,
                     ForeColor = PrometheusColor.NavigationMenuForeColor,
                 };
-                // Null results from CreateSubMenuItem pass through Cast unchanged into AddRange.
-                mi.DropDownItems.AddRange(mapping.ControllerViews.Select(CreateSubMenuItem).Cast<ToolStripItem>().ToArray());
+                // Screens that CreateSubMenuItem does not know (null) are left out of the menu.
+                mi.DropDownItems.AddRange(mapping.ControllerViews.Select(CreateSubMenuItem).Where(item => item != null).Cast<ToolStripItem>().ToArray());
                 // The reports group alone gets an extra nested submenu of debtor reports under the
                 // same controller.
                 if (mapping.ControllerName == "ReportWorkItemController")
@@ -304,7 +304,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
                             ForeColor = PrometheusColor.NavigationMenuForeColor,
                         };
                         miInner.DropDownItems.AddRange(innerMapping.ControllerViews.Select(CreateSubMenuItem)
-                            .Cast<ToolStripItem>().ToArray());
+                            .Where(item => item != null).Cast<ToolStripItem>().ToArray());
                         mi.DropDownItems.Add(miInner);
                     }
                 }

@@ -2744,13 +2744,12 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Constants
         /// <summary> Факт содержания мест общего пользования </summary>
         public static NpgsqlParameter AddIsHouseService(bool? ishouseservice)
         {
-            // Nullable bool. A null ishouseservice leaves Value as a null reference instead of
-            // DBNull.Value.
+            // Nullable bool. A null ishouseservice is sent as NULL (DBNull.Value).
             return new NpgsqlParameter
                 {
                     ParameterName = "_ishouseservice",
                     NpgsqlDbType = NpgsqlDbType.Boolean,
-                    Value = ishouseservice
+                    Value = (object)ishouseservice ?? DBNull.Value
                 };
         }
 
