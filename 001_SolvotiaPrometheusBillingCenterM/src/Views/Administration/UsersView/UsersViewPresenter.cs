@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Practices.CompositeUI;
-using Solvotia.Prometheus.Infrastructure.Core;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
@@ -11,7 +10,6 @@ using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.UI;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Administration;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
 {
@@ -47,11 +45,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
         }
         public List<PrometheusSchema> GetShemas()
         {
-            bool err = false;
-            // The service reports failure through the ref flag. An error or a null result gives an
-            // empty list, so callers never get null.
-            var schemas = AdminService.GetSchemas(ref err);
-            if (!err && schemas != null) return schemas.ToList();
+            bool ok;
+            // The service reports success through the out flag. An error or a null result gives
+            // an empty list, so callers never get null.
+            var schemas = AdminService.GetSchemas(out ok);
+            if (ok && schemas != null) return schemas.ToList();
             return new List<PrometheusSchema>();
         }
         /// <summary>

@@ -14,13 +14,25 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Library.Helpers.Controlling;
 
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView
 {
     public partial class PaymentRegisterView : Infrastructure.Interface.PrometheusView, IPaymentRegisterView
     {
+        /// <summary>
+        /// Суды ищутся по выбранному адресу только на вкладках поиска после первой
+        /// </summary>
+        private bool seek;
+        /// <summary>
+        /// Строка последнего поиска иска
+        /// </summary>
+        private string strSearch = string.Empty;
+        private SearchSuitForm SearchForm;
+        /// <summary>
+        /// Дата оплаты по решению суда, выбранная последней
+        /// </summary>
+        private DateTime SuitPaymentDate;
 
 
         /// <summary>
@@ -298,7 +310,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
             {
                 strSearch = tbSearch.Text;
 
-                SearchForm = new Forms.SearchSuitForm() { PaymentPreseter = this._presenter, SearchParameter = tbSearch.Text };
+                SearchForm = new SearchSuitForm() { PaymentPreseter = this._presenter, SearchParameter = tbSearch.Text };
                 // The search form is shown only when it found at least one match; otherwise the
                 // warning reuses its search parameter.
                 if (SearchForm.Count != 0)

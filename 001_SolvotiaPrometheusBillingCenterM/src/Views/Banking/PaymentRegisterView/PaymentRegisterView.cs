@@ -4,13 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.UI.Notice;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Finance;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Report;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
@@ -18,17 +16,17 @@ using System.Data;
 using System.Linq;
 using BrightIdeasSoftware;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
-using Solvotia.Prometheus.Infrastructure.Library.DataLib;
-using Solvotia.Prometheus.Infrastructure.Redirections.Ofd;
 using Ionic.Zip;
 using System.Security.Cryptography;
-using Solvotia.Prometheus.Infrastructure.Interface.Utils.FileUtils;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange.LiteBoxService.ServiceModels;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange.LiteBoxService;
 using ServiceStack;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView
 {
+    using Admin = Infrastructure.Interface.BusinessEntities.Admin;
+    using Constants = Infrastructure.Interface.Constants;
+
     /// <summary>
     /// The class implementing the view of a register of payments
     /// </summary>
@@ -95,6 +93,17 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
 
         private DataSet _ds;
         private WSuit wSuit;
+        private PaymentRegisterViewPresenter _presenter;
+
+        [CreateNew]
+        public PaymentRegisterViewPresenter Presenter
+        {
+            set
+            {
+                _presenter = value;
+                _presenter.View = this;
+            }
+        }
         /// <summary>
         /// Initializes a new instance of the <see cref="PaymentRegisterView"/> class
         /// </summary>
@@ -126,7 +135,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
             _services = _presenter.GetServiceService.GetServiceses().ToList();
             cbQualitySurvey.Items.AddRange(Constants.Base.GetRatingConsts());
             var qualSurvVal = _presenter.GetSettingService.SettingValueGet(_presenter.GetSettingService.GetHeatRegion().Id,
-                "IsQuailitySurveyDisplay", DateTime.Now);
+                "IsQuailitySurveyDisplay", DateTime.Now, Constants.Base.InvalidId);
             // The survey controls are shown only when the setting exists and its first value is
             // exactly the lower-case text "true"; no row or any other value hides them.
             _isQualitySurveyDisplay = qualSurvVal.Rows.Count > 0 && qualSurvVal.Rows[0].ItemArray[0].ToString() == "true";
@@ -303,7 +312,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
                         var register = _presenter.GetRegisterService.SavePaymentRegister(_paymentRegister);
                         if (register == null)
                             return;
-                        var resultMessage = _presenter.GetRegisterService.AddPaymentsForDiscountFromSolvotialo(register,
+                        var resultMessage = _presenter.GetRegisterService.AddPaymentsForDiscountFromMileria(register,
                             _presenter.GetSettingService.GetHeatRegion());
                         if (!string.IsNullOrEmpty(resultMessage))
                         {
