@@ -85,8 +85,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.CustomReportView
                 Control input;
                 if (_parameters[i].TypeIsDate)
                 {
-                    var picker = new DateTimePicker { Format = DateTimePickerFormat.Custom, Name = "dtParameter" + i };
+                    var picker = new DateTimePicker { Name = "dtParameter" + i };
                     _parameters[i].SetDateControl(picker);
+                    // A month shows as month and year; any other date in the short form.
+                    picker.Format = string.IsNullOrEmpty(picker.CustomFormat) ? DateTimePickerFormat.Short : DateTimePickerFormat.Custom;
                     input = picker;
                 }
                 else
