@@ -332,6 +332,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
 			// 
 			this.ilMode.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ilMode.ImageStream")));
 			this.ilMode.TransparentColor = System.Drawing.Color.Transparent;
+			// The pictures are blank placeholders: the empty resx gives no image stream, so the list gets one blank image a key.
+			for (int i = 0; i < 17; i++) this.ilMode.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.ilMode.Images.SetKeyName(0, "4.png");
 			this.ilMode.Images.SetKeyName(1, "5.png");
 			this.ilMode.Images.SetKeyName(2, "6.png");

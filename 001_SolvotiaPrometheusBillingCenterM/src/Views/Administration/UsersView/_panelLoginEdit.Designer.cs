@@ -248,6 +248,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
             // 
             this.ilLoginEditor.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ilLoginEditor.ImageStream")));
             this.ilLoginEditor.TransparentColor = System.Drawing.Color.Transparent;
+            // The pictures are blank placeholders: the empty resx gives no image stream, so the list gets one blank image a key.
+            for (int i = 0; i < 7; i++) this.ilLoginEditor.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.ilLoginEditor.Images.SetKeyName(0, "28.png");
             this.ilLoginEditor.Images.SetKeyName(1, "19.png");
             this.ilLoginEditor.Images.SetKeyName(2, "save.png");

@@ -188,6 +188,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
             // 
             this.ilRoleEditor.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ilRoleEditor.ImageStream")));
             this.ilRoleEditor.TransparentColor = System.Drawing.Color.Transparent;
+            // The pictures are blank placeholders: the empty resx gives no image stream, so the list gets one blank image a key.
+            for (int i = 0; i < 6; i++) this.ilRoleEditor.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.ilRoleEditor.Images.SetKeyName(0, "28.png");
             this.ilRoleEditor.Images.SetKeyName(1, "19.png");
             this.ilRoleEditor.Images.SetKeyName(2, "save.png");
