@@ -172,16 +172,16 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialE
 
             // The name, type and width of each field set the DBF layout. Changing the order here
             // also changes the column order in the file.
-            var dbfHeaderAccount = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "accountnumber", 20);
-            var dbfHeaderImportAccount = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "importednumber", 21);
-            var dbfHeaderSurName = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "surname", 50);
-            var dbfHeaderName = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "name", 50);
-            var dbfHeaderMiddleName = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "middlename", 50);
-            var dbfHeaderCity = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "city", 50);
-            var dbfHeaderStreet = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "street", 50);
-            var dbfHeaderHouse = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "house", 20);
-            var dbfHeaderFlat = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "flat", 10);
-            var dbfHeaderCreated = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "created", 10);
+            var dbfHeaderAccount = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "accountnumber", 20, 0);
+            var dbfHeaderImportAccount = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "importednumber", 21, 0);
+            var dbfHeaderSurName = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "surname", 50, 0);
+            var dbfHeaderName = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "name", 50, 0);
+            var dbfHeaderMiddleName = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "middlename", 50, 0);
+            var dbfHeaderCity = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "city", 50, 0);
+            var dbfHeaderStreet = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "street", 50, 0);
+            var dbfHeaderHouse = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "house", 20, 0);
+            var dbfHeaderFlat = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "flat", 10, 0);
+            var dbfHeaderCreated = new Banking.PaymentRegisterView.DbfHeaderItem(Banking.PaymentRegisterView.DbfFieldType.DbfChar, "created", 10, 0);
 
             dbfFile.HeaderItems.Add(dbfHeaderAccount);
             dbfFile.HeaderItems.Add(dbfHeaderImportAccount);

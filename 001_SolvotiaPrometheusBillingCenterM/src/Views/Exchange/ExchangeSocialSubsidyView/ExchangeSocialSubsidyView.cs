@@ -908,27 +908,27 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialS
                 DbfObject dbfFile = new DbfObject(fileName);
 
                 // заголовок dbf файла
-                DbfHeaderItem fLS = new DbfHeaderItem(DbfFieldType.DbfChar, "LS", 50);
-                DbfHeaderItem fNP = new DbfHeaderItem(DbfFieldType.DbfChar, "NP", 75);
-                DbfHeaderItem fUL = new DbfHeaderItem(DbfFieldType.DbfChar, "UL", 100);
-                DbfHeaderItem fDOM = new DbfHeaderItem(DbfFieldType.DbfChar, "DOM", 10);
-                DbfHeaderItem fKOR = new DbfHeaderItem(DbfFieldType.DbfChar, "KOR", 10);
-                DbfHeaderItem fKV = new DbfHeaderItem(DbfFieldType.DbfChar, "KV", 10);
-                DbfHeaderItem fKOM = new DbfHeaderItem(DbfFieldType.DbfChar, "KOM", 10);
-                DbfHeaderItem fGKU = new DbfHeaderItem(DbfFieldType.DbfChar, "GKU", 150);
+                DbfHeaderItem fLS = new DbfHeaderItem(DbfFieldType.DbfChar, "LS", 50, 0);
+                DbfHeaderItem fNP = new DbfHeaderItem(DbfFieldType.DbfChar, "NP", 75, 0);
+                DbfHeaderItem fUL = new DbfHeaderItem(DbfFieldType.DbfChar, "UL", 100, 0);
+                DbfHeaderItem fDOM = new DbfHeaderItem(DbfFieldType.DbfChar, "DOM", 10, 0);
+                DbfHeaderItem fKOR = new DbfHeaderItem(DbfFieldType.DbfChar, "KOR", 10, 0);
+                DbfHeaderItem fKV = new DbfHeaderItem(DbfFieldType.DbfChar, "KV", 10, 0);
+                DbfHeaderItem fKOM = new DbfHeaderItem(DbfFieldType.DbfChar, "KOM", 10, 0);
+                DbfHeaderItem fGKU = new DbfHeaderItem(DbfFieldType.DbfChar, "GKU", 150, 0);
                 DbfHeaderItem fPL = new DbfHeaderItem(DbfFieldType.DbfNumerical, "PL", 6, 2);
                 DbfHeaderItem fKOLP = new DbfHeaderItem(DbfFieldType.DbfNumerical, "KOLP", 11, 2);
                 DbfHeaderItem fNORM = new DbfHeaderItem(DbfFieldType.DbfNumerical, "NORM", 12, 8);
                 DbfHeaderItem fFAKTP = new DbfHeaderItem(DbfFieldType.DbfNumerical, "FAKTP", 12, 8);
                 DbfHeaderItem fFAKTPER = new DbfHeaderItem(DbfFieldType.DbfNumerical, "FAKTPER", 12, 8);
                 DbfHeaderItem fTARIF = new DbfHeaderItem(DbfFieldType.DbfNumerical, "TARIF", 7, 4);
-                DbfHeaderItem fDATEP = new DbfHeaderItem(DbfFieldType.DbfDate, "DATEP", 8);
+                DbfHeaderItem fDATEP = new DbfHeaderItem(DbfFieldType.DbfDate, "DATEP", 8, 0);
                 DbfHeaderItem fPRIZN = new DbfHeaderItem(DbfFieldType.DbfNumerical, "PRIZN", 11, 0);
-                DbfHeaderItem fPRIM = new DbfHeaderItem(DbfFieldType.DbfChar, "PRIM", 200);
-                DbfHeaderItem fPKU = new DbfHeaderItem(DbfFieldType.DbfChar, "PKU", 20);
+                DbfHeaderItem fPRIM = new DbfHeaderItem(DbfFieldType.DbfChar, "PRIM", 200, 0);
+                DbfHeaderItem fPKU = new DbfHeaderItem(DbfFieldType.DbfChar, "PKU", 20, 0);
                 DbfHeaderItem fMESD = new DbfHeaderItem(DbfFieldType.DbfNumerical, "MESD", 11, 0);
                 DbfHeaderItem fRESTRDOLG = new DbfHeaderItem(DbfFieldType.DbfNumerical, "RESTRDOLG", 11, 0);
-                DbfHeaderItem fKODTEROTDE = new DbfHeaderItem(DbfFieldType.DbfChar, "KODTEROTDE", 2);
+                DbfHeaderItem fKODTEROTDE = new DbfHeaderItem(DbfFieldType.DbfChar, "KODTEROTDE", 2, 0);
 
                 dbfFile.HeaderItems.Add(fLS);
                 dbfFile.HeaderItems.Add(fNP);
