@@ -1,4 +1,5 @@
 using Microsoft.Practices.ObjectBuilder;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
@@ -35,5 +36,31 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.DebitTypeView
         public ISettingService GetSettingService { get; set; }
         [Dependency]
         public IDebitTypeService GetDebitTypeService { get; set; }
+
+        /// <summary>
+        /// Сохраняет тип задолженности с наименованием; возвращает текст ошибки или пустую строку
+        /// </summary>
+        public string SaveDebitType(DebitType debitType)
+        {
+            if (string.IsNullOrWhiteSpace(debitType.Name))
+            {
+                return "Не заполнено наименование типа задолженности";
+            }
+            GetDebitTypeService.SaveDebitType(debitType);
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Удаляет тип, с которым не связан ни один лицевой счет; возвращает текст ошибки или пустую
+        /// строку
+        /// </summary>
+        public string DeleteDebitType(DebitType debitType)
+        {
+            if (debitType.Debittype_Relationships_Quantity > 0)
+            {
+                return "С данным типом задолженности связано лицевых счетов: " + debitType.Debittype_Relationships_Quantity + ".";
+            }
+            return GetDebitTypeService.DeleteDebitType(debitType);
+        }
     }
 }
