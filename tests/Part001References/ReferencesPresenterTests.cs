@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.ArchivalServicesView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.CompanyObjectLinkView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.DebitTypeView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.HouseRegionTempValuesView;
+using Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPersonView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.ProductionCalendarView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.RefinancingRatesView;
 using Solvotia.Prometheus.Infrastructure.Components.Structures;
@@ -13,6 +16,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Penalty;
 using Solvotia.Prometheus.Tests.Part001Report;
 using Xunit;
@@ -189,6 +193,46 @@ namespace Solvotia.Prometheus.Tests.Part001References
             Assert.False(ok);
             Assert.False(presenter.RefinancingRateDrop(4));
             Assert.Equal(new[] { "ShowPaymentWays()" }, _world.Calls);
+        }
+
+        [Fact]
+        public void ThePersonCardTakesTheAccountItIsOpenedWithAndHandsItBackToTheOpeningScreen()
+        {
+            _world.Service<IRegisterService>();
+            _world.Service<IPhysicalPersonService>();
+            _world.Service<IDocumentService>();
+            _world.Service<ISuitService>();
+            var presenter = _world.Presenter<PhysicalPersonViewPresenter, IPhysicalPersonView>(
+                ReportWorld.On("SetParentViewName", args => null),
+                ReportWorld.On("SetAccountFullNumber", args => null),
+                ReportWorld.On("GetParentViewName", args => "AccountEditorOpen"));
+            var back = _world.Root.Items.AddNew<AccountEditorOpenSubscriber>();
+            var account = new AccountFullNumber(42, 1);
+
+            _world.Root.EventTopics["PhysicalPersonViewSetAccount"].Fire(this, new EventArgs<AccountFullNumber>(account, "AccountEditorOpen"), null, PublicationScope.Global);
+            _world.Root.EventTopics["PhysicalPersonViewSetAccount"].Fire(this, new EventArgs<AccountFullNumber>(null, "AccountEditorOpen"), null, PublicationScope.Global);
+            presenter.GoToBackView(account);
+
+            Assert.Equal(new[]
+            {
+                "SetParentViewName(AccountEditorOpen)", "SetAccountFullNumber(" + account + ")", "SetParentViewName(AccountEditorOpen)",
+                "GetParentViewName()", "GetParentViewName()"
+            }, _world.Calls);
+            Assert.Same(account, back.Received.Data);
+        }
+
+        /// <summary>
+        /// The account editor's side of the way back from the person card.
+        /// </summary>
+        public class AccountEditorOpenSubscriber
+        {
+            public EventArgs<AccountFullNumber> Received { get; private set; }
+
+            [EventSubscription("AccountEditorOpen", ThreadOption.Publisher)]
+            public void OnAccountEditorOpen(object sender, EventArgs<AccountFullNumber> args)
+            {
+                Received = args;
+            }
         }
 
         private static ArchivalService NewArchivalService(DateTime start, DateTime end, Service service = null)

@@ -115,7 +115,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
             var physicalPerson= View.GetPhysicalPerson();
             // The cast assumes the item under this id is an ApartmentOwnersView; any other type
             // there throws here.
-            var apartmentOwnersView =(Views.Account.ApartmentOwnersView.ApartmentOwnersView)WorkItem.Items.Get(ViewNames.ViewId("ApartmentOwnersView|Собственники"));
+            var apartmentOwnersView =(Views.Account.ApartmentOwnersView.IApartmentOwnersView)WorkItem.Items.Get(ViewNames.ViewId("ApartmentOwnersView|Собственники"));
             WorkItem.Workspaces["ContentWorkspace"].Show(apartmentOwnersView);
             // Showing the view comes before the refresh, so the refresh runs on a view already in
             // the content workspace.
