@@ -175,7 +175,17 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
             dtDeclarationEnd.Value = _physicalPersonJob.DeclarationEnd;
             numDeclarationAmount.Value = _physicalPersonJob.DeclarationAmount;
             numDeclarationPercent.Value = _physicalPersonJob.DeclarationPercent;
-            FillDepartmentJob();
+            // An unsaved person has no employee to look up.
+            if (_physicalPerson.IsNew)
+            {
+                tbClockNumber.Text = string.Empty;
+                cbDepartmentJob.Items.Clear();
+                labelJobVersion.Text = string.Empty;
+            }
+            else
+            {
+                FillDepartmentJob();
+            }
 
             FillGuardians();
             FillOwnersips();
