@@ -77,6 +77,11 @@ namespace FastReport.Export
     {
         internal abstract void Export(Report report, Stream stream);
 
+        public void Export(Report report, string fileName)
+        {
+            report.Export(this, fileName);
+        }
+
         public void Dispose()
         {
         }

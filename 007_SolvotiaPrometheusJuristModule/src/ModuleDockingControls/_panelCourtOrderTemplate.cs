@@ -374,7 +374,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 // that fails. If no value is flagged, saved stays false and nothing is committed.
                 foreach (JuristSettingValue value in _setting.Values.Where(a => a.is_modify.Equals(true)))
                 {
-                    _suitService.ApplySettingValue(value, ref saved);
+                    _suitService.ApplySettingValue(value, out saved);
 
                     if (!saved)
                         break;

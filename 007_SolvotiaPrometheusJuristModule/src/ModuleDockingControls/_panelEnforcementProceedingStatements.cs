@@ -674,7 +674,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 IEnumerable<JuristSettingValue> _modifed = _setting.Values.Where(a => a.is_modify.Equals(true));
                 foreach (JuristSettingValue _value in _modifed)
                 {
-                    _suitService.ApplySettingValue(_value, ref _result);
+                    _suitService.ApplySettingValue(_value, out _result);
                     if (!_result)
                         break;
                 }

@@ -520,7 +520,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             if (_suitService == null || _currOverheadType == null) return;
             if (!VerifiedCost()) return;
 
-            OverheadType ot = this._suitService.OverheadTypeApply(_currOverheadType, ref saveresult);
+            OverheadType ot = this._suitService.OverheadTypeApply(_currOverheadType, out saveresult);
             if (saveresult && ot != null)
                 {
                 List<OverheadType> ots = (List<OverheadType>)olvCatalog.Objects;

@@ -776,7 +776,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             bool req = false;
             try
             {
-                JuristSettingValue newJsv = _suitService.ApplySettingValue(_jsv, ref req);
+                JuristSettingValue newJsv = _suitService.ApplySettingValue(_jsv, out req);
 
                 // Commit happens only when ApplySettingValue reports success through req.
                 if (req)
@@ -1382,7 +1382,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 }
 
                 bool req = false;
-                cat = _suitService.ApplySettingCategory(cat, ref req);
+                cat = _suitService.ApplySettingCategory(cat, out req);
                 if (req && cat != null)
                 {
                     fmCtrl.Close();
@@ -1471,7 +1471,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 }
                 
                 bool req = false;
-                value = _suitService.ApplySettingValue(value, ref req);
+                value = _suitService.ApplySettingValue(value, out req);
                 if (req && value != null)
                 {
                     fmCtrl.Close();

@@ -407,17 +407,17 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
 
             if (_sanctionTypes != null)
             {
-                // New records get a filtered choice. ChoosePristav keeps types whose upper-cased
-                // description contains "ПРИСТАВ", ChooseOrgan keeps the rest, and both drop Id 0.
+                // New records get a filtered choice. eotSubmitted keeps types whose upper-cased
+                // description contains "ПРИСТАВ", eotPassedOnHold keeps the rest, and both drop Id 0.
                 // Other choosing types match neither test and give an empty list.
-                if (!objType.Equals(ChoosingObjType.ChooseNothing) && _enpItem.is_new)
+                if (!objType.Equals(ChoosingObjType.eotUnknown) && _enpItem.is_new)
                 {
                     foreach (var t in _sanctionTypes)
-                        if ((objType.Equals(ChoosingObjType.ChoosePristav) 
+                        if ((objType.Equals(ChoosingObjType.eotSubmitted) 
                                 && t.Description.ToUpper().Contains("ПРИСТАВ") 
                                 && t.Id != 0)
                             ||
-                            (objType.Equals(ChoosingObjType.ChooseOrgan) 
+                            (objType.Equals(ChoosingObjType.eotPassedOnHold) 
                                 && !t.Description.ToUpper().Contains("ПРИСТАВ") 
                                 && t.Id != 0)
                             )
@@ -425,7 +425,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 }
                 else
                 {
-                    // Saved records, and ChooseNothing, get only the type matching the stored
+                    // Saved records, and eotUnknown, get only the type matching the stored
                     // performer id, so the performer cannot be changed there.
                     items.Add(_sanctionTypes.FirstOrDefault(_i => _i.Id.Equals(_enpItem.proceeding_performer_id)));
                 }
@@ -448,19 +448,19 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             switch (state.str_id)
             {
                 case "appeal against court decision":
-                    _objChoosingType = ChoosingObjType.ChooseAppealer;
+                    _objChoosingType = ChoosingObjType.eotAganist;
                     break;
                 case "submitted to executive":
-                    _objChoosingType = ChoosingObjType.ChoosePristav;
+                    _objChoosingType = ChoosingObjType.eotSubmitted;
                     break;
                 case "passed on hold":
-                    _objChoosingType = ChoosingObjType.ChooseOrgan;
+                    _objChoosingType = ChoosingObjType.eotPassedOnHold;
                     break;
                 case "debt written off":
-                    _objChoosingType = ChoosingObjType.ChooseDecline;
+                    _objChoosingType = ChoosingObjType.eotDebtWritten;
                     break;
                 case "return without performing":
-                    _objChoosingType = ChoosingObjType.ChooseNothing;
+                    _objChoosingType = ChoosingObjType.eotUnknown;
                     break;
             }
 
@@ -604,10 +604,10 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 try
                 {
                     var done = false;
-                    // Success needs both the ref flag and a returned item. Both fields then get
+                    // Success needs both the out flag and a returned item. Both fields then get
                     // separate clones of the saved item, so further edits compare against what was
                     // stored.
-                    var item = _suitService.ApplyEnforcementProceeding(checkItem, ref done);
+                    var item = _suitService.ApplyEnforcementProceeding(checkItem, out done);
                     if (done && item != null)
                     {
                         _enpItem = (EnforcementProceeding)item.Clone();

@@ -218,10 +218,10 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             _statesNotAllovedToChange = new List<SuitState>();
             var notStates = new List<string>();
 
-            // For Вид1 suits the list also contains "obtained writ of execution", so that state
-            // locks Вид1 decisions only. States are matched by str_id against the service's state
+            // For estPleaStatement suits the list also contains "obtained writ of execution", so that state
+            // locks estPleaStatement decisions only. States are matched by str_id against the service's state
             // list.
-            if (_suit.suitType == ESuitType.Вид1)
+            if (_suit.suitType == ESuitType.estPleaStatement)
             {
                 notStates.AddRange(new[]
                 {
@@ -337,7 +337,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             // Переходим в режим загрузки данных
             _puttingMode = true;
 
-            if (_suit.suitType == ESuitType.Вид2)
+            if (_suit.suitType == ESuitType.estWritStatement)
             {
                 lbDecisionTitle.Text = "Судебный приказ";
                 lbDecisionObtained.Text = "Фактическая дата получения приказа";
@@ -363,13 +363,13 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             var decisionIsEditable = _courtDecision.is_new || _suit.SuitState == "Получено решение суда";
 
             // Разблокируем элементы исходя из типа иска и возможности редактирования решения
-            if (_suit.suitType == ESuitType.Вид2)
+            if (_suit.suitType == ESuitType.estWritStatement)
             {
-                // A Вид2 suit has a court order, so its decision type is never editable. Types
-                // other than Вид1 and Вид2 leave the combo's Enabled as it was.
+                // A estWritStatement suit has a court order, so its decision type is never editable. Types
+                // other than estPleaStatement and estWritStatement leave the combo's Enabled as it was.
                 cbDecisionTypes.Enabled = false;
             }
-            else if (_suit.suitType == ESuitType.Вид1)
+            else if (_suit.suitType == ESuitType.estPleaStatement)
             {
                 cbDecisionTypes.Enabled = decisionIsEditable;
             }
@@ -537,9 +537,9 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             }
 
             // Разблокируем список взысканий для решения в нашу пользу
-            if (_suit.suitType == ESuitType.Вид1)
+            if (_suit.suitType == ESuitType.estPleaStatement)
             {
-                // The punishment combo is enabled only for a Вид1 suit whose decision is in our
+                // The punishment combo is enabled only for a estPleaStatement suit whose decision is in our
                 // favour and still editable. Any other case leaves it disabled.
                 cbPunishmentTypes.Enabled = theOurFavor ? _courtDecision.is_new || _suit.SuitState == "Получено решение суда" : theOurFavor;
                 lbPunishmentTypes.Enabled = cbPunishmentTypes.Enabled;

@@ -209,8 +209,8 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             if (suitProceeding == null) throw new ArgumentNullException("itemId", "Ошибка поиска записи по его ID!");
             suitProceeding.proceeding_removed = true;
             bool refreshAll = false;
-            // refreshAll exists only to satisfy the ref parameter; its result is not used here.
-            _suitService.ApplyEnforcementProceeding(suitProceeding, ref refreshAll);
+            // refreshAll exists only to satisfy the out parameter; its result is not used here.
+            _suitService.ApplyEnforcementProceeding(suitProceeding, out refreshAll);
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using System.Collections;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Jurist;
-using Solvotia.Prometheus.Infrastructure.UI.Forms;
 using Solvotia.Prometheus.JuristModule.Interface;
 using Solvotia.Prometheus.Infrastructure.Components;
 

@@ -198,7 +198,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             var result = new List<SuitState>();
             try
             {
-                var lst = SuitService.GetSuitsStates(blnGetFromStorage: false);
+                var lst = SuitService.GetSuitsStates(false);
                 if (lst != null)
                 {
                     result.AddRange(lst.ToArray());
@@ -223,28 +223,28 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             {
                 switch (objType)
                 {
-                    case ChoosingObjType.AppealAgainstType:
+                    case ChoosingObjType.eotAganist:
                         IEnumerable<AppealAgainstType> appealAgainstTypes = SuitService.GetAppealAgainstTypes();
                         if (appealAgainstTypes != null)
                         {
                             result.AddRange(appealAgainstTypes.ToArray());
                         }
                         break;
-                    case ChoosingObjType.DebtWrittenOffType:
+                    case ChoosingObjType.eotDebtWritten:
                         IEnumerable<DebtWrittenOffType> debtWrittenOffTypes = SuitService.GetDebtWrittenOffTypes();
                         if (debtWrittenOffTypes != null)
                         {
                             result.AddRange(debtWrittenOffTypes.ToArray());
                         }
                         break;
-                    case ChoosingObjType.SubmittedToExecutive:
+                    case ChoosingObjType.eotSubmitted:
                         List<SanctionType> sanctionTypes1 = SuitService.GetSanctionTypes(false);
                         if (sanctionTypes1 != null)
                         {
                             foreach (SanctionType sanctionType in sanctionTypes1)
                             {
                                 // Sanction types whose upper-cased description contains this
-                                // substring go to SubmittedToExecutive. PassedOnHold gets all the
+                                // substring go to eotSubmitted. eotPassedOnHold gets all the
                                 // others. Id 0 is left out of both lists.
                                 if (sanctionType.Description.ToUpper().Contains("ПРИСТАВ") && sanctionType.Id != 0)
                                 {
@@ -253,7 +253,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                             }
                         }
                         break;
-                    case ChoosingObjType.PassedOnHold:
+                    case ChoosingObjType.eotPassedOnHold:
                         List<SanctionType> sanctionTypes2 = SuitService.GetSanctionTypes(false);
                         if (sanctionTypes2 != null)
                         {
@@ -283,16 +283,16 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             switch (suitState.str_id)
             {
                 case "appeal against court decision":
-                    _objChoosingType = ChoosingObjType.AppealAgainstType;
+                    _objChoosingType = ChoosingObjType.eotAganist;
                     break;
                 case "debt written off":
-                    _objChoosingType = ChoosingObjType.DebtWrittenOffType;
+                    _objChoosingType = ChoosingObjType.eotDebtWritten;
                     break;
                 case "submitted to executive":
-                    _objChoosingType = ChoosingObjType.SubmittedToExecutive;
+                    _objChoosingType = ChoosingObjType.eotSubmitted;
                     break;
                 case "passed on hold":
-                    _objChoosingType = ChoosingObjType.PassedOnHold;
+                    _objChoosingType = ChoosingObjType.eotPassedOnHold;
                     break;
             }
 
@@ -354,22 +354,22 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 {
                     switch (_objChoosingType)
                     {
-                        case ChoosingObjType.AppealAgainstType:
+                        case ChoosingObjType.eotAganist:
                             var appealAgainstType = (AppealAgainstType)cbHistoryValue.SelectedItem;
                             result.history_value_id = appealAgainstType.appeal_against_type_id;
                             result.history_value_text = appealAgainstType.appeal_against_title;
                             break;
-                        case ChoosingObjType.DebtWrittenOffType:
+                        case ChoosingObjType.eotDebtWritten:
                             var debtWrittenOffType = (DebtWrittenOffType)cbHistoryValue.SelectedItem;
                             result.history_value_id = debtWrittenOffType.debt_written_off_type_id;
                             result.history_value_text = debtWrittenOffType.debt_written_off_title;
                             break;
-                        case ChoosingObjType.SubmittedToExecutive:
+                        case ChoosingObjType.eotSubmitted:
                             var sanctionType1 = (SanctionType)cbHistoryValue.SelectedItem;
                             result.history_value_id = sanctionType1.Id;
                             result.history_value_text = sanctionType1.Description;
                             break;
-                        case ChoosingObjType.PassedOnHold:
+                        case ChoosingObjType.eotPassedOnHold:
                             var sanctionType2 = (SanctionType)cbHistoryValue.SelectedItem;
                             result.history_value_id = sanctionType2.Id;
                             result.history_value_text = sanctionType2.Description;

@@ -24,8 +24,6 @@ using HeatRegion = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using PhysicalPersonService = Solvotia.Prometheus.BillingCenterModule.Services.PhysicalPersonService;
 using AccountService = Solvotia.Prometheus.BillingCenterModule.Services.AccountService;
-using WorkItemExtensionService = Solvotia.Prometheus.BillingCenterModule.Services.WorkItemExtensionService;
-using EPeriodType = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.EPeriodType;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
@@ -33,6 +31,7 @@ using Solvotia.Prometheus.Infrastructure.Library.Services.Penalty;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
 using Solvotia.Prometheus.Infrastructure.UI;
 using AccountFullNumber = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.AccountFullNumber;
+using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
 
 namespace Solvotia.Prometheus.JuristModule.Services
 {
@@ -320,7 +319,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
 
             // The meter-reading request data is looked up over the first payment period, not the
             // suit's claim period.
-            if (usetRequestTakingEvidence && vSuit.suitType == ESuitType.ForDebt)
+            if (usetRequestTakingEvidence && vSuit.suitType == ESuitType.estPleaStatement)
             {
                 //*********поиск по новой структуре заявлений о снятии показаний с ИПУ******************************************
                 DataTable dtRequestTakingEvidence =
@@ -420,16 +419,16 @@ namespace Solvotia.Prometheus.JuristModule.Services
                 switch (item.Name)
                 {
                     // Each case keeps a page with "continue" and deletes it otherwise. A
-                    // statement-of-claim page is removed for a ForSecure suit and a writ page for
-                    // a ForDebt suit, so at most one of the two remains.
+                    // statement-of-claim page is removed for a estWritStatement suit and a writ page for
+                    // a estPleaStatement suit, so at most one of the two remains.
                     case "SuitStatement":
-                        if (!vSuit.suitType.Equals(ESuitType.ForSecure))
+                        if (!vSuit.suitType.Equals(ESuitType.estWritStatement))
                             continue;
 
                         item.Delete();
                         break;
                     case "WritStatement":
-                        if (!vSuit.suitType.Equals(ESuitType.ForDebt))
+                        if (!vSuit.suitType.Equals(ESuitType.estPleaStatement))
                             continue;
 
                         item.Delete();
@@ -467,9 +466,9 @@ namespace Solvotia.Prometheus.JuristModule.Services
                         break;
                     case "RequestTakingEvidence":
                         // The meter-reading request page is kept only when requested and the suit
-                        // is not ForSecure; PrepareDataSet fills tRequestTakingEvidence only for
-                        // ForDebt suits.
-                        if (putRequestTakingEvidence && !vSuit.suitType.Equals(ESuitType.ForSecure))
+                        // is not estWritStatement; PrepareDataSet fills tRequestTakingEvidence only for
+                        // estPleaStatement suits.
+                        if (putRequestTakingEvidence && !vSuit.suitType.Equals(ESuitType.estWritStatement))
                             continue;
 
                         item.Delete();
@@ -489,11 +488,11 @@ namespace Solvotia.Prometheus.JuristModule.Services
             if(report.Prepare())
             switch (suitOutMode)
             {
-                case ESuitOutMode.OnScreen:
+                case ESuitOutMode.somViewer:
                     report.Preview = reportViewer;
                     report.ShowPrepared();
                     break;
-                case ESuitOutMode.OnPrinter:
+                case ESuitOutMode.somPrinter:
                     // Printing always makes one single-sided copy on the printer named in
                     // printerName.
                     report.PrintSettings.Printer = printerName;
@@ -501,7 +500,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
                     report.PrintSettings.Duplex = Duplex.Simplex;
                     report.PrintPrepared();
                     break;
-                case ESuitOutMode.ToPDF:
+                case ESuitOutMode.somPDF:
                     FastReport.Export.Pdf.PDFExport pdfExport= new FastReport.Export.Pdf.PDFExport();
                     // The PDF goes to outDir under the report's file name; PrintPlea passes
                     // printerName as outDir here.
@@ -541,17 +540,17 @@ namespace Solvotia.Prometheus.JuristModule.Services
             if (report.Prepare())
                 switch (suitOutMode)
                 {
-                    case ESuitOutMode.OnScreen:
+                    case ESuitOutMode.somViewer:
                         report.Preview = reportViewer;
                         report.ShowPrepared();
                         break;
-                    case ESuitOutMode.OnPrinter:
+                    case ESuitOutMode.somPrinter:
                         report.PrintSettings.Printer = printerName;
                         report.PrintSettings.Copies = 1;
                         report.PrintSettings.Duplex = Duplex.Simplex;
                         report.PrintPrepared();
                         break;
-                    case ESuitOutMode.ToPDF:
+                    case ESuitOutMode.somPDF:
                         FastReport.Export.Pdf.PDFExport pdfExport = new FastReport.Export.Pdf.PDFExport();
                         pdfExport.Export(report, string.Format("{0}\\{1}.pdf", outDir, report.FileName));
                         break;
@@ -562,15 +561,15 @@ namespace Solvotia.Prometheus.JuristModule.Services
 
         public void ShowPlea(DataSet reportDataSet, FastReport.Preview.PreviewControl reportViewer)
         {
-            this.UpdateReportViewer(reportDataSet, reportViewer, ESuitOutMode.OnScreen);
+            this.UpdateReportViewer(reportDataSet, reportViewer, ESuitOutMode.somViewer);
         }
 
         public void ShowRequestTakingEvidence(DataSet reportDataSet, FastReport.Preview.PreviewControl reportViewer)
         {
-            this.UpdateReportViewerFromRequestTakingEvidence(reportDataSet, reportViewer, ESuitOutMode.OnScreen);
+            this.UpdateReportViewerFromRequestTakingEvidence(reportDataSet, reportViewer, ESuitOutMode.somViewer);
         }
 
-        public bool PrintPlea(Suit pSuit, bool UnionServices, string[] judgeInfo, ESuitOutMode suitOutMode = ESuitOutMode.OnScreen,
+        public bool PrintPlea(Suit pSuit, bool UnionServices, string[] judgeInfo, ESuitOutMode suitOutMode = ESuitOutMode.somViewer,
                               bool putRequestTakingEvidence = false)
         {
             Cursor.Current = Cursors.WaitCursor;
@@ -578,7 +577,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
             this.vSuit = pSuit;
             // Printing or saving goes ahead in any mode other than on screen, and on screen only
             // when a printer name is set; otherwise a warning is shown and false is returned.
-            if (suitOutMode != ESuitOutMode.OnScreen || !string.IsNullOrEmpty(printerName))
+            if (suitOutMode != ESuitOutMode.somViewer || !string.IsNullOrEmpty(printerName))
                 try
                 {
                     // The data is taken as of now, and the meter-reading request table is never

@@ -17,15 +17,12 @@ using Solvotia.Prometheus.JuristModule.Interface.Services;
 using NpgsqlTypes;
 using Npgsql;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Address;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Billing;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using P = Solvotia.Prometheus.Infrastructure.Library.Services.Constants.SqlParameters;
 using Microsoft.Office.Interop.Excel;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Jurist;
-using Solvotia.Prometheus.Infrastructure.UI.CommonUI.Forms;
 using Solvotia.Prometheus.Infrastructure.Components;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;
@@ -566,7 +563,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
             }
 
             bool retVal = false;
-            string[] result = suitService.ShowCurrentDebtOfDebtorsList(lines.ToArray(), ref retVal);
+            string[] result = suitService.ShowCurrentDebtOfDebtorsList(lines.ToArray(), out retVal);
             if (retVal)
             {
                 File.WriteAllLines(open_file.FileName, result, Encoding.Default);
@@ -652,7 +649,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
                         return;
                     }
 
-                    bool result = false; var dtb = suitService.AddressesSearchOfDebtorsList(debtorRows, ref result);
+                    bool result = false; var dtb = suitService.AddressesSearchOfDebtorsList(debtorRows, out result);
                     if (!result)
                     {
                         Cursor.Current = Cursors.Default;

@@ -123,5 +123,6 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
     {
         public SuitHistory Item { get; set; }
         public EnforcementProceeding EnforcementItem { get; set; }
+        public bool RefreshAll { get; set; }
     }
 }
