@@ -4,11 +4,11 @@ using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.Services;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.EventArgs;
+using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Library.Services;
 using Solvotia.Prometheus.JuristModule.Services;
 using System.Windows.Forms;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist.Suit;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Admin;
 using Solvotia.Prometheus.BillingCenterModule.Services;
@@ -71,6 +71,8 @@ namespace Solvotia.Prometheus.JuristModule
         public override void AddServices()
         {
             base.AddServices();
+            // The module's condition joins the catalog's general conditions, as the billing module's does.
+            _rootWorkItem.Services.Get<IActionCatalogService>().RegisterGeneralCondition(new ModuleActionCondition());
         }
         #endregion
     }

@@ -13,7 +13,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.JuristModule.Constants;
 using Solvotia.Prometheus.JuristModule.Services;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
-using Solvotia.Prometheus.Infrastructure.Interface.ContentChangeControl;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
@@ -22,6 +21,7 @@ using Solvotia.Prometheus.BillingCenterModule.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Admin;
+using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
 
 namespace Solvotia.Prometheus.JuristModule
 {
