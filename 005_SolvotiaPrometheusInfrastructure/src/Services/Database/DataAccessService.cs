@@ -383,9 +383,13 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
         /// <summary>
         /// A stored function gets its arguments by position: the names that the callers give the
         /// parameters are not the function's own, and one call may give several the same name.
+        /// A parameter left null is passed as SQL NULL.
         /// </summary>
         private static void PassArgumentsByPosition(DbCommand command)
         {
+            foreach (DbParameter parameter in command.Parameters)
+                if (parameter.Value == null)
+                    parameter.Value = DBNull.Value;
             if (command.CommandType != CommandType.StoredProcedure)
                 return;
             foreach (DbParameter parameter in command.Parameters)
