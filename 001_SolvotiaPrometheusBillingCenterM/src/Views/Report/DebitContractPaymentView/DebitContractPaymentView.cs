@@ -134,28 +134,28 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebitContractPaym
                 {
                     _requestedReportName = "DebitContractPaymentMonth";
                     requestedReportFullName = "Отчёт об оплатах активных договоров за " + dtMonth.Value.Date.ToString("MM.yyyy");
-                    _reportSaveAsName = requestedReportFullName.UppercaseFirstForAll();
+                    _reportSaveAsName = requestedReportFullName.UppercaseFirstForAll(' ', true);
                     _presenter.GetDebitContractPayment(requestedReportFullName, _filtersGroup, cbAccountStatus.Text);
                 }
                 else if (Solvotia.Prometheus.Infrastructure.Library.Utility.Reports.Contracts == cbReportType.SelectedItem.ToString())
                 {
                     _requestedReportName = "DebitContractMonth";
                     requestedReportFullName = "Договора о рассрочке платежа";
-                    _reportSaveAsName = String.Format("{0}.{1}", requestedReportFullName.UppercaseFirstForAll(), dtMonth.Value.ToString("MM-yyyy"));
+                    _reportSaveAsName = String.Format("{0}.{1}", requestedReportFullName.UppercaseFirstForAll(' ', true), dtMonth.Value.ToString("MM-yyyy"));
                     _presenter.GetDebitContractMonth(requestedReportFullName, _filtersGroup);
                 }
                 else if (Solvotia.Prometheus.Infrastructure.Library.Utility.Reports.ContractsOverdue == cbReportType.SelectedItem.ToString())
                 {
                     _requestedReportName = "DebitContractOverdue";
                     requestedReportFullName = "Отчет о договорах (не оплаченных вовремя)";
-                    _reportSaveAsName = String.Format("{0}.{1}", requestedReportFullName.UppercaseFirstForAll(), dtMonth.Value.ToString("MM-yyyy"));
+                    _reportSaveAsName = String.Format("{0}.{1}", requestedReportFullName.UppercaseFirstForAll(' ', true), dtMonth.Value.ToString("MM-yyyy"));
                     _presenter.GetDebitContractOverdue(requestedReportFullName, _filtersGroup);
                 }
                 else if (Solvotia.Prometheus.Infrastructure.Library.Utility.Reports.ContractDissolution == cbReportType.SelectedItem.ToString())
                 {
                     _requestedReportName = "DebitContractDissolution";
                     requestedReportFullName = "Уведомления о расторжении договоров";
-                    _reportSaveAsName = String.Format("{0}.{1}", requestedReportFullName.UppercaseFirstForAll(), dtMonth.Value.ToString("MM-yyyy"));
+                    _reportSaveAsName = String.Format("{0}.{1}", requestedReportFullName.UppercaseFirstForAll(' ', true), dtMonth.Value.ToString("MM-yyyy"));
                     _presenter.GetDebitContractDissolution(requestedReportFullName, _filtersGroup);
                 }
             }

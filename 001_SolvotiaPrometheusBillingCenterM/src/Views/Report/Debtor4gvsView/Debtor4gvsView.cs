@@ -201,7 +201,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.Debtor4gvsView
             // The suggested file name is the capitalised warning name followed by the generation
             // date in yyyy-MM-dd format.
             _reportSaveAsName = string.Format("{0}_{1}",
-                UtilityBillingCenter.UppercaseFirstForAll(warningName),
+                UtilityBillingCenter.UppercaseFirstForAll(warningName, ' ', true),
                 dtDateShear.Value.ToString("yyyy-MM-dd"));
 
             // The warning level is derived from the combo index, which runs 0 to 2, so levels run
@@ -410,7 +410,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.Debtor4gvsView
             }
 
             string saveAsName = string.Format("{0}_{1}",
-                                 UtilityBillingCenter.UppercaseFirstForAll(cbWarningType.SelectedItem.ToString()),
+                                 UtilityBillingCenter.UppercaseFirstForAll(cbWarningType.SelectedItem.ToString(), ' ', true),
                                  dtDateShear.Value.ToString("yyyy-MM-dd"));
 
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)

@@ -174,7 +174,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.HouseCounterView
                     // new FiltersGroup? No: the check runs first, so Address and AddressGroup are
                     // already set here; exactly one of them is non-empty, so their concatenation
                     // is just the chosen address or group name.
-                    this._reportSaveAsName = string.Format("{0}({2})на{1}", reportTitleName.UppercaseFirstForAll(' '), this.dtpCountersAggregateDate.Value.ToShortDateString(), this._filtersGroup.Address + this._filtersGroup.AddressGroup);
+                    this._reportSaveAsName = string.Format("{0}({2})на{1}", reportTitleName.UppercaseFirstForAll(' ', true), this.dtpCountersAggregateDate.Value.ToShortDateString(), this._filtersGroup.Address + this._filtersGroup.AddressGroup);
                 }
                 else
                 {
@@ -184,11 +184,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.HouseCounterView
                         // Start and end are both first-of-month values, so equality means a single
                         // month, e.g. "…(addr)за03-2024"; otherwise the name carries both months,
                         // "с03-2024по05-2024".
-                        this._reportSaveAsName = string.Format("{0}({2})за{1}", reportTitleName.UppercaseFirstForAll(' '), this.dtDateMonthStart.Value.ToString("MM-yyyy"), this._filtersGroup.Address + this._filtersGroup.AddressGroup);
+                        this._reportSaveAsName = string.Format("{0}({2})за{1}", reportTitleName.UppercaseFirstForAll(' ', true), this.dtDateMonthStart.Value.ToString("MM-yyyy"), this._filtersGroup.Address + this._filtersGroup.AddressGroup);
                     }
                     else
                     {
-                        this._reportSaveAsName = string.Format("{0}({3})с{1}по{2}", reportTitleName.UppercaseFirstForAll(' '), this.dtDateMonthStart.Value.ToString("MM-yyyy"), this.dtDateMonthEnd.Value.ToString("MM-yyyy"), this._filtersGroup.Address + this._filtersGroup.AddressGroup);
+                        this._reportSaveAsName = string.Format("{0}({3})с{1}по{2}", reportTitleName.UppercaseFirstForAll(' ', true), this.dtDateMonthStart.Value.ToString("MM-yyyy"), this.dtDateMonthEnd.Value.ToString("MM-yyyy"), this._filtersGroup.Address + this._filtersGroup.AddressGroup);
                     }
                 }
 
