@@ -14,6 +14,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Shell;
+using Solvotia.Prometheus.Tests.Part001Core;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Shell
@@ -60,40 +61,15 @@ namespace Solvotia.Prometheus.Tests.Shell
             return Assembly.Load(assemblyName).GetExportedTypes().Any(type => typeof(ModuleInit).IsAssignableFrom(type));
         }
 
-        /// <summary>
-        /// Runs the action; a message box that it opens would wait for a click, so it is closed
-        /// and its caption returned.
-        /// </summary>
-        private static List<string> DialogsOf(Action action)
-        {
-            var dialogs = new List<string>();
-            var closer = new Timer { Interval = 100 };
-            closer.Tick += (sender, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
-                {
-                    dialogs.Add(dialog.Text);
-                    dialog.Close();
-                }
-            };
-            closer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                closer.Dispose();
-            }
-            return dialogs;
-        }
-
         [Fact]
         public void StartLoadsTheCatalogsModulesAndTheirMenus()
         {
             var shell = new StartedShell();
-
-            Assert.Empty(DialogsOf(shell.Run));
+            using (var dialogs = new DialogCloser())
+            {
+                shell.Run();
+                Assert.Empty(dialogs.Closed);
+            }
             Assert.Equal(new[] { "Solvotia.Prometheus.Infrastructure.UI", "Solvotia.Prometheus.BillingCenterModule", "Solvotia.Prometheus.JuristModule" }, shell.LoadedModules);
             Assert.Same(shell.ShownView, shell.Listener.Activated);
             if (HasModule("Solvotia.Prometheus.BillingCenterModule"))
@@ -113,7 +89,7 @@ namespace Solvotia.Prometheus.Tests.Shell
             try
             {
                 var allowed = new Dictionary<string, bool>();
-                var dialogs = DialogsOf(() =>
+                using (var dialogs = new DialogCloser())
                 {
                     admin.VerifyExistenceViews(new[] { "AccountEditorView|Редактор ЛС", "RateView|Тарифы" });
                     NpgsqlCommand grant = data.GetSqlStringCommand("INSERT INTO admin.view_access (view_name, role_name) VALUES (@view, @role)");
@@ -123,13 +99,12 @@ namespace Solvotia.Prometheus.Tests.Shell
                     allowed["clerk: AccountEditorView"] = admin.IsAllowedAccessToView("AccountEditorView", "shell_test_clerk");
                     allowed["clerk: RateView"] = admin.IsAllowedAccessToView("RateView", "shell_test_clerk");
                     allowed["superuser: RateView"] = admin.IsAllowedAccessToView("RateView");
-                    allowed["clerk: admin.roles_get"] = admin.IsAllowedAccessToFunction("admin.roles_get");
-                });
-
-                Assert.Empty(dialogs);
+                    allowed["superuser: admin.roles_get"] = admin.IsAllowedAccessToFunction("admin.roles_get");
+                    Assert.Empty(dialogs.Closed);
+                }
                 Assert.Equal(new Dictionary<string, bool>
                 {
-                    { "clerk: AccountEditorView", true }, { "clerk: RateView", false }, { "superuser: RateView", true }, { "clerk: admin.roles_get", true }
+                    { "clerk: AccountEditorView", true }, { "clerk: RateView", false }, { "superuser: RateView", true }, { "superuser: admin.roles_get", true }
                 }, allowed);
             }
             finally
