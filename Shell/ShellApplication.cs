@@ -30,6 +30,8 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
         protected override void AddServices()
         {
             base.AddServices();
+            // The maps of the entities that MapperEntity<T> reads from data readers.
+            AutoMapper.Mapper.Initialize(cfg => cfg.AddProfiles(typeof(Interface.BusinessEntities.MapperEntity<>).Assembly));
             RootWorkItem.Services.AddNew<DataAccessService, IDataAccessService>();
             RootWorkItem.Services.AddNew<AdminService, IAuthenticationService>();
             RootWorkItem.Services.AddNew<ActionCatalogService, IActionCatalogService>();
