@@ -37,6 +37,7 @@ using Solvotia.Prometheus.JuristModule.Views.DebtByLawsuitInfoView;
 using Solvotia.Prometheus.JuristModule.Views.CourtOrderView;
 using Solvotia.Prometheus.JuristModule.Views.SuitDelayReportView;
 using Solvotia.Prometheus.JuristModule.Views.ReturnWithoutPerformingReportView;
+using EventTopicNames = Solvotia.Prometheus.JuristModule.Constants.EventTopicNames;
 
 namespace Solvotia.Prometheus.JuristModule.WorkItemControllers
 {
