@@ -9,6 +9,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
         cvmChange = 1, // Изменения свойств
         cvmEdit = 3, // Редактирования
         cvmCheck = 4, // Проверка
-        cvmCreate = 5 // Создание заявления
+        cvmCreate = 5, // Создание заявления
+        ControlsMode = 6, // Лицевой счет не выбран, форма очищена
+        ViewMode = 7, // Данные выбранного лицевого счета
+        SettingsMode = 8, // Настройка параметров заявления
+        ErrorMode = 9, // Ошибки в данных лицевого счета
+        LoadingData = 10 // Загрузка данных
     }
 }

@@ -188,7 +188,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.BatchPleaView
             // The stored suit type text must match the strings that CalculateDuty passes to
             // RecalcDutyValue, so a statement of claim maps to "suit statement" and every other
             // type maps to "writ statement".
-            suit.SuitType = period.suit_type == ESuitType.StatementOfClaim ? "suit statement" : "writ statement";
+            suit.SuitType = period.suit_type == ESuitType.estPleaStatement ? "suit statement" : "writ statement";
             suit.CanCheckOverlaps = true;
             suit.SuitStateId = 1;
             SuitCreateOptions suitCreateOptions = new SuitCreateOptions()
@@ -409,7 +409,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.BatchPleaView
         {
             return _suitService.RecalcDutyValue(period.debt_sum
                 , period.penalty
-                , (period.suit_type == ESuitType.WritOfPayment) 
+                , (period.suit_type == ESuitType.estWritStatement) 
                     ? "writ statement" 
                     : "suit statement"
                 , DateTime.Now);

@@ -703,7 +703,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
         {
             // ESuitType values are taken as the combo index plus one. Item 0, "Исковое заявление",
             // maps to value 1. Item 1 maps to value 2, which this file compares with
-            // ESuitType.WritStatement. Reordering the items added in OnLoad changes the saved
+            // ESuitType.estWritStatement. Reordering the items added in OnLoad changes the saved
             // claim type. No selection (-1) gives 0.
             return (ESuitType)(cbSuitType.SelectedIndex + 1);
         }
@@ -1031,7 +1031,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
                     result = false;
                 }
 
-            if (GetSuitType() == ESuitType.WritStatement)
+            if (GetSuitType() == ESuitType.estWritStatement)
             {
                 var settingsPart = _presenter.SuitService.GetSettingValues("OtherParameters", apAddress.CurrentHeatRegion.Id);
                 if (settingsPart != null && settingsPart.Count > 0)
@@ -1178,7 +1178,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
                                 owner.Id, 
                                 owner.numerator_property, 
                                 owner.denominator_property, 
-                                ref resText);
+                                out resText);
 
                             if(!result && !string.IsNullOrEmpty(resText))
                                 AddErrorMess(resText);

@@ -12,7 +12,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Jurist;
-using Solvotia.Prometheus.JuristModule.Interface.Views;
 
 namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
 {
@@ -184,7 +183,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
             decimal duty = 0;
             try
             {
-                duty = SuitService.CalcDuty(suitType == ESuitType.WritStatement, debt, penalty, calculateDate);
+                duty = SuitService.CalcDuty(suitType == ESuitType.estWritStatement, debt, penalty, calculateDate);
                 ok = true;
                 return duty;
             }
@@ -259,7 +258,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
                 long suitId = SuitService.CreateSuit(new SuitCreateOptions
                 {
                     suit = suit,
-                    suit_type = suitType == ESuitType.WritStatement ? "writ statement" : "suit statement",
+                    suit_type = suitType == ESuitType.estWritStatement ? "writ statement" : "suit statement",
                     suit_create_user = UserName,
                     suit_use_create_date = !isOld,
                     suit_create_date = isOld ? new DateTime(1900, 1, 1) : suit.CreatedDate,
@@ -278,7 +277,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
                     {
                         // SetSuitAsOld reports failure through ok, and that sends the code to the
                         // rollback branch below.
-                        SuitService.SetSuitAsOld(suitId, ref ok);
+                        SuitService.SetSuitAsOld(suitId, out ok);
                     }
                 }
                 if (ok)

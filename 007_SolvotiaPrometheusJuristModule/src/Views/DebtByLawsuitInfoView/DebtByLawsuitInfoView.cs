@@ -19,6 +19,8 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using FastReport;
 
 namespace Solvotia.Prometheus.JuristModule.Views.DebtByLawsuitInfoView {
+    using OwnershipForm = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.OwnershipForm;
+
     [SmartPart]
     public partial class DebtByLawsuitInfoView : Solvotia.Prometheus.Infrastructure.Interface.PrometheusView, IDebtByLawsuitInfoView {
         /// <summary>

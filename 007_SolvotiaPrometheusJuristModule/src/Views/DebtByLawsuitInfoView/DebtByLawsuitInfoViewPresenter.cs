@@ -2,14 +2,10 @@ using System.Data;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Debitor;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Documents;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Security;
-using Solvotia.Prometheus.JuristModule.Views.DemandView;
 
 namespace Solvotia.Prometheus.JuristModule.Views.DebtByLawsuitInfoView
 {

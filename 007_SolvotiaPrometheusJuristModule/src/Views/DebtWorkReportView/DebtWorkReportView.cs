@@ -19,6 +19,8 @@ using Solvotia.Prometheus.Infrastructure.UI;
 
 namespace Solvotia.Prometheus.JuristModule.Views.DebtWorkReportView
 {
+    using OwnershipForm = Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.OwnershipForm;
+
     [SmartPart]
     public partial class DebtWorkReportView : PrometheusView, IDebtWorkReportView
     {

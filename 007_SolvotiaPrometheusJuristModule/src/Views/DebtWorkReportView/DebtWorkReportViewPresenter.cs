@@ -7,6 +7,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
+using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
 using System.Data;
 
 namespace Solvotia.Prometheus.JuristModule.Views.DebtWorkReportView

@@ -204,7 +204,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorDetailsView
             var sw = new NoWastedDebtPeriod();
             sw.debtor = _debtor;
             // Any other string than "suit statement" gives a writ statement.
-            sw.suit_type = (suitType == "suit statement") ? ESuitType.SuitStatement : ESuitType.WritStatement;
+            sw.suit_type = (suitType == "suit statement") ? ESuitType.estPleaStatement : ESuitType.estWritStatement;
             sw.first_month = _debtor.PaymentPeriodStart;
             sw.last_month = _debtor.PaymentPeriodEnd;
             sw.Defendantes = GetSuitDefendants();

@@ -866,7 +866,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
                 {
                     // The suit kind is passed as the string tag "writ statement". Any other text
                     // produces an ordinary suit statement, so the tags must match exactly.
-                    period.suit_type = suitType == "writ statement" ? ESuitType.WritStatement : ESuitType.Suit;
+                    period.suit_type = suitType == "writ statement" ? ESuitType.estWritStatement : ESuitType.estPleaStatement;
                     CreateSuitByPeriod(debtor, period);
                 }
                 else
@@ -878,7 +878,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
             cmPeriods.Items.Clear();
             foreach (NoWastedDebtPeriod item in nwdp)
             {
-                item.suit_type = suitType == "writ statement" ? ESuitType.WritStatement : ESuitType.Suit;
+                item.suit_type = suitType == "writ statement" ? ESuitType.estWritStatement : ESuitType.estPleaStatement;
                 ix++;
                 // The menu lists periods numbered from 1 in enumeration order, e.g. "1. с
                 // 01.01.2020 по 31.03.2020 - …".
@@ -923,9 +923,9 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
 
             string reason = (sender as System.Windows.Forms.ToolStripMenuItem).Tag.ToString();
             if (reason == "writ statement")
-                period.suit_type = ESuitType.WritStatement;
+                period.suit_type = ESuitType.estWritStatement;
             else
-                period.suit_type = ESuitType.Suit;
+                period.suit_type = ESuitType.estPleaStatement;
             CreateSuitByPeriod(debtor, period);
         }
 

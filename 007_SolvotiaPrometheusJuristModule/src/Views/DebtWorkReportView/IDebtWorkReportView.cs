@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.JuristModule.Views.DebtWorkReportView
+{
+    /// <summary>
+    ///Интерфейс представления анализа дебиторской задолженности
+    /// </summary>
+    public interface IDebtWorkReportView
+    {
+    }
+}
