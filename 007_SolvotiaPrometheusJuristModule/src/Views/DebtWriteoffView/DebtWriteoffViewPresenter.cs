@@ -1,14 +1,12 @@
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.Infrastructure.Const;
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.Infrastructure.Components.DialogForm.SelectUiControl;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
+using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
 using Solvotia.Prometheus.Infrastructure.UI;
-using Solvotia.Prometheus.Infrastructure.UI.ToolKit.CollectionSeek;
 using System.Windows.Forms;
 
 namespace Solvotia.Prometheus.JuristModule.Views.DebtWriteoffView

@@ -21,7 +21,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Billing;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Jurist;
 using Solvotia.Prometheus.JuristModule.ModuleDockingControls;
@@ -241,7 +240,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
 
             bool opResult = false;
             // When the call fails, only the two command entries are listed.
-            List<EdvFile> edvfList = _presenter.SuitService.GetEdvFiles(ref opResult);
+            List<EdvFile> edvfList = _presenter.SuitService.GetEdvFiles(out opResult);
             if (opResult)
                 cbFiles.Items.AddRange(edvfList.ToArray());
 
@@ -310,7 +309,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
 
                 clbBailiffs.Items.Clear();
                 bool opResult = false;
-                List<string> fileBails = _presenter.SuitService.GetFileBailiffs(_edvFile, ref opResult);
+                List<string> fileBails = _presenter.SuitService.GetFileBailiffs(_edvFile, out opResult);
 
                 // The department checks are set only when the department list came from the
                 // service.
@@ -342,7 +341,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             if (curRegion != null)
             {
                 bool opResult = false;
-                List<string> regionBailiffs = _presenter.SuitService.GetHeatregionBailiffs(curRegion, ref opResult);
+                List<string> regionBailiffs = _presenter.SuitService.GetHeatregionBailiffs(curRegion, out opResult);
                 if (opResult)
                     for (int i = 0; i < clbBailiffs.Items.Count; i++)
                         clbBailiffs.SetItemChecked(i, regionBailiffs.Exists(s => s.Equals(clbBailiffs.Items[i])));
@@ -566,7 +565,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             lbLogOkCnt.Text = string.Empty;
             
             bool opResult = false;
-            List<EdvData> edvDataList = _presenter.SuitService.GetEdvData(_edvFile, search, ref opResult, cbIgnoreManuals.Checked);
+            List<EdvData> edvDataList = _presenter.SuitService.GetEdvData(_edvFile, search, out opResult, cbIgnoreManuals.Checked);
             if (opResult) dlvData.Objects = edvDataList;
 
             dlvData.EndUpdate();
@@ -724,7 +723,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             if (!exDocId.Equals(-1L))
             {
                 bool opResult = false;
-                ExecutiveDoc exDoc = _presenter.SuitService.GetExecutiveDocument(exDocId, exDocType, ref opResult);
+                ExecutiveDoc exDoc = _presenter.SuitService.GetExecutiveDocument(exDocId, exDocType, out opResult);
                 if (exDoc != null)
                 {
                     btbDocument.Items = new List<object> { exDoc };
@@ -797,7 +796,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
                 }
 
                 bool opResult = false;
-                AccountDebtStructure adStructure = _presenter.SuitService.GetAccountDebtStructure(exDoc.doc_account_id, ref opResult);
+                AccountDebtStructure adStructure = _presenter.SuitService.GetAccountDebtStructure(exDoc.doc_account_id, out opResult);
                 if (opResult && adStructure != null)
                 {
                     // Zero amounts are left blank instead of showing 0.00.
@@ -920,7 +919,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
                 _edvData.partial_payment = 0;
 
                 bool opResult = false;
-                EdvData edvD = _presenter.SuitService.ApplyEdvData(_edvData, ref opResult);
+                EdvData edvD = _presenter.SuitService.ApplyEdvData(_edvData, out opResult);
                 if (opResult && edvD != null)
                 {
                     item.RowObject = edvD;
@@ -945,7 +944,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             _edvData.partial_payment = nePartialPayment.Value;
 
             bool opResult = false;
-            EdvData edvD = _presenter.SuitService.ApplyEdvData(_edvData, ref opResult);
+            EdvData edvD = _presenter.SuitService.ApplyEdvData(_edvData, out opResult);
             if (opResult && edvD != null)
             {
                 item.RowObject = edvD;
@@ -974,7 +973,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             if (btbDocument.Text.Trim().Length == 0) return;
 
             bool opResult = false;
-            List<ExecutiveDoc> exDocs = _presenter.SuitService.FindExecutiveDocument(btbDocument.Text, _edvFile.edv_md5, ref opResult);
+            List<ExecutiveDoc> exDocs = _presenter.SuitService.FindExecutiveDocument(btbDocument.Text, _edvFile.edv_md5, out opResult);
             if (opResult)
             {
                 if (exDocs == null || exDocs.Count() == 0)
@@ -1018,7 +1017,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             _edvData.partial_payment = exDoc.doc_balance > _edvData.debt_amount ? 0 : _edvData.debt_amount - exDoc.doc_balance;
 
             bool opResult = false;
-            EdvData edvD = _presenter.SuitService.ApplyEdvData(_edvData, ref opResult);
+            EdvData edvD = _presenter.SuitService.ApplyEdvData(_edvData, out opResult);
             if (opResult && edvD != null)
             {
                 item.RowObject = edvD;
@@ -1104,7 +1103,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             if (Informant.ShowQuestion("Подтвердите", string.Format("Режим: {0}.{1}Выгрузить результат сверки?", heatRegion.Name, Environment.NewLine), DialogType.YesNoCancel) == DialogResult.Yes)
             {
                 bool opResult = false;
-                string[] expResult = _presenter.SuitService.EdvDataExport(_edvFile, heatRegion.Id, ref opResult);
+                string[] expResult = _presenter.SuitService.EdvDataExport(_edvFile, heatRegion.Id, out opResult);
 
                 if (opResult)
                 {
@@ -1177,7 +1176,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             if (_failVerificationExportInfo.edv_file == null) return;
 
             bool opResult = false;
-            System.Data.DataTable dt = _presenter.SuitService.GetFailVerificationSuits(_failVerificationExportInfo.edv_file, ref opResult, _failVerificationExportInfo.heat_region_id);
+            System.Data.DataTable dt = _presenter.SuitService.GetFailVerificationSuits(_failVerificationExportInfo.edv_file, out opResult, _failVerificationExportInfo.heat_region_id);
             if (opResult && dt.Rows.Count > 0)
             {
                 saveFileDialog.Title = string.Format("Укажите имя файла (выгружено {0} строк):", dt.Rows.Count.ToString());
@@ -1327,7 +1326,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             bool noErrors = false;
 
             // cbHeatRegion must have a selection here; "Все" carries Id -1.
-            System.Data.DataTable edvMatchingError = _presenter.SuitService.EdvMatchingValidation(_edvFile, (string)cbBailiffs.SelectedItem, ((HeatRegion)cbHeatRegion.SelectedItem).Id, ref opResult);
+            System.Data.DataTable edvMatchingError = _presenter.SuitService.EdvMatchingValidation(_edvFile, (string)cbBailiffs.SelectedItem, ((HeatRegion)cbHeatRegion.SelectedItem).Id, out opResult);
             if (opResult && edvMatchingError != null && edvMatchingError.Rows.Count > 0)
             {
                 UpdateReportViewer(edvMatchingError, "EdvMatchingValidation", new List<string> { (string)cbBailiffs.SelectedItem });
@@ -1351,7 +1350,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
         private void ReportEdvMatching()
         {
             bool opResult = false;
-            System.Data.DataTable edvMatchingTab = _presenter.SuitService.EdvMatchingReport(_edvFile, (string)cbBailiffs.SelectedItem, cbIgnoreWhenEmpty.Checked, ((HeatRegion)cbHeatRegion.SelectedItem).Id, ref opResult);
+            System.Data.DataTable edvMatchingTab = _presenter.SuitService.EdvMatchingReport(_edvFile, (string)cbBailiffs.SelectedItem, cbIgnoreWhenEmpty.Checked, ((HeatRegion)cbHeatRegion.SelectedItem).Id, out opResult);
             if (opResult && edvMatchingTab != null && edvMatchingTab.Columns.Count > 0)
             {
                 UpdateReportViewer(edvMatchingTab, "EdvMatchingReport", new List<string> { (string)cbBailiffs.SelectedItem, DateTime.Now.ToLongDateString() });
