@@ -5,5 +5,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
     /// </summary>
     public class WorkspaceNames
     {
+        /// <summary>
+        /// Рабочее пространство контента.
+        /// </summary>
+        public const string ContentWorkspace = "ContentWorkspace";
     }
 }

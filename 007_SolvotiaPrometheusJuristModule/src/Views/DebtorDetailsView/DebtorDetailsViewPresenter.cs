@@ -9,6 +9,8 @@ using System.Collections.Generic;
 
 namespace Solvotia.Prometheus.JuristModule.Views.DebtorDetailsView
 {
+    using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
+
     /// <summary>
     /// Класс - реализхация шаблона MVP.
     /// </summary>

@@ -328,7 +328,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
                     dr[15] = debtor.FlatComment;
                     // The last column carries the row style for the exporter, and closed accounts
                     // get the alert style.
-                    dr[16] = (debtor.IsClosed ? ExcelRowStyle.Alert1 : ExcelRowStyle.Default);
+                    dr[16] = (debtor.IsClosed ? ExcelRowStyle.ersBad : ExcelRowStyle.ersDefault);
                     dt.Rows.Add(dr);
                 }
             }

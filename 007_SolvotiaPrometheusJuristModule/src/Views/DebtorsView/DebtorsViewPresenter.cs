@@ -9,18 +9,15 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Utility;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.Infrastructure.Interface.Attributes;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Users;
 
 using Solvotia.Prometheus.JuristModule.Views.SuitRegistryView;
 using Solvotia.Prometheus.JuristModule.Views.DebtorDetailsView;
-using Solvotia.Prometheus.JuristModule.Views.DebtPeriodDetailsView;
 
 namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
 {
@@ -99,7 +96,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
             if (debtorsView != null && ((PrometheusView)debtorsView).IsAllowedAccess)
             {
                 //Показываем выбранное представление в рабочей области
-                base.WorkItem.Workspaces[Components.ContentWorkspace].Show(debtorsView);
+                base.WorkItem.Workspaces[WorkspaceNames.ContentWorkspace].Show(debtorsView);
             }
         }
 
@@ -114,7 +111,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
             if (view4Switch != null)
             {
                 //Показываем выбранное представление в рабочей области
-                base.WorkItem.Workspaces[Components.ContentWorkspace].Show(view4Switch);
+                base.WorkItem.Workspaces[WorkspaceNames.ContentWorkspace].Show(view4Switch);
                 // The form is filled after Show, so the controls already exist when the data
                 // arrives.
                 view4Switch.FillFormControls(debtor);
@@ -131,7 +128,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
                 return;
             }
             //Показываем иск
-            base.WorkItem.Workspaces[Components.ContentWorkspace].Show(suitView);
+            base.WorkItem.Workspaces[WorkspaceNames.ContentWorkspace].Show(suitView);
             suitView.FillFormControls(suit);
             // The tag keeps the debtors view id so the suit view can tell which view opened it.
             suitView.Tag = ViewNames.ViewId("DebtorsView|Список должников");
@@ -146,7 +143,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
             var avdList = base.WorkItem.Items.Get(ViewNames.ViewId("SuitRegistryView|Реестр исков")) as ISuitRegistryView;
             if (avdList != null)
             {
-                base.WorkItem.Workspaces[Components.ContentWorkspace].Show(avdList);
+                base.WorkItem.Workspaces[WorkspaceNames.ContentWorkspace].Show(avdList);
                 // The registry is reloaded for today only, from today to today, with 0 as the
                 // third argument.
                 avdList.ShowSuitsList(DateTime.Today, DateTime.Today, 0);

@@ -1143,6 +1143,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
 			// 
 			this.imWarnings.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imWarnings.ImageStream")));
 			this.imWarnings.TransparentColor = System.Drawing.Color.Transparent;
+			// The picture is a blank placeholder: the empty resx gives no image stream, so the list gets one blank image for its key.
+			this.imWarnings.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imWarnings.Images.SetKeyName(0, "warning.ico");
 			// 
 			// pnContButtons

@@ -24,6 +24,8 @@ using Solvotia.Prometheus.Infrastructure.Library;
 
 namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterView
 {
+	using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
+
 	[SmartPart]
 	public partial class EnforcementProceedingsRegisterView : PrometheusView, IEnforcementProceedingsRegisterView
 	{
@@ -503,7 +505,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
                 newErp.epr_outgoing_number = tbOutgoingNumber.Text;
                 newErp.epr_outgoing_date = dtpOutgoingDate.Value;
                 bool res = false;
-                _presenter.SuitService.ApplyEnforcementProceedingsRegister(newErp, ref res);
+                _presenter.SuitService.ApplyEnforcementProceedingsRegister(newErp, out res);
                 if (res && newErp != null)
                 {
                     List<EnforcementProceedingsRegister> erpList = (List<EnforcementProceedingsRegister>)dlvRegisters.Objects;
@@ -546,7 +548,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
                     ? new List<EnforcementProceedingsRegister>()
                     : (List<EnforcementProceedingsRegister>) dlvRegisters.Objects;
             bool newRes = false;
-            newRegister = _presenter.SuitService.ApplyEnforcementProceedingsRegister(newRegister, ref newRes);
+            newRegister = _presenter.SuitService.ApplyEnforcementProceedingsRegister(newRegister, out newRes);
             if (newRes && newRegister != null)
             {
                 erpList.Add(newRegister);
@@ -627,7 +629,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
         private void ShowLinkedItems()
         {
             bool res = false;
-            List<EnforcementProceedingDocument> documents = _presenter.SuitService.GetEnforcementProceedingDocuments(ref res, _register.epr_id);
+            List<EnforcementProceedingDocument> documents = _presenter.SuitService.GetEnforcementProceedingDocuments(out res, _register.epr_id);
             if (res && documents != null)
             {
                 dlvContent.Objects = documents;
@@ -667,7 +669,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
         {
             
             bool res = true;
-            if (newRegister == null) { newRegister = _presenter.SuitService.RefreshEnforcementProceedingsRegister(_register, ref res); }
+            if (newRegister == null) { newRegister = _presenter.SuitService.RefreshEnforcementProceedingsRegister(_register, out res); }
             if (!res || newRegister == null) { return; }
             // If the status is unchanged, the register is swapped in place at the same list
             // position. Otherwise the status filter switches to the new status and the list is
@@ -712,7 +714,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
             if (dlvContent.Objects == null) return;
             bool res = false;
             List<EnforcementProceedingDocument> docsList = (List<EnforcementProceedingDocument>)dlvContent.Objects;
-            List<EnforcementProceedingDocument> tempDocs = _presenter.SuitService.GetEnforcementProceedingDocuments(ref res, _register.epr_id, suit_id);
+            List<EnforcementProceedingDocument> tempDocs = _presenter.SuitService.GetEnforcementProceedingDocuments(out res, _register.epr_id, suit_id);
             if (res && tempDocs != null)
             {
                 // The index is captured before the list is rebuilt, and ActivateRow clamps it if
@@ -965,7 +967,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
             }
             bool res = false;
 
-            DataTable repTable = _presenter.SuitService.EnforcementProceedingsReport(parameters, fToRegister, dtpTransferDate.Value, ref res);
+            DataTable repTable = _presenter.SuitService.EnforcementProceedingsReport(parameters, fToRegister, dtpTransferDate.Value, out res);
             if (res)
             {
                 UpdateReportViewer(repTable);
@@ -973,7 +975,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
                 {
                     // After a recorded print, the register is reloaded because its status may have
                     // changed. Export state is then forced to recompute.
-                    _register = _presenter.SuitService.RefreshEnforcementProceedingsRegister(_register, ref res);
+                    _register = _presenter.SuitService.RefreshEnforcementProceedingsRegister(_register, out res);
                     if (res && _register != null)
                     {
                         RefreshRegister(_register);
@@ -1007,7 +1009,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
                     };
             bool res = false;
 
-            DataTable repTable = _presenter.SuitService.EnforcementProceedingsReport(parameters, false, dtpTransferDate.Value, ref res);
+            DataTable repTable = _presenter.SuitService.EnforcementProceedingsReport(parameters, false, dtpTransferDate.Value, out res);
             if (res)
             {
                 UpdateReportViewer(repTable, false);
@@ -1106,7 +1108,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
             bool res = false;
             // false asks the server to roll back and true asks it to advance. The server decides
             // the resulting status.
-            EnforcementProceedingsRegister updRegister = _presenter.SuitService.FixEnforcementProceedingsRegister(_register, DateTime.Now, false, ref res);
+            EnforcementProceedingsRegister updRegister = _presenter.SuitService.FixEnforcementProceedingsRegister(_register, DateTime.Now, false, out res);
             if (res && updRegister != null)
             {
                 RefreshRegister(updRegister);
@@ -1118,7 +1120,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
             if (_register == null) return;
             if (Informant.ShowQuestion(@"Подтвердите установку состояния:", $"Вы действительно хотите установить состояние «{status.status_description}»?", DialogType.Yes_No_Warning) != DialogResult.Yes) return;
             bool res = false;
-            EnforcementProceedingsRegister updRegister = _presenter.SuitService.FixEnforcementProceedingsRegister(_register, DateTime.Now, true, ref res);
+            EnforcementProceedingsRegister updRegister = _presenter.SuitService.FixEnforcementProceedingsRegister(_register, DateTime.Now, true, out res);
             if (res && updRegister != null)
             {
                 RefreshRegister(updRegister);
@@ -1144,7 +1146,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
 
             var item =(EnforcementProceedingsRegister)e.RowObject;
             // Only the type column of a first-status register can be edited.
-            int type_id = item == null ? -1 : item.epr_type_id;
+            long type_id = item == null ? -1 : item.epr_type_id;
             bool is_first = item == null ? false : item.epr_status.is_first;
             if (item == null || !is_first)
             {
@@ -1290,7 +1292,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
                     // The type is set on the grid object before saving, so a failed save still
                     // leaves the new type id on the row.
                     register.epr_type_id = stype.Id;
-                    EnforcementProceedingsRegister newRegister = _presenter.SuitService.ApplyEnforcementProceedingsRegister(register, ref res);
+                    EnforcementProceedingsRegister newRegister = _presenter.SuitService.ApplyEnforcementProceedingsRegister(register, out res);
                     if (res && newRegister != null)
                     {
                         List<EnforcementProceedingsRegister> registerList = dlvRegisters.Objects == null ? new List<EnforcementProceedingsRegister>() : (List<EnforcementProceedingsRegister>)dlvRegisters.Objects;
@@ -1349,7 +1351,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
             if (Informant.ShowQuestion("Подготовить заявку на взыскание в виде электронного документа?") != DialogResult.Yes)
                 return;
             var res = false;
-            List<string> lines = _presenter.SuitService.PrepareRequestSbEdEnforcementProceedings(_register.epr_id, ref res);
+            List<string> lines = _presenter.SuitService.PrepareRequestSbEdEnforcementProceedings(_register.epr_id, out res);
             if (!res || lines == null)
             {
                 Informant.ShowWarning("Экспорт не выполнен!");
@@ -1360,7 +1362,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
 
             // The file name is read from the register as refreshed after the request was prepared,
             // not from the cached _register.
-            var newRegister = _presenter.SuitService.RefreshEnforcementProceedingsRegister(_register, ref res);
+            var newRegister = _presenter.SuitService.RefreshEnforcementProceedingsRegister(_register, out res);
 
             if (res && newRegister != null)
             {
@@ -1378,7 +1380,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
             if (Informant.ShowQuestion("Подготовить отзыв взыскания в виде электронного документа?") != DialogResult.Yes)
                 return;
             var res = false;
-            List<string> lines = _presenter.SuitService.PrepareRecoverySbEdEnforcementProceedings(_register.epr_id, ref res);
+            List<string> lines = _presenter.SuitService.PrepareRecoverySbEdEnforcementProceedings(_register.epr_id, out res);
             if (!res || lines == null)
             {
                 Informant.ShowWarning("Экспорт не выполнен!");

@@ -1,19 +1,13 @@
-using Microsoft.Practices.CompositeUI.UIElements;
-using Solvotia.Prometheus.Enums;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
-using Solvotia.Prometheus.JuristModule.Views.EnforcementProceedings;
 using Solvotia.Prometheus.JuristModule.Views.JuristEditorSettingsView;
 using Solvotia.Prometheus.JuristModule.Views.SuitView;
 using System;
 using System.Windows.Forms;
 
-using Solvotia.Prometheus.Infrastructure.Interface.UiData;
-using Solvotia.Prometheus.Infrastructure.Interface.UiData.Jurist.Dto;
-using Solvotia.Prometheus.Infrastructure.Interface.UiData.Address;
 using Solvotia.Prometheus.JuristModule.Interface;
 
 namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterView
