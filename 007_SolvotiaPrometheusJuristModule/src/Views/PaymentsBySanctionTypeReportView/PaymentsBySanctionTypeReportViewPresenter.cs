@@ -5,12 +5,13 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
 using System.Data;
 
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Billing;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 
 namespace Solvotia.Prometheus.JuristModule.Views.PaymentsBySanctionTypeReportView
 {
+    using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
+
    
     public class PaymentsBySanctionTypeReportViewPresenter : Presenter<IPaymentsBySanctionTypeReportView>
     {

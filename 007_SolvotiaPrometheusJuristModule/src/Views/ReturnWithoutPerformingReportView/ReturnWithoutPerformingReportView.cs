@@ -6,13 +6,11 @@ namespace Solvotia.Prometheus.JuristModule.Views.ReturnWithoutPerformingReportVi
 	using System.Windows.Forms;
 	using System.IO;
 	using Microsoft.Practices.CompositeUI.SmartParts;
+	using Microsoft.Practices.ObjectBuilder;
 	using Solvotia.Prometheus.Infrastructure.Interface;
 	using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 	using Solvotia.Prometheus.Infrastructure.Interface.Services;
 	using FastReport;
-	using Solvotia.Prometheus.Infrastructure.Interface.StateStorageObjects.Attributes;
-	using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Clients;
-	using Solvotia.Prometheus.Infrastructure.Interface.Entities;
 	using Solvotia.Prometheus.Infrastructure.Components;
 	using Solvotia.Prometheus.Infrastructure.Library;
 	using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;

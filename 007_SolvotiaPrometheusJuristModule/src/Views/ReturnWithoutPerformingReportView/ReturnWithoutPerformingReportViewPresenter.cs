@@ -7,15 +7,13 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using System.Windows.Forms;
 
-using Solvotia.Prometheus.Infrastructure.Interface.UiData;
-using Solvotia.Prometheus.Infrastructure.Interface.UiData.Jurist.Dto;
-using Solvotia.Prometheus.Infrastructure.Interface.UiData.Address;
-using Solvotia.Prometheus.JuristModule.Views.AccountExtendedListView;
 using Solvotia.Prometheus.JuristModule.Interface;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
 
 namespace Solvotia.Prometheus.JuristModule.Views.ReturnWithoutPerformingReportView
 {
+    using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
+
     /// <summary>
     /// ReturnWithoutPerformingReportViewPresenter - возвращено без исполнения
     /// </summary>

@@ -7,32 +7,20 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Library.Commons;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Billing;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Security;
 
-using Solvotia.Prometheus.Infrastructure.Interface.Services.HR;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.HR;
 using FastReport;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.Common;
-using Solvotia.Prometheus.Infrastructure.Utils;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Billing;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Microsoft.Reporting.WinForms;
-using Solvotia.Prometheus.UIInfrastructure;
-using Solvotia.Commons.UIInfrastructureLibrary.Interface;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Employee;
-using Solvotia.Prometheus.Infrastructure.DAL;
-using Solvotia.Prometheus.Infrastructure.Utils.OfflineModeParams;
 using Solvotia.Prometheus.JuristModule.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Calculation;
-using Solvotia.Prometheus.Infrastructure.Interface.Exceptions.Calculation;
 
 namespace Solvotia.Prometheus.JuristModule.Views.SuitDelayReportView
 {
+    using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
+
     /// <summary>
     /// Presenter for the overdue-suit report; it only picks the service call and passes the filters
     /// through unchanged.

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.ObjectBuilder;
 
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.Commands;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.JuristModule.Interface.Services;

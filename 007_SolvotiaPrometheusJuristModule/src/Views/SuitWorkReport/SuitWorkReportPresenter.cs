@@ -10,12 +10,13 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Library;
-using Solvotia.Prometheus.Infrastructure.Library.Billing;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
 using Environment = System.Environment;
 
 namespace Solvotia.Prometheus.JuristModule.Views.SuitWorkReport
 {
+    using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
+
     /// <summary>
     /// Presenter for the monthly lawsuit-work report: it supplies report and detail data, cell
     /// colours and Excel export.

@@ -102,8 +102,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitWorkReport
         /// HeatRegionId is -1 and AddressGroup is empty when all heating districts are selected.
         /// </summary>
         public void ReloadAddressGroup() {
-            _reportGroup.ReportType = rbAddress.Checked ? SuitWorkReportType.Account 
-                : rbAddressGroup.Checked ?  SuitWorkReportType.AddressGroup : SuitWorkReportType.ALLGroup;
+            _reportGroup.ReportType = rbAddress.Checked ? SuitWorkReportType.srtAddress 
+                : rbAddressGroup.Checked ?  SuitWorkReportType.srtAddressGroup : SuitWorkReportType.srtHeatRegion;
             _reportGroup.AddressGroup = rbAddress.Checked ? accPicker.SelectedText
                 : rbAddressGroup.Checked ? addrPicker.SelectedAddressGroupText : string.Empty;
             _reportGroup.HeatRegionId = rbAddress.Checked ? accPicker.CurrentHeatRegion.Id

@@ -131,9 +131,9 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitWorkReport.SuitWorkReportDo
         {
             ReportMonth = month;
             _detailPanel.ResetDetailPanel();
-            // Every report type except FacePerOff needs a filled address group; AddressGroup
+            // Every report type except the one of all heat regions needs a filled address group; AddressGroup
             // itself must not be null.
-            if (!AddressGroup.ReportType.Equals(SuitWorkReportType.FacePerOff) && string.IsNullOrEmpty(AddressGroup.AddressGroup))
+            if (!AddressGroup.ReportType.Equals(SuitWorkReportType.srtHeatRegion) && string.IsNullOrEmpty(AddressGroup.AddressGroup))
             {
                 Informant.ShowWarning("Адресный фильтр указан не полностью!", ButtonsSet.Ok);
                 return;

@@ -151,7 +151,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitWorkReport.SuitWorkReportDo
             if (_reportManager.AddressGroup == null) { return; }
             _reportManager.ReloadAddressGroup();
 
-            if (!_reportManager.AddressGroup.ReportType.Equals(SuitWorkReportType.FIO)
+            if (!_reportManager.AddressGroup.ReportType.Equals(SuitWorkReportType.srtHeatRegion)
                 && string.IsNullOrEmpty(_reportManager.AddressGroup.AddressGroup))
             {
                 Informant.ShowWarning("Адресный фильтр указан не полностью!", ButtonsSet.Ok);

@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.JuristModule.Views.WorkDeskView
+{
+    /// <summary>
+    /// Интерфейс представления "Перечень исковых заявлений с истекшими сроками обработки"
+    /// </summary>
+    public interface IWorkDeskView
+    {
+    }
+}
