@@ -4,11 +4,9 @@ using Solvotia.Prometheus.JuristModule.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using Solvotia.Prometheus.Infrastructure.UI.Managers;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Dictionaries;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using System.Linq;
 using System.Data;
@@ -16,7 +14,6 @@ using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.UI.Constants;
 using System.Drawing;
 using Solvotia.Prometheus.JuristModule.Views.SuitView;
-using Solvotia.Prometheus.Infrastructure.Library.Extensions;
 namespace Solvotia.Prometheus.JuristModule.Views.PleaView
 {
     [SmartPart]

@@ -131,7 +131,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.PleaView
             return judicialSectorTypes != null ? judicialSectorTypes.ToList() : new List<JudicialSectorType>();
         }
 
-        public JudicialSector GetCurrentJudicialSector(long suitId, long sectorTypeId)
+        public JudicialSector GetCurrentJudicialSector(long suitId, long sectorTypeId = -1)
         {
             JudicialSector judicialSector = _suitService.GetOneJudicialSectorBySuitId(suitId, sectorTypeId);
 

@@ -5,11 +5,8 @@ using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
-using Solvotia.Prometheus.Infrastructure.Interface.Delegates;
 using Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using Solvotia.Prometheus.Infrastructure.Data.WorkDomains.Integration;
-using Solvotia.Prometheus.JuristModule.Presenters;
 using Solvotia.Prometheus.JuristModule.Interface;
 
 namespace Solvotia.Prometheus.JuristModule.Views.SuitRegistryView
@@ -93,7 +90,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitRegistryView
             UpdateSuitsList(suitsFlatlodgerFilter);
         }
 
-        public void UpdateSuitsList(int suitsFlatlodgerFilter)
+        public void UpdateSuitsList(int suitsFlatlodgerFilter = 0)
         {
 
 

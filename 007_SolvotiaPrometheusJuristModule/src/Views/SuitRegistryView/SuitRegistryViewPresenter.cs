@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
@@ -47,7 +48,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitRegistryView
             SuitService = WorkItem.Services.Get<ISuitService>();
             // The setting service is taken from the billing centre module's work item, so that
             // module must be loaded before this view becomes ready.
-            _settingService = WorkItem.RootWorkItem.WorkItems.Get(BillingCenterModule.Infrastructure.ModuleInfo.ModuleName).Services.Get<ISettingService>();
+            _settingService = WorkItem.RootWorkItem.WorkItems.Get(ModuleNames.BillingCenterModule).Services.Get<ISettingService>();
             //Базовый РКЦ
             _sourceId = _settingService.GetHeatRegion().Id;
         }
@@ -110,7 +111,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitRegistryView
         /// </summary>
         /// <param name="sender">Событие.</param>
         /// <param name="e">Объект.</param>
-        [EventSubscription(Constants.UIEvents.SmartPartActivatedEvent, ThreadOption = ThreadOption.UserInterface)]
+        [EventSubscription(EventTopicNames.SmartPartActivated, ThreadOption = ThreadOption.UserInterface)]
         public void OnViewActivated(Object sender, EventArgs<WorkspaceEventArgs> e)
         {
             // The activation event is raised for every smart part, so only activation of this

@@ -17,7 +17,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Library;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Documents;
 using Solvotia.Prometheus.BillingCenterModule.Services;
 using Solvotia.Prometheus.Infrastructure.UI.Views.DockingControls;
 
@@ -144,9 +143,9 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             tvSuitShema.Nodes.Add("tnCourtDecision", _suit.SuitType == "suit statement" ? "Решение суда" : "Судебный приказ");
             // Writs exist only for suits and enforcement proceedings only for court-order
             // applications, so at most one of these nodes is present.
-            if (_suit.suitType == ESuitType.st_suit)
+            if (_suit.suitType == ESuitType.estPleaStatement)
                 tvSuitShema.Nodes.Add("tnWwritOfExecution", "Исполнительные листы");
-            if (_suit.suitType == ESuitType.st_judicialOrder)
+            if (_suit.suitType == ESuitType.estWritStatement)
                 tvSuitShema.Nodes.Add("tnEnforcementProceeding", "Исполнительное производство");
             tvSuitShema.Nodes.Add("tnSuitHistory", "История состояний");
         }
@@ -160,9 +159,9 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             FillDefendants();
             FillCourtDecision();
             FillSuitHistories();
-            if (_suit.suitType == ESuitType.st_suit)
+            if (_suit.suitType == ESuitType.estPleaStatement)
                 FillExecutionWrits();
-            if (_suit.suitType == ESuitType.st_judicialOrder)
+            if (_suit.suitType == ESuitType.estWritStatement)
                 FillEnforcementProceeding();
         }
 
@@ -447,8 +446,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             // Old suits get a different background on the header, balance group and button bar.
             // The colour comes from the service.
             pnButtons.BackColor = lbTitle.BackColor = gbSuitBalance.BackColor = _presenter.SuitService.GetBackgroundColor(_suit.IsOldSuit);
-            miPrintStatement.Text = _suit.suitType == ESuitType.st_suit ? "Сформировать исковое заявление" : "Сформировать заявление о вынесении судебного приказа";
-            miRequestTakingEvidence.Visible = _suit.suitType == ESuitType.st_suit;
+            miPrintStatement.Text = _suit.suitType == ESuitType.estPleaStatement ? "Сформировать исковое заявление" : "Сформировать заявление о вынесении судебного приказа";
+            miRequestTakingEvidence.Visible = _suit.suitType == ESuitType.estPleaStatement;
             tbAccount.Text = _suit.Number;
             tbAddress.Text = _suit.Address;
             tbServiceGroupName.Text = _suit.ServiceGroupName;
@@ -457,9 +456,9 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             // SetCaption, which adds the case number from the decision.
             loadCourtDecision();
             loadSuitAllPricess();
-            if(_suit.suitType.Equals(ESuitType.st_suit))
+            if(_suit.suitType.Equals(ESuitType.estPleaStatement))
                 LoadExecutionWrits();
-            if (_suit.suitType.Equals(ESuitType.st_judicialOrder))
+            if (_suit.suitType.Equals(ESuitType.estWritStatement))
                 LoadEnforcementProceedings();
             LoadSuitHistories();
             // Defendants, histories and writs or proceedings must all be loaded before
@@ -487,7 +486,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                 (_suit.SuitStateId == _allSuitStates.Find(_st => _st.str_id == "refuse accept statement").suit_state_id ||
                 _suit.SuitStateId == _allSuitStates.Find(_st => _st.str_id == "suit denied").suit_state_id ||
                 _suit.SuitStateId == _allSuitStates.Find(_st => _st.str_id == "determination abolish the writ").suit_state_id)
-                && _suit.suitType == ESuitType.st_judicialOrder;
+                && _suit.suitType == ESuitType.estWritStatement;
             // после удаления иска все другие элементы управления недоступны для использования
             bool enableSuit = _suit.SuitStateId != _allSuitStates.Find(_st => _st.str_id == "deleted").suit_state_id;
             btnPrint.Enabled = enableSuit;
@@ -496,7 +495,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             gbSuitComment.Enabled = enableSuit;
             // кнопка "Вернуть приказ" - если иск создан по документу "заявление судебного приказа" и его состояние ещё "документы для иска"
             btReturnWrit.Visible =
-                _suit.suitType.Equals(ESuitType.st_suit) && _suit.FromWritStatementId > 0 &&
+                _suit.suitType.Equals(ESuitType.estPleaStatement) && _suit.FromWritStatementId > 0 &&
                 (_suit.SuitStateId == _allSuitStates.Find(_st => _st.str_id == "created").suit_state_id ||
                 _suit.SuitStateId == _allSuitStates.Find(_st => _st.str_id == "documents ready").suit_state_id ||
                 _suit.SuitStateId == _allSuitStates.Find(_st => _st.str_id == "check documents").suit_state_id ||
@@ -569,7 +568,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             if (_suit == null)
                 return;
             var bt = (Button)sender;
-            if (_suit.suitType.Equals(ESuitType.st_suit))
+            if (_suit.suitType.Equals(ESuitType.estPleaStatement))
             {
                 // The menu is rebuilt on every click, replacing the designer items, so the entries
                 // fit the suit type.
@@ -1099,9 +1098,9 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             // A removed entry is not selected again after the tree is rebuilt. Otherwise the saved
             // entry stays selected.
             FillSuitHistories(e.Item.history_removed ? null : e.Item);
-            if (_suit.suitType == ESuitType.st_judicialOrder)
+            if (_suit.suitType == ESuitType.estWritStatement)
                 FillEnforcementProceeding(e.Item.history_removed ? null : e.EnforcementItem);
-            if (_suit.suitType == ESuitType.st_suit)
+            if (_suit.suitType == ESuitType.estPleaStatement)
             {
                 LoadExecutionWrits();
                 FillExecutionWrits();
@@ -1129,7 +1128,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                     DocumentPeriod docPeriod = null;
                     // The state is saved only if the user picks a register. Closing the chooser or
                     // picking nothing leaves retValue false.
-                    if (_presenter.ChooseDocumentPeriod(docs, out docPeriod) && docPeriod != null && _presenter.ApplySuitState(oldHistory, out newHistory, permittedPeriod: docPeriod))
+                    if (_presenter.ChooseDocumentPeriod(docs, out docPeriod) && docPeriod != null && _presenter.ApplySuitState(oldHistory, out newHistory, docPeriod))
                     {
                         retValue = true;
                         OnApplySuitHistory(null, new SuitHistoryApplyArgs() { Item = newHistory });
@@ -1212,7 +1211,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                 // The proceeding's removed flag follows the history entry, so cancelling the entry
                 // removes the proceeding.
                 _ep.proceeding_removed = item.history_removed;
-                _ep = _presenter.SuitService.ApplyEnforcementProceeding(_ep, ref ret);
+                _ep = _presenter.SuitService.ApplyEnforcementProceeding(_ep, out ret);
                 if (ret && _ep != null)
                 {
                     var histories = _presenter.SuitService.GetSuitHistories(_ep.proceeding_suit_id);
@@ -1346,7 +1345,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
         private void ReloadPleaStatementInfo()
         {
             _suit = _presenter.SuitService.GetSuit(_suit.SuitId);
-            if (_suit.suitType == ESuitType.st_suit)
+            if (_suit.suitType == ESuitType.estPleaStatement)
             {
                 LoadExecutionWrits();
                 FillExecutionWrits();
@@ -1389,11 +1388,11 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             if (state.suit_state_id == _suit.SuitStateId && state.for_return_prior)
             {
                 // отмена состояния "Получен исполнительный лист" - физическое удаление всех исполнительных листов и связанных с ними элементов
-                if (state.str_id == "obtained writ of execution" && _suit.suitType == ESuitType.st_suit)
+                if (state.str_id == "obtained writ of execution" && _suit.suitType == ESuitType.estPleaStatement)
                 {
                     // The description shown depends on suit type. This branch only runs for
-                    // st_suit, so state.description is what is used.
-                    if (Informant.ShowQuestion("В Н И М А Н И Е!!!", String.Format("Отмена состояния \"{0}\"{1}спровоцирует физическое удаление исполнительных листов!{1}Продолжить отмену?", _suit.suitType == ESuitType.st_suit ? state.description : state.description_writ, Environment.NewLine), DialogType.YesNo) != DialogResult.Yes)
+                    // suit statements, so state.description is what is used.
+                    if (Informant.ShowQuestion("В Н И М А Н И Е!!!", String.Format("Отмена состояния \"{0}\"{1}спровоцирует физическое удаление исполнительных листов!{1}Продолжить отмену?", _suit.suitType == ESuitType.estPleaStatement ? state.description : state.description_writ, Environment.NewLine), DialogType.YesNo) != DialogResult.Yes)
                         return;
                     if (_presenter.DropAllWritsOfExecution(_suit.SuitId))
                     {
@@ -1407,7 +1406,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                 {
                     // In a suit, a state cannot be cancelled from here while any writ is not in
                     // the "deleted" state. Cancelling then has to be done from the writs panel.
-                    if (_suitExWrits != null && _suitExWrits.Where(_w => _w.writ_state.str_id != "deleted").Count() > 0 && _suit.suitType == ESuitType.st_suit)
+                    if (_suitExWrits != null && _suitExWrits.Where(_w => _w.writ_state.str_id != "deleted").Count() > 0 && _suit.suitType == ESuitType.estPleaStatement)
                     {
                         Informant.ShowWarning(String.Format("Отмена состояния \"{0}\"{1}возможна лишь из панели исполнительных листов!", state.description, Environment.NewLine), ButtonsSet.OK);
                         return;
@@ -1467,7 +1466,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                     DropCurrentPanel();
                     switch (_suit.suitType)
                     { 
-                        case ESuitType.st_judicialOrder:
+                        case ESuitType.estWritStatement:
                             switch (state.str_id)
                             { 
                                 case "obtained writ of execution":
@@ -1475,7 +1474,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                                     break;
                             }
                             break;
-                        case ESuitType.st_suit:
+                        case ESuitType.estPleaStatement:
                             switch (state.str_id)
                             {
                                 case "obtained court decision":
@@ -1504,7 +1503,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                         do
                         {
                             ok = false;
-                            var ssdsList = _presenter.SuitService.GetSuitDefendantToSelectFromSuitList(new long[] { _suit.SuitId }, ref ok);
+                            var ssdsList = _presenter.SuitService.GetSuitDefendantToSelectFromSuitList(new long[] { _suit.SuitId }, out ok);
                             if (!ok) // Если сбой операции
                                 return;
                             if (ssdsList == null) // Если ни одного значения по данному иску в спехе не найдено (ИРРЕАЛЬНЫЙ ВАРИАНТ)
@@ -1524,7 +1523,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                             // Example: with 3 defendants all at -1, shows.Count is 3,
                             // chooseFromList is false, and the user is asked to assign defendants
                             // first.
-                            if (ssdsList.Count <= 0 && _suit.SuitStateId >= (_suit.suitType == ESuitType.st_judicialOrder ? 14 : 10))
+                            if (ssdsList.Count <= 0 && _suit.SuitStateId >= (_suit.suitType == ESuitType.estWritStatement ? 14 : 10))
                             {
                                 shows = new List<SuitDefendant>();
                                 foreach (var sd in _suitDefendants)
@@ -1601,7 +1600,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                                 // The enforcement panel takes over from this point.
                                 return;
                             }
-                        } while (_presenter.SuitService.ApplySuitDefendants(_suit.SuitId, sdList, permittedPeriodId: -1, applyModify: DefendentApplyMode.NewRow));
+                        } while (_presenter.SuitService.ApplySuitDefendants(_suit.SuitId, sdList, -1, DefendentApplyMode.edamBySuit));
                     }
                     else
                     {
@@ -1660,7 +1659,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             Cursor.Current = Cursors.WaitCursor;
             // A positive id is the suit created from this court-order application. The form
             // switches to it.
-            var id = _presenter.CreateSuitByWritStatement(_suit.SuitId, endPeriod: checkPeriod[1]);
+            var id = _presenter.CreateSuitByWritStatement(_suit.SuitId, checkPeriod[1]);
             try
             {
                 if (id > 0)

@@ -289,8 +289,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
 
             btnGenerateWriteoffDocumentPrint.Enabled = false;
 
-            Constants.Base.ControlDateTimeLimitSet(dtpWriteoffDocumentDateStartFilter);
-            Constants.Base.ControlDateTimeLimitSet(dtpWriteoffDocumentDateEndFilter);
+            Base.ControlDateTimeLimitSet(dtpWriteoffDocumentDateStartFilter);
+            Base.ControlDateTimeLimitSet(dtpWriteoffDocumentDateEndFilter);
 
             // Настройка панели редактирования приказа
             dapWriteoffDocumentOrderToLink.DocumentService = _presenter.GetDocumentService;
@@ -1182,12 +1182,12 @@ namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
                 }
 
                 var suitForm =
-                  (SuitView.SuitView) WorkItem.Items.Get(Constants.ViewNames.ViewId("SuitView|Информация о исковом документе"));
+                  (SuitView.SuitView) WorkItem.Items.Get(ViewNames.ViewId("SuitView|Информация о исковом документе"));
                 if (suitForm == null) return;
                 if (!suitForm.IsAllowedAccess) return;
 
                 // Тег для закладки вызывающей формы
-                suitForm.Tag = Constants.ViewNames.ViewId("WriteoffDocumentView|Реестры на списание");
+                suitForm.Tag = ViewNames.ViewId("WriteoffDocumentView|Реестры на списание");
 
                 WorkItem.Workspaces["ContentWorkspace"].Show(suitForm);
 

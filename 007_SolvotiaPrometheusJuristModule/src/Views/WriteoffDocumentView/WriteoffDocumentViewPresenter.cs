@@ -1,7 +1,5 @@
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
-using Solvotia.Prometheus.Security;
-using Solvotia.Prometheus.Infrastructure.Interface.Common.Types;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
@@ -10,6 +8,8 @@ using Microsoft.Practices.ObjectBuilder;
 
 namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
 {
+    using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
+
     public class WriteoffDocumentViewPresenter: Presenter<IWriteoffDocumentView>
     {
         public IUiDataSourceService GetAccountPickerService;

@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
+{
+    /// <summary>
+    /// Интерфейс представления "Реестры на списание"
+    /// </summary>
+    public interface IWriteoffDocumentView
+    {
+    }
+}
