@@ -14,6 +14,8 @@ using FastReport.Preview;
 
 namespace Solvotia.Prometheus.JuristModule.Views.RequestTakingEvidenceView
 {
+    using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
+
     public class RequestTakingEvidenceViewPresenter : Presenter<IRequestTakingEvidenceView>
     {
         private ISuitService _suitService;

@@ -13,6 +13,8 @@ using Solvotia.Prometheus.JuristModule.Views.SuitView;
 
 namespace Solvotia.Prometheus.JuristModule.Views.SuitRegistryView
 {
+    using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
+
     /// <summary>
     /// Реализация презентера - "Реестр исков"
     /// </summary>

@@ -27,6 +27,8 @@ using Solvotia.Prometheus.JuristModule.Views.SuitView;
 
 namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
 {
+    using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
+
     /// <summary>
     /// Представление реестра на списание
     /// </summary>
@@ -289,8 +291,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
 
             btnGenerateWriteoffDocumentPrint.Enabled = false;
 
-            Base.ControlDateTimeLimitSet(dtpWriteoffDocumentDateStartFilter);
-            Base.ControlDateTimeLimitSet(dtpWriteoffDocumentDateEndFilter);
+            Constants.Base.ControlDateTimeLimitSet(dtpWriteoffDocumentDateStartFilter);
+            Constants.Base.ControlDateTimeLimitSet(dtpWriteoffDocumentDateEndFilter);
 
             // Настройка панели редактирования приказа
             dapWriteoffDocumentOrderToLink.DocumentService = _presenter.GetDocumentService;
@@ -1182,12 +1184,12 @@ namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
                 }
 
                 var suitForm =
-                  (SuitView.SuitView) WorkItem.Items.Get(ViewNames.ViewId("SuitView|Информация о исковом документе"));
+                  (SuitView.SuitView) WorkItem.Items.Get(Constants.ViewNames.ViewId("SuitView|Информация о исковом документе"));
                 if (suitForm == null) return;
                 if (!suitForm.IsAllowedAccess) return;
 
                 // Тег для закладки вызывающей формы
-                suitForm.Tag = ViewNames.ViewId("WriteoffDocumentView|Реестры на списание");
+                suitForm.Tag = Constants.ViewNames.ViewId("WriteoffDocumentView|Реестры на списание");
 
                 WorkItem.Workspaces["ContentWorkspace"].Show(suitForm);
 
