@@ -59,6 +59,24 @@ namespace FastReport
     {
         public string Name { get; set; }
         public object Value { get; set; }
+
+        public string AsString
+        {
+            get { return Convert.ToString(Value); }
+            set { Value = value; }
+        }
+    }
+
+    /// <summary>The report's parameters; with no template to declare them, a name asked for is added.</summary>
+    public class ParameterCollection : List<Parameter>
+    {
+        public Parameter FindByName(string name)
+        {
+            Parameter parameter = Find(p => p.Name == name);
+            if (parameter == null)
+                Add(parameter = new Parameter { Name = name });
+            return parameter;
+        }
     }
 
     /// <summary>A page of the report template.</summary>
@@ -94,14 +112,14 @@ namespace FastReport
 
         public Report()
         {
-            Parameters = new List<Parameter>();
+            Parameters = new ParameterCollection();
             Pages = new List<ReportPage>();
             PrintSettings = new PrintSettings();
         }
 
         public string FileName { get; set; }
         public string ReportResourceString { get; set; }
-        public List<Parameter> Parameters { get; private set; }
+        public ParameterCollection Parameters { get; private set; }
         public List<ReportPage> Pages { get; private set; }
         public PrintSettings PrintSettings { get; private set; }
         public PreviewControl Preview { get; set; }
@@ -151,10 +169,7 @@ namespace FastReport
 
         public void SetParameterValue(string complexName, object value)
         {
-            Parameter parameter = Parameters.FirstOrDefault(p => p.Name == complexName);
-            if (parameter == null)
-                Parameters.Add(parameter = new Parameter { Name = complexName });
-            parameter.Value = value;
+            Parameters.FindByName(complexName).Value = value;
         }
 
         public object GetParameterValue(string complexName)

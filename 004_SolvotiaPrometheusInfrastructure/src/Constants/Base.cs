@@ -182,6 +182,15 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         }
 
         /// <summary>
+        /// Ограничивает выбор дат диапазоном с 2015 года до DatePeriodMax.
+        /// </summary>
+        public static void ControlDateTime2015YearMinLimitSet(DateTimePicker picker)
+        {
+            picker.MinDate = new DateTime(2015, 1, 1);
+            picker.MaxDate = DatePeriodMax;
+        }
+
+        /// <summary>
         /// Дата для показа; граничные даты (не заданная и бессрочная) показываются пустой строкой.
         /// </summary>
         public static string GetShortDateByDispayLimit(DateTime date)

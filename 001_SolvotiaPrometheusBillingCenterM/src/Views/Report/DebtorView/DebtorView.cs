@@ -166,7 +166,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorView
                     // earlier run.
                     _filtersGroup.DebitTypeList = new List<DebitType>();
                     _filtersGroup.AccountStatus = FilterAccountStatus.AccountAll;
-                    _filtersGroup.AccountsParam = AccountsParam.Physical;
+                    _filtersGroup.AccountsParam = AccountsParam.All;
                     string totalDebt;
                     DataTable dt = _presenter.GetReportService.GetDebtorAggregate(_filtersGroup, out totalDebt);
                     DataTable dtReport = ReportCommonTable.GetFastReportTitleAndFilters(_filtersGroup.ReportTitleName, textFilter);

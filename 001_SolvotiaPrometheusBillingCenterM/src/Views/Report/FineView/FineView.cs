@@ -160,11 +160,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.FineView
                 }
 
                 var ormMark = (OrmMarkFilter)cbOmrMarks.SelectedItem;
-                // Only the Huge mark turns the mark filter on. Both Huge and Orn show accounts
-                // that have such entities.
-                var isUseOrmMarkFilter = ormMark.CodeForSearch == OrmMarkFilter.OrmMarkEnum.Huge;
-                var isShowAccountWithOrmEntieties = ormMark.CodeForSearch == OrmMarkFilter.OrmMarkEnum.Huge ||
-                                                    ormMark.CodeForSearch == OrmMarkFilter.OrmMarkEnum.Orn;
+                // Only the choice with OMR marks turns the mark filter on. Both two-sided choices
+                // show accounts that have such entities.
+                var isUseOrmMarkFilter = ormMark.CodeForSearch == OrmMarkFilter.OrmMarkEnum.WithOmrTwoPages;
+                var isShowAccountWithOrmEntieties = ormMark.CodeForSearch == OrmMarkFilter.OrmMarkEnum.WithOmrTwoPages ||
+                                                    ormMark.CodeForSearch == OrmMarkFilter.OrmMarkEnum.WithOutOmrTwoPages;
 
                 // The last argument tells the presenter to include debt data. It matches the
                 // BillPenaltyWithDebt template chosen above.
