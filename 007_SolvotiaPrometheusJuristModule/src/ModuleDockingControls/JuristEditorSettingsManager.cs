@@ -14,6 +14,8 @@ using Solvotia.Prometheus.JuristModule.Views.JuristEditorSettingsView;
 using System.Reflection;
 
 namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls {
+    using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
+
     /// <summary>
     /// Класс определяет панель редактирования настроек пользователя юриста
     /// </summary>

@@ -6,10 +6,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Billing;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
-using Solvotia.Prometheus.Infrastructure.Library.CompositeApplicationBlock;
 
 namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
 {
