@@ -294,7 +294,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.BatchPleaView
         {
             bool result = false;
             //Apply suit defendands
-            if (_suitService.ApplySuitDefendants(pSuit.SuitId, suitDefendantes, -1, DefendentApplyMode.All))
+            if (_suitService.ApplySuitDefendants(pSuit.SuitId, suitDefendantes, -1, DefendentApplyMode.edamBySuit))
             {
                 result = _pleaGeneratorModule.PrintPlea(pSuit, UnionServices, judgeInfo, suitOutMode, putRequestTakingEvidence);
             }

@@ -1,0 +1,9 @@
+namespace Solvotia.Prometheus.JuristModule.Views.BatchPleaView
+{
+    /// <summary>
+    ///Интерфейс представления массовой печати исковых пакетов
+    /// </summary>
+    public interface IBatchPleaView
+    {
+    }
+}
