@@ -9,6 +9,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.JuristModule.Interface.Services;
+using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
 
 
 namespace Solvotia.Prometheus.JuristModule.Views.DebitStructAnalyzeView
