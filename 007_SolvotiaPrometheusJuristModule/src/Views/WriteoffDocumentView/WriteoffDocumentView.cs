@@ -27,6 +27,8 @@ using Solvotia.Prometheus.JuristModule.Views.SuitView;
 
 namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
 {
+    using Constants = Solvotia.Prometheus.Infrastructure.Interface.Constants;
+
     /// <summary>
     /// Представление реестра на списание
     /// </summary>
