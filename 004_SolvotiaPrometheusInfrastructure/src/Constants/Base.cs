@@ -193,7 +193,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         /// <summary>
         /// Дата для показа; граничные даты (не заданная и бессрочная) показываются пустой строкой.
         /// </summary>
-        public static string GetShortDateByDispayLimit(DateTime date)
+        public static string GetShortDateByDispayLimit(this DateTime date)
         {
             return date <= DatePeriodMin || date >= DatePeriodMax ? string.Empty : date.ToShortDateString();
         }
@@ -201,7 +201,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         /// <summary>
         /// Дата начала для показа; начало не позже DatePeriodStart показывается пустой строкой.
         /// </summary>
-        public static string GetShortDateByDispayStart(DateTime date)
+        public static string GetShortDateByDispayStart(this DateTime date)
         {
             return date <= DatePeriodStart ? string.Empty : date.ToShortDateString();
         }
@@ -252,7 +252,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         /// <summary>
         /// Выделяет в списке строку, у которой Tag равен объекту, и прокручивает к ней.
         /// </summary>
-        public static void SetSelectedItem(object item, ListView listView)
+        public static void SetSelectedItem(this object item, ListView listView)
         {
             foreach (ListViewItem listViewItem in listView.Items)
             {

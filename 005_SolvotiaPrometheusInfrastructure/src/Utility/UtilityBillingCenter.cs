@@ -12,7 +12,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
 		/// Applies UppercaseFirst to each part and rejoins them with a trailing separator, wrapped
 		/// in "** " and " '''". Null or empty input returns "".
 		/// </summary>
-		public static string UppercaseFirstForAll(this string titleReport, char splitSeparator, bool isGlue)
+		public static string UppercaseFirstForAll(this string titleReport, char splitSeparator = ' ', bool isGlue = true)
 		{
 			var returnString = "";
 			if (string.IsNullOrEmpty(titleReport) == false)

@@ -6,6 +6,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
     /// </summary>
     public class HasPrivilege
     {
+        public string role_name { get; set; }
         public EPrivilegeOption grant_select { get; set; }
         public EPrivilegeOption grant_update { get; set; }
         public EPrivilegeOption grant_insert { get; set; }

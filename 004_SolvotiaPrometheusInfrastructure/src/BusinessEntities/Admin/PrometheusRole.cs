@@ -27,7 +27,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
             role_type = ERoleType.rtRole;
             role_accordances = new List<RoleAccordance>();
             accordances = new string[0];
-            schemas = new string[0];
+            schemas = new PrometheusSchema[0];
             grant_level = new GrantLevel();
         }
 
@@ -56,7 +56,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
         /// <summary>
         /// Схемы базы данных, к которым относятся выгружаемые права роли
         /// </summary>
-        public string[] schemas { get; set; }
+        public PrometheusSchema[] schemas { get; set; }
 
         /// <summary>
         /// Наибольший уровень полномочий роли
