@@ -691,7 +691,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister
 
             var reportChargedExclusion = "Отчет по лицевым у которых есть отмена начисления пени";
 
-            _reportSaveAsName = String.Format("{0} сформирован {1}", UtilityBillingCenter.UppercaseFirstForAll(reportChargedExclusion, ' ', true), DateTime.Now);
+            _reportSaveAsName = String.Format("{0} сформирован {1}", reportChargedExclusion.UppercaseFirstForAll(' ', true), DateTime.Now);
 
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 

@@ -245,7 +245,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterVie
                 // The save-as name is the report title plus the month in yyyy-MM form, with each
                 // word's first letter uppercased. UpdateReportViewer later prefixes it with the
                 // region code.
-                _reportSaveAsName = UtilityBillingCenter.UppercaseFirstForAll(string.Format("{0}_{1}", _filtersGroup.ReportTitleName, _filtersGroup.Month.ToString("yyyy-MM")), ' ', true);                
+                _reportSaveAsName = UtilityBillingCenter.UppercaseFirstForAll(string.Format("{0}_{1}", _filtersGroup.ReportTitleName, _filtersGroup.Month.ToString("yyyy-MM")));                
 
                 if (_filtersGroup.ReportType == Infrastructure.Library.Utility.Reports.CounterRegistration4Ipu)
                 {
