@@ -369,6 +369,7 @@ namespace Solvotia.Prometheus.JuristModule
             AddService<ReportService, IReportService>();
             AddService<ServiceGroupService, IServiceGroupService>();
             AddService<AdminService, IAdminService>();
+            AddService<SettingService, ISettingService>();
             AddService<DocumentService, IDocumentService>();
         }
 
