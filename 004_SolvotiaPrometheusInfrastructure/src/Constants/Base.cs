@@ -182,9 +182,18 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         }
 
         /// <summary>
+        /// Ограничивает выбор дат диапазоном с 2015 года до DatePeriodMax.
+        /// </summary>
+        public static void ControlDateTime2015YearMinLimitSet(DateTimePicker picker)
+        {
+            picker.MinDate = new DateTime(2015, 1, 1);
+            picker.MaxDate = DatePeriodMax;
+        }
+
+        /// <summary>
         /// Дата для показа; граничные даты (не заданная и бессрочная) показываются пустой строкой.
         /// </summary>
-        public static string GetShortDateByDispayLimit(DateTime date)
+        public static string GetShortDateByDispayLimit(this DateTime date)
         {
             return date <= DatePeriodMin || date >= DatePeriodMax ? string.Empty : date.ToShortDateString();
         }
@@ -192,7 +201,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         /// <summary>
         /// Дата начала для показа; начало не позже DatePeriodStart показывается пустой строкой.
         /// </summary>
-        public static string GetShortDateByDispayStart(DateTime date)
+        public static string GetShortDateByDispayStart(this DateTime date)
         {
             return date <= DatePeriodStart ? string.Empty : date.ToShortDateString();
         }
@@ -243,7 +252,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         /// <summary>
         /// Выделяет в списке строку, у которой Tag равен объекту, и прокручивает к ней.
         /// </summary>
-        public static void SetSelectedItem(object item, ListView listView)
+        public static void SetSelectedItem(this object item, ListView listView)
         {
             foreach (ListViewItem listViewItem in listView.Items)
             {
