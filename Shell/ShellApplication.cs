@@ -1,10 +1,13 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.CompositeUI.WinForms;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Library.Services;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Admin;
@@ -33,7 +36,10 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
             // The maps of the entities that MapperEntity<T> reads from data readers.
             AutoMapper.Mapper.Initialize(cfg => cfg.AddProfiles(typeof(Interface.BusinessEntities.MapperEntity<>).Assembly));
             RootWorkItem.Services.AddNew<DataAccessService, IDataAccessService>();
-            RootWorkItem.Services.AddNew<AdminService, IAuthenticationService>();
+            // One AdminService signs the user in and answers the modules' access checks (IAdminService).
+            RootWorkItem.Services.Add<IAdminService>(RootWorkItem.Services.AddNew<AdminService, IAuthenticationService>());
+            // One SettingService for all modules, so the current heat region is the same in each.
+            RootWorkItem.Services.AddNew<SettingService, ISettingService>();
             RootWorkItem.Services.AddNew<ActionCatalogService, IActionCatalogService>();
             RootWorkItem.Services.AddNew<SwitchContentService, ISwitchContentService>();
             RootWorkItem.Services.AddNew<WorkspaceLocatorService, IWorkspaceLocatorService>();
@@ -48,6 +54,13 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
         {
             base.AfterShellCreated();
             RootWorkItem.Items.Add(Shell.MainMenu, "MainMenu");
+            // The current heat region (the first of the database's list) and the start date of the
+            // accounting, which the address panels and the period checks read.
+            var settings = RootWorkItem.Services.Get<ISettingService>();
+            HeatRegion heatRegion = settings.GetHeatRegionList().FirstOrDefault();
+            if (heatRegion != null)
+                settings.SetHeatRegion(heatRegion);
+            settings.SetStartPrometheus();
         }
     }
 }

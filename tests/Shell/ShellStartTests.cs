@@ -7,7 +7,11 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView;
 using Solvotia.Prometheus.Infrastructure.Interface;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Services;
+using Solvotia.Prometheus.Infrastructure.UI;
 using Npgsql;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
@@ -31,15 +35,33 @@ namespace Solvotia.Prometheus.Tests.Shell
             public List<string> Menus;
             public object ShownView;
             public ActivationListener Listener;
+            public HeatRegion CurrentHeatRegion;
+            public HeatRegion PanelHeatRegion;
+            public List<string> PanelPlaces;
 
             protected override void Start()
             {
                 LoadedModules = RootWorkItem.Services.Get<IModuleLoaderService>().LoadedModules.Select(assembly => assembly.GetName().Name).ToList();
                 Menus = RootWorkItem.Items.Get<MenuStrip>("MainMenu").Items.Cast<ToolStripItem>().Select(item => item.Text).ToList();
+                CurrentHeatRegion = RootWorkItem.Services.Get<ISettingService>().GetHeatRegion();
+                // The account editor that 001's start opens, loaded in the shown shell.
+                var editor = RootWorkItem.Workspaces["ContentWorkspace"].SmartParts.OfType<AccountEditorView>().FirstOrDefault();
+                if (editor != null)
+                {
+                    Shell.Show();
+                    Application.DoEvents();
+                    PanelHeatRegion = Descendants(editor).OfType<AddressPanel>().Single().CurrentHeatRegion;
+                    PanelPlaces = PanelHeatRegion.AddressTop.SubAddressList.Select(address => address.Place).ToList();
+                }
                 Listener = RootWorkItem.Items.AddNew<ActivationListener>();
                 ShownView = new UserControl();
                 RootWorkItem.Workspaces["ContentWorkspace"].Show(ShownView);
             }
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }
 
         /// <summary>
@@ -72,6 +94,14 @@ namespace Solvotia.Prometheus.Tests.Shell
             }
             Assert.Equal(new[] { "Solvotia.Prometheus.Infrastructure.UI", "Solvotia.Prometheus.BillingCenterModule", "Solvotia.Prometheus.JuristModule" }, shell.LoadedModules);
             Assert.Same(shell.ShownView, shell.Listener.Activated);
+            // The first heat region of database/900_sample.sql is current, with its only top address, and the
+            // account editor's address panel starts from it with the town that has accounts.
+            Assert.Equal(new object[] { 1L, "Компания-пример,Приморский край" }, new object[] { shell.CurrentHeatRegion.Id, shell.CurrentHeatRegion.AddressTop.AddressObject });
+            if (HasModule("Solvotia.Prometheus.BillingCenterModule"))
+            {
+                Assert.Same(shell.CurrentHeatRegion, shell.PanelHeatRegion);
+                Assert.Equal(new[] { "Приморский край,г. Энск" }, shell.PanelPlaces);
+            }
             if (HasModule("Solvotia.Prometheus.BillingCenterModule"))
                 Assert.Contains("Абоненты", shell.Menus);
             if (HasModule("Solvotia.Prometheus.JuristModule"))
