@@ -9,9 +9,11 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Import;
 using Solvotia.Prometheus.Infrastructure.Library.Services;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
+using Solvotia.Prometheus.Infrastructure.Library.Services.Import;
 
 namespace Solvotia.Prometheus.Infrastructure.Shell
 {
@@ -40,6 +42,8 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
             RootWorkItem.Services.Add<IAdminService>(RootWorkItem.Services.AddNew<AdminService, IAuthenticationService>());
             // One SettingService for all modules, so the current heat region is the same in each.
             RootWorkItem.Services.AddNew<SettingService, ISettingService>();
+            // The exchange screens' CSV import service takes it at its registration, before their work item adds its own.
+            RootWorkItem.Services.AddNew<TextEncodingService, ITextEncodingService>();
             RootWorkItem.Services.AddNew<ActionCatalogService, IActionCatalogService>();
             RootWorkItem.Services.AddNew<SwitchContentService, ISwitchContentService>();
             RootWorkItem.Services.AddNew<WorkspaceLocatorService, IWorkspaceLocatorService>();
