@@ -89,7 +89,8 @@ namespace Solvotia.Prometheus.Infrastructure.UI
 
         /// <summary>
         /// Выбранный лицевой счет; пустой (AccountId 0), пока ничего не выбрано. Присвоение выбирает
-        /// лицевой с его адресом и вызывает AccountFullNumberSelected; пустое значение очищает выбор.
+        /// лицевой с его адресом и вызывает AccountFullNumberSelected; пустое значение очищает выбор,
+        /// а до установки AccountPickerService присвоение ничего не меняет.
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -103,6 +104,10 @@ namespace Solvotia.Prometheus.Infrastructure.UI
                     ClearAccount();
                     return;
                 }
+                // A screen registered but not loaded yet gets the account-opening events too; without
+                // its service it has no way to look the account up, as in FindAccounts.
+                if (_accountPickerService == null)
+                    return;
                 ShowFinedAccountFullNumbers(new List<AccountFullNumber> { value });
             }
         }

@@ -105,5 +105,17 @@ namespace Solvotia.Prometheus.Tests.Part006
                 Assert.Equal(new[] { "address", "no account" }, _events);
             }
         }
+
+        [Fact]
+        public void AnAccountGivenBeforeTheServiceLeavesThePickerEmpty()
+        {
+            // A registered screen that is not loaded yet also gets the account-opening events.
+            using (var picker = new AccountPicker())
+            {
+                picker.AccountFullNumber = Number(7, 1);
+
+                Assert.False(picker.IsAccountFullNumberSelected);
+            }
+        }
     }
 }
