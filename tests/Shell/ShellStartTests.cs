@@ -7,6 +7,7 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using Microsoft.Practices.CompositeUI.WinForms;
 using Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
@@ -38,6 +39,7 @@ namespace Solvotia.Prometheus.Tests.Shell
             public HeatRegion CurrentHeatRegion;
             public HeatRegion PanelHeatRegion;
             public List<string> PanelPlaces;
+            public object ExchangeScreen;
 
             protected override void Start()
             {
@@ -52,6 +54,10 @@ namespace Solvotia.Prometheus.Tests.Shell
                     Application.DoEvents();
                     PanelHeatRegion = Descendants(editor).OfType<AddressPanel>().Single().CurrentHeatRegion;
                     PanelPlaces = PanelHeatRegion.AddressTop.SubAddressList.Select(address => address.Place).ToList();
+                    // A screen whose service takes one that only the root registers.
+                    var exchange = RootWorkItem.Items.Get<MenuStrip>("MainMenu").Items.OfType<ToolStripMenuItem>().Single(item => item.Text == "Обмен");
+                    exchange.DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == "Обмен данными").PerformClick();
+                    ExchangeScreen = ((DeckWorkspace)RootWorkItem.Workspaces["ContentWorkspace"]).ActiveSmartPart;
                 }
                 Listener = RootWorkItem.Items.AddNew<ActivationListener>();
                 ShownView = new UserControl();
@@ -101,9 +107,9 @@ namespace Solvotia.Prometheus.Tests.Shell
             {
                 Assert.Same(shell.CurrentHeatRegion, shell.PanelHeatRegion);
                 Assert.Equal(new[] { "Приморский край,г. Энск" }, shell.PanelPlaces);
-            }
-            if (HasModule("Solvotia.Prometheus.BillingCenterModule"))
+                Assert.Equal("ExchangeView", shell.ExchangeScreen.GetType().Name);
                 Assert.Contains("Абоненты", shell.Menus);
+            }
             if (HasModule("Solvotia.Prometheus.JuristModule"))
                 Assert.Equal(new[] { "Юрист", "Окно" }, shell.Menus.Skip(shell.Menus.Count - 2));
         }
