@@ -58,6 +58,7 @@ namespace BrightIdeasSoftware
         public bool WordWrap { get; set; }
         public string ToolTipText { get; set; }
         public bool FillsFreeSpace { get; set; }
+        public int MinimumWidth { get; set; }
 
         /// <summary>The type of the column's values: as set, else that of its first non-empty value in the list.</summary>
         public Type DataType

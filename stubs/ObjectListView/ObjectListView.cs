@@ -340,6 +340,12 @@ namespace BrightIdeasSoftware
             RefreshItem(ModelToItem(modelObject));
         }
 
+        /// <summary>Shows the model's current values again in its row.</summary>
+        public void UpdateObject(object modelObject)
+        {
+            RefreshObject(modelObject);
+        }
+
         public void RefreshObjects(IList modelObjects)
         {
             foreach (object modelObject in modelObjects)
@@ -606,6 +612,15 @@ namespace BrightIdeasSoftware
             BuildList(true);
             if (AfterSorting != null)
                 AfterSorting(this, new AfterSortingEventArgs(columnToSort, order));
+        }
+
+        /// <summary>A column made narrower than its MinimumWidth gets that width back.</summary>
+        protected override void OnColumnWidthChanged(ColumnWidthChangedEventArgs e)
+        {
+            OLVColumn column = GetColumn(e.ColumnIndex);
+            if (column != null && column.Width < column.MinimumWidth)
+                column.Width = column.MinimumWidth;
+            base.OnColumnWidthChanged(e);
         }
 
         protected override void OnColumnClick(ColumnClickEventArgs e)

@@ -17,6 +17,16 @@ namespace Solvotia.Prometheus.BillingCenterModule.Constants
     public class MessageBoxConstant
     {
         /// <summary>
+        /// Объект в сообщениях о начислении по реестру
+        /// </summary>
+        public const string ChargePrefix = "по реестру";
+
+        /// <summary>
+        /// Объект в сообщениях об удалении начислений
+        /// </summary>
+        public const string DeletePrefix = "начисления";
+
+        /// <summary>
         /// Вывод помощи для пользователя
         /// </summary>
         /// <param name="header">Шапка</param>

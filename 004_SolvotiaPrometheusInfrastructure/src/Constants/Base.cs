@@ -220,6 +220,22 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         }
 
         /// <summary>
+        /// Период (начало - окончание) захватывает текущий год.
+        /// </summary>
+        public static bool InCurrentYear(DateTime start, DateTime end)
+        {
+            return start.Year <= DateTime.Today.Year && end.Year >= DateTime.Today.Year;
+        }
+
+        /// <summary>
+        /// Дата не раньше начала месяца, который был пять месяцев назад: текущий месяц и пять предыдущих.
+        /// </summary>
+        public static bool InCurrent6Month(DateTime date)
+        {
+            return date >= new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-5);
+        }
+
+        /// <summary>
         /// Строка с первой заглавной буквой.
         /// </summary>
         public static string UppercaseFirst(string text)

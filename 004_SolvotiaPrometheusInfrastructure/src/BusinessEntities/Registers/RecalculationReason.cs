@@ -24,6 +24,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Register
         public string Name { get; set; }
 
         /// <summary>
+        /// Основание предлагается в перерасчётах по коэффициенту
+        /// </summary>
+        public bool IsForFactor { get; set; }
+
+        /// <summary>
         /// Элемент "все основания" для фильтров
         /// </summary>
         public static RecalculationReason GetUnionRecalculationReason()
@@ -43,6 +48,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Register
                         break;
                     case "name":
                         result.Name = dr[i] as string ?? string.Empty;
+                        break;
+                    case "isforfactor":
+                        result.IsForFactor = dr[i] is bool && (bool)dr[i];
                         break;
                 }
             }

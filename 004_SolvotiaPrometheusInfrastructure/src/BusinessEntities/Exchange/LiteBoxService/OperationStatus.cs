@@ -1,6 +1,6 @@
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange.LiteBoxService {
     /// <summary>
-    /// Values are explicit, 0 to 5, and an unset field reads as Default.
+    /// Values are explicit, 0 to 8, and an unset field reads as Default.
     /// </summary>
     public enum OperationStatus
     {
@@ -9,6 +9,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
        Error = 2,
        Wait = 3,
        InProgress = 4,
-       Canceled = 5
+       Canceled = 5,
+       Success = 6,
+       Info = 7,
+       Warning = 8
    }
 }
