@@ -699,6 +699,9 @@ namespace BrightIdeasSoftware
         {
             row = -1;
             column = -1;
+            // ListView.HitTest throws for a point outside the client area, which mouse moves can report.
+            if (!ClientRectangle.Contains(point))
+                return HitTestLocation.Nothing;
             ListViewHitTestInfo hit = HitTest(point);
             OLVListItem item = hit.Item as OLVListItem;
             if (item == null)

@@ -103,9 +103,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.BatchPleaView
         /// </summary>
         public string[] GetPrinterNames()
         {
-            string[] printerNames = new string[PrinterSettings.InstalledPrinters.Count];
-            PrinterSettings.InstalledPrinters.CopyTo(printerNames, 0);
-            return printerNames;
+            // Mono's printer collection has no CopyTo, so the names are taken by enumeration.
+            return PrinterSettings.InstalledPrinters.Cast<string>().ToArray();
         }
         /// <summary>
         /// returns all WastedPeriods
