@@ -1,8 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Shell;
+using Solvotia.Prometheus.JuristModule.Views.DebtorsView;
 using Solvotia.Prometheus.Tests.Part001Core;
 using Xunit;
 
@@ -12,7 +16,8 @@ namespace Solvotia.Prometheus.Tests.Part007Views
     {
         /// <summary>
         /// The program's start with the database of database/setup.sh; instead of running the shell form it shows
-        /// it and clicks the lawyers' menu items, noting which screen each one brings up, loaded.
+        /// it and clicks the lawyers' menu items, noting which screen each one brings up, loaded; then the debtors
+        /// list's presenter opens a debtor's details as the list does on a double click.
         /// </summary>
         private class ClickingShell : ShellApplication
         {
@@ -28,14 +33,26 @@ namespace Solvotia.Prometheus.Tests.Part007Views
                 {
                     item.PerformClick();
                     Application.DoEvents();
-                    var screen = (Control)((IWorkspace)RootWorkItem.Workspaces["ContentWorkspace"]).ActiveSmartPart;
-                    Opened[item.Text] = screen.Created ? screen.GetType().Name : "not loaded";
+                    Opened[item.Text] = ActiveScreen();
                 }
+                WorkItem lawyers = RootWorkItem.WorkItems.Cast<KeyValuePair<string, WorkItem>>()
+                                               .SelectMany(module => module.Value.WorkItems.Cast<KeyValuePair<string, WorkItem>>())
+                                               .Single(controller => controller.Value.Items.Get("DebtorsView") != null).Value;
+                new DebtorsViewPresenter { WorkItem = lawyers }.SwitchContent(
+                    ViewNames.ViewId("DebtorDetailsView|Информация о задолженности на лицевом счёте"), new Debtor { AccountId = 1, HeatRegionId = 1 });
+                Application.DoEvents();
+                Opened["debtor's details"] = ActiveScreen();
+            }
+
+            private string ActiveScreen()
+            {
+                var screen = (Control)((IWorkspace)RootWorkItem.Workspaces["ContentWorkspace"]).ActiveSmartPart;
+                return screen.Created ? screen.GetType().Name : "not loaded";
             }
         }
 
         [Fact]
-        public void TheLawyersMenuBringsUpTheDebtorAndSuitScreens()
+        public void TheLawyersMenuAndTheDebtorsListBringUpTheDebtorAndSuitScreens()
         {
             var shell = new ClickingShell();
             // The database has no lawyers' functions yet, so the screens' first queries end in error messages.
@@ -55,7 +72,8 @@ namespace Solvotia.Prometheus.Tests.Part007Views
                 { "Списание дебиторской задолженности", "DebtWriteoffView" },
                 { "Структура задолженности по счету", "DebitStructAnalyzeView" },
                 { "Анализ дебеторской задолженности", "DebtWorkReportView" },
-                { "Информация о дебеторской задолженности с учётом исковой работы", "DebtByLawsuitInfoView" }
+                { "Информация о дебеторской задолженности с учётом исковой работы", "DebtByLawsuitInfoView" },
+                { "debtor's details", "DebtorDetailsView" }
             };
             Assert.Equal(expected, expected.Keys.ToDictionary(item => item, item => shell.Opened[item]));
         }
