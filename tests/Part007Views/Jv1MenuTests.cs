@@ -58,7 +58,17 @@ namespace Solvotia.Prometheus.Tests.Part007Views
             // The database has no lawyers' functions yet, so the screens' first queries end in error messages.
             using (new DialogCloser())
             {
-                shell.Run();
+                // The start maps the entities, which AutoMapper allows once a process, and other tests start the
+                // program too.
+                AutoMapper.Mapper.Reset();
+                try
+                {
+                    shell.Run();
+                }
+                finally
+                {
+                    AutoMapper.Mapper.Reset();
+                }
             }
 
             var expected = new Dictionary<string, string>

@@ -17,9 +17,11 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Jurist;
 using Solvotia.Prometheus.JuristModule.Services;
+using Solvotia.Prometheus.JuristModule.Views.BatchPleaView;
 using Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView;
 using Solvotia.Prometheus.JuristModule.Views.DebitStructAnalyzeView;
 using Solvotia.Prometheus.JuristModule.Views.DebtWorkReportView;
+using Solvotia.Prometheus.JuristModule.Views.DebtorsView;
 using Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView;
 using Solvotia.Prometheus.Tests.Part001Core;
 using Solvotia.Prometheus.Tests.Part006;
@@ -178,6 +180,82 @@ namespace Solvotia.Prometheus.Tests.Part007Views
             presenter.OnViewReady();
             Assert.Equal(0m, presenter.GetDuty(5000, 10, ESuitType.estPleaStatement, DateTime.Today, out ok));
             Assert.False(ok);
+        }
+
+        /// <summary>
+        /// The jurist work item with the suit service over a database that knows the overhead types given (id, system
+        /// flag), creates suit 77 and notes the arguments create_suit gets: suit type, note, overheads, templates.
+        /// </summary>
+        private WorkItem SuitCreatingWorkItem(params object[][] overheadTypes)
+        {
+            var types = new DataTable();
+            types.Columns.Add("ovt_id", typeof(long));
+            types.Columns.Add("ovt_is_system", typeof(bool));
+            types.Columns.Add("ovt_cost_value", typeof(decimal));
+            foreach (object[] type in overheadTypes)
+                types.Rows.Add(type[0], type[1], 100m);
+            var database = new Fake<IDataAccessService>()
+                .On("get_CurrentUser", args => new PrometheusUser("jurist"))
+                .On("GetStoredProcCommand", args => new NpgsqlCommand((string)args[0]))
+                .On("ExecuteReader", args => ((NpgsqlCommand)args[0]).CommandText == "jurist.overhead_types_get" ? types.CreateDataReader() : new DataTable().CreateDataReader())
+                .On("ExecuteScalar", args =>
+                {
+                    var command = (NpgsqlCommand)args[0];
+                    if (command.CommandText != "jurist.create_suit")
+                        return true;
+                    _calls.Add(string.Join(" | ", new[] { 12, 16, 17, 18, 19, 20 }.Select(index => command.Parameters[index].Value is string[]
+                        ? string.Join(",", (string[])command.Parameters[index].Value) : Convert.ToString(command.Parameters[index].Value))));
+                    return 77L;
+                });
+            return JuristWorkItem(new SuitService(), new Fake<IReportService>().Object, database: database.Object);
+        }
+
+        [Fact]
+        public void ABatchSuitIsMadeOnlyWithTheStateDutyChargedAsThePeriodsDutyUnderTheChosenTemplates()
+        {
+            var period = new NoWastedDebtPeriod
+            {
+                debtor = new Debtor { AccountId = 7, ServiceGroupId = 3, AccountFormatted = "0000007", Fio = "Иванов И. И.", Address = "г. Энск" },
+                debt_sum = 5000, penalty = 10, duty = 200, suit_type = ESuitType.estWritStatement,
+                first_month = new DateTime(2021, 1, 1), last_month = new DateTime(2023, 12, 1)
+            };
+            var withoutDuty = new BatchPleaViewPresenter { WorkItem = SuitCreatingWorkItem(new object[] { 5L, false }) };
+            withoutDuty.OnViewReady();
+            var presenter = new BatchPleaViewPresenter { WorkItem = SuitCreatingWorkItem(new object[] { 5L, false }, new object[] { 9L, true }) };
+            presenter.OnViewReady();
+
+            Assert.Null(withoutDuty.GenerateSuit(period, new long[] { 11, 12, 13 }));
+            Assert.Empty(_calls);
+            presenter.GenerateSuit(period, new long[] { 11, 12, 13 });
+            period.suit_type = ESuitType.estPleaStatement;
+            period.duty = 400;
+            presenter.GenerateSuit(period, new long[] { 11, 12, 13 });
+
+            Assert.Equal(new[]
+            {
+                string.Format("writ statement | Массовая печать | id = 9~ ovt_cost_value = 200~ ovt_cost_paid = {0} | 11 | 12 | 13", 0.00m),
+                string.Format("suit statement | Массовая печать | id = 9~ ovt_cost_value = 400~ ovt_cost_paid = {0} | 11 | 12 | 13", 0.00m)
+            }, _calls);
+        }
+
+        [Fact]
+        public void TheDebtorsGuideCountsAsUnreadForEachUserUntilMarkedRead()
+        {
+            // The test user's key as the presenter names it, removed first so that each run starts unread (Mono's
+            // registry still holds this run's keys open after the test, so it is not removed at the end).
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\\\Solvotia\\\\Prometheus\\\\Users\\\\jv1-test", false);
+            var suits = new Fake<ISuitService>().On("get_CurrentUser", args => new PrometheusUser("jv1-test"));
+            var presenter = new DebtorsViewPresenter { WorkItem = JuristWorkItem(suits.Object, new Fake<IReportService>().Object) };
+            presenter.OnViewReady();
+            bool read;
+
+            Assert.True(presenter.GuideIsReaded(out read));
+            Assert.False(read);
+            Assert.True(presenter.GuideIsReaded(out read));
+            Assert.False(read);
+            presenter.SetGuideIsRead();
+            Assert.True(presenter.GuideIsReaded(out read));
+            Assert.True(read);
         }
 
         public class PersonListener
