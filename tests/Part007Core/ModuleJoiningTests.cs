@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.WinForms;
+using Solvotia.Prometheus.Infrastructure.Interface;
+using Solvotia.Prometheus.Infrastructure.Shell;
+using Solvotia.Prometheus.Tests.Part001Core;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Part007Core
+{
+    /// <summary>
+    /// The lawyers' module as the program loads it (ProfileCatalog.xml, the database of database/setup.sh): its
+    /// menus in the main window, a click on them reaching the lawyers' controller through the content switcher,
+    /// and the Окно menu of the open screens.
+    /// </summary>
+    public class ModuleJoiningTests
+    {
+        /// <summary>
+        /// The program's start with the given use of its root work item in place of the shell form's run.
+        /// </summary>
+        private class StartedShell : ShellApplication
+        {
+            private readonly Action<WorkItem> _use;
+
+            public StartedShell(Action<WorkItem> use)
+            {
+                _use = use;
+            }
+
+            protected override void Start()
+            {
+                Shell.Show();
+                _use(RootWorkItem);
+                Shell.Close();
+            }
+
+            /// <summary>
+            /// The start sets AutoMapper's maps up once for the process, so they are reset around it.
+            /// </summary>
+            public void RunOnce()
+            {
+                AutoMapper.Mapper.Reset();
+                try
+                {
+                    Run();
+                }
+                finally
+                {
+                    AutoMapper.Mapper.Reset();
+                }
+            }
+        }
+
+        private class SampleScreen : PrometheusView
+        {
+            public SampleScreen(string title)
+            {
+                ViewTitle = title;
+            }
+        }
+
+        /// <summary>
+        /// Runs the action and gives the captions of the modal windows it opened, which are closed.
+        /// </summary>
+        private static List<string> DialogsOf(Action action)
+        {
+            using (var closer = new DialogCloser())
+            {
+                action();
+                return closer.Closed;
+            }
+        }
+
+        private static ToolStripMenuItem Item(ToolStripItemCollection items, string text)
+        {
+            return items.OfType<ToolStripMenuItem>().Single(item => item.Text == text);
+        }
+
+        [Fact]
+        public void AProcessingItemReachesTheLawyersControllerThatAsksForTheListFile()
+        {
+            List<string> dialogs = null;
+            new StartedShell(root =>
+            {
+                ToolStripMenuItem jurist = Item(root.Items.Get<MenuStrip>("MainMenu").Items, "Юрист");
+                dialogs = DialogsOf(() => Item(Item(jurist.DropDownItems, "Обработки").DropDownItems, "Установка текущего дебета по списку должников ОСП").PerformClick());
+            }).RunOnce();
+
+            Assert.Equal(new[] { "Укажите обрабатываемый файл (отмена кл. <Esc>)" }, dialogs);
+        }
+
+        [Fact]
+        public void AScreenItemShowsTheLawyersScreenInTheContentWorkspace()
+        {
+            new StartedShell(root =>
+            {
+                ToolStripMenuItem jurist = Item(root.Items.Get<MenuStrip>("MainMenu").Items, "Юрист");
+
+                // The screen's own data loads may warn (closed here); the click itself must show the screen.
+                DialogsOf(() => Item(jurist.DropDownItems, "Список должников").PerformClick());
+
+                var shown = (PrometheusView)root.Workspaces["ContentWorkspace"].ActiveSmartPart;
+                Assert.Equal("DebtorsView", shown.ViewInfo.Name);
+            }).RunOnce();
+        }
+
+        [Fact]
+        public void TheWindowMenuListsTheOpenScreensAndSavesAScreenshot()
+        {
+            new StartedShell(root =>
+            {
+                var workspace = root.Items.Get<DeckWorkspace>("ContentWorkspace");
+                List<string> open = workspace.SmartParts.Cast<PrometheusView>().Where(view => !view.IsServiceView).Select(view => view.ToString()).ToList();
+                var debtors = new SampleScreen("Должники");
+                workspace.Show(debtors);
+                workspace.Show(new SampleScreen("Служебный") { IsServiceView = true });
+                workspace.Show(new SampleScreen("Реестр"));
+                ToolStripMenuItem window = Item(root.Items.Get<MenuStrip>("MainMenu").Items, "Окно");
+
+                window.ShowDropDown();
+
+                Assert.Equal(open.Concat(new[] { "Должники", "Реестр", "Снимок экрана" }), window.DropDownItems.Cast<ToolStripItem>().Select(item => item.Text));
+                window.DropDownItems[open.Count].PerformClick();
+                Assert.Same(debtors, workspace.ActiveSmartPart);
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                Assert.Equal(new[] { "Снимок экрана" }, DialogsOf(() => window.DropDownItems[open.Count + 2].PerformClick()));
+                Assert.Contains(new DirectoryInfo(Path.GetTempPath()).GetFiles("screenshot_*.png"), file => file.LastWriteTime >= before);
+            }).RunOnce();
+        }
+    }
+}
