@@ -1,0 +1,130 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Solvotia.Prometheus.BillingCenterModule.Views.Counters.PublicHouseCounterView;
+using Solvotia.Prometheus.BillingCenterModule.Views.References.RateView;
+using Solvotia.Prometheus.Infrastructure.Interface;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
+using Solvotia.Prometheus.Infrastructure.Shell;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Part001Core
+{
+    /// <summary>
+    /// The billing module as the program loads it from ProfileCatalog.xml, with the database of
+    /// database/setup.sh (whose sample user may open every screen): its menus, a menu click, an
+    /// account screen opened by its event.
+    /// </summary>
+    public class ModuleJoiningTests
+    {
+        private const string ModuleName = "Solvotia.Prometheus.BillingCenterModule";
+
+        /// <summary>
+        /// The program's start up to the shell form's run; instead of running the form it runs the
+        /// test's steps on the root work item.
+        /// </summary>
+        private class StartedShell : ShellApplication
+        {
+            private readonly Action<WorkItem> _steps;
+
+            public StartedShell(Action<WorkItem> steps)
+            {
+                _steps = steps;
+            }
+
+            /// <summary>
+            /// The program starts once a process, the tests several times: the entities' maps that
+            /// its start sets up are cleared before and after.
+            /// </summary>
+            protected override void AddServices()
+            {
+                AutoMapper.Mapper.Reset();
+                base.AddServices();
+            }
+
+            protected override void Start()
+            {
+                _steps(RootWorkItem);
+            }
+        }
+
+        private static void Start(Action<WorkItem> steps)
+        {
+            using (var dialogs = new DialogCloser())
+            {
+                try
+                {
+                    new StartedShell(steps).Run();
+                }
+                finally
+                {
+                    AutoMapper.Mapper.Reset();
+                }
+                Assert.Empty(dialogs.Closed);
+            }
+        }
+
+        private static ToolStripMenuItem TopMenu(WorkItem root, string controllerName)
+        {
+            return root.Items.Get<MenuStrip>("MainMenu").Items.Cast<ToolStripMenuItem>().Single(item => (string)item.Tag == controllerName);
+        }
+
+        [Fact]
+        public void StartShowsTheAccountEditorAndAMenuOfKnownScreensForEachController()
+        {
+            Start(root =>
+            {
+                var module = root.WorkItems.Get(ModuleName);
+                Assert.NotNull(module.WorkItems.Get("AccountWorkItemController"));
+                Assert.Equal("AccountEditorView", root.Workspaces["ContentWorkspace"].ActiveSmartPart.GetType().Name);
+
+                var knownScreens = ViewNames.FullViewsList.Select(view => view.Name).ToList();
+                foreach (var controllerName in new[] { "AccountWorkItemController", "ExchangeWorkItemController", "BankingWorkItemController",
+                    "CountersWorkItemController", "ReportWorkItemController", "ReferencesWorkItemController", "AdministrationWorkItemController" })
+                {
+                    var screens = TopMenu(root, controllerName).DropDownItems.Cast<ToolStripMenuItem>()
+                        .Where(item => (string)item.Tag != controllerName).Select(item => (string)item.Tag).ToList();
+                    Assert.NotEmpty(screens);
+                    Assert.All(screens, screen => Assert.Contains(screen, knownScreens));
+                }
+            });
+        }
+
+        [Fact]
+        public void AMenuClickAddsTheControllerOfItsMenuAndShowsTheScreen()
+        {
+            Start(root =>
+            {
+                var module = root.WorkItems.Get(ModuleName);
+                Assert.Null(module.WorkItems.Get("ReferencesWorkItemController"));
+
+                var rates = TopMenu(root, "ReferencesWorkItemController").DropDownItems.Cast<ToolStripMenuItem>().Single(item => (string)item.Tag == "RateView");
+                rates.PerformClick();
+
+                var controller = module.WorkItems.Get("ReferencesWorkItemController");
+                Assert.NotNull(controller);
+                var shown = root.Workspaces["ContentWorkspace"].ActiveSmartPart;
+                Assert.IsType<RateView>(shown);
+                Assert.Same(controller.Items.Get("RateView"), shown);
+            });
+        }
+
+        [Fact]
+        public void ACounterScreenOpensOnItsEventWithTheCounterOnceTheControllerLetsTheUserIn()
+        {
+            Start(root =>
+            {
+                TopMenu(root, "CountersWorkItemController").DropDownItems.Cast<ToolStripMenuItem>().Single(item => (string)item.Tag == "PublicHouseCounterView").PerformClick();
+                var counter = new HouseCounter();
+                root.EventTopics["PublicHouseCounterOpen"].Fire(this, new EventArgs<HouseCounter>(counter), null, PublicationScope.Global);
+
+                var counters = root.WorkItems.Get(ModuleName).WorkItems.Get("CountersWorkItemController");
+                Assert.Same(counter, counters.Items.Get("PublicHouseCounterOpen"));
+                Assert.IsType<PublicHouseCounterView>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
+            });
+        }
+    }
+}
