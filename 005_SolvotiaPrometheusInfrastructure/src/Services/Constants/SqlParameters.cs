@@ -2744,12 +2744,13 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Constants
         /// <summary> Факт содержания мест общего пользования </summary>
         public static NpgsqlParameter AddIsHouseService(bool? ishouseservice)
         {
-            // Nullable bool. A null ishouseservice is sent as NULL (DBNull.Value).
+            // Nullable bool. A null ishouseservice leaves Value as a null reference instead of
+            // DBNull.Value.
             return new NpgsqlParameter
                 {
                     ParameterName = "_ishouseservice",
                     NpgsqlDbType = NpgsqlDbType.Boolean,
-                    Value = (object)ishouseservice ?? DBNull.Value
+                    Value = ishouseservice
                 };
         }
 
