@@ -24,6 +24,8 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
         public static void Main()
         {
             Application.EnableVisualStyles();
+            // The maps of the entities that MapperEntity<T> reads from data readers.
+            AutoMapper.Mapper.Initialize(cfg => cfg.AddProfiles(typeof(Interface.BusinessEntities.MapperEntity<>).Assembly));
             new ShellApplication().Run();
         }
 
@@ -33,8 +35,6 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
         protected override void AddServices()
         {
             base.AddServices();
-            // The maps of the entities that MapperEntity<T> reads from data readers.
-            AutoMapper.Mapper.Initialize(cfg => cfg.AddProfiles(typeof(Interface.BusinessEntities.MapperEntity<>).Assembly));
             RootWorkItem.Services.AddNew<DataAccessService, IDataAccessService>();
             // One AdminService signs the user in and answers the modules' access checks (IAdminService).
             RootWorkItem.Services.Add<IAdminService>(RootWorkItem.Services.AddNew<AdminService, IAuthenticationService>());

@@ -35,16 +35,6 @@ namespace Solvotia.Prometheus.Tests.Part001Core
                 _steps = steps;
             }
 
-            /// <summary>
-            /// The program starts once a process, the tests several times: the entities' maps that
-            /// its start sets up are cleared before and after.
-            /// </summary>
-            protected override void AddServices()
-            {
-                AutoMapper.Mapper.Reset();
-                base.AddServices();
-            }
-
             protected override void Start()
             {
                 _steps(RootWorkItem);
@@ -55,14 +45,7 @@ namespace Solvotia.Prometheus.Tests.Part001Core
         {
             using (var dialogs = new DialogCloser())
             {
-                try
-                {
-                    new StartedShell(steps).Run();
-                }
-                finally
-                {
-                    AutoMapper.Mapper.Reset();
-                }
+                new StartedShell(steps).Run();
                 Assert.Empty(dialogs.Closed);
             }
         }

@@ -38,21 +38,6 @@ namespace Solvotia.Prometheus.Tests.Part007Core
                 Shell.Close();
             }
 
-            /// <summary>
-            /// The start sets AutoMapper's maps up once for the process, so they are reset around it.
-            /// </summary>
-            public void RunOnce()
-            {
-                AutoMapper.Mapper.Reset();
-                try
-                {
-                    Run();
-                }
-                finally
-                {
-                    AutoMapper.Mapper.Reset();
-                }
-            }
         }
 
         private class SampleScreen : PrometheusView
@@ -88,7 +73,7 @@ namespace Solvotia.Prometheus.Tests.Part007Core
             {
                 ToolStripMenuItem jurist = Item(root.Items.Get<MenuStrip>("MainMenu").Items, "Юрист");
                 dialogs = DialogsOf(() => Item(Item(jurist.DropDownItems, "Обработки").DropDownItems, "Установка текущего дебета по списку должников ОСП").PerformClick());
-            }).RunOnce();
+            }).Run();
 
             Assert.Equal(new[] { "Укажите обрабатываемый файл (отмена кл. <Esc>)" }, dialogs);
         }
@@ -105,7 +90,7 @@ namespace Solvotia.Prometheus.Tests.Part007Core
 
                 var shown = (PrometheusView)root.Workspaces["ContentWorkspace"].ActiveSmartPart;
                 Assert.Equal("DebtorsView", shown.ViewInfo.Name);
-            }).RunOnce();
+            }).Run();
         }
 
         [Fact]
@@ -129,7 +114,7 @@ namespace Solvotia.Prometheus.Tests.Part007Core
                 DateTime before = DateTime.Now.AddSeconds(-1);
                 Assert.Equal(new[] { "Снимок экрана" }, DialogsOf(() => window.DropDownItems[open.Count + 2].PerformClick()));
                 Assert.Contains(new DirectoryInfo(Path.GetTempPath()).GetFiles("screenshot_*.png"), file => file.LastWriteTime >= before);
-            }).RunOnce();
+            }).Run();
         }
     }
 }
