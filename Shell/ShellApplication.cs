@@ -9,9 +9,11 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Import;
 using Solvotia.Prometheus.Infrastructure.Library.Services;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
+using Solvotia.Prometheus.Infrastructure.Library.Services.Import;
 
 namespace Solvotia.Prometheus.Infrastructure.Shell
 {
@@ -24,6 +26,8 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
         public static void Main()
         {
             Application.EnableVisualStyles();
+            // The maps of the entities that MapperEntity<T> reads from data readers.
+            AutoMapper.Mapper.Initialize(cfg => cfg.AddProfiles(typeof(Interface.BusinessEntities.MapperEntity<>).Assembly));
             new ShellApplication().Run();
         }
 
@@ -33,13 +37,13 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
         protected override void AddServices()
         {
             base.AddServices();
-            // The maps of the entities that MapperEntity<T> reads from data readers.
-            AutoMapper.Mapper.Initialize(cfg => cfg.AddProfiles(typeof(Interface.BusinessEntities.MapperEntity<>).Assembly));
             RootWorkItem.Services.AddNew<DataAccessService, IDataAccessService>();
             // One AdminService signs the user in and answers the modules' access checks (IAdminService).
             RootWorkItem.Services.Add<IAdminService>(RootWorkItem.Services.AddNew<AdminService, IAuthenticationService>());
             // One SettingService for all modules, so the current heat region is the same in each.
             RootWorkItem.Services.AddNew<SettingService, ISettingService>();
+            // The exchange screens' CSV import service takes it at its registration, before their work item adds its own.
+            RootWorkItem.Services.AddNew<TextEncodingService, ITextEncodingService>();
             RootWorkItem.Services.AddNew<ActionCatalogService, IActionCatalogService>();
             RootWorkItem.Services.AddNew<SwitchContentService, ISwitchContentService>();
             RootWorkItem.Services.AddNew<WorkspaceLocatorService, IWorkspaceLocatorService>();
