@@ -42,6 +42,7 @@ namespace Solvotia.Prometheus.Tests.Part007Views
                     ViewNames.ViewId("DebtorDetailsView|Информация о задолженности на лицевом счёте"), new Debtor { AccountId = 1, HeatRegionId = 1 });
                 Application.DoEvents();
                 Opened["debtor's details"] = ActiveScreen();
+                Shell.Close();
             }
 
             private string ActiveScreen()
@@ -58,17 +59,7 @@ namespace Solvotia.Prometheus.Tests.Part007Views
             // The database has no lawyers' functions yet, so the screens' first queries end in error messages.
             using (new DialogCloser())
             {
-                // The start maps the entities, which AutoMapper allows once a process, and other tests start the
-                // program too.
-                AutoMapper.Mapper.Reset();
-                try
-                {
-                    shell.Run();
-                }
-                finally
-                {
-                    AutoMapper.Mapper.Reset();
-                }
+                shell.Run();
             }
 
             var expected = new Dictionary<string, string>
