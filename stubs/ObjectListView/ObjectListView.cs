@@ -340,6 +340,12 @@ namespace BrightIdeasSoftware
             RefreshItem(ModelToItem(modelObject));
         }
 
+        /// <summary>Shows the model's current values again in its row.</summary>
+        public void UpdateObject(object modelObject)
+        {
+            RefreshObject(modelObject);
+        }
+
         public void RefreshObjects(IList modelObjects)
         {
             foreach (object modelObject in modelObjects)
@@ -608,6 +614,15 @@ namespace BrightIdeasSoftware
                 AfterSorting(this, new AfterSortingEventArgs(columnToSort, order));
         }
 
+        /// <summary>A column made narrower than its MinimumWidth gets that width back.</summary>
+        protected override void OnColumnWidthChanged(ColumnWidthChangedEventArgs e)
+        {
+            OLVColumn column = GetColumn(e.ColumnIndex);
+            if (column != null && column.Width < column.MinimumWidth)
+                column.Width = column.MinimumWidth;
+            base.OnColumnWidthChanged(e);
+        }
+
         protected override void OnColumnClick(ColumnClickEventArgs e)
         {
             base.OnColumnClick(e);
@@ -684,6 +699,9 @@ namespace BrightIdeasSoftware
         {
             row = -1;
             column = -1;
+            // ListView.HitTest throws for a point outside the client area, which mouse moves can report.
+            if (!ClientRectangle.Contains(point))
+                return HitTestLocation.Nothing;
             ListViewHitTestInfo hit = HitTest(point);
             OLVListItem item = hit.Item as OLVListItem;
             if (item == null)
