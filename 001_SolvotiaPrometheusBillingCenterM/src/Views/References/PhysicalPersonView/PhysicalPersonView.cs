@@ -23,6 +23,7 @@ using System.Text.RegularExpressions;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPersonView
 {
+    [SmartPart]
     public partial class PhysicalPersonView : PrometheusView, IPhysicalPersonView
     {
         #region Поля
