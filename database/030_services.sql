@@ -33,9 +33,13 @@ CREATE FUNCTION public.get_services(_is_used boolean, _ishouseservice boolean) R
   ORDER BY name;
 $$ LANGUAGE sql STABLE;
 
-INSERT INTO public.services (name, service_unit, quota_unit, rate_unit, isquotaperperson, ishouseservice, is_obsolete, can_mount_odpu, is_cool_water, is_electro) VALUES
-  ('Отопление', 'Гкал', 'Гкал/м2', 'руб./Гкал', false, false, false, true, false, false),
-  ('Холодное водоснабжение', 'м3', 'м3/чел.', 'руб./м3', true, false, false, true, true, false),
-  ('Электроснабжение', 'кВт*ч', 'кВт*ч/чел.', 'руб./кВт*ч', true, false, false, true, false, true),
-  ('Содержание общего имущества', 'м2', NULL, 'руб./м2', false, true, false, false, false, false),
-  ('Радиоточка', 'шт.', NULL, 'руб./шт.', false, false, true, false, false, false);
+-- Ids as 004's Service names them (1 heating, 3 cold water, 9 hot water, 50 sewage); the others are free.
+INSERT INTO public.services (service_id, name, service_unit, quota_unit, rate_unit, isquotaperperson, ishouseservice, is_obsolete, can_mount_odpu, is_cool_water, is_electro) VALUES
+  (1, 'Отопление', 'Гкал', 'Гкал/м2', 'руб./Гкал', false, false, false, true, false, false),
+  (3, 'Холодное водоснабжение', 'м3', 'м3/чел.', 'руб./м3', true, false, false, true, true, false),
+  (9, 'Горячее водоснабжение', 'м3', 'м3/чел.', 'руб./м3', true, false, false, true, false, false),
+  (50, 'Водоотведение', 'м3', 'м3/чел.', 'руб./м3', true, false, false, false, false, false),
+  (60, 'Электроснабжение', 'кВт*ч', 'кВт*ч/чел.', 'руб./кВт*ч', true, false, false, true, false, true),
+  (70, 'Содержание общего имущества', 'м2', NULL, 'руб./м2', false, true, false, false, false, false),
+  (80, 'Радиоточка', 'шт.', NULL, 'руб./шт.', false, false, true, false, false, false);
+SELECT setval('public.services_service_id_seq', 80);

@@ -186,3 +186,49 @@ CREATE FUNCTION public.getregistrationtypes()
 RETURNS SETOF public.registration_types LANGUAGE sql STABLE AS $$
   SELECT * FROM public.registration_types ORDER BY registrationtypeid
 $$;
+
+-- The kinds of address parameters (areas, counts, marks) that the areas editor sets per period (004's
+-- AddressParameterType, whose constants name the first ones); -1 asks for all.
+CREATE TABLE public.address_parameter_types (
+  address_parameter_type_id bigint PRIMARY KEY,
+  parameter_type_name text NOT NULL,
+  description text NOT NULL DEFAULT '',
+  issquare boolean NOT NULL DEFAULT false,
+  isboolean boolean NOT NULL DEFAULT false,
+  unit_value text,
+  version timestamp NOT NULL DEFAULT now()
+);
+INSERT INTO public.address_parameter_types (address_parameter_type_id, parameter_type_name, issquare, unit_value) VALUES
+  (1, 'Жилая площадь', true, 'м2'), (2, 'Общая площадь дома', true, 'м2'), (3, 'Площадь угловых квартир', true, 'м2'),
+  (4, 'Площадь кв по ГРК к обществу', true, 'м2'), (5, 'Количество квартир в жил доме по рек', false, 'шт');
+
+CREATE FUNCTION public.get_address_parameter_types(_id bigint)
+  RETURNS SETOF public.address_parameter_types LANGUAGE sql STABLE AS
+$$ SELECT * FROM public.address_parameter_types WHERE $1 = -1 OR address_parameter_type_id = $1 ORDER BY 1 $$;
+
+-- The kinds of additional attributes an account may carry per period (004's AccountAdditionalParameter),
+-- for the account's additional attributes screen.
+CREATE TABLE public.account_additional_parameters (
+  account_additional_parameter_id bigserial PRIMARY KEY,
+  namefull text NOT NULL,
+  description text NOT NULL DEFAULT '',
+  "serviceId" bigint,
+  is_for_counter boolean NOT NULL DEFAULT false,
+  document_type_id bigint NOT NULL DEFAULT -1
+);
+
+CREATE FUNCTION public.get_account_additional_parameters()
+  RETURNS SETOF public.account_additional_parameters LANGUAGE sql STABLE AS
+$$ SELECT * FROM public.account_additional_parameters ORDER BY namefull $$;
+
+-- The ways a house of flats is managed (004's HouseAdministrationType), for the house description editor.
+CREATE TABLE public.house_administration_types (
+  house_administration_type_id bigint PRIMARY KEY,
+  house_administration_type_name text NOT NULL
+);
+INSERT INTO public.house_administration_types VALUES
+  (1, 'Не выбран'), (2, 'Непосредственное управление'), (3, 'Управляющая организация'), (4, 'ТСЖ, ЖСК');
+
+CREATE FUNCTION public.get_house_administration_types()
+  RETURNS SETOF public.house_administration_types LANGUAGE sql STABLE AS
+$$ SELECT * FROM public.house_administration_types ORDER BY 1 $$;

@@ -44,3 +44,8 @@ INSERT INTO public.registration_types (registrationtypeid, name) VALUES
   (1, 'Постоянная'),
   (2, 'Временная'),
   (3, 'Временно отсутствующий');
+INSERT INTO public.account_additional_parameters (namefull, description) VALUES
+  ('Процент льготы', 'Доля начислений, оплачиваемая льготой'),
+  ('Телефон для оповещений', 'Номер для автодозвона');
+INSERT INTO public.company_objects (companyobjectid, companyobjecttypeid, sourceid, level_last) VALUES
+  ('Компания-пример,Котельные,Котельная №1', 4, 1, 'Котельная №1');

@@ -91,6 +91,8 @@ namespace Solvotia.Prometheus.BillingCenterModule
             AddService<UIDataSourceService, IUiDataSourceService>();
             AddService<ExcelService, IExcelService>();
             AddService<ServiceGroupService, IServiceGroupService>();
+            // The references and the recalculation read the penalty service from the module's work item.
+            AddService<Infrastructure.Library.Services.Penalty.PenaltyService, Infrastructure.Interface.Services.Penalty.IPenaltyService>();
         }
 
         /// <summary>

@@ -109,5 +109,28 @@ namespace Solvotia.Prometheus.Tests.Part001Core
                 Assert.IsType<PublicHouseCounterView>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
             });
         }
+        [Fact]
+        public void ScreensThatLoadReferenceListsOrTheModulesPenaltyServiceOpenLoadedFromTheirMenus()
+        {
+            var loaded = new System.Collections.Generic.Dictionary<string, bool>();
+            // The penalty schema is not in the database yet, so the calendar's query ends in a message.
+            using (new DialogCloser())
+            {
+                new StartedShell(root =>
+                {
+                    ((Form)root.Items.Get("Shell")).Show();
+                    foreach (var screen in new[] { "AccountWorkItemController|SquareEditorView", "ReportWorkItemController|Debtor4gvsView", "AdministrationWorkItemController|ProductionCalendarView" })
+                    {
+                        var names = screen.Split('|');
+                        TopMenu(root, names[0]).DropDownItems.Cast<ToolStripMenuItem>().Single(item => (string)item.Tag == names[1]).PerformClick();
+                        Application.DoEvents();
+                        var shown = (Control)root.Workspaces["ContentWorkspace"].ActiveSmartPart;
+                        loaded[shown.GetType().Name] = shown.Created;
+                    }
+                }).Run();
+            }
+            Assert.Equal(new[] { "SquareEditorView", "Debtor4gvsView", "ProductionCalendarView" }, loaded.Keys);
+            Assert.All(loaded.Values, Assert.True);
+        }
     }
 }

@@ -1,0 +1,30 @@
+-- The company's own objects (boiler houses, wells, walking routes, address groups …) by their types, as 001's
+-- AddressObjectService reads them through 004's CompanyObjectType and CompanyObject. Arguments arrive by position.
+-- The types that 004's CompanyObjectType names by id.
+CREATE TABLE public.company_object_types (
+  companyobjecttypeid bigint PRIMARY KEY,
+  name text NOT NULL,
+  note text NOT NULL DEFAULT '',
+  isinsider boolean NOT NULL DEFAULT false
+);
+INSERT INTO public.company_object_types (companyobjecttypeid, name) VALUES
+  (2, 'Скважины'), (4, 'Котельные'), (8, 'Маршруты обхода'), (11, 'Муниципальные образования'), (30, 'Управляющие компании');
+
+-- An object: its full name (its id), its type, the heat region it serves and its own name.
+CREATE TABLE public.company_objects (
+  companyobjectid text PRIMARY KEY,
+  companyobjecttypeid bigint NOT NULL REFERENCES public.company_object_types,
+  sourceid bigint REFERENCES settings.heat_regions,
+  level_last text NOT NULL
+);
+
+CREATE FUNCTION public.getcompanyobjecttypes()
+  RETURNS SETOF public.company_object_types LANGUAGE sql STABLE AS
+$$ SELECT * FROM public.company_object_types ORDER BY companyobjecttypeid $$;
+
+-- The objects of a type; a heat region id of -1 asks for those of every region.
+CREATE FUNCTION public.getcompanyobjectbytype(p_companyobjecttypeid bigint, _sourceid bigint)
+  RETURNS TABLE (companyobjectid text, companyobjecttypeid bigint, sourceid bigint, companyobjectid_text text, level_last text)
+  LANGUAGE sql STABLE AS
+$$ SELECT o.companyobjectid, o.companyobjecttypeid, o.sourceid, o.companyobjectid, o.level_last FROM public.company_objects o
+   WHERE o.companyobjecttypeid = $1 AND ($2 = -1 OR o.sourceid = $2) ORDER BY o.companyobjectid $$;
