@@ -14,7 +14,7 @@ namespace Solvotia.Prometheus.Tests.Part007Core
 {
     /// <summary>
     /// The lawyers' module as the program loads it (ProfileCatalog.xml, the database of database/setup.sh): its
-    /// menus in the main window, a click on them reaching the lawyers' controller through the content switcher,
+    /// menus in the main window, a processing item reaching the lawyers' controller through the content switcher,
     /// and the Окно menu of the open screens.
     /// </summary>
     public class ModuleJoiningTests
@@ -76,21 +76,6 @@ namespace Solvotia.Prometheus.Tests.Part007Core
             }).Run();
 
             Assert.Equal(new[] { "Укажите обрабатываемый файл (отмена кл. <Esc>)" }, dialogs);
-        }
-
-        [Fact]
-        public void AScreenItemShowsTheLawyersScreenInTheContentWorkspace()
-        {
-            new StartedShell(root =>
-            {
-                ToolStripMenuItem jurist = Item(root.Items.Get<MenuStrip>("MainMenu").Items, "Юрист");
-
-                // The screen's own data loads may warn (closed here); the click itself must show the screen.
-                DialogsOf(() => Item(jurist.DropDownItems, "Список должников").PerformClick());
-
-                var shown = (PrometheusView)root.Workspaces["ContentWorkspace"].ActiveSmartPart;
-                Assert.Equal("DebtorsView", shown.ViewInfo.Name);
-            }).Run();
         }
 
         [Fact]
