@@ -48,3 +48,18 @@ CREATE FUNCTION version.get_start_prometheus()
 RETURNS date LANGUAGE sql STABLE AS $$
   SELECT min(start_date) FROM version.start_prometheus
 $$;
+
+-- The groups of services a heat region charges under its own account numbers (004's ServiceGroup); the account
+-- numbers name theirs.
+CREATE TABLE settings.service_groups (
+  servicegroupid bigint PRIMARY KEY,
+  sourceid bigint NOT NULL REFERENCES settings.heat_regions,
+  name text NOT NULL,
+  context text NOT NULL DEFAULT '',
+  billsuffix text NOT NULL DEFAULT '',
+  sortid bigint NOT NULL DEFAULT 0
+);
+
+CREATE FUNCTION public.getservicegroups(_sourceid bigint)
+  RETURNS SETOF settings.service_groups LANGUAGE sql STABLE AS
+$$ SELECT * FROM settings.service_groups WHERE sourceid = $1 ORDER BY sortid, servicegroupid $$;

@@ -5,6 +5,8 @@ INSERT INTO settings.companies (companyid, company_name, company_full_name, comp
 INSERT INTO settings.heat_regions (sourceid, companyid, heatregion_name, composite_name, branchcode, regioncode, filial_name, last_charge_date) VALUES
   (1, 'PTE', 'Энский район', 'Компания-пример: Энский район', '01', '25', 'Энский филиал', '2024-05-31');
 INSERT INTO version.start_prometheus (start_date) VALUES ('2015-01-01');
+INSERT INTO settings.service_groups (servicegroupid, sourceid, name, context, billsuffix) VALUES
+  (1, 1, 'Коммунальные услуги', 'Коммунальные услуги', '01');
 
 INSERT INTO public.address_objects (addressobjectid, parentid, part_address, level, type, sourceid, code) VALUES
   ('Компания-пример', NULL, 'Компания-пример', 1, 120, NULL, '0'),

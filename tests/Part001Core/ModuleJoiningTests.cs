@@ -109,8 +109,13 @@ namespace Solvotia.Prometheus.Tests.Part001Core
                 Assert.IsType<PublicHouseCounterView>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
             });
         }
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
+
         [Fact]
-        public void ScreensThatLoadReferenceListsOrTheModulesPenaltyServiceOpenLoadedFromTheirMenus()
+        public void ScreensThatLoadReferenceListsOrTheModulesPenaltyServiceOpenLoadedFromTheirMenusAndTheReportList()
         {
             var loaded = new System.Collections.Generic.Dictionary<string, bool>();
             // The penalty schema is not in the database yet, so the calendar's query ends in a message.
@@ -119,17 +124,26 @@ namespace Solvotia.Prometheus.Tests.Part001Core
                 new StartedShell(root =>
                 {
                     ((Form)root.Items.Get("Shell")).Show();
-                    foreach (var screen in new[] { "AccountWorkItemController|SquareEditorView", "ReportWorkItemController|Debtor4gvsView", "AdministrationWorkItemController|ProductionCalendarView" })
+                    Action<Action> open = click =>
                     {
-                        var names = screen.Split('|');
-                        TopMenu(root, names[0]).DropDownItems.Cast<ToolStripMenuItem>().Single(item => (string)item.Tag == names[1]).PerformClick();
+                        click();
                         Application.DoEvents();
                         var shown = (Control)root.Workspaces["ContentWorkspace"].ActiveSmartPart;
                         loaded[shown.GetType().Name] = shown.Created;
+                    };
+                    foreach (var screen in new[] { "AccountWorkItemController|SquareEditorView", "ReportWorkItemController|Debtor4gvsView", "AdministrationWorkItemController|ProductionCalendarView", "ReportWorkItemController|ReportListView" })
+                    {
+                        var names = screen.Split('|');
+                        open(TopMenu(root, names[0]).DropDownItems.Cast<ToolStripMenuItem>().Single(item => (string)item.Tag == names[1]).PerformClick);
                     }
+                    // The report list opens a report on a click on its label.
+                    var labels = Descendants((Control)root.Workspaces["ContentWorkspace"].ActiveSmartPart).OfType<Label>().ToList();
+                    var onClick = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    foreach (var name in new[] { "labelQuota", "lbManageCompanyRerportView" })
+                        open(() => onClick.Invoke(labels.Single(label => label.Name == name), new object[] { EventArgs.Empty }));
                 }).Run();
             }
-            Assert.Equal(new[] { "SquareEditorView", "Debtor4gvsView", "ProductionCalendarView" }, loaded.Keys);
+            Assert.Equal(new[] { "SquareEditorView", "Debtor4gvsView", "ProductionCalendarView", "ReportListView", "QuotaView", "ManageCompanyRerportView" }, loaded.Keys);
             Assert.All(loaded.Values, Assert.True);
         }
     }

@@ -28,9 +28,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         public static readonly DateTime DatePeriodMin = new DateTime(1753, 1, 1);
 
         /// <summary>
-        /// Наибольшая дата (наибольшая, которую принимает DateTimePicker): период без окончания
+        /// Наибольшая дата, первое число последнего месяца, который принимает DateTimePicker (выбор
+        /// периода до конца этого месяца остаётся в его пределах): период без окончания
         /// </summary>
-        public static readonly DateTime DatePeriodMax = new DateTime(9998, 12, 31);
+        public static readonly DateTime DatePeriodMax = new DateTime(9998, 12, 1);
 
         /// <summary>
         /// Начало периодов без явного начала
