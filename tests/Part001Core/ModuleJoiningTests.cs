@@ -101,14 +101,24 @@ namespace Solvotia.Prometheus.Tests.Part001Core
             Start(root =>
             {
                 TopMenu(root, "CountersWorkItemController").DropDownItems.Cast<ToolStripMenuItem>().Single(item => (string)item.Tag == "PublicHouseCounterView").PerformClick();
-                var counter = new HouseCounter();
-                root.EventTopics["PublicHouseCounterOpen"].Fire(this, new EventArgs<HouseCounter>(counter), null, PublicationScope.Global);
-
                 var counters = root.WorkItems.Get(ModuleName).WorkItems.Get("CountersWorkItemController");
+                var counter = new HouseCounter();
+                Action open = () => root.EventTopics["PublicHouseCounterOpen"].Fire(this, new EventArgs<HouseCounter>(counter), null, PublicationScope.Global);
+
+                // A user whose role may not open the screen: the controller lets the event pass.
+                var user = root.Services.Get<Solvotia.Prometheus.Infrastructure.Interface.Services.Database.IDataAccessService>().CurrentUser;
+                string role = user.role_name;
+                user.role_name = "prometheus_test_no_such_role";
+                open();
+                user.role_name = role;
+                Assert.Null(counters.Items.Get("PublicHouseCounterOpen"));
+
+                open();
                 Assert.Same(counter, counters.Items.Get("PublicHouseCounterOpen"));
                 Assert.IsType<PublicHouseCounterView>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
             });
         }
+
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
