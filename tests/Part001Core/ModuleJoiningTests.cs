@@ -26,7 +26,7 @@ namespace Solvotia.Prometheus.Tests.Part001Core
         /// The program's start up to the shell form's run; instead of running the form it runs the
         /// test's steps on the root work item.
         /// </summary>
-        private class StartedShell : ShellApplication
+        internal class StartedShell : ShellApplication
         {
             private readonly Action<WorkItem> _steps;
 
@@ -119,11 +119,6 @@ namespace Solvotia.Prometheus.Tests.Part001Core
             });
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
-        }
-
         [Fact]
         public void ScreensThatLoadReferenceListsOrTheModulesPenaltyServiceOpenLoadedFromTheirMenusAndTheReportList()
         {
@@ -133,7 +128,8 @@ namespace Solvotia.Prometheus.Tests.Part001Core
             {
                 new StartedShell(root =>
                 {
-                    ((Form)root.Items.Get("Shell")).Show();
+                    var shell = (Form)root.Items.Get("Shell");
+                    shell.Show();
                     Action<Action> open = click =>
                     {
                         click();
@@ -147,10 +143,11 @@ namespace Solvotia.Prometheus.Tests.Part001Core
                         open(TopMenu(root, names[0]).DropDownItems.Cast<ToolStripMenuItem>().Single(item => (string)item.Tag == names[1]).PerformClick);
                     }
                     // The report list opens a report on a click on its label.
-                    var labels = Descendants((Control)root.Workspaces["ContentWorkspace"].ActiveSmartPart).OfType<Label>().ToList();
+                    var labels = Shell.ShellStartTests.Descendants((Control)root.Workspaces["ContentWorkspace"].ActiveSmartPart).OfType<Label>().ToList();
                     var onClick = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     foreach (var name in new[] { "labelQuota", "lbManageCompanyRerportView" })
                         open(() => onClick.Invoke(labels.Single(label => label.Name == name), new object[] { EventArgs.Empty }));
+                    shell.Close();
                 }).Run();
             }
             Assert.Equal(new[] { "SquareEditorView", "Debtor4gvsView", "ProductionCalendarView", "ReportListView", "QuotaView", "ManageCompanyRerportView" }, loaded.Keys);

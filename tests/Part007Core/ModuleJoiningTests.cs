@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Solvotia.Prometheus.Infrastructure.Interface;
-using Solvotia.Prometheus.Infrastructure.Shell;
 using Solvotia.Prometheus.Tests.Part001Core;
 using Xunit;
 
@@ -20,24 +19,17 @@ namespace Solvotia.Prometheus.Tests.Part007Core
     public class ModuleJoiningTests
     {
         /// <summary>
-        /// The program's start with the given use of its root work item in place of the shell form's run.
+        /// The program's start with the given use of its root work item, the shell shown, in place of the shell form's run.
         /// </summary>
-        private class StartedShell : ShellApplication
+        private static void Run(Action<WorkItem> use)
         {
-            private readonly Action<WorkItem> _use;
-
-            public StartedShell(Action<WorkItem> use)
+            new Part001Core.ModuleJoiningTests.StartedShell(root =>
             {
-                _use = use;
-            }
-
-            protected override void Start()
-            {
-                Shell.Show();
-                _use(RootWorkItem);
-                Shell.Close();
-            }
-
+                var shell = (Form)root.Items.Get("Shell");
+                shell.Show();
+                use(root);
+                shell.Close();
+            }).Run();
         }
 
         private class SampleScreen : PrometheusView
@@ -69,11 +61,11 @@ namespace Solvotia.Prometheus.Tests.Part007Core
         public void AProcessingItemReachesTheLawyersControllerThatAsksForTheListFile()
         {
             List<string> dialogs = null;
-            new StartedShell(root =>
+            Run(root =>
             {
                 ToolStripMenuItem jurist = Item(root.Items.Get<MenuStrip>("MainMenu").Items, "Юрист");
                 dialogs = DialogsOf(() => Item(Item(jurist.DropDownItems, "Обработки").DropDownItems, "Установка текущего дебета по списку должников ОСП").PerformClick());
-            }).Run();
+            });
 
             Assert.Equal(new[] { "Укажите обрабатываемый файл (отмена кл. <Esc>)" }, dialogs);
         }
@@ -81,7 +73,7 @@ namespace Solvotia.Prometheus.Tests.Part007Core
         [Fact]
         public void TheWindowMenuListsTheOpenScreensAndSavesAScreenshot()
         {
-            new StartedShell(root =>
+            Run(root =>
             {
                 var workspace = root.Items.Get<DeckWorkspace>("ContentWorkspace");
                 List<string> open = workspace.SmartParts.Cast<PrometheusView>().Where(view => !view.IsServiceView).Select(view => view.ToString()).ToList();
@@ -99,7 +91,7 @@ namespace Solvotia.Prometheus.Tests.Part007Core
                 DateTime before = DateTime.Now.AddSeconds(-1);
                 Assert.Equal(new[] { "Снимок экрана" }, DialogsOf(() => window.DropDownItems[open.Count + 2].PerformClick()));
                 Assert.Contains(new DirectoryInfo(Path.GetTempPath()).GetFiles("screenshot_*.png"), file => file.LastWriteTime >= before);
-            }).Run();
+            });
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Solvotia.Prometheus.Tests.Part007Views
         /// The jurist module's work item under a root that holds the billing module's; the database is a fake that
         /// answers nothing unless a test says so.
         /// </summary>
-        private static WorkItem JuristWorkItem(ISuitService suits, IReportService reports, IExcelService excel = null,
+        internal static WorkItem JuristWorkItem(ISuitService suits, IReportService reports, IExcelService excel = null,
                                                IDataAccessService database = null)
         {
             var root = new WorkItem();

@@ -29,21 +29,6 @@ namespace Solvotia.Prometheus.Tests.Part007Views
     {
         private readonly List<string> _calls = new List<string>();
 
-        /// <summary>
-        /// The jurist module's work item under a root that holds the billing module's, as the program joins them.
-        /// </summary>
-        private static WorkItem JuristWorkItem(ISuitService suits, IReportService reports)
-        {
-            var root = new WorkItem();
-            root.WorkItems.AddNew<WorkItem>("Solvotia.Prometheus.BillingCenterModule").Services.Add<IUiDataSourceService>(new Fake<IUiDataSourceService>().Object);
-            WorkItem jurist = root.WorkItems.AddNew<WorkItem>("Solvotia.Prometheus.JuristModule");
-            jurist.Services.Add<IDataAccessService>(new Fake<IDataAccessService>().Object);
-            jurist.Services.Add<ISuitService>(suits);
-            jurist.Services.Add<IReportService>(reports);
-            jurist.Services.Add<IExcelService>(new Fake<IExcelService>().Object);
-            return jurist;
-        }
-
         [Fact]
         public void TheSuitWorkReportOfAllHeatRegionsNeedsNoAddressWhileAnAddressGroupReportDoes()
         {
@@ -54,7 +39,7 @@ namespace Solvotia.Prometheus.Tests.Part007Views
             });
             var presenter = new SuitWorkReportPresenter
             {
-                WorkItem = JuristWorkItem(new Fake<ISuitService>().Object, reports.Object),
+                WorkItem = Jv1ScreenPresenterTests.JuristWorkItem(new Fake<ISuitService>().Object, reports.Object),
                 GetSettingService = new Fake<ISettingService>().On("GetHeatRegionList", args => new List<HeatRegion>()).Object
             };
             presenter.OnViewReady();
@@ -80,7 +65,7 @@ namespace Solvotia.Prometheus.Tests.Part007Views
                 _calls.Add(string.Join(",", (long[])args[2]));
                 return payments;
             });
-            var presenter = new SuitPaymentsReportViewPresenter { WorkItem = JuristWorkItem(new Fake<ISuitService>().Object, reports.Object) };
+            var presenter = new SuitPaymentsReportViewPresenter { WorkItem = Jv1ScreenPresenterTests.JuristWorkItem(new Fake<ISuitService>().Object, reports.Object) };
             presenter.OnViewReady();
 
             DataSet report = presenter.GenerateReport(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), new long[] { 15, 16 });
@@ -100,7 +85,7 @@ namespace Solvotia.Prometheus.Tests.Part007Views
                     _calls.Add("subsidy " + args[0] + " " + args[1] + " " + ((DateTime)args[2]).ToString("yyyy-MM-dd") + " " + ((DateTime)args[3]).ToString("yyyy-MM-dd"));
                     return new DataTable();
                 });
-            var presenter = new ReturnWithoutPerformingReportViewPresenter { WorkItem = JuristWorkItem(new SuitService(), reports.Object) };
+            var presenter = new ReturnWithoutPerformingReportViewPresenter { WorkItem = Jv1ScreenPresenterTests.JuristWorkItem(new SuitService(), reports.Object) };
             presenter.OnViewReady();
 
             Assert.Single(presenter.GenerateReport("г. Город", true, true, new DateTime(2024, 1, 17), new DateTime(2024, 3, 3)).Tables);
@@ -119,7 +104,7 @@ namespace Solvotia.Prometheus.Tests.Part007Views
                     _calls.Add("detail " + args[1] + " " + args[2] + " " + ((bool[])args[3]).Length + " " + string.Join(",", (string[])args[4]));
                     return new DataTable();
                 });
-            var presenter = new SuitDelayReportViewPresenter { WorkItem = JuristWorkItem(suits.Object, new Fake<IReportService>().Object) };
+            var presenter = new SuitDelayReportViewPresenter { WorkItem = Jv1ScreenPresenterTests.JuristWorkItem(suits.Object, new Fake<IReportService>().Object) };
             presenter.OnViewReady();
             bool ok;
 

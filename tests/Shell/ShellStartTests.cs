@@ -65,7 +65,7 @@ namespace Solvotia.Prometheus.Tests.Shell
             }
         }
 
-        private static IEnumerable<Control> Descendants(Control control)
+        internal static IEnumerable<Control> Descendants(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }

@@ -8,7 +8,6 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Penalty;
-using Solvotia.Prometheus.Infrastructure.Library.Services.Penalty;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
 {
@@ -54,10 +53,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
         public override void OnViewReady()
         {
             base.OnViewReady();
-            // The penalty service belongs to the module's work item, as for the charge and payment
-            // inquiry; the banking screens may not have added it yet.
-            var moduleServices = WorkItem.RootWorkItem.WorkItems.Get("Solvotia.Prometheus.BillingCenterModule").Services;
-            _penaltyService = moduleServices.Get<IPenaltyService>() ?? moduleServices.AddNew<PenaltyService, IPenaltyService>();
+            // The penalty service belongs to the module's work item, as for the charge and payment inquiry.
+            _penaltyService = WorkItem.RootWorkItem.WorkItems.Get("Solvotia.Prometheus.BillingCenterModule").Services.Get<IPenaltyService>();
         }
 
         public override void OnCloseView()

@@ -3,7 +3,6 @@ using System.Data;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Penalty;
-using Solvotia.Prometheus.Infrastructure.Library.Services.Penalty;
 
 namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.SharePenaltyReportView
 {
@@ -17,10 +16,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.SharePenaltyRepor
         public override void OnViewReady()
         {
             base.OnViewReady();
-            // The penalty service belongs to the module's work item; the banking screens may not
-            // have added it yet.
-            var moduleServices = WorkItem.RootWorkItem.WorkItems.Get("Solvotia.Prometheus.BillingCenterModule").Services;
-            _penaltyService = moduleServices.Get<IPenaltyService>() ?? moduleServices.AddNew<PenaltyService, IPenaltyService>();
+            // The penalty service belongs to the module's work item, as for the charge and payment inquiry.
+            _penaltyService = WorkItem.RootWorkItem.WorkItems.Get("Solvotia.Prometheus.BillingCenterModule").Services.Get<IPenaltyService>();
         }
 
         public override void OnCloseView()
