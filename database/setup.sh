@@ -20,6 +20,6 @@ psql() { command psql -h localhost -p "$port" -U postgres -v ON_ERROR_STOP=1 -q 
 psql -d postgres -c "DROP DATABASE IF EXISTS $db WITH (FORCE)" -c "CREATE DATABASE $db"
 for f in "$here"/*.sql; do
   [ -e "$f" ] || continue
-  psql -d "$db" -v login="$login" -f "$f" >/dev/null
+  PGOPTIONS='-c check_function_bodies=off' psql -d "$db" -v login="$login" -f "$f" >/dev/null
 done
 echo "database $db ready on localhost:$port"
