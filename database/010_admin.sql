@@ -148,3 +148,20 @@ $$;
 SELECT format('CREATE ROLE %I LOGIN SUPERUSER', :'login')
 WHERE NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = :'login') \gexec
 SELECT format('ALTER ROLE %I LOGIN SUPERUSER', :'login') \gexec
+
+-- The events that the screens record (005's SettingService.LogEvents): what was done, by whom and when, on which
+-- account (null for none).
+CREATE TABLE public.event_log (
+  id bigserial PRIMARY KEY,
+  event_name text NOT NULL,
+  accountid bigint,
+  servicegroupid bigint,
+  user_name text NOT NULL DEFAULT session_user,
+  event_time timestamp NOT NULL DEFAULT localtimestamp
+);
+
+CREATE FUNCTION public.log_events(_name text, _accountid bigint, _servicegroupid bigint)
+RETURNS void LANGUAGE sql AS $$
+  INSERT INTO public.event_log (event_name, accountid, servicegroupid)
+  VALUES ($1, CASE WHEN $2 > 0 THEN $2 END, CASE WHEN $3 > 0 THEN $3 END)
+$$;
