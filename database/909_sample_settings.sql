@@ -39,3 +39,55 @@ INSERT INTO settings.setting_values (valueid, settingid, valuedate, settingvalue
   (14, 13, '2015-01-01', 'АО "Компания-пример"'),
   (15, 14, '2015-01-01', 'Иванов И. И.');
 SELECT setval('settings.setting_values_valueid_seq', 15);
+
+-- Groups of users and two users (roles are the server's, so they are made once and kept), what they may open,
+-- their directory groups and grant levels.
+SELECT format('CREATE ROLE %I NOLOGIN', r) FROM unnest(ARRAY['operators', 'economists', 'jurists']) r
+WHERE NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = r) \gexec
+SELECT format('CREATE ROLE %I LOGIN', r) FROM unnest(ARRAY['ivanova', 'petrov']) r
+WHERE NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = r) \gexec
+COMMENT ON ROLE operators IS 'Операторы';
+COMMENT ON ROLE economists IS 'Экономисты';
+COMMENT ON ROLE jurists IS 'Юристы';
+COMMENT ON ROLE ivanova IS 'Иванова Н. С., оператор';
+COMMENT ON ROLE petrov IS 'Петров А. В., экономист';
+GRANT operators TO ivanova;
+GRANT economists TO petrov;
+INSERT INTO admin.role_accordance (accordance_role, accordance_ad) VALUES
+  ('operators', 'Prometheus-Operators'),
+  ('economists', 'Prometheus-Economists'),
+  ('jurists', 'Prometheus-Jurists');
+INSERT INTO admin.role_levels (role_name, role_level) VALUES
+  ('operators', 4), ('economists', 6), ('jurists', 5);
+INSERT INTO admin.views (view_name, details_name) VALUES
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView.AccountEditorView', 'Редактор ЛС'),
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculationView.ManualRecalculationView', 'Ручной перерасчет'),
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView.PaymentRegisterView', 'Реестр оплат'),
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister.PenaltyRegisterView', 'Начисление пени'),
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView.UsersView', 'Пользователи, права доступа');
+INSERT INTO admin.view_access (view_name, role_name) VALUES
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView.AccountEditorView', 'operators'),
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView.PaymentRegisterView', 'operators'),
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView.AccountEditorView', 'economists'),
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculationView.ManualRecalculationView', 'economists'),
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister.PenaltyRegisterView', 'economists');
+INSERT INTO admin.view_controls_access (view_name, control_name, role_name, enable) VALUES
+  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView.AccountEditorView', 'btnSave', 'operators', false);
+
+-- The production calendar of 2015–2026: Saturdays, Sundays and the public holidays are days off, the working day
+-- before a holiday is shortened.
+INSERT INTO penalty.calendar_days (day, day_type)
+SELECT d, CASE WHEN extract(isodow FROM d) > 5 OR to_char(d, 'MM-DD') IN ('01-01', '01-02', '01-03', '01-04', '01-05',
+    '01-06', '01-07', '01-08', '02-23', '03-08', '05-01', '05-09', '06-12', '11-04') THEN 1
+  WHEN to_char(d + 1, 'MM-DD') IN ('02-23', '03-08', '05-01', '05-09', '06-12', '11-04', '01-01') THEN 2 ELSE 0 END
+FROM generate_series(date '2015-01-01', date '2026-12-31', interval '1 day') g(d0), LATERAL (SELECT g.d0::date AS d) x;
+UPDATE penalty.calendar_days SET day_type = 1 WHERE day_type = 2 AND extract(isodow FROM day) > 5;
+
+-- The key rates of the Bank of Russia from 2022 on.
+INSERT INTO penalty.refinancing_rates (rr_start_date, rr_value, rr_reason) VALUES
+  ('2022-01-01', 8.50, 'Информация Банка России от 17.12.2021'),
+  ('2022-02-28', 20.00, 'Информация Банка России от 28.02.2022'),
+  ('2022-09-19', 7.50, 'Информация Банка России от 16.09.2022'),
+  ('2023-08-15', 12.00, 'Информация Банка России от 15.08.2023'),
+  ('2023-12-18', 16.00, 'Информация Банка России от 15.12.2023'),
+  ('2024-07-29', 18.00, 'Информация Банка России от 26.07.2024');

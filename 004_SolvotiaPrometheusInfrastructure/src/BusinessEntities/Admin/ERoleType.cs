@@ -11,7 +11,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
         Role = rtRole,
         rtRoles = rtRole,
         postgres = rtRole,
-        Login = rtLogin,
+        // The login editor lists under this name the group roles a login may join.
+        Login = rtRole,
         User = rtLogin,
         rtUser = rtLogin,
         rtUsers = rtLogin,
