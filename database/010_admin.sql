@@ -429,3 +429,39 @@ CREATE FUNCTION admin.script_all_get()
 RETURNS text LANGUAGE sql STABLE AS $$
   SELECT concat_ws(E'\n', admin.script_by_role_get('', true), admin.script_by_role_get('', false))
 $$;
+
+-- What the users did (Администратор › UsersOperationsView): the functions the screens called (execute_log) and the
+-- events they recorded (event_log), of a period and a user ('' for every one).
+CREATE SCHEMA IF NOT EXISTS reports;
+
+CREATE FUNCTION reports.get_users_operations(_periodstart date, _periodend date, _user_name text)
+RETURNS TABLE (operation_time timestamp, user_name text, operation text, account text, returned_rows bigint,
+  error text, parameters text)
+LANGUAGE sql STABLE AS $$
+  SELECT l.start_time, l.user_name, l.function_name, '', l.returned_rows_quantity, coalesce(l.exception_message, ''),
+    coalesce(l.parameter_set, '')
+  FROM public.execute_log l
+  WHERE l.start_time >= $1 AND l.start_time < $2 + 1 AND coalesce($3, '') IN ('', l.user_name)
+  UNION ALL
+  SELECT e.event_time, e.user_name, e.event_name,
+    coalesce((SELECT n.fullnumber FROM public.account_full_numbers n WHERE n.accountid = e.accountid
+      ORDER BY n.servicegroupid = e.servicegroupid DESC LIMIT 1), ''), NULL, '', ''
+  FROM public.event_log e
+  WHERE e.event_time >= $1 AND e.event_time < $2 + 1 AND coalesce($3, '') IN ('', e.user_name)
+  ORDER BY 1
+$$;
+
+CREATE FUNCTION reports.get_users_list_4operations()
+RETURNS TABLE (user_name text) LANGUAGE sql STABLE AS $$
+  SELECT user_name FROM public.execute_log WHERE user_name <> '' UNION SELECT user_name FROM public.event_log ORDER BY 1
+$$;
+
+-- The operations summed up by user and operation: how many, with errors, the first and the last.
+CREATE FUNCTION reports.get_users_operations_aggregate(_periodstart date, _periodend date, _user_name text)
+RETURNS TABLE (user_name text, operation text, operations_count bigint, errors_count bigint, first_time timestamp,
+  last_time timestamp)
+LANGUAGE sql STABLE AS $$
+  SELECT o.user_name, o.operation, count(*), count(*) FILTER (WHERE o.error <> ''), min(o.operation_time), max(o.operation_time)
+  FROM reports.get_users_operations($1, $2, $3) o
+  GROUP BY 1, 2 ORDER BY 1, 2
+$$;

@@ -2,7 +2,6 @@
 -- computed by, the overdue debts of the accounts and the penalty on each, the penalty registers and reports.
 -- The debts come from the charges (400_charges.sql) and the payments (500_bank.sql).
 CREATE SCHEMA penalty;
-CREATE SCHEMA IF NOT EXISTS reports;
 
 -- The production calendar: the type of each day (003's CalendarDayType: 0 working, 1 a day off or holiday,
 -- 2 a shortened day before a holiday).
