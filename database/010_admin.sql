@@ -430,8 +430,8 @@ RETURNS text LANGUAGE sql STABLE AS $$
   SELECT concat_ws(E'\n', admin.script_by_role_get('', true), admin.script_by_role_get('', false))
 $$;
 
--- What the users did (Администратор › UsersOperationsView): the functions the screens called (execute_log) and the
--- events they recorded (event_log), of a period and a user ('' for every one).
+-- What the users did (Администратор › UsersOperationsView): the functions the screens called (those execute_log
+-- keeps) and the events they recorded (event_log), of a period and a user ('' for every one).
 CREATE SCHEMA IF NOT EXISTS reports;
 
 CREATE FUNCTION reports.get_users_operations(_periodstart date, _periodend date, _user_name text)
@@ -442,6 +442,7 @@ LANGUAGE sql STABLE AS $$
     coalesce(l.parameter_set, '')
   FROM public.execute_log l
   WHERE l.start_time >= $1 AND l.start_time < $2 + 1 AND coalesce($3, '') IN ('', l.user_name)
+    AND l.function_name <> 'public.log_events'
   UNION ALL
   SELECT e.event_time, e.user_name, e.event_name,
     coalesce((SELECT n.fullnumber FROM public.account_full_numbers n WHERE n.accountid = e.accountid

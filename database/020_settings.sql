@@ -117,10 +117,16 @@ RETURNS TABLE (settingvalue text, valuedate date, settingid bigint, valueid bigi
   LIMIT 1
 $$;
 
--- The value of the heat region's common setting of the name in force on the date; null when there is none.
-CREATE FUNCTION settings.get_setting_current(_nameshort text, _sourceid bigint, _date date)
+-- The value of the heat region's common setting of the name in force on the date: null (for the program, no row)
+-- when there is none.
+CREATE FUNCTION settings.setting_value(p_nameshort text, p_sourceid bigint, p_date date)
 RETURNS text LANGUAGE sql STABLE AS $$
   SELECT settingvalue FROM settings.setting_get($2, $1, $3, 0)
+$$;
+
+CREATE FUNCTION settings.get_setting_current(_nameshort text, _sourceid bigint, _date date)
+RETURNS SETOF text LANGUAGE sql STABLE AS $$
+  SELECT v FROM settings.setting_value($1, $2, $3) v WHERE v IS NOT NULL
 $$;
 
 CREATE FUNCTION settings.get_setting_categorys()

@@ -124,10 +124,10 @@ RETURNS TABLE (debt_month date, first_debt numeric, due_date date, period_start 
   rate numeric, share integer, days integer, penalty numeric, paid numeric, paid_date date, event text, is_closed boolean)
 LANGUAGE sql STABLE AS $$
   WITH cfg AS (
-    SELECT coalesce(settings.get_setting_current('PaymentDueDay', n.sourceid, $4)::integer, 10) AS due_day,
-      coalesce(settings.get_setting_current('PenaltyGracePeriodDays', n.sourceid, $4)::integer, 30) AS grace,
-      coalesce(settings.get_setting_current('PenaltyRateShareUntil90', n.sourceid, $4)::integer, 300) AS share1,
-      coalesce(settings.get_setting_current('PenaltyRateShareFrom91', n.sourceid, $4)::integer, 130) AS share2
+    SELECT coalesce(settings.setting_value('PaymentDueDay', n.sourceid, $4)::integer, 10) AS due_day,
+      coalesce(settings.setting_value('PenaltyGracePeriodDays', n.sourceid, $4)::integer, 30) AS grace,
+      coalesce(settings.setting_value('PenaltyRateShareUntil90', n.sourceid, $4)::integer, 300) AS share1,
+      coalesce(settings.setting_value('PenaltyRateShareFrom91', n.sourceid, $4)::integer, 130) AS share2
     FROM public.account_full_numbers n WHERE n.accountid = $1 AND n.servicegroupid = $2
     ORDER BY n.fullnumber LIMIT 1),
   mon AS (SELECT * FROM penalty.account_debts($1, $2) WHERE month <= $4),

@@ -60,19 +60,19 @@ INSERT INTO admin.role_accordance (accordance_role, accordance_ad) VALUES
 INSERT INTO admin.role_levels (role_name, role_level) VALUES
   ('operators', 4), ('economists', 6), ('jurists', 5);
 INSERT INTO admin.views (view_name, details_name) VALUES
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView.AccountEditorView', 'Редактор ЛС'),
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculationView.ManualRecalculationView', 'Ручной перерасчет'),
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView.PaymentRegisterView', 'Реестр оплат'),
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister.PenaltyRegisterView', 'Начисление пени'),
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView.UsersView', 'Пользователи, права доступа');
+  ('AccountEditorView', 'Редактор ЛС'),
+  ('ManualRecalculationView', 'Ручной перерасчет'),
+  ('PaymentRegisterView', 'Реестр оплат'),
+  ('PenaltyRegisterView', 'Начисление пени'),
+  ('UsersView', 'Пользователи, права доступа');
 INSERT INTO admin.view_access (view_name, role_name) VALUES
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView.AccountEditorView', 'operators'),
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterView.PaymentRegisterView', 'operators'),
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView.AccountEditorView', 'economists'),
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculationView.ManualRecalculationView', 'economists'),
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister.PenaltyRegisterView', 'economists');
+  ('AccountEditorView', 'operators'),
+  ('PaymentRegisterView', 'operators'),
+  ('AccountEditorView', 'economists'),
+  ('ManualRecalculationView', 'economists'),
+  ('PenaltyRegisterView', 'economists');
 INSERT INTO admin.view_controls_access (view_name, control_name, role_name, enable) VALUES
-  ('Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountEditorView.AccountEditorView', 'btnSave', 'operators', false);
+  ('AccountEditorView', 'btnSave', 'operators', false);
 
 -- The production calendar of 2015–2026: Saturdays, Sundays and the public holidays are days off, the working day
 -- before a holiday is shortened.
