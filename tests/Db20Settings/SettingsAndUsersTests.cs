@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -25,9 +26,9 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
     {
         /// <summary>
         /// Starts the program (ModuleJoiningTests.StartedShell), opens the screen from its controller's menu and runs
-        /// the steps on the controller's work item; no message may be shown.
+        /// the steps on the controller's work item; the titles of the messages shown meanwhile.
         /// </summary>
-        internal static void OnScreen(string controller, string screen, Action<WorkItem> steps)
+        internal static List<string> OnScreen(string controller, string screen, Action<WorkItem> steps)
         {
             using (var dialogs = new DialogCloser())
             {
@@ -37,14 +38,14 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
                         .DropDownItems.Cast<ToolStripMenuItem>().Single(item => (string)item.Tag == screen).PerformClick();
                     steps(root.WorkItems.Get("Solvotia.Prometheus.BillingCenterModule").WorkItems.Get(controller));
                 }).Run();
-                Assert.Empty(dialogs.Closed);
+                return dialogs.Closed;
             }
         }
 
         [Fact]
         public void ASettingIsReadByNameAndDateForTheCurrentHeatRegion()
         {
-            OnScreen("ReferencesWorkItemController", "BillSettingsView", controller =>
+            Assert.Empty(OnScreen("ReferencesWorkItemController", "BillSettingsView", controller =>
             {
                 var settings = controller.Services.Get<ISettingService>();
                 Assert.Equal(1L, settings.GetHeatRegion().Id);
@@ -55,13 +56,13 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
                 Assert.Equal("Оплачивайте до 10-го числа", settings.SettingValueGet(1, "BillMessage", DateTime.Today, 1).Rows[0][0]);
                 Assert.Empty(settings.SettingValueGet(1, "BillMessage", DateTime.Today, 0).Rows);
                 Assert.Equal(1L, settings.GetHeatRegion(new ServiceGroup(1)).Id);
-            });
+            }));
         }
 
         [Fact]
         public void ASettingsValueIsSavedAndDeletedOnlyAfterTheHeatRegionsClosedMonths()
         {
-            OnScreen("ReferencesWorkItemController", "BillSettingsView", controller =>
+            Assert.Empty(OnScreen("ReferencesWorkItemController", "BillSettingsView", controller =>
             {
                 var settings = controller.Services.Get<ISettingService>();
                 SettingType signer = settings.GetSetingTypes(settings.GetHeatRegion(), new ServiceGroup(-1), new SettingCategory("PENALTY"))
@@ -76,7 +77,7 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
                 saved.SettingType = signer;
                 Assert.Equal("", settings.DeleteSetingValue(saved));
                 Assert.Equal("Главный бухгалтер Иванова Н. С.", settings.GetSettingValueByDate("PenaltySigner", new DateTime(2024, 7, 1)));
-            });
+            }));
         }
 
         [Fact]
@@ -84,7 +85,7 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
         {
             const string editor = "AccountEditorView";
             const string users = "UsersView";
-            OnScreen("AdministrationWorkItemController", "UsersView", controller =>
+            Assert.Empty(OnScreen("AdministrationWorkItemController", "UsersView", controller =>
             {
                 IAdminService admin = controller.Items.AddNew<UsersViewPresenter>().AdminService;
                 bool ok;
@@ -123,13 +124,13 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
                     admin.DropRole("db20_cashiers", ERoleType.Role);
                 }
                 Assert.Empty(admin.GetRoles(out ok, ERoleType.Role, "db20_cashiers"));
-            });
+            }));
         }
 
         [Fact]
         public void AGroupsGrantLevelAndItsPrivilegesOnTablesAreThoseTheScreenGives()
         {
-            OnScreen("AdministrationWorkItemController", "UsersView", controller =>
+            Assert.Empty(OnScreen("AdministrationWorkItemController", "UsersView", controller =>
             {
                 IAdminService admin = controller.Items.AddNew<UsersViewPresenter>().AdminService;
                 bool ok;
@@ -151,13 +152,13 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
                     views.grant_select = EPrivilegeOption.REVOKE;
                     admin.GrantRelationApply(views, "operators", out ok);
                 }
-            });
+            }));
         }
 
         [Fact]
         public void TheOperationsOfAUserAreListedOneByOneAndSummedUp()
         {
-            OnScreen("AdministrationWorkItemController", "UsersOperationsView", controller =>
+            Assert.Empty(OnScreen("AdministrationWorkItemController", "UsersOperationsView", controller =>
             {
                 var presenter = controller.Items.AddNew<UsersOperationsViewPresenter>();
                 var settings = controller.Services.Get<ISettingService>();
@@ -173,7 +174,7 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
                 DataTable summed = presenter.GetUsersOperations(Reports.GetUsersOperationsAgregate, DateTime.Today, DateTime.Today, login);
                 Assert.True((long)summed.Rows.Cast<DataRow>().Single(row => (string)row["operation"] == "reports.Get_Users_Operations")["operations_count"] >= 1);
                 Assert.Empty(presenter.GetUsersOperations(Reports.GetUsersOperations, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-1), login).Rows);
-            });
+            }));
         }
     }
 }

@@ -123,7 +123,7 @@ namespace Solvotia.Prometheus.Tests.Part001Core
         public void ScreensThatLoadReferenceListsOrTheModulesPenaltyServiceOpenLoadedFromTheirMenusAndTheReportList()
         {
             var loaded = new System.Collections.Generic.Dictionary<string, bool>();
-            // The penalty schema is not in the database yet, so the calendar's query ends in a message.
+            // A message that a screen shows on load is closed.
             using (new DialogCloser())
             {
                 new StartedShell(root =>
