@@ -372,16 +372,21 @@ LANGUAGE sql STABLE AS $$
   ORDER BY n.address
 $$;
 
+-- The last day an account's group has its penalty computed (accrued) to; null before any.
 CREATE FUNCTION penalty.get_last_charge_date(_accountid bigint, _servicegroupid bigint)
 RETURNS date LANGUAGE sql STABLE AS $$
-  SELECT max(date) FROM penalty.charge_transactions WHERE accountid = $1 AND servicegroupid = $2
+  SELECT max(p.period_end) FROM penalty.overdue_debts d JOIN penalty.overdue_debt_periods p ON p.overdue_debt_id = d.id
+  WHERE d.accountid = $1 AND d.servicegroupid = $2
 $$;
 
--- What moved an account's penalty balance: its charges, its recalculations (those of type 18 written off under a
--- promotion: "action"), its payments and the returns of payments, as bank.transactions of scope 2 (500) book them.
+-- What moved an account's penalty balance: the penalty computed (by the day its period starts), its
+-- recalculations (those of type 18 written off under a promotion: "action"), its payments and the returns of
+-- payments, as bank.transactions of scope 2 (500) book them.
 CREATE FUNCTION penalty.penalty_moves(p_accountid bigint, p_servicegroupid bigint)
 RETURNS TABLE (date date, kind text, amount numeric) LANGUAGE sql STABLE AS $$
-  SELECT c.date, 'charge', c.amount FROM penalty.charge_transactions c WHERE c.accountid = $1 AND c.servicegroupid = $2
+  SELECT p.period_start, 'charge', p.penalty
+  FROM penalty.overdue_debts d JOIN penalty.overdue_debt_periods p ON p.overdue_debt_id = d.id
+  WHERE d.accountid = $1 AND d.servicegroupid = $2
   UNION ALL
   SELECT t.date, CASE WHEN t.transactiontypeid = 3 THEN CASE WHEN t.amount >= 0 THEN 'payment' ELSE 'payment_recalculation' END
       WHEN r.recalculationtypeid = 18 THEN 'action' ELSE 'recalculation' END, t.amount
@@ -389,7 +394,7 @@ RETURNS TABLE (date date, kind text, amount numeric) LANGUAGE sql STABLE AS $$
   WHERE t.accountid = $1 AND t.servicegroupid = $2 AND t.scopeid = 2 AND t.transactiontypeid IN (2, 3)
 $$;
 
--- The penalty balance of an account's group by month of the period: at its start, charged, recalculated (of it
+-- The penalty balance of an account's group by month of the period: at its start, computed, recalculated (of it
 -- under a promotion), paid, payments returned, at its end.
 CREATE FUNCTION penalty.get_penalty_balance_month(_accountid bigint, _servicegroupid bigint, _periodstart date, _periodend date)
 RETURNS TABLE (monthdate date, openingbalance numeric, charge numeric, recalculation numeric, recalculation_action numeric,
@@ -458,7 +463,7 @@ LANGUAGE sql STABLE AS $$
   ORDER BY d.debt_month, p.period_start
 $$;
 
--- The penalty balance of an account's group over the period: charged and recalculated less paid in it. Mode 1
+-- The penalty balance of an account's group over the period: computed and recalculated less paid in it. Mode 1
 -- first computes the penalty of the months not computed yet, mode 2 computes it anew, 0 changes nothing.
 CREATE FUNCTION penalty.penalty_balance_amount_get(_accountid bigint, _servicegroupid bigint, _number integer,
   _month date, _month2 date)
@@ -487,7 +492,7 @@ LANGUAGE sql STABLE AS $$
   FROM penalty.periods($1, $2, $3, least($4, $8)) p
 $$;
 
--- The accounts whose penalty was cut back (recalculated down) up to the date: charged, cut back, paid, left.
+-- The accounts whose penalty was cut back (recalculated down) up to the date: computed, cut back, paid, left.
 CREATE FUNCTION penalty.get_charged_exclusion_by_account(_date date)
 RETURNS TABLE (fullnumber text, address text, fio text, charged numeric, excluded numeric, paid numeric, balance numeric)
 LANGUAGE sql STABLE AS $$
