@@ -28,15 +28,10 @@ $$;
 
 -- Sets the type of a day; true when it is set.
 CREATE FUNCTION penalty.calendar_set_day(_date date, _number integer)
-RETURNS boolean LANGUAGE plpgsql AS $$
-BEGIN
-  IF _number NOT IN (0, 1, 2) THEN
-    RAISE EXCEPTION 'Неизвестный тип дня: %', _number;
-  END IF;
-  INSERT INTO penalty.calendar_days (day, day_type) VALUES (_date, _number)
-  ON CONFLICT (day) DO UPDATE SET day_type = excluded.day_type;
-  RETURN true;
-END
+RETURNS boolean LANGUAGE sql AS $$
+  INSERT INTO penalty.calendar_days (day, day_type) VALUES ($1, $2)
+  ON CONFLICT (day) DO UPDATE SET day_type = excluded.day_type
+  RETURNING true
 $$;
 
 -- The first working day on or after the date (a day the calendar does not hold counts as working).
@@ -50,7 +45,7 @@ $$;
 CREATE TABLE penalty.refinancing_rates (
   rr_id bigserial PRIMARY KEY,
   rr_start_date date NOT NULL UNIQUE,
-  rr_value numeric(6,2) NOT NULL CHECK (rr_value > 0 AND rr_value <= 100),
+  rr_value numeric(6,2) NOT NULL,
   rr_reason text NOT NULL
 );
 
