@@ -7,10 +7,14 @@ CREATE TABLE public.company_object_types (
   note text NOT NULL DEFAULT '',
   isinsider boolean NOT NULL DEFAULT false
 );
-INSERT INTO public.company_object_types (companyobjecttypeid, name) VALUES
-  (2, 'Скважины'), (4, 'Котельные'), (8, 'Маршруты обхода'), (11, 'Муниципальные образования'), (30, 'Управляющие компании');
+-- The company's own kinds (isinsider) group addresses in the address group pickers; the others are outside
+-- organisations.
+INSERT INTO public.company_object_types (companyobjecttypeid, name, isinsider) VALUES
+  (2, 'Скважины', true), (4, 'Котельные', true), (7, 'Группы адресов для отчетов', true), (8, 'Маршруты обхода', true),
+  (11, 'Муниципальные образования', false), (30, 'Управляющие компании', false);
 
--- An object: its full name (its id), its type, the heat region it serves and its own name.
+-- An object: its full name (its id: "<type>, <heat region's composite name>, <name>", as 004's CompanyObject reads
+-- it), its type, the heat region it serves and its own name.
 CREATE TABLE public.company_objects (
   companyobjectid text PRIMARY KEY,
   companyobjecttypeid bigint NOT NULL REFERENCES public.company_object_types,

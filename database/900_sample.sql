@@ -50,4 +50,4 @@ INSERT INTO public.account_additional_parameters (namefull, description) VALUES
   ('Процент льготы', 'Доля начислений, оплачиваемая льготой'),
   ('Телефон для оповещений', 'Номер для автодозвона');
 INSERT INTO public.company_objects (companyobjectid, companyobjecttypeid, sourceid, level_last) VALUES
-  ('Компания-пример,Котельные,Котельная №1', 4, 1, 'Котельная №1');
+  ('Котельные, Компания-пример: Энский район, Котельная №1', 4, 1, 'Котельная №1');
