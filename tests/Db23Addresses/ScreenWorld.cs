@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI.SmartParts;
+using Npgsql;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
+using Solvotia.Prometheus.Infrastructure.Shell;
+using Solvotia.Prometheus.Tests.Part001Core;
+
+namespace Solvotia.Prometheus.Tests.Db23Addresses
+{
+    /// <summary>
+    /// The program's start with the database of database/setup.sh, its shell shown; instead of running the shell form
+    /// it runs the test's steps as a user would go: a screen opened from its menu, its controls filled and its buttons
+    /// clicked, the message boxes answered and noted; and what landed in the database read back.
+    /// </summary>
+    internal class ScreenWorld : ShellApplication
+    {
+        private readonly Action<ScreenWorld> _steps;
+
+        private ScreenWorld(Action<ScreenWorld> steps)
+        {
+            _steps = steps;
+        }
+
+        public DialogCloser Dialogs { get; private set; }
+
+        /// <summary>
+        /// Starts the program and runs the steps in it, the message boxes answered Yes once Dialogs.Answer says so;
+        /// answers those boxes.
+        /// </summary>
+        public static DialogCloser Run(Action<ScreenWorld> steps)
+        {
+            var world = new ScreenWorld(steps);
+            using (world.Dialogs = new DialogCloser())
+            {
+                try { world.Run(); } finally { foreach (var t in world.Dialogs.Closed.Zip(world.Dialogs.Texts, (a, b) => a + " :: " + b)) System.Console.Error.WriteLine("DIALOG " + t); }
+            }
+            return world.Dialogs;
+        }
+
+        protected override void Start()
+        {
+            Shell.Show();
+            Application.DoEvents();
+            try
+            {
+                _steps(this);
+            }
+            finally
+            {
+                Shell.Close();
+            }
+        }
+
+        /// <summary>
+        /// Clicks the item of the controller's top menu that opens the screen, and answers the screen shown.
+        /// </summary>
+        public Control Open(string controller, string screen)
+        {
+            var top = RootWorkItem.Items.Get<MenuStrip>("MainMenu").Items.OfType<ToolStripMenuItem>().Single(item => (string)item.Tag == controller);
+            top.DropDownItems.OfType<ToolStripMenuItem>().Single(item => (string)item.Tag == screen).PerformClick();
+            Application.DoEvents();
+            return (Control)((IWorkspace)RootWorkItem.Workspaces["ContentWorkspace"]).ActiveSmartPart;
+        }
+
+        public static T Find<T>(Control screen, string name) where T : Control
+        {
+            return (T)screen.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Clicks the button, and lets the screen handle what follows.
+        /// </summary>
+        public static void Click(Control screen, string button)
+        {
+            Find<Button>(screen, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The first column of the first row of the query, its parameters @p0, @p1 … given.
+        /// </summary>
+        public object Scalar(string sql, params object[] values)
+        {
+            var data = RootWorkItem.Services.Get<IDataAccessService>();
+            NpgsqlCommand command = data.GetSqlStringCommand(sql);
+            for (int i = 0; i < values.Length; i++)
+                command.Parameters.AddWithValue("p" + i, values[i]);
+            return data.ExecuteScalar(command);
+        }
+    }
+}
