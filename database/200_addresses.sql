@@ -246,9 +246,9 @@ LANGUAGE sql STABLE AS $$
   ORDER BY d.addressobjectid, d.periodstartdate DESC
 $$;
 
--- Fits a new period of an address into its others (those of the same kind, as the query given finds them by its
--- $1 address, $2 kind, $3 start, $4 end and $5 own id): a period that began before it and goes on into it ends the
--- day before; one that begins within it is a reason to refuse, answered. Empty when it fits.
+-- Fits a period of an address (its id, or -1 for a new one) among the others of the address in the table (and of
+-- the same kind, when the table's kind column is named): one that began before it and goes on into it ends the day
+-- before; one that begins within it is the reason to refuse, answered. Empty when it fits.
 CREATE FUNCTION public.fit_period(p_table text, p_idcolumn text, p_kind text, _id bigint, _address text, _kind bigint,
   _periodstart date, _periodend date)
 RETURNS text LANGUAGE plpgsql AS $$
@@ -410,11 +410,20 @@ BEGIN
   RETURN '';
 END $$;
 
+-- Deletes a parameter's period; the period before it, when it ended the day before, takes its end.
 CREATE FUNCTION public.delete_address_parameter_period(_id bigint)
 RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  p public.address_parameter_periods;
 BEGIN
-  DELETE FROM public.address_parameter_periods WHERE address_parameter_period_id = _id;
-  RETURN CASE WHEN FOUND THEN '' ELSE 'Значение параметра не найдено' END;
+  DELETE FROM public.address_parameter_periods WHERE address_parameter_period_id = _id RETURNING * INTO p;
+  IF NOT FOUND THEN
+    RETURN 'Значение параметра не найдено';
+  END IF;
+  UPDATE public.address_parameter_periods SET periodenddate = p.periodenddate, version = localtimestamp
+  WHERE addressobjectid = p.addressobjectid AND address_parameter_type_id = p.address_parameter_type_id
+    AND periodenddate = p.periodstartdate - 1;
+  RETURN '';
 END $$;
 
 -- The addresses a house counter covers (300's house_service_addresses), with the house and the flat apart.

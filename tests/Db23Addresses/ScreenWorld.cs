@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Npgsql;
@@ -60,6 +61,20 @@ namespace Solvotia.Prometheus.Tests.Db23Addresses
         {
             var top = RootWorkItem.Items.Get<MenuStrip>("MainMenu").Items.OfType<ToolStripMenuItem>().Single(item => (string)item.Tag == controller);
             top.DropDownItems.OfType<ToolStripMenuItem>().Single(item => (string)item.Tag == screen).PerformClick();
+            return Shown();
+        }
+
+        /// <summary>
+        /// Clicks the label of a list of screens (the report list) that opens a screen, and answers the screen shown.
+        /// </summary>
+        public Control OpenFrom(Control list, string label)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Label>(list, label), new object[] { EventArgs.Empty });
+            return Shown();
+        }
+
+        private Control Shown()
+        {
             Application.DoEvents();
             return (Control)((IWorkspace)RootWorkItem.Workspaces["ContentWorkspace"]).ActiveSmartPart;
         }
