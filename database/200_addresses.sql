@@ -271,6 +271,19 @@ BEGIN
   RETURN '';
 END $$;
 
+-- A change of an address's description or squares that begins in a month already charged in its heat region (on or
+-- before its last charge date) is a recalculation: the change register of 400 that the next recalculation books;
+-- NULL for a change in an open month.
+CREATE FUNCTION public.address_change_register(_address text, _periodstartdate date, _periodenddate date, _note text)
+RETURNS bigint LANGUAGE plpgsql AS $$
+BEGIN
+  IF NOT coalesce(_periodstartdate <= (SELECT h.last_charge_date FROM public.address_objects a
+      JOIN settings.heat_regions h USING (sourceid) WHERE a.addressobjectid = _address), false) THEN
+    RETURN NULL;
+  END IF;
+  RETURN registers.add_change_register(3, NULL, _address, NULL, _periodstartdate, _periodenddate, _note, NULL);
+END $$;
+
 -- Adds (id below 1) or saves a house's description.
 CREATE FUNCTION public.add_address_house_detail(_id bigint, _address text, _build_date date, _quantity_floors integer,
   _square_common_estate numeric, _square_common_estate_electr numeric, _is_hot_water boolean, _periodstartdate date,
@@ -298,8 +311,11 @@ BEGIN
     RETURN reason;
   END IF;
   IF _id < 1 THEN
-    INSERT INTO public.address_house_details (addressobjectid, periodstartdate, material_type_id, house_administration_type_id)
-    VALUES (a, _periodstartdate, _material_type_id, _house_administration_type_id) RETURNING address_house_detail_id INTO _id;
+    INSERT INTO public.address_house_details (addressobjectid, periodstartdate, material_type_id, house_administration_type_id,
+      transactionregisterid)
+    VALUES (a, _periodstartdate, _material_type_id, _house_administration_type_id,
+      public.address_change_register(a, _periodstartdate, _periodenddate, 'Описание дома'))
+    RETURNING address_house_detail_id INTO _id;
   END IF;
   UPDATE public.address_house_details SET periodstartdate = _periodstartdate, periodenddate = _periodenddate,
     build_date = _build_date, quantity_floors = _quantity_floors, square_common_estate = _square_common_estate,
@@ -400,8 +416,10 @@ BEGIN
     RETURN reason;
   END IF;
   IF _id < 1 THEN
-    INSERT INTO public.address_parameter_periods (addressobjectid, address_parameter_type_id, periodstartdate)
-    VALUES (p.addressobjectid, p.address_parameter_type_id, p.periodstartdate) RETURNING address_parameter_period_id INTO _id;
+    INSERT INTO public.address_parameter_periods (addressobjectid, address_parameter_type_id, periodstartdate, transactionregisterid)
+    VALUES (p.addressobjectid, p.address_parameter_type_id, p.periodstartdate,
+      public.address_change_register(p.addressobjectid, p.periodstartdate, _periodenddate, 'Параметр адреса'))
+    RETURNING address_parameter_period_id INTO _id;
   END IF;
   UPDATE public.address_parameter_periods SET quantity = _quantity, quantity_boolean = _quantity_boolean,
     periodenddate = _periodenddate, base_document = coalesce(_base_document, ''), note = coalesce(_note, ''),
