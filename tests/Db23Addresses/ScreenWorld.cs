@@ -35,7 +35,7 @@ namespace Solvotia.Prometheus.Tests.Db23Addresses
             var world = new ScreenWorld(steps);
             using (world.Dialogs = new DialogCloser())
             {
-                try { world.Run(); } finally { foreach (var t in world.Dialogs.Closed.Zip(world.Dialogs.Texts, (a, b) => a + " :: " + b)) System.Console.Error.WriteLine("DIALOG " + t); }
+                world.Run();
             }
             return world.Dialogs;
         }
