@@ -254,20 +254,18 @@ CREATE FUNCTION public.fit_period(p_table text, p_idcolumn text, p_kind text, _i
 RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
   clash date;
-  whose text := format('FROM public.%I WHERE addressobjectid = $1 AND %s AND %I <> $5', p_table,
-    coalesce(quote_ident(p_kind) || ' = $2', 'true'), p_idcolumn);
+  same text := format('addressobjectid = $1 AND %s AND %I <> $5', coalesce(quote_ident(p_kind) || ' = $2', 'true'), p_idcolumn);
 BEGIN
   IF _periodstart > _periodend THEN
     RETURN 'Начало периода позже его окончания';
   END IF;
-  EXECUTE 'SELECT min(periodstartdate) ' || whose || ' AND periodstartdate BETWEEN $3 AND $4'
+  EXECUTE format('SELECT min(periodstartdate) FROM public.%I WHERE %s AND periodstartdate BETWEEN $3 AND $4', p_table, same)
     INTO clash USING _address, _kind, _periodstart, _periodend, _id;
   IF clash IS NOT NULL THEN
     RETURN format('Период пересекается с периодом с %s', to_char(clash, 'DD.MM.YYYY'));
   END IF;
-  EXECUTE 'UPDATE public.' || quote_ident(p_table) || ' SET periodenddate = $3 - 1, version = localtimestamp '
-    || substr(whose, length(format('FROM public.%I ', p_table)) + 1) || ' AND periodstartdate < $3 AND periodenddate >= $3'
-    USING _address, _kind, _periodstart, _periodend, _id;
+  EXECUTE format('UPDATE public.%I SET periodenddate = $3 - 1, version = localtimestamp WHERE %s AND periodstartdate < $3 '
+    'AND periodenddate >= $3', p_table, same) USING _address, _kind, _periodstart, _periodend, _id;
   RETURN '';
 END $$;
 
@@ -282,6 +280,26 @@ BEGIN
     RETURN NULL;
   END IF;
   RETURN registers.add_change_register(3, NULL, _address, NULL, _periodstartdate, _periodenddate, _note, NULL);
+END $$;
+
+-- Deletes a period of an address (by its id) from the table; the period of the address (and of the same kind, when
+-- the table's kind column is named) that ended the day before it takes its end. False when there is no such period.
+CREATE FUNCTION public.drop_period(p_table text, p_idcolumn text, p_kind text, _id bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+DECLARE
+  address text;
+  kind bigint;
+  periodstart date;
+  periodend date;
+BEGIN
+  EXECUTE format('DELETE FROM public.%I WHERE %I = $1 RETURNING addressobjectid, %s, periodstartdate, periodenddate', p_table,
+    p_idcolumn, coalesce(quote_ident(p_kind), 'NULL::bigint')) INTO address, kind, periodstart, periodend USING _id;
+  IF address IS NULL THEN
+    RETURN false;
+  END IF;
+  EXECUTE format('UPDATE public.%I SET periodenddate = $4, version = localtimestamp WHERE addressobjectid = $1 AND %s '
+    'AND periodenddate = $3 - 1', p_table, coalesce(quote_ident(p_kind) || ' = $2', 'true')) USING address, kind, periodstart, periodend;
+  RETURN true;
 END $$;
 
 -- Adds (id below 1) or saves a house's description.
@@ -340,18 +358,10 @@ END $$;
 
 -- Deletes a house's description; the period before it, when it ended the day before, takes its end.
 CREATE FUNCTION public.delete_address_house_detail(_id bigint)
-RETURNS text LANGUAGE plpgsql AS $$
-DECLARE
-  d public.address_house_details;
-BEGIN
-  DELETE FROM public.address_house_details WHERE address_house_detail_id = _id RETURNING * INTO d;
-  IF NOT FOUND THEN
-    RETURN 'Описание дома не найдено';
-  END IF;
-  UPDATE public.address_house_details SET periodenddate = d.periodenddate, version = localtimestamp
-  WHERE addressobjectid = d.addressobjectid AND periodenddate = d.periodstartdate - 1;
-  RETURN '';
-END $$;
+RETURNS text LANGUAGE sql AS $$
+  SELECT CASE WHEN public.drop_period('address_house_details', 'address_house_detail_id', NULL, $1) THEN ''
+    ELSE 'Описание дома не найдено' END
+$$;
 
 -- An address's parameters (040's address_parameter_types: squares, counts, marks) over periods; those of an
 -- address apply to the addresses below it (a house's to its flats). The periods of one address and kind do not
@@ -430,19 +440,10 @@ END $$;
 
 -- Deletes a parameter's period; the period before it, when it ended the day before, takes its end.
 CREATE FUNCTION public.delete_address_parameter_period(_id bigint)
-RETURNS text LANGUAGE plpgsql AS $$
-DECLARE
-  p public.address_parameter_periods;
-BEGIN
-  DELETE FROM public.address_parameter_periods WHERE address_parameter_period_id = _id RETURNING * INTO p;
-  IF NOT FOUND THEN
-    RETURN 'Значение параметра не найдено';
-  END IF;
-  UPDATE public.address_parameter_periods SET periodenddate = p.periodenddate, version = localtimestamp
-  WHERE addressobjectid = p.addressobjectid AND address_parameter_type_id = p.address_parameter_type_id
-    AND periodenddate = p.periodstartdate - 1;
-  RETURN '';
-END $$;
+RETURNS text LANGUAGE sql AS $$
+  SELECT CASE WHEN public.drop_period('address_parameter_periods', 'address_parameter_period_id', 'address_parameter_type_id', $1)
+    THEN '' ELSE 'Значение параметра не найдено' END
+$$;
 
 -- The addresses a house counter covers (300's house_service_addresses), with the house and the flat apart.
 CREATE FUNCTION public.get_address_4house_counter(_houseserviceid bigint)
