@@ -2,27 +2,28 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Npgsql;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
-using Solvotia.Prometheus.Infrastructure.Shell;
 using Solvotia.Prometheus.Tests.Part001Core;
 
 namespace Solvotia.Prometheus.Tests.Db23Addresses
 {
     /// <summary>
-    /// The program's start with the database of database/setup.sh, its shell shown; instead of running the shell form
-    /// it runs the test's steps as a user would go: a screen opened from its menu, its controls filled and its buttons
-    /// clicked, the message boxes answered and noted; and what landed in the database read back.
+    /// The program's start with the database of database/setup.sh (Part001Core's started shell), its shell shown; the
+    /// test's steps go as a user would: a screen opened from its menu, its controls filled and its buttons clicked, the
+    /// message boxes answered and noted; and what landed in the database read back.
     /// </summary>
-    internal class ScreenWorld : ShellApplication
+    internal class ScreenWorld
     {
-        private readonly Action<ScreenWorld> _steps;
-
-        private ScreenWorld(Action<ScreenWorld> steps)
+        private ScreenWorld(WorkItem root, DialogCloser dialogs)
         {
-            _steps = steps;
+            RootWorkItem = root;
+            Dialogs = dialogs;
         }
+
+        public WorkItem RootWorkItem { get; private set; }
 
         public DialogCloser Dialogs { get; private set; }
 
@@ -32,25 +33,23 @@ namespace Solvotia.Prometheus.Tests.Db23Addresses
         /// </summary>
         public static DialogCloser Run(Action<ScreenWorld> steps)
         {
-            var world = new ScreenWorld(steps);
-            using (world.Dialogs = new DialogCloser())
+            using (var dialogs = new DialogCloser())
             {
-                world.Run();
-            }
-            return world.Dialogs;
-        }
-
-        protected override void Start()
-        {
-            Shell.Show();
-            Application.DoEvents();
-            try
-            {
-                _steps(this);
-            }
-            finally
-            {
-                Shell.Close();
+                new ModuleJoiningTests.StartedShell(root =>
+                {
+                    var shell = (Form)root.Items.Get("Shell");
+                    shell.Show();
+                    Application.DoEvents();
+                    try
+                    {
+                        steps(new ScreenWorld(root, dialogs));
+                    }
+                    finally
+                    {
+                        shell.Close();
+                    }
+                }).Run();
+                return dialogs;
             }
         }
 
