@@ -382,6 +382,15 @@ CREATE TABLE public.address_parameter_periods (
   CHECK (periodstartdate <= periodenddate)
 );
 
+-- Their changes go into 100's history of periods (audit.log_period), which AccountService reads for an address.
+DO $$
+BEGIN
+  IF to_regproc('audit.log_period') IS NOT NULL THEN
+    CREATE TRIGGER address_parameter_periods_audit AFTER INSERT OR UPDATE OR DELETE ON public.address_parameter_periods
+      FOR EACH ROW EXECUTE FUNCTION audit.log_period('address_parameter_period_id');
+  END IF;
+END $$;
+
 -- The parameters of the kind given (-1: every kind) in force at the address (the account's for an empty one): its
 -- own and those of the addresses above it.
 CREATE FUNCTION public.get_address_parameter_periods(_accountid bigint, _address text, _typeid bigint)
@@ -426,15 +435,17 @@ BEGIN
     RETURN reason;
   END IF;
   IF _id < 1 THEN
-    INSERT INTO public.address_parameter_periods (addressobjectid, address_parameter_type_id, periodstartdate, transactionregisterid)
-    VALUES (p.addressobjectid, p.address_parameter_type_id, p.periodstartdate,
-      public.address_change_register(p.addressobjectid, p.periodstartdate, _periodenddate, 'Параметр адреса'))
-    RETURNING address_parameter_period_id INTO _id;
+    INSERT INTO public.address_parameter_periods (addressobjectid, address_parameter_type_id, quantity, quantity_boolean,
+      periodstartdate, periodenddate, base_document, note, transactionregisterid)
+    VALUES (p.addressobjectid, p.address_parameter_type_id, _quantity, _quantity_boolean, p.periodstartdate, _periodenddate,
+      coalesce(_base_document, ''), coalesce(_note, ''),
+      public.address_change_register(p.addressobjectid, p.periodstartdate, _periodenddate, 'Параметр адреса'));
+  ELSE
+    UPDATE public.address_parameter_periods SET quantity = _quantity, quantity_boolean = _quantity_boolean,
+      periodenddate = _periodenddate, base_document = coalesce(_base_document, ''), note = coalesce(_note, ''),
+      event_user = session_user, version = localtimestamp
+    WHERE address_parameter_period_id = _id;
   END IF;
-  UPDATE public.address_parameter_periods SET quantity = _quantity, quantity_boolean = _quantity_boolean,
-    periodenddate = _periodenddate, base_document = coalesce(_base_document, ''), note = coalesce(_note, ''),
-    event_user = session_user, version = localtimestamp
-  WHERE address_parameter_period_id = _id;
   RETURN '';
 END $$;
 
