@@ -4,26 +4,22 @@ using System.Data;
 using System.Linq;
 using Npgsql;
 using Microsoft.Practices.CompositeUI;
-using Solvotia.Prometheus.BillingCenterModule.Views.References.ProductionCalendarView;
-using Solvotia.Prometheus.BillingCenterModule.Views.References.RefinancingRatesView;
-using Solvotia.Prometheus.Infrastructure.Components.Structures;
 using Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculationView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Report.InquiryChargePaymentView;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Penalty;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Penalty;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
-using Solvotia.Prometheus.Tests.Part006;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db20Settings
 {
     /// <summary>
-    /// The production calendar, the refinancing rates and the penalties they compute, on the database of
-    /// database/setup.sh, in the program started from the screen's menu (SettingsAndUsersTests.OnScreen).
+    /// The penalties that the bills, the charge and payment inquiry and the manual recalculation compute from an
+    /// account's charges (400) and payments (500), on the database of database/setup.sh, in the program started from
+    /// the screen's menu (SettingsAndUsersTests.OnScreen).
     /// </summary>
     public class PenaltyTests : IDisposable
     {
@@ -69,73 +65,6 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
             _data.ExecuteNonQuery(command);
         }
 
-        private static T Presenter<T, TView>(WorkItem controller) where T : Infrastructure.Interface.Presenter<TView> where TView : class
-        {
-            var presenter = controller.Items.AddNew<T>();
-            presenter.View = new Fake<TView>().Object;
-            presenter.OnViewReady();
-            return presenter;
-        }
-
-        [Fact]
-        public void TheCalendarShowsTheWorkingDaysOfTheYearsAndADayChangesItsType()
-        {
-            Assert.Empty(SettingsAndUsersTests.OnScreen("AdministrationWorkItemController", "ProductionCalendarView", controller =>
-            {
-                var presenter = Presenter<ProductionCalendarViewPresenter, IProductionCalendarView>(controller);
-                List<ProductionCalendar> years;
-                Assert.True(presenter.ProductionCalendarGet(out years));
-                Assert.Equal(12 * 12, years.Count);
-                ProductionCalendar may = years.Single(month => month.Year == 2024 && month.Month == 5);
-                Assert.Equal(new[] { 1, 4, 5, 9, 11, 12, 18, 19, 25, 26 }, may.Holidays);
-                Assert.Equal(new[] { 8 }, may.PreHolidays);
-                Assert.Equal(20, may.Workers.Length);
-
-                var day = new DateTime(2024, 5, 10);
-                try
-                {
-                    Assert.True(presenter.CalendarDayTypeSet(day, CalendarDayType.Holiday));
-                    ProductionCalendar changed;
-                    Assert.True(presenter.ProductionCalendarFromMonthGet(day, out changed));
-                    Assert.Contains(10, changed.Holidays);
-                    Assert.DoesNotContain(10, changed.Workers);
-                }
-                finally
-                {
-                    presenter.CalendarDayTypeSet(day, CalendarDayType.Worker);
-                }
-            }));
-        }
-
-        [Fact]
-        public void ARateIsAddedChangedAndDroppedAndASecondRateOfTheSameDateIsRefused()
-        {
-            List<string> closed = SettingsAndUsersTests.OnScreen("ReferencesWorkItemController", "RefinancingRatesView", controller =>
-            {
-                var presenter = Presenter<RefinancingRatesViewPresenter, IRefinancingRatesView>(controller);
-                bool ok;
-                Assert.Equal(new DateTime(2024, 7, 29), presenter.RefinancingRatesGet(out ok).First().StartDate);
-
-                RefinancingRate added = presenter.RefinancingRateApply(new RefinancingRate(new DateTime(2024, 9, 16), 19m, "Информация Банка России от 13.09.2024"), out ok);
-                Assert.True(ok && added.Id > 0);
-                try
-                {
-                    added.Value = 19.5m;
-                    Assert.Equal(19.5m, presenter.RefinancingRateApply(added, out ok).Value);
-                    Assert.Equal(new[] { 19.5m, 18m }, presenter.RefinancingRatesGet(out ok).Take(2).Select(rate => rate.Value));
-                    presenter.RefinancingRateApply(new RefinancingRate(new DateTime(2024, 9, 16), 20m, "Повтор"), out ok);
-                    Assert.False(ok);
-                }
-                finally
-                {
-                    Assert.True(presenter.RefinancingRateDrop(added.Id));
-                }
-                Assert.DoesNotContain(presenter.RefinancingRatesGet(out ok), rate => rate.Id == added.Id);
-            });
-            // The refused rate's message.
-            Assert.Single(closed);
-        }
-
         private static IEnumerable<object[]> Rows(DataTable table, params string[] columns)
         {
             return table.Rows.Cast<DataRow>().Select(row => columns.Select(column => row[column]).ToArray());
@@ -146,13 +75,13 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
         {
             Assert.Empty(SettingsAndUsersTests.OnScreen("ReportWorkItemController", "BillView", controller =>
             {
-                var bills = Presenter<BillViewPresenter, IBillView>(controller);
+                var bills = CalendarAndRatesTests.Presenter<BillViewPresenter, IBillView>(controller);
                 var filter = new FiltersGroup { Address = Flat, HeatRegion = new HeatRegion(1), Month = new DateTime(2024, 7, 1) };
                 Assert.True(bills.CalculatePenalty(filter, true));
 
                 // July: January's 500 left and February's 1000 are past their 90th day (1/130), the rate goes from
                 // 16 % to 18 % on 29.07.
-                var inquiry = Presenter<InquiryChargePaymentViewPresenter, IInquiryChargePaymentView>(controller);
+                var inquiry = CalendarAndRatesTests.Presenter<InquiryChargePaymentViewPresenter, IInquiryChargePaymentView>(controller);
                 DataTable july = inquiry.GetPenaltyCalculations(new FiltersGroup { AccountFullNumber = Account });
                 Assert.Equal(new[]
                 {
@@ -169,7 +98,7 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
         {
             Assert.Empty(SettingsAndUsersTests.OnScreen("ReportWorkItemController", "ReportListView", controller =>
             {
-                var inquiry = Presenter<InquiryChargePaymentViewPresenter, IInquiryChargePaymentView>(controller);
+                var inquiry = CalendarAndRatesTests.Presenter<InquiryChargePaymentViewPresenter, IInquiryChargePaymentView>(controller);
                 var filter = new FiltersGroup { AccountFullNumber = Account, PeriodStart = new DateTime(2024, 7, 1), PeriodEnd = new DateTime(2024, 8, 31) };
                 Assert.True(inquiry.CalculatePenalty(filter));
 
@@ -197,7 +126,7 @@ namespace Solvotia.Prometheus.Tests.Db20Settings
         {
             Assert.Empty(SettingsAndUsersTests.OnScreen("AccountWorkItemController", "AccountEditorView", controller =>
             {
-                var recalculation = Presenter<ManualRecalculationViewPresenter, IManualRecalculationView>(controller);
+                var recalculation = CalendarAndRatesTests.Presenter<ManualRecalculationViewPresenter, IManualRecalculationView>(controller);
                 bool ok;
                 Assert.Equal(0m, recalculation.GetPenaltyBalanceAmount(2001, 1, new DateTime(2024, 7, 1), new DateTime(2024, 7, 31), out ok));
                 controller.Parent.Services.Get<IPenaltyService>().CalculatePenalty(Account);
