@@ -1,0 +1,710 @@
+-- The billing reports of 001's ReportService.cs, .2 and .3: the bills, the trial balance, the inquiries on an account's
+-- charges and payments, heating, boiler houses, empty flats, sewage, social payments, recalculations, debtors and their
+-- notices, the exports to the social office. Each computes its rows from the charges (400), the payments (500), the
+-- accounts and persons (100, 110), addresses (040, 200), services, rates and quotas (210) and counters (300).
+-- Arguments arrive by position; the columns are those the screens and their templates read.
+CREATE SCHEMA IF NOT EXISTS reports;
+
+-- Helpers ------------------------------------------------------------------------------------------------------------
+
+-- The accounts a report's filters pick, one row an account number (an account in a service group): the numbers given
+-- (of any address), else those at the address or at the houses of the address groups (every account when neither is
+-- given); of the heat region (all for 0 or less), of physical persons or not ('physical', 'juridical', else all),
+-- whose tenant is a government body or not (1, 0; -1 all), in a house of many flats or not (1, 0; -1 all), open or
+-- closed on the date ('Открытые лс', 'Закрытые лс', else all), of the ownership form (all for 0 or less).
+CREATE FUNCTION reports.report_accounts(p_fullnumbers text[], p_address text, p_groups text[], p_sourceid bigint,
+  p_physical text, p_government integer, p_multiflat integer, p_status text, p_ownershipformid bigint, p_date date)
+RETURNS TABLE (fullnumber text, accountid bigint, servicegroupid bigint, sourceid bigint, addressobjectid text)
+LANGUAGE sql STABLE AS $$
+  SELECT n.fullnumber, n.accountid, n.servicegroupid, n.sourceid, a.addressobjectid
+  FROM public.account_full_numbers n JOIN public.accounts a ON a.accountid = n.accountid
+  WHERE CASE WHEN cardinality($1) > 0 THEN n.fullnumber IN (SELECT lpad(trim(x), 12, '0') FROM unnest($1) x)
+          WHEN coalesce($2, '') <> '' OR EXISTS (SELECT 1 FROM unnest($3) g WHERE g <> '') THEN a.accountid IN (
+            SELECT c.accountid FROM calculations.accounts_of($2, NULL) c
+            UNION SELECT c.accountid FROM unnest($3) g, calculations.accounts_of(NULL, g) c)
+          ELSE true END
+    AND (coalesce($4, 0) <= 0 OR n.sourceid = $4)
+    AND CASE $5 WHEN 'physical' THEN a.isphysicalperson WHEN 'juridical' THEN NOT a.isphysicalperson ELSE true END
+    AND (coalesce($6, -1) = -1 OR coalesce((SELECT p.is_government FROM public.flat_lodgers l
+      JOIN public.physical_persons p ON p.physicalpersonid = l.physicalpersonid
+      WHERE l.accountid = a.accountid ORDER BY l.period_start DESC LIMIT 1), false) = ($6 = 1))
+    AND (coalesce($7, -1) = -1 OR (SELECT h.is_multiflat FROM public.address_house_details h
+      WHERE calculations.is_under(a.addressobjectid, h.addressobjectid) AND $10 BETWEEN h.periodstartdate AND h.periodenddate
+      ORDER BY length(h.addressobjectid) DESC LIMIT 1) = ($7 = 1))
+    AND CASE $8 WHEN 'Открытые лс' THEN a.closed IS NULL OR a.closed > $10 WHEN 'Закрытые лс' THEN a.closed <= $10 ELSE true END
+    AND (coalesce($9, 0) <= 0 OR EXISTS (SELECT 1 FROM public.account_ownershipform_periods o WHERE o.accountid = a.accountid
+      AND o.ownershipformid = $9 AND $10 BETWEEN o.periodstartdate AND o.periodenddate))
+$$;
+
+-- The service a report shows for a service: the hot water's parts (water heating 2, cold water for it 8) as hot water
+-- 9, those of the common property (28, 52) as its hot water 29, when they are combined.
+CREATE FUNCTION reports.shown_service(p_serviceid bigint, p_combine boolean)
+RETURNS bigint LANGUAGE sql IMMUTABLE AS $$
+  SELECT CASE WHEN NOT $2 THEN $1 WHEN $1 IN (2, 8) THEN 9 WHEN $1 IN (28, 52) THEN 29 ELSE $1 END
+$$;
+
+CREATE FUNCTION reports.service_name(p_serviceid bigint)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT CASE WHEN $1 = -1 THEN 'Пени' ELSE (SELECT s.name FROM public.services s WHERE s.service_id = $1) END
+$$;
+
+-- What moved the balances of an account's service group, by service and day, each move of one kind, its amount the
+-- change of its balance: the charges and recalculations (400's and those booked by hand, 500), the debt written off
+-- (scope 6) or brought back from it, the payments (by the social office into the realization: subsidy_payment;
+-- social payments, scope 3), which lower the debt; the benefits the social office charged (type 7, a figure only);
+-- the debt moved off the balance (+) or back or paid (-); the penalty charged (090) and recalculated, and its payments.
+CREATE VIEW reports.moves AS
+  SELECT j.account_id AS accountid, j.service_group_id AS servicegroupid, j.service_id AS serviceid, j.transaction_date AS date,
+    CASE
+      WHEN j.transaction_type_id = 1 THEN 'charge'
+      WHEN j.transaction_type_id = 2 AND j.scope_id = 1 THEN CASE WHEN d.recalculationtypeid = 36 THEN 'credit_writeoff' ELSE 'recalculation' END
+      WHEN j.transaction_type_id = 2 AND j.scope_id = 2 THEN 'penalty'
+      WHEN j.transaction_type_id = 3 AND j.scope_id = 1 THEN CASE WHEN r.transactionregistertypeid = 3 THEN 'subsidy_payment' ELSE 'payment' END
+      WHEN j.transaction_type_id = 3 AND j.scope_id = 2 THEN 'penalty_payment'
+      WHEN j.transaction_type_id = 3 AND j.scope_id = 3 THEN 'social_payment'
+      WHEN j.transaction_type_id = 3 AND j.scope_id = 6 THEN 'credit_writeoff'
+      WHEN j.scope_id = 5 THEN 'off_balance'
+      WHEN j.transaction_type_id = 7 THEN 'benefit'
+      ELSE 'other' END AS kind,
+    CASE WHEN j.transaction_type_id = 3 THEN -j.amount ELSE j.amount END AS amount,
+    j.transaction_register_id AS registerid, j.target_month
+  FROM bank.journal_rows j
+    LEFT JOIN registers.transaction_registers r ON r.transactionregisterid = j.transaction_register_id
+    LEFT JOIN registers.recalculation_register_details d ON d.transactionregisterid = j.transaction_register_id
+  UNION ALL
+  SELECT p.accountid, p.servicegroupid, -1, p.date, 'penalty', p.amount, p.transactionregisterid, p.period_date
+  FROM penalty.charge_transactions p;
+
+-- Whether a kind of move changes the debt of the services (the realization).
+CREATE FUNCTION reports.is_realization(p_kind text)
+RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
+  SELECT $1 IN ('charge', 'recalculation', 'credit_writeoff', 'payment', 'subsidy_payment', 'social_payment')
+$$;
+
+-- The balances of account numbers' services by month: for each account number given, each service shown (the services
+-- given or all for none, the hot water's parts as one when combined, the penalty as service -1) and each month of the
+-- period from the first the service moved in to the last month anything moved in: the debt at the month's start, what
+-- moved it (payments positive), the debt at its end; the benefits; the penalty charged and paid; the off-balance debt.
+CREATE FUNCTION reports.month_balances(p_numbers text[], p_start date, p_end date, p_services bigint[], p_combine boolean)
+RETURNS TABLE (fullnumber text, accountid bigint, servicegroupid bigint, serviceid bigint, month date, opening numeric,
+  charge numeric, recalculation numeric, credit_writeoff numeric, payment numeric, subsidy_payment numeric,
+  social_payment numeric, benefit numeric, closing numeric, penalty numeric, penalty_payment numeric,
+  off_opening numeric, off_debit numeric, off_credit numeric, off_closing numeric)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (
+    SELECT n.fullnumber, n.accountid, n.servicegroupid, reports.shown_service(v.serviceid, $5) AS serviceid,
+      date_trunc('month', v.date)::date AS month, v.kind, v.amount
+    FROM public.account_full_numbers n JOIN reports.moves v ON v.accountid = n.accountid AND v.servicegroupid = n.servicegroupid
+    WHERE n.fullnumber = ANY ($1) AND v.date <= $3 AND (coalesce(cardinality($4), 0) = 0 OR v.serviceid = ANY ($4) OR v.serviceid = -1)),
+  k AS (SELECT m.fullnumber, m.accountid, m.servicegroupid, m.serviceid, min(m.month) AS first FROM m GROUP BY 1, 2, 3, 4),
+  g AS (
+    SELECT k.fullnumber, k.accountid, k.servicegroupid, k.serviceid, x::date AS month
+    FROM k CROSS JOIN LATERAL generate_series(greatest(k.first, date_trunc('month', $2)),
+      least(date_trunc('month', $3), (SELECT max(m.month) FROM m)), interval '1 month') x),
+  s AS (
+    SELECT g.*,
+      coalesce(sum(m.amount) FILTER (WHERE m.month < g.month AND reports.is_realization(m.kind)), 0) AS opening,
+      coalesce(sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'charge'), 0) AS charge,
+      coalesce(sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'recalculation'), 0) AS recalculation,
+      coalesce(sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'credit_writeoff'), 0) AS credit_writeoff,
+      coalesce(-sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'payment'), 0) AS payment,
+      coalesce(-sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'subsidy_payment'), 0) AS subsidy_payment,
+      coalesce(-sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'social_payment'), 0) AS social_payment,
+      coalesce(sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'benefit'), 0) AS benefit,
+      coalesce(sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'penalty'), 0) AS penalty,
+      coalesce(-sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'penalty_payment'), 0) AS penalty_payment,
+      coalesce(sum(m.amount) FILTER (WHERE m.month < g.month AND m.kind = 'off_balance'), 0) AS off_opening,
+      coalesce(sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'off_balance' AND m.amount > 0), 0) AS off_debit,
+      coalesce(-sum(m.amount) FILTER (WHERE m.month = g.month AND m.kind = 'off_balance' AND m.amount < 0), 0) AS off_credit
+    FROM g JOIN m ON m.fullnumber = g.fullnumber AND m.serviceid = g.serviceid AND m.month <= g.month
+    GROUP BY g.fullnumber, g.accountid, g.servicegroupid, g.serviceid, g.month)
+  SELECT s.fullnumber, s.accountid, s.servicegroupid, s.serviceid, s.month, s.opening, s.charge, s.recalculation,
+    s.credit_writeoff, s.payment, s.subsidy_payment, s.social_payment, s.benefit,
+    s.opening + s.charge + s.recalculation + s.credit_writeoff - s.payment - s.subsidy_payment - s.social_payment,
+    s.penalty, s.penalty_payment, s.off_opening, s.off_debit, s.off_credit, s.off_opening + s.off_debit - s.off_credit
+  FROM s
+$$;
+
+-- The same over the whole period, one row an account number and service: the debt at the period's start, what moved
+-- it in the period, the debt at its end.
+CREATE FUNCTION reports.period_balances(p_numbers text[], p_start date, p_end date, p_services bigint[], p_combine boolean)
+RETURNS TABLE (fullnumber text, accountid bigint, servicegroupid bigint, serviceid bigint, opening numeric,
+  charge numeric, recalculation numeric, credit_writeoff numeric, payment numeric, subsidy_payment numeric,
+  social_payment numeric, benefit numeric, closing numeric, penalty numeric, penalty_payment numeric,
+  off_opening numeric, off_debit numeric, off_credit numeric, off_closing numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT b.fullnumber, b.accountid, b.servicegroupid, b.serviceid, (array_agg(b.opening ORDER BY b.month))[1],
+    sum(b.charge), sum(b.recalculation), sum(b.credit_writeoff), sum(b.payment), sum(b.subsidy_payment),
+    sum(b.social_payment), sum(b.benefit), (array_agg(b.closing ORDER BY b.month DESC))[1], sum(b.penalty),
+    sum(b.penalty_payment), (array_agg(b.off_opening ORDER BY b.month))[1], sum(b.off_debit), sum(b.off_credit),
+    (array_agg(b.off_closing ORDER BY b.month DESC))[1]
+  FROM reports.month_balances($1, $2, $3, $4, $5) b
+  GROUP BY 1, 2, 3, 4
+$$;
+
+-- An account number's debt by the month it was charged in, as the payments made up to the date leave it when they pay
+-- the oldest months first: each month's charges and recalculations up to the last month given, what is left of them
+-- (the services given, all for none).
+CREATE FUNCTION reports.debt_months(p_fullnumber text, p_date date, p_last_month date, p_services bigint[])
+RETURNS TABLE (month date, charge numeric, debt numeric)
+LANGUAGE sql STABLE AS $$
+  WITH v AS (
+    SELECT date_trunc('month', v.date)::date AS month, v.kind, v.amount
+    FROM public.account_full_numbers n JOIN reports.moves v ON v.accountid = n.accountid AND v.servicegroupid = n.servicegroupid
+    WHERE n.fullnumber = $1 AND v.date <= $2 AND reports.is_realization(v.kind)
+      AND (coalesce(cardinality($4), 0) = 0 OR v.serviceid = ANY ($4))),
+  c AS (SELECT v.month, sum(v.amount) AS charge FROM v
+        WHERE v.kind NOT LIKE '%payment' AND v.month <= $3 GROUP BY v.month),
+  p AS (SELECT coalesce((SELECT -sum(v.amount) FROM v WHERE v.kind LIKE '%payment'), 0)
+          - coalesce((SELECT sum(c.charge) FROM c WHERE c.charge < 0), 0) AS paid),
+  o AS (SELECT c.month, c.charge, sum(c.charge) OVER (ORDER BY c.month) AS upto FROM c WHERE c.charge > 0)
+  SELECT o.month, o.charge, least(o.charge, greatest(o.upto - p.paid, 0)) FROM o, p ORDER BY o.month
+$$;
+
+-- An account number's debt on a date (see debt_months) of the months from the first given to the last: the debt, the
+-- months of it (those not paid in full), the first of them.
+CREATE FUNCTION reports.account_debt(p_fullnumber text, p_date date, p_first_month date, p_last_month date, p_services bigint[])
+RETURNS TABLE (debt numeric, debt_months integer, first_month date)
+LANGUAGE sql STABLE AS $$
+  SELECT coalesce(sum(d.debt), 0), count(*) FILTER (WHERE d.debt > 0)::integer, min(d.month) FILTER (WHERE d.debt > 0)
+  FROM reports.debt_months($1, $2, $4, $5) d WHERE d.month >= date_trunc('month', $3)
+$$;
+
+-- The last month whose charge counts in a debt on the date: the month of the region's last charge date, or the one
+-- before it when the last charge is not to count.
+CREATE FUNCTION reports.last_debt_month(p_sourceid bigint, p_period_end date, p_include_last boolean)
+RETURNS date LANGUAGE sql STABLE AS $$
+  SELECT least(date_trunc('month', $2),
+    date_trunc('month', coalesce((SELECT h.last_charge_date FROM settings.heat_regions h WHERE h.sourceid = $1),
+      (SELECT max(h.last_charge_date) FROM settings.heat_regions h))) - CASE WHEN $3 THEN interval '0' ELSE interval '1 month' END)::date
+$$;
+
+-- An account's tenant, address parts, square and people on a date, as the reports print them.
+CREATE FUNCTION reports.account_card(p_accountid bigint, p_date date)
+RETURNS TABLE (fio text, surname text, name text, middlename text, address text, town text, street text, house text,
+  flat text, square numeric, people integer, importednumber text)
+LANGUAGE sql STABLE AS $$
+  SELECT bank.account_fio(a.accountid), p.surname, p.name, p.middlename, a.addressobjectid,
+    calculations.address_part(a.addressobjectid, 'town'), calculations.address_part(a.addressobjectid, 'street'),
+    replace(calculations.address_part(a.addressobjectid, 'house'), 'д. ', ''),
+    replace(calculations.address_part(a.addressobjectid, 'flat'), 'кв. ', ''),
+    (SELECT d.square FROM public.account_periods d WHERE d.accountid = a.accountid AND $2 BETWEEN d.periodstartdate AND d.periodenddate
+     ORDER BY d.periodstartdate DESC LIMIT 1),
+    calculations.people(a.accountid, $2, $2), a.importednumber
+  FROM public.accounts a
+    LEFT JOIN LATERAL (SELECT x.* FROM public.flat_lodgers l JOIN public.physical_persons x ON x.physicalpersonid = l.physicalpersonid
+      WHERE l.accountid = a.accountid ORDER BY l.period_start DESC LIMIT 1) p ON true
+  WHERE a.accountid = $1
+$$;
+
+-- The last month anything moved on an account number (or the month given when nothing did): the end of an open
+-- period.
+CREATE FUNCTION reports.last_move_month(p_numbers text[], p_default date)
+RETURNS date LANGUAGE sql STABLE AS $$
+  SELECT coalesce(max(date_trunc('month', v.date))::date, date_trunc('month', $2)::date)
+  FROM public.account_full_numbers n JOIN reports.moves v ON v.accountid = n.accountid AND v.servicegroupid = n.servicegroupid
+  WHERE n.fullnumber = ANY ($1)
+$$;
+
+-- Trial balance (TrialBalanceView) -----------------------------------------------------------------------------------
+
+CREATE TYPE reports.trial_balance_row AS (fullnumber text, accountid bigint, address text, town text, street text, house text, flat text, fio text,
+  serviceid bigint, service_name text, opening_balance numeric, charge numeric, recalculation numeric, credit_writeoff numeric,
+  total_charge numeric, payment numeric, social_payment numeric, total_payment numeric, closing_balance numeric,
+  off_opening numeric, off_debit numeric, off_credit numeric, off_closing numeric);
+-- The trial balance's rows: each account number of the address or address groups (of the heat region, its physical
+-- persons, its houses of many flats or not) and each service given (hot water combined or not): its debt at the
+-- period's start, charged, recalculated, written off, paid, its debt at the end; the off-balance debt when shown;
+-- without the accounts whose debt did not move in the period when they are to be left out.
+CREATE FUNCTION reports.trial_balance_rows(_periodstart date, _periodend date, _address text, _addressgroup text[],
+  _physicalfilter text, _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean, _show_offbalance boolean,
+  _except_account_without_moved_balance boolean, _multiflat_filter integer)
+RETURNS SETOF reports.trial_balance_row LANGUAGE sql STABLE AS $$
+  WITH a AS (SELECT * FROM reports.report_accounts(NULL, $3, $4, $6, $5, -1, $11, NULL, -1, $2)),
+  b AS (SELECT * FROM reports.period_balances(ARRAY(SELECT a.fullnumber FROM a), $1, $2, $7, $8) b WHERE b.serviceid <> -1),
+  moved AS (SELECT b.fullnumber FROM b GROUP BY b.fullnumber
+    HAVING bool_or(b.charge <> 0 OR b.recalculation <> 0 OR b.credit_writeoff <> 0 OR b.payment <> 0 OR b.subsidy_payment <> 0
+      OR b.social_payment <> 0))
+  SELECT b.fullnumber, b.accountid, c.address, c.town, c.street, c.house, c.flat, c.fio, b.serviceid,
+    reports.service_name(b.serviceid), b.opening, b.charge, b.recalculation, b.credit_writeoff,
+    b.charge + b.recalculation + b.credit_writeoff, b.payment, b.subsidy_payment + b.social_payment,
+    b.payment + b.subsidy_payment + b.social_payment, b.closing,
+    CASE WHEN $9 THEN b.off_opening ELSE 0 END, CASE WHEN $9 THEN b.off_debit ELSE 0 END,
+    CASE WHEN $9 THEN b.off_credit ELSE 0 END, CASE WHEN $9 THEN b.off_closing ELSE 0 END
+  FROM b CROSS JOIN LATERAL reports.account_card(b.accountid, $2) c
+  WHERE NOT $10 OR b.fullnumber IN (SELECT moved.fullnumber FROM moved)
+  ORDER BY c.address, b.fullnumber, reports.service_name(b.serviceid)
+$$;
+
+-- The totals of the trial balance (итоговая): the accounts counted and the sums of their rows.
+CREATE FUNCTION reports.getbalance_total(_periodstart date, _periodend date, _address text, _addressgroup text[],
+  _physicalfilter text, _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean, _show_offbalance boolean,
+  _except_account_without_moved_balance boolean, _multiflat_filter integer)
+RETURNS TABLE (accounts_count bigint, opening_balance numeric, charge numeric, recalculation numeric, credit_writeoff numeric,
+  total_charge numeric, payment numeric, social_payment numeric, total_payment numeric, closing_balance numeric,
+  off_opening numeric, off_debit numeric, off_credit numeric, off_closing numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT count(DISTINCT r.fullnumber), coalesce(sum(r.opening_balance), 0), coalesce(sum(r.charge), 0),
+    coalesce(sum(r.recalculation), 0), coalesce(sum(r.credit_writeoff), 0), coalesce(sum(r.total_charge), 0),
+    coalesce(sum(r.payment), 0), coalesce(sum(r.social_payment), 0), coalesce(sum(r.total_payment), 0),
+    coalesce(sum(r.closing_balance), 0), coalesce(sum(r.off_opening), 0), coalesce(sum(r.off_debit), 0),
+    coalesce(sum(r.off_credit), 0), coalesce(sum(r.off_closing), 0)
+  FROM reports.trial_balance_rows($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11) r
+$$;
+
+-- By account (по лицевым счетам), with its address for a subgrouping by house.
+CREATE FUNCTION reports.getbalance_account(_periodstart date, _periodend date, _address text, _addressgroup text[],
+  _physicalfilter text, _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean, _show_offbalance boolean,
+  _except_account_without_moved_balance boolean, _multiflat_filter integer)
+RETURNS TABLE (fullnumber text, accountid bigint, address text, town text, street text, house text, flat text, fio text,
+  opening_balance numeric, charge numeric, recalculation numeric, credit_writeoff numeric, total_charge numeric,
+  payment numeric, social_payment numeric, total_payment numeric, closing_balance numeric, off_opening numeric,
+  off_debit numeric, off_credit numeric, off_closing numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.fullnumber, r.accountid, r.address, r.town, r.street, r.house, r.flat, r.fio, sum(r.opening_balance), sum(r.charge),
+    sum(r.recalculation), sum(r.credit_writeoff), sum(r.total_charge), sum(r.payment), sum(r.social_payment),
+    sum(r.total_payment), sum(r.closing_balance), sum(r.off_opening), sum(r.off_debit), sum(r.off_credit), sum(r.off_closing)
+  FROM reports.trial_balance_rows($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11) r
+  GROUP BY 1, 2, 3, 4, 5, 6, 7, 8
+  ORDER BY r.address, r.fullnumber
+$$;
+
+-- The totals with a line an account (итоговая, субгруппировка по лицевым).
+CREATE FUNCTION reports.getbalance_total_byaccount(_periodstart date, _periodend date, _address text, _addressgroup text[],
+  _physicalfilter text, _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean, _show_offbalance boolean,
+  _except_account_without_moved_balance boolean, _multiflat_filter integer)
+RETURNS TABLE (fullnumber text, fio text, address text, opening_balance numeric, total_charge numeric, total_payment numeric,
+  closing_balance numeric, off_closing numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.fullnumber, r.fio, r.address, r.opening_balance, r.total_charge, r.total_payment, r.closing_balance, r.off_closing
+  FROM reports.getbalance_account($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11) r
+$$;
+
+-- By service (по услугам).
+CREATE FUNCTION reports.getbalance_service(_periodstart date, _periodend date, _address text, _addressgroup text[],
+  _physicalfilter text, _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean, _show_offbalance boolean,
+  _except_account_without_moved_balance boolean, _multiflat_filter integer)
+RETURNS TABLE (serviceid bigint, service_name text, accounts_count bigint, opening_balance numeric, charge numeric,
+  recalculation numeric, credit_writeoff numeric, total_charge numeric, payment numeric, social_payment numeric,
+  total_payment numeric, closing_balance numeric, off_opening numeric, off_debit numeric, off_credit numeric, off_closing numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.serviceid, r.service_name, count(DISTINCT r.fullnumber), sum(r.opening_balance), sum(r.charge), sum(r.recalculation),
+    sum(r.credit_writeoff), sum(r.total_charge), sum(r.payment), sum(r.social_payment), sum(r.total_payment),
+    sum(r.closing_balance), sum(r.off_opening), sum(r.off_debit), sum(r.off_credit), sum(r.off_closing)
+  FROM reports.trial_balance_rows($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11) r
+  GROUP BY 1, 2
+  ORDER BY 2
+$$;
+
+-- By account and service (по лицевым счетам и по услуге; по домам и услугам).
+CREATE FUNCTION reports.getbalance_accountservice(_periodstart date, _periodend date, _address text, _addressgroup text[],
+  _physicalfilter text, _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean, _show_offbalance boolean,
+  _except_account_without_moved_balance boolean, _multiflat_filter integer)
+RETURNS SETOF reports.trial_balance_row LANGUAGE sql STABLE AS $$
+  SELECT * FROM reports.trial_balance_rows($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11)
+$$;
+
+-- An account's charges and payments (InquiryChargePaymentView, ChargePaymentByMonthView, PaymentRegisterView) ------
+
+-- The statement of an account's numbers by month and service (the services given, the hot water combined or not)
+-- over the period: the debt at the month's start, charged, recalculated, written off, paid (by the payer, by the
+-- social office into the realization, as social payments), the benefits, the debt at its end, the penalty charged and
+-- paid, the off-balance debt when shown; with the tenant, the square and the people at the period's end.
+CREATE FUNCTION reports.get_inquiry_charge_payment_byaccount(_accountfullnumbers text[], _show_offbalance boolean,
+  _combine_hot_water boolean, _periodstart date, _periodend date, _serviceid bigint[])
+RETURNS TABLE ("monthYear" date, fullnumber text, serviceid bigint, service_name text, mb_openingbalance numeric,
+  mb_charge numeric, mb_recalculation numeric, credit_writeoff numeric, totalcharge numeric, mb_payment numeric,
+  mb_subsidy_payment numeric, mb_socialpayment numeric, totalpayment numeric, mb_benefit numeric, mb_closingbalance numeric,
+  penalty numeric, penalty_payment numeric, offopeningbalance numeric, offdebit numeric, offcredit numeric,
+  offclosingbalance numeric, fio text, account_importednumber text, square numeric, account_registration integer)
+LANGUAGE sql STABLE AS $$
+  SELECT b.month, b.fullnumber, b.serviceid, reports.service_name(b.serviceid), b.opening, b.charge, b.recalculation,
+    b.credit_writeoff, b.charge + b.recalculation + b.credit_writeoff, b.payment, b.subsidy_payment, b.social_payment,
+    b.payment + b.subsidy_payment + b.social_payment, b.benefit, b.closing, b.penalty, b.penalty_payment,
+    CASE WHEN $2 THEN b.off_opening ELSE 0 END, CASE WHEN $2 THEN b.off_debit ELSE 0 END,
+    CASE WHEN $2 THEN b.off_credit ELSE 0 END, CASE WHEN $2 THEN b.off_closing ELSE 0 END,
+    c.fio, c.importednumber, c.square, c.people
+  FROM (SELECT ARRAY(SELECT lpad(trim(x), 12, '0') FROM unnest($1) x) AS numbers) n
+    CROSS JOIN LATERAL reports.month_balances(n.numbers, $4, $5, $6, $3) b
+    CROSS JOIN LATERAL reports.account_card(b.accountid, least($5, reports.last_move_month(n.numbers, $5) + interval '1 month - 1 day')::date) c
+  ORDER BY b.month, b.fullnumber, b.serviceid = -1, reports.service_name(b.serviceid)
+$$;
+
+-- The same a month, the services summed.
+CREATE FUNCTION reports.get_inquiry_charge_payment_byaccount_bymonth(_accountfullnumbers text[], _show_offbalance boolean,
+  _combine_hot_water boolean, _periodstart date, _periodend date, _serviceid bigint[])
+RETURNS TABLE ("monthYear" date, fullnumber text, service_name text, mb_openingbalance numeric, mb_charge numeric,
+  mb_recalculation numeric, credit_writeoff numeric, totalcharge numeric, mb_payment numeric, mb_subsidy_payment numeric,
+  mb_socialpayment numeric, totalpayment numeric, mb_benefit numeric, mb_closingbalance numeric, penalty numeric,
+  penalty_payment numeric, offopeningbalance numeric, offdebit numeric, offcredit numeric, offclosingbalance numeric,
+  fio text, account_importednumber text, square numeric, account_registration integer)
+LANGUAGE sql STABLE AS $$
+  SELECT r."monthYear", r.fullnumber, '', sum(r.mb_openingbalance), sum(r.mb_charge), sum(r.mb_recalculation),
+    sum(r.credit_writeoff), sum(r.totalcharge), sum(r.mb_payment), sum(r.mb_subsidy_payment), sum(r.mb_socialpayment),
+    sum(r.totalpayment), sum(r.mb_benefit), sum(r.mb_closingbalance), sum(r.penalty), sum(r.penalty_payment),
+    sum(r.offopeningbalance), sum(r.offdebit), sum(r.offcredit), sum(r.offclosingbalance), r.fio, r.account_importednumber,
+    r.square, r.account_registration
+  FROM reports.get_inquiry_charge_payment_byaccount($1, $2, $3, $4, $5, $6) r
+  GROUP BY r."monthYear", r.fullnumber, r.fio, r.account_importednumber, r.square, r.account_registration
+  ORDER BY 1, 2
+$$;
+
+-- The structure of an account number's debt (scope 1, the realization) by the month charged, as 500's debt structure
+-- counts it (each payment pays the month it is for): charged, paid, left; the debt moved off the balance in the month
+-- and back; the months of the period (to the last one anything moved in), by service or the services summed.
+CREATE FUNCTION reports.get_ds_by_account(_accountid bigint, _servicegroupid bigint, "_scopeId" bigint, _is_aggregate boolean,
+  _periodstart date, _periodend date, _serviceid bigint[])
+RETURNS TABLE (ds_month date, ds_period text, ds_service text, ds_debit numeric, ds_credit numeric, ds_balance numeric,
+  ds_zab_debit numeric, ds_zab_credit numeric, ds_balance_with_zab numeric)
+LANGUAGE sql STABLE AS $$
+  WITH n AS (SELECT ARRAY(SELECT f.fullnumber FROM public.account_full_numbers f WHERE f.accountid = $1 AND f.servicegroupid = $2) AS numbers),
+  d AS (
+    SELECT x.serviceid, x.month, x.charge, x.payment, 0::numeric AS off_debit, 0::numeric AS off_credit
+    FROM n, bank.account_debt_structure($1, $2, least($6, reports.last_move_month(n.numbers, $6))) x
+    UNION ALL
+    SELECT v.serviceid, date_trunc('month', v.date)::date, 0, 0, greatest(v.amount, 0), greatest(-v.amount, 0)
+    FROM reports.moves v WHERE v.accountid = $1 AND v.servicegroupid = $2 AND v.kind = 'off_balance'),
+  s AS (
+    SELECT d.month, CASE WHEN $4 THEN '' ELSE reports.service_name(d.serviceid) END AS service, sum(d.charge) AS charge,
+      sum(d.payment) AS payment, sum(d.off_debit) AS off_debit, sum(d.off_credit) AS off_credit
+    FROM d WHERE d.month BETWEEN date_trunc('month', $5) AND $6 AND (coalesce(cardinality($7), 0) = 0 OR d.serviceid = ANY ($7))
+    GROUP BY 1, 2)
+  SELECT s.month, to_char(s.month, 'MM.YYYY'), s.service, s.charge, s.payment, s.charge - s.payment, s.off_debit, s.off_credit,
+    s.charge - s.payment + s.off_debit - s.off_credit
+  FROM s WHERE s.charge <> 0 OR s.payment <> 0 OR s.off_debit <> 0 OR s.off_credit <> 0
+  ORDER BY s.month, s.service
+$$;
+
+-- The charges and payments of the accounts at an address or address group (of the heat region, its physical persons)
+-- by account, service and month of the period.
+CREATE FUNCTION reports.get_charge_payment4account_service_month(_address text, _addressgroup text, _periodstart date,
+  _periodend date, _physicalfilter text, _sourceid bigint)
+RETURNS TABLE (fullnumber text, address text, fio text, month date, service_name text, opening_balance numeric, charge numeric,
+  recalculation numeric, payment numeric, closing_balance numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT b.fullnumber, c.address, c.fio, b.month, reports.service_name(b.serviceid), b.opening, b.charge,
+    b.recalculation + b.credit_writeoff, b.payment + b.subsidy_payment + b.social_payment, b.closing
+  FROM reports.month_balances(ARRAY(SELECT a.fullnumber FROM reports.report_accounts(NULL, $1, ARRAY[$2], $6, $5, -1, -1,
+    NULL, -1, $4) a), $3, $4, NULL, false) b
+    CROSS JOIN LATERAL reports.account_card(b.accountid, $4) c
+  WHERE b.serviceid <> -1
+  ORDER BY c.address, b.fullnumber, reports.service_name(b.serviceid), b.month
+$$;
+
+-- What an account number was charged for the month (charges and recalculations): the amount a payment for it takes.
+CREATE FUNCTION reports.get_charge4account(_accountid bigint, _servicegroupid bigint, _month date)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+  SELECT coalesce(sum(v.amount), 0)::numeric(14,2) FROM reports.moves v
+  WHERE v.accountid = $1 AND v.servicegroupid = $2 AND v.kind IN ('charge', 'recalculation', 'credit_writeoff')
+    AND date_trunc('month', v.date) = date_trunc('month', $3)
+$$;
+
+-- Bills (BillView, ServiceUsageVolumesView) ---------------------------------------------------------------------------
+
+-- Whether an account gets its bills by e-mail only (its additional attribute «Получать квитанции только электронно»
+-- set on the date).
+CREATE FUNCTION reports.is_electronic_bill(p_accountid bigint, p_date date)
+RETURNS boolean LANGUAGE sql STABLE AS $$
+  SELECT EXISTS (SELECT 1 FROM public.account_additional_values v
+    JOIN public.account_additional_parameters p ON p.account_additional_parameter_id = v.account_additional_parameter_id
+    WHERE v.accountid = $1 AND p.namefull = 'Получать квитанции только электронно' AND $2 BETWEEN v.periodstartdate AND v.periodenddate
+      AND lower(v.value) IN ('1', 'true', 'да'))
+$$;
+
+-- The bills of a month: the account numbers the filters pick (see report_accounts; open or closed on the month's
+-- last day; sent on paper or by e-mail: 'Бумажный', 'Электронный', else all), without those of the addresses the heat
+-- region's bill settings leave out when they are to be left out, without the bills with nothing to pay unless they
+-- are included, without those overpaid that nothing moved unless they are kept; with the account's debt at the
+-- month's end before it (its months: those not paid in full). Each with its totals of the month.
+CREATE FUNCTION reports.bill_accounts(p_fullnumbers text[], p_address text, p_group text, p_month date, p_sourceid bigint,
+  p_include_null boolean, p_exclusion boolean, p_exclude_without_change boolean, p_status text, p_send_way text)
+RETURNS TABLE (fullnumber text, accountid bigint, servicegroupid bigint, sourceid bigint, opening numeric, charge numeric,
+  recalculation numeric, payment numeric, closing numeric, penalty numeric, penalty_payment numeric, debt numeric,
+  debt_months integer)
+LANGUAGE sql STABLE AS $$
+  WITH e AS (SELECT (date_trunc('month', $4) + interval '1 month - 1 day')::date AS month_end),
+  a AS (
+    SELECT a.* FROM e, reports.report_accounts($1, $2, ARRAY[$3], $5, NULL, -1, -1, $9, -1, e.month_end) a
+    WHERE CASE $10 WHEN 'Бумажный' THEN NOT reports.is_electronic_bill(a.accountid, e.month_end)
+            WHEN 'Электронный' THEN reports.is_electronic_bill(a.accountid, e.month_end) ELSE true END
+      AND NOT ($7 AND EXISTS (SELECT 1 FROM settings.exclusion_address_source_links x
+        WHERE x.sourceid = a.sourceid AND calculations.is_under(a.addressobjectid, x.addressobjectid)))),
+  b AS (
+    SELECT b.fullnumber, b.accountid, b.servicegroupid, sum(b.opening) FILTER (WHERE b.serviceid <> -1) AS opening,
+      sum(b.charge) AS charge, sum(b.recalculation + b.credit_writeoff) AS recalculation,
+      sum(b.payment + b.subsidy_payment + b.social_payment) AS payment, sum(b.closing) FILTER (WHERE b.serviceid <> -1) AS closing,
+      sum(b.penalty) AS penalty, sum(b.penalty_payment) AS penalty_payment
+    FROM e, reports.period_balances(ARRAY(SELECT a.fullnumber FROM a), $4, e.month_end, NULL, false) b
+    GROUP BY 1, 2, 3)
+  SELECT a.fullnumber, a.accountid, a.servicegroupid, a.sourceid, coalesce(b.opening, 0), coalesce(b.charge, 0),
+    coalesce(b.recalculation, 0), coalesce(b.payment, 0), coalesce(b.closing, 0), coalesce(b.penalty, 0),
+    coalesce(b.penalty_payment, 0), d.debt, d.debt_months
+  FROM e, a LEFT JOIN b ON b.fullnumber = a.fullnumber
+    CROSS JOIN LATERAL reports.account_debt(a.fullnumber, (SELECT e.month_end FROM e), '1900-01-01',
+      (date_trunc('month', $4) - interval '1 month')::date, NULL) d
+  WHERE ($6 OR coalesce(b.closing, 0) <> 0 OR coalesce(b.charge, 0) <> 0)
+    AND NOT ($8 AND coalesce(b.closing, 0) < 0 AND coalesce(b.charge, 0) = 0 AND coalesce(b.recalculation, 0) = 0
+      AND coalesce(b.payment, 0) = 0)
+$$;
+
+-- The lines of the bills of a month: each account number and service (the hot water's parts as one when grouped):
+-- what it was charged by (the volume, the rate, the quota, the people, the square of the month's charge lines), the
+-- debt at the month's start, charged, recalculated, paid, the debt at its end.
+CREATE TYPE reports.bill_line AS ("bill_accountId" bigint, fullnumber text, serviceid bigint, service_name text,
+  service_unit text, rate_unit text, volume numeric, rate numeric, quota numeric, quota_name text, people integer,
+  square numeric, opening_balance numeric, charge numeric, recalculation numeric, total_charge numeric, payment numeric,
+  closing_balance numeric);
+
+CREATE FUNCTION reports.bill_lines(p_numbers text[], p_month date, p_grouping boolean)
+RETURNS SETOF reports.bill_line LANGUAGE sql STABLE AS $$
+  WITH b AS (SELECT * FROM reports.period_balances($1, $2, (date_trunc('month', $2) + interval '1 month - 1 day')::date, NULL, $3) b
+             WHERE b.serviceid <> -1),
+  c AS (
+    SELECT n.fullnumber, reports.shown_service(c.serviceid, $3) AS serviceid, sum(c.service_quantity) AS volume,
+      max(c.rate) AS rate, max(c.quota_quantity) AS quota, max(c.quota_name) AS quota_name, max(c.people_number) AS people,
+      max(c.square) AS square
+    FROM public.account_full_numbers n JOIN calculations.charges c ON c.accountid = n.accountid AND c.servicegroupid = n.servicegroupid
+    WHERE n.fullnumber = ANY ($1) AND c.transactiontypeid = 1 AND c.date = date_trunc('month', $2)
+    GROUP BY 1, 2)
+  SELECT b.accountid, b.fullnumber, b.serviceid, s.name, s.service_unit, s.rate_unit, c.volume, c.rate, c.quota, c.quota_name,
+    c.people, c.square, b.opening, b.charge, b.recalculation + b.credit_writeoff, b.charge + b.recalculation + b.credit_writeoff,
+    b.payment + b.subsidy_payment + b.social_payment, b.closing
+  FROM b LEFT JOIN c ON c.fullnumber = b.fullnumber AND c.serviceid = b.serviceid
+    LEFT JOIN public.services s ON s.service_id = b.serviceid
+  ORDER BY b.fullnumber, s.name
+$$;
+
+-- The bill's own lines of an account number: its account, tenant, address and the month's totals; to pay: the debt at
+-- the month's end and the penalty charged in it.
+CREATE TYPE reports.bill_account AS ("bill_accountId" bigint, fullnumber text, fullnumberformatted text, fio text,
+  address text, town text, street text, house text, flat text, month date, square numeric, people integer,
+  opening_balance numeric, charge numeric, recalculation numeric, payment numeric, closing_balance numeric, penalty numeric,
+  penalty_payment numeric, to_pay numeric, debt numeric, debt_months integer, company_name text, bill_message text,
+  qr_text text);
+
+CREATE FUNCTION reports.bill_account_rows(p_fullnumbers text[], p_address text, p_group text, p_month date, p_sourceid bigint,
+  p_include_null boolean, p_exclusion boolean, p_exclude_without_change boolean, p_status text, p_send_way text,
+  p_fio_visible boolean)
+RETURNS SETOF reports.bill_account LANGUAGE sql STABLE AS $$
+  SELECT b.accountid, b.fullnumber, to_char(b.fullnumber::bigint, 'FM' || n.mask), CASE WHEN $11 THEN c.fio ELSE '' END,
+    c.address, c.town, c.street, c.house, c.flat, date_trunc('month', $4)::date, c.square, c.people, b.opening, b.charge,
+    b.recalculation, b.payment, b.closing, b.penalty, b.penalty_payment, greatest(b.closing, 0) + b.penalty - b.penalty_payment,
+    b.debt, b.debt_months, h.composite_name, (SELECT g.settingvalue FROM settings.setting_get(b.sourceid, 'BillMessage', $4, b.servicegroupid) g),
+    format('ST00012|Name=%s|PersAcc=%s|Sum=%s|Purpose=%s', o.company_full_name, b.fullnumber,
+      (greatest(b.closing, 0) * 100)::bigint, to_char($4, 'MM.YYYY'))
+  FROM reports.bill_accounts($1, $2, $3, $4, $5, $6, $7, $8, $9, $10) b
+    JOIN public.account_full_numbers n ON n.fullnumber = b.fullnumber
+    JOIN settings.heat_regions h ON h.sourceid = b.sourceid JOIN settings.companies o ON o.companyid = h.companyid
+    CROSS JOIN LATERAL reports.account_card(b.accountid, (date_trunc('month', $4) + interval '1 month - 1 day')::date) c
+  ORDER BY c.address, b.fullnumber
+$$;
+
+-- The bills of a month for the report viewer: a row each account number and service, the account's lines repeated on
+-- each; only the debtors' bills ('Долговые квитанции': a debt of the amount and months given at least before the
+-- month) or only the others ('Обычные квитанции'), else all.
+CREATE FUNCTION reports.getbill_aggregation(_accountfullnumbers text[], _address text, _addressgroup text, _month date,
+  _isgroupingservice boolean, _isincludenull boolean, _isexclusionaddress boolean, _isexcludewithoutchange boolean,
+  _isxml boolean, _sourceid bigint, _debtaccount text, _debtamount numeric, _debtmonth bigint, _is_fio_visible boolean)
+RETURNS TABLE ("bill_accountId" bigint, fullnumber text, fullnumberformatted text, fio text, address text, town text,
+  street text, house text, flat text, month date, square numeric, people integer, opening_balance numeric, charge numeric,
+  recalculation numeric, payment numeric, closing_balance numeric, penalty numeric, to_pay numeric, debt numeric,
+  debt_months integer, company_name text, bill_message text, serviceid bigint, service_name text, service_unit text,
+  volume numeric, rate numeric, quota numeric, service_opening numeric, service_charge numeric, service_recalculation numeric,
+  service_total numeric, service_payment numeric, service_closing numeric)
+LANGUAGE sql STABLE AS $$
+  WITH a AS (
+    SELECT * FROM reports.bill_account_rows($1, $2, $3, $4, $10, $6, $7, $8, NULL, NULL, $14) a
+    WHERE CASE coalesce($11, '') WHEN '' THEN true
+      WHEN 'Обычные квитанции' THEN NOT (a.debt >= $12 AND a.debt_months >= $13) ELSE a.debt >= $12 AND a.debt_months >= $13 END)
+  SELECT a."bill_accountId", a.fullnumber, a.fullnumberformatted, a.fio, a.address, a.town, a.street, a.house, a.flat, a.month,
+    a.square, a.people, a.opening_balance, a.charge, a.recalculation, a.payment, a.closing_balance, a.penalty, a.to_pay, a.debt,
+    a.debt_months, a.company_name, a.bill_message, l.serviceid, l.service_name, l.service_unit, l.volume, l.rate, l.quota,
+    l.opening_balance, l.charge, l.recalculation, l.total_charge, l.payment, l.closing_balance
+  FROM a JOIN reports.bill_lines(ARRAY(SELECT a.fullnumber FROM a), $4, $5) l ON l.fullnumber = a.fullnumber
+  ORDER BY a.address, a.fullnumber, l.service_name
+$$;
+
+-- The bills' accounts for the bills with a QR code (a row an account number).
+CREATE FUNCTION reports.getbill_account(_address text, _addressgroup text, _accountfullnumbers text[], _month date,
+  _isgroupingservice boolean, _isincludenull boolean, _isexclusionaddress boolean, _isexcludewithoutchange boolean,
+  _account_status text, _send_way text, _is_fio_visible boolean)
+RETURNS SETOF reports.bill_account LANGUAGE sql STABLE AS $$
+  SELECT * FROM reports.bill_account_rows($3, $1, $2, $4, NULL, $6, $7, $8, $9, $10, $11)
+$$;
+
+-- The bills' service lines (a row an account number and service); with the debt of each service (A5), and from 05.2020
+-- with the quota, the people and the square they were charged by.
+CREATE FUNCTION reports.getbill_service(_address text, _addressgroup text, _accountfullnumbers text[], _month date,
+  _isgroupingservice boolean)
+RETURNS SETOF reports.bill_line LANGUAGE sql STABLE AS $$
+  SELECT * FROM reports.bill_lines(ARRAY(SELECT a.fullnumber FROM reports.report_accounts($3, $1, ARRAY[$2], 0, NULL, -1, -1, NULL, -1, $4) a),
+    $4, $5) l
+$$;
+
+CREATE FUNCTION reports.getbill_service_with_debt_balance(_address text, _addressgroup text, _accountfullnumbers text[],
+  _month date, _isgroupingservice boolean)
+RETURNS SETOF reports.bill_line LANGUAGE sql STABLE AS $$
+  SELECT * FROM reports.getbill_service($1, $2, $3, $4, $5)
+$$;
+
+CREATE FUNCTION reports.getbill_service_052020(_address text, _addressgroup text, _accountfullnumbers text[], _month date,
+  _isgroupingservice boolean)
+RETURNS SETOF reports.bill_line LANGUAGE sql STABLE AS $$
+  SELECT * FROM reports.getbill_service($1, $2, $3, $4, $5)
+$$;
+
+-- The bills' accounts at an address, address group or of the numbers given (every heat region): their numbers.
+CREATE FUNCTION reports.bill_numbers(p_fullnumbers text[], p_address text, p_group text, p_month date)
+RETURNS text[] LANGUAGE sql STABLE AS $$
+  SELECT ARRAY(SELECT a.fullnumber FROM reports.report_accounts($1, $2, ARRAY[$3], 0, NULL, -1, -1, NULL, -1, $4) a)
+$$;
+
+-- The house counters (ОДПУ) of the bills' houses: for each account number and house counter of its house (of the
+-- service's hot water parts as hot water when grouped), the house's consumption of the month, what its flats were
+-- charged (their volumes), the common property's part (the difference), the house's common square and the account's.
+CREATE TYPE reports.bill_opu AS ("bill_accountId" bigint, fullnumber text, serviceid bigint, service_name text,
+  service_unit text, counter_name text, counter_number text, house_address text, house_volume numeric, flats_volume numeric,
+  common_volume numeric, house_common_square numeric, account_square numeric);
+
+CREATE FUNCTION reports.getbill_opu(_address text, _addressgroup text, _accountfullnumbers text[], _month date,
+  _isgroupingservice boolean)
+RETURNS SETOF reports.bill_opu LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $4)::date AS ms, (date_trunc('month', $4) + interval '1 month - 1 day')::date AS me),
+  k AS (
+    SELECT n.fullnumber, n.accountid, a.addressobjectid AS account_address, c.counterid, c.serviceid, c.name, c.number,
+      x.addressobjectid AS covered, public.counter_volume(c.counterid, m.ms, m.me) AS volume
+    FROM m, public.account_full_numbers n JOIN public.accounts a ON a.accountid = n.accountid
+      JOIN public.house_service_addresses x ON calculations.is_under(a.addressobjectid, x.addressobjectid)
+      JOIN public.counters c ON c.houseserviceid = x.houseserviceid
+    WHERE n.fullnumber = ANY (reports.bill_numbers($3, $1, $2, $4)) AND x.periodstartdate <= m.me AND x.periodenddate >= m.ms
+      AND c.periodstartdate <= m.me AND c.periodenddate >= m.ms)
+  SELECT k.accountid, k.fullnumber, reports.shown_service(k.serviceid, $5), reports.service_name(reports.shown_service(k.serviceid, $5)),
+    s.service_unit, k.name, k.number, k.covered, round(coalesce(k.volume, 0), 3), f.volume, round(coalesce(k.volume, 0) - f.volume, 3),
+    (SELECT h.square_common_estate FROM public.address_house_details h WHERE calculations.is_under(k.covered, h.addressobjectid)
+       AND m.me BETWEEN h.periodstartdate AND h.periodenddate ORDER BY length(h.addressobjectid) DESC LIMIT 1),
+    c.square
+  FROM m, k JOIN public.services s ON s.service_id = k.serviceid
+    CROSS JOIN LATERAL (SELECT coalesce(sum(l.service_quantity), 0) AS volume FROM calculations.charges l
+      JOIN public.accounts o ON o.accountid = l.accountid
+      WHERE calculations.is_under(o.addressobjectid, k.covered) AND l.serviceid = k.serviceid AND l.transactiontypeid = 1
+        AND l.date = m.ms) f
+    CROSS JOIN LATERAL reports.account_card(k.accountid, m.me) c
+  ORDER BY k.fullnumber, k.name
+$$;
+
+CREATE FUNCTION reports.getbill_opu_201902(_address text, _addressgroup text, _accountfullnumbers text[], _month date)
+RETURNS SETOF reports.bill_opu LANGUAGE sql STABLE AS $$ SELECT * FROM reports.getbill_opu($1, $2, $3, $4, false) $$;
+
+CREATE FUNCTION reports.getbill_opu_201903(_address text, _addressgroup text, _accountfullnumbers text[], _month date)
+RETURNS SETOF reports.bill_opu LANGUAGE sql STABLE AS $$ SELECT * FROM reports.getbill_opu($1, $2, $3, $4, false) $$;
+
+-- The flat counters of the bills' accounts (the water ones only, for the water bills): each counter at work in the
+-- month with its reading before the month, its last reading in it and the consumption between (by its share charged).
+CREATE TYPE reports.bill_counter AS ("bill_accountId" bigint, fullnumber text, serviceid bigint, service_name text,
+  service_unit text, counter_name text, counter_number text, previous_date date, previous_value numeric, last_date date,
+  last_value numeric, volume numeric);
+
+CREATE FUNCTION reports.bill_counters(p_numbers text[], p_month date, p_water_only boolean)
+RETURNS SETOF reports.bill_counter LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $2)::date AS ms, (date_trunc('month', $2) + interval '1 month - 1 day')::date AS me)
+  SELECT n.accountid, n.fullnumber, c.serviceid, s.name, s.service_unit, c.name, c.number, p.date, p.value, r.date, r.value,
+    coalesce(round(public.counter_volume(c.counterid, m.ms, m.me), 3), 0)
+  FROM m, public.account_full_numbers n JOIN public.counters c ON c.accountid = n.accountid
+    JOIN public.services s ON s.service_id = c.serviceid
+    LEFT JOIN LATERAL (SELECT g.date, g.value FROM public.counter_registrations g WHERE g.counterid = c.counterid AND g.date < m.ms
+      ORDER BY g.date DESC LIMIT 1) p ON true
+    LEFT JOIN LATERAL (SELECT g.date, g.value FROM public.counter_registrations g WHERE g.counterid = c.counterid
+      AND g.date BETWEEN m.ms AND m.me ORDER BY g.date DESC LIMIT 1) r ON true
+  WHERE n.fullnumber = ANY ($1) AND c.periodstartdate <= m.me AND c.periodenddate >= m.ms
+    AND NOT ($3 AND s.service_unit <> 'м3')
+  ORDER BY n.fullnumber, s.name, c.name
+$$;
+
+CREATE FUNCTION reports.getbill_counter(_address text, _addressgroup text, _accountfullnumbers text[], _month date,
+  _isgroupingservice boolean)
+RETURNS SETOF reports.bill_counter LANGUAGE sql STABLE AS $$
+  SELECT * FROM reports.bill_counters(reports.bill_numbers($3, $1, $2, $4), $4, false)
+$$;
+
+CREATE FUNCTION reports.getbill_counter_water(_address text, _addressgroup text, _accountfullnumbers text[], _month date,
+  _isgroupingservice boolean)
+RETURNS SETOF reports.bill_counter LANGUAGE sql STABLE AS $$
+  SELECT * FROM reports.bill_counters(reports.bill_numbers($3, $1, $2, $4), $4, true)
+$$;
+
+-- The recalculations booked in the bills' month: each account number's service, the month recalculated, the kind and
+-- reason of the recalculation, the amount.
+CREATE FUNCTION reports.getbill_recalculation(_address text, _addressgroup text, _accountfullnumbers text[], _month date,
+  _isgroupingservice boolean)
+RETURNS TABLE ("bill_accountId" bigint, fullnumber text, serviceid bigint, service_name text, target_month date,
+  recalculation_type text, recalculation_reason text, note text, amount numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT v.accountid, n.fullnumber, reports.shown_service(v.serviceid, $5), reports.service_name(reports.shown_service(v.serviceid, $5)),
+    v.target_month, coalesce(t.name, ''), coalesce(o.name, ''), coalesce(r.note, ''), sum(v.amount)
+  FROM public.account_full_numbers n JOIN reports.moves v ON v.accountid = n.accountid AND v.servicegroupid = n.servicegroupid
+    LEFT JOIN registers.transaction_registers r ON r.transactionregisterid = v.registerid
+    LEFT JOIN registers.recalculation_register_details d ON d.transactionregisterid = v.registerid
+    LEFT JOIN registers.recalculation_types t ON t.recalculationtypeid = d.recalculationtypeid
+    LEFT JOIN registers.recalculation_reasons o ON o.recalculationreasonid = d.recalculationreasonid
+  WHERE n.fullnumber = ANY (reports.bill_numbers($3, $1, $2, $4)) AND v.kind IN ('recalculation', 'credit_writeoff')
+    AND date_trunc('month', v.date) = date_trunc('month', $4)
+  GROUP BY 1, 2, 3, 4, 5, 6, 7, 8
+  ORDER BY 2, 4, 5
+$$;
+
+-- The debt of the bills' accounts by the month it was charged in, at the end of the bills' month (the oldest months
+-- paid first): the months not paid in full, charged and left.
+CREATE FUNCTION reports.getbill_debt_balance(_address text, _addressgroup text, _accountfullnumbers text[], _month date,
+  _isgroupingservice boolean)
+RETURNS TABLE ("bill_accountId" bigint, fullnumber text, debt_month date, charge numeric, debt numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT n.accountid, n.fullnumber, d.month, d.charge, d.debt
+  FROM public.account_full_numbers n
+    CROSS JOIN LATERAL reports.debt_months(n.fullnumber, (date_trunc('month', $4) + interval '1 month - 1 day')::date, $4, NULL) d
+  WHERE n.fullnumber = ANY (reports.bill_numbers($3, $1, $2, $4)) AND d.debt > 0
+  ORDER BY 2, 3
+$$;
+
+-- The heat region's bill settings (category BILL) in force on the date, of the region and of its service groups.
+CREATE FUNCTION reports.getbill_setting_source(_periodstart date, _sourceid bigint)
+RETURNS TABLE (settingid bigint, servicegroupid bigint, nameshort text, namefull text, settingvalue text, valuedate date)
+LANGUAGE sql STABLE AS $$
+  SELECT t.settingid, t.servicegroupid, t.nameshort, t.namefull, v.settingvalue, v.valuedate
+  FROM settings.setting_types t
+    JOIN LATERAL (SELECT x.settingvalue, x.valuedate FROM settings.setting_values x WHERE x.settingid = t.settingid AND x.valuedate <= $1
+      ORDER BY x.valuedate DESC LIMIT 1) v ON true
+  WHERE t.categoryid = 'BILL' AND t.sourceid = $2
+  ORDER BY t.nameshort, t.servicegroupid NULLS FIRST
+$$;
+
+-- The houses of the bills' accounts that have no rate of the service (the base of the hot water grouped) on a day of
+-- the period: the bills cannot group the hot water there.
+CREATE FUNCTION reports.getbill_househasnotgroupingrate(_accountfullnumbers text[], _address text, _addressgroup text,
+  _periodstart date, _periodend date, _serviceid bigint)
+RETURNS TABLE (address text) LANGUAGE sql STABLE AS $$
+  SELECT DISTINCT h.addressobjectid
+  FROM public.accounts a JOIN public.address_objects h ON calculations.is_under(a.addressobjectid, h.addressobjectid) AND h.type IN (123, 126)
+  WHERE a.accountid IN (SELECT n.accountid FROM public.account_full_numbers n WHERE n.fullnumber = ANY (reports.bill_numbers($1, $2, $3, $5)))
+    AND (public.get_rate_quantity(h.addressobjectid, $6, $4) IS NULL OR public.get_rate_quantity(h.addressobjectid, $6, $5) IS NULL)
+  ORDER BY 1
+$$;
+
+-- The bill of an account's one-off service (ServiceUsageVolumesView): the volumes entered for it in the month, each at
+-- its rate, with the account's lines (as getbill_aggregation); the other filters are those of the bills.
+CREATE FUNCTION reports.getbilloneshot_aggregation(_accountfullnumbers text[], _address text, _companypath text,
+  _periodstart date, _iswithoutgroupmember boolean, _isincludenull boolean, _isexclusionaddress boolean,
+  _isexcludewithoutchange boolean, _isxml boolean, _heatregionid bigint)
+RETURNS TABLE ("bill_accountId" bigint, fullnumber text, fullnumberformatted text, fio text, address text, month date,
+  company_name text, serviceid bigint, service_name text, service_unit text, usage_date date, volume numeric, rate numeric,
+  amount numeric, total numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT a."bill_accountId", a.fullnumber, a.fullnumberformatted, a.fio, a.address, a.month, a.company_name, u.serviceid, s.name,
+    s.service_unit, u.date, u.value, u.rate, round(u.value * u.rate, 2),
+    sum(round(u.value * u.rate, 2)) OVER (PARTITION BY a.fullnumber)
+  FROM reports.bill_account_rows($1, $2, $3, $4, $10, true, $7, false, NULL, NULL, true) a
+    JOIN public.account_full_numbers n ON n.fullnumber = a.fullnumber
+    JOIN public.service_usage_volumes u ON u.accountid = n.accountid AND u.servicegroupid = n.servicegroupid
+      AND date_trunc('month', u.date) = date_trunc('month', $4)
+    JOIN public.services s ON s.service_id = u.serviceid
+  ORDER BY a.fullnumber, u.date
+$$;
