@@ -424,7 +424,7 @@ RETURNS TABLE (fullnumber text, accountid bigint, servicegroupid bigint, sourcei
 LANGUAGE sql STABLE AS $$
   WITH e AS (SELECT (date_trunc('month', $4) + interval '1 month - 1 day')::date AS month_end),
   a AS (
-    SELECT a.* FROM e, reports.report_accounts($1, $2, ARRAY[$3], $5, NULL, -1, -1, $9, -1, e.month_end) a
+    SELECT a.* FROM e CROSS JOIN reports.report_accounts($1, $2, ARRAY[$3], $5, NULL, -1, -1, $9, -1, e.month_end) a
     WHERE CASE $10 WHEN 'Бумажный' THEN NOT reports.is_electronic_bill(a.accountid, e.month_end)
             WHEN 'Электронный' THEN reports.is_electronic_bill(a.accountid, e.month_end) ELSE true END
       AND NOT ($7 AND EXISTS (SELECT 1 FROM settings.exclusion_address_source_links x
@@ -434,12 +434,12 @@ LANGUAGE sql STABLE AS $$
       sum(b.charge) AS charge, sum(b.recalculation + b.credit_writeoff) AS recalculation,
       sum(b.payment + b.subsidy_payment + b.social_payment) AS payment, sum(b.closing) FILTER (WHERE b.serviceid <> -1) AS closing,
       sum(b.penalty) AS penalty, sum(b.penalty_payment) AS penalty_payment
-    FROM e, reports.period_balances(ARRAY(SELECT a.fullnumber FROM a), $4, e.month_end, NULL, false) b
+    FROM e CROSS JOIN reports.period_balances(ARRAY(SELECT a.fullnumber FROM a), $4, e.month_end, NULL, false) b
     GROUP BY 1, 2, 3)
   SELECT a.fullnumber, a.accountid, a.servicegroupid, a.sourceid, coalesce(b.opening, 0), coalesce(b.charge, 0),
     coalesce(b.recalculation, 0), coalesce(b.payment, 0), coalesce(b.closing, 0), coalesce(b.penalty, 0),
     coalesce(b.penalty_payment, 0), d.debt, d.debt_months
-  FROM e, a LEFT JOIN b ON b.fullnumber = a.fullnumber
+  FROM e CROSS JOIN a LEFT JOIN b ON b.fullnumber = a.fullnumber
     CROSS JOIN LATERAL reports.account_debt(a.fullnumber, (SELECT e.month_end FROM e), '1900-01-01',
       (date_trunc('month', $4) - interval '1 month')::date, NULL) d
   WHERE ($6 OR coalesce(b.closing, 0) <> 0 OR coalesce(b.charge, 0) <> 0)
@@ -573,7 +573,7 @@ RETURNS SETOF reports.bill_opu LANGUAGE sql STABLE AS $$
   k AS (
     SELECT n.fullnumber, n.accountid, a.addressobjectid AS account_address, c.counterid, c.serviceid, c.name, c.number,
       x.addressobjectid AS covered, public.counter_volume(c.counterid, m.ms, m.me) AS volume
-    FROM m, public.account_full_numbers n JOIN public.accounts a ON a.accountid = n.accountid
+    FROM m CROSS JOIN public.account_full_numbers n JOIN public.accounts a ON a.accountid = n.accountid
       JOIN public.house_service_addresses x ON calculations.is_under(a.addressobjectid, x.addressobjectid)
       JOIN public.counters c ON c.houseserviceid = x.houseserviceid
     WHERE n.fullnumber = ANY (reports.bill_numbers($3, $1, $2, $4)) AND x.periodstartdate <= m.me AND x.periodenddate >= m.ms
@@ -583,7 +583,7 @@ RETURNS SETOF reports.bill_opu LANGUAGE sql STABLE AS $$
     (SELECT h.square_common_estate FROM public.address_house_details h WHERE calculations.is_under(k.covered, h.addressobjectid)
        AND m.me BETWEEN h.periodstartdate AND h.periodenddate ORDER BY length(h.addressobjectid) DESC LIMIT 1),
     c.square
-  FROM m, k JOIN public.services s ON s.service_id = k.serviceid
+  FROM m CROSS JOIN k JOIN public.services s ON s.service_id = k.serviceid
     CROSS JOIN LATERAL (SELECT coalesce(sum(l.service_quantity), 0) AS volume FROM calculations.charges l
       JOIN public.accounts o ON o.accountid = l.accountid
       WHERE calculations.is_under(o.addressobjectid, k.covered) AND l.serviceid = k.serviceid AND l.transactiontypeid = 1
@@ -609,7 +609,7 @@ RETURNS SETOF reports.bill_counter LANGUAGE sql STABLE AS $$
   WITH m AS (SELECT date_trunc('month', $2)::date AS ms, (date_trunc('month', $2) + interval '1 month - 1 day')::date AS me)
   SELECT n.accountid, n.fullnumber, c.serviceid, s.name, s.service_unit, c.name, c.number, p.date, p.value, r.date, r.value,
     coalesce(round(public.counter_volume(c.counterid, m.ms, m.me), 3), 0)
-  FROM m, public.account_full_numbers n JOIN public.counters c ON c.accountid = n.accountid
+  FROM m CROSS JOIN public.account_full_numbers n JOIN public.counters c ON c.accountid = n.accountid
     JOIN public.services s ON s.service_id = c.serviceid
     LEFT JOIN LATERAL (SELECT g.date, g.value FROM public.counter_registrations g WHERE g.counterid = c.counterid AND g.date < m.ms
       ORDER BY g.date DESC LIMIT 1) p ON true
@@ -707,4 +707,317 @@ LANGUAGE sql STABLE AS $$
       AND date_trunc('month', u.date) = date_trunc('month', $4)
     JOIN public.services s ON s.service_id = u.serviceid
   ORDER BY a.fullnumber, u.date
+$$;
+
+-- Heating and boiler houses (HeatingView, BoilerRoomView) -------------------------------------------------------------
+
+-- The company object of a kind (4: the boiler houses) an address's house is linked to on a date: its name.
+CREATE FUNCTION reports.company_object_of(p_address text, p_typeid bigint, p_date date)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT o.level_last FROM public.company_object_address_links l JOIN public.company_objects o ON o.companyobjectid = l.companyobjectid
+  WHERE o.companyobjecttypeid = $2 AND calculations.is_under($1, l.addressobjectid) AND $3 BETWEEN l.periodstartdate AND l.periodenddate
+  ORDER BY length(l.addressobjectid) DESC, o.level_last LIMIT 1
+$$;
+
+CREATE TYPE reports.heating_row AS (fullnumber text, accountid bigint, address text, town text, street text, house text, flat text, fio text,
+  boiler text, quotatypeid bigint, quota_name text, quota numeric, square numeric, heated_square numeric, people integer,
+  volume numeric, rate numeric, charge numeric, opening_balance numeric, payment numeric, closing_balance numeric);
+
+-- The heating of a month: each account number of the address or group (of the heat region, its physical persons)
+-- charged for heating (service 1) in it, with its boiler house, the quota type of its heating at the month's end (of
+-- its last charge line else), its square and living square (the heated one), people, the volume charged (Gcal), the
+-- rate, the amount; and its heating's debt at the month's start, what it paid and its debt at the end.
+CREATE FUNCTION reports.heating_rows(p_month date, p_address text, p_group text, p_physical text, p_sourceid bigint)
+RETURNS SETOF reports.heating_row LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $1)::date AS ms, (date_trunc('month', $1) + interval '1 month - 1 day')::date AS me),
+  a AS (SELECT a.* FROM m CROSS JOIN reports.report_accounts(NULL, $2, ARRAY[$3], $5, $4, -1, -1, NULL, -1, m.me) a),
+  c AS (
+    SELECT a.fullnumber, a.accountid, a.addressobjectid, sum(c.service_quantity) AS volume, max(c.rate) AS rate, sum(c.amount) AS charge,
+      (array_agg(c.quotatypeid ORDER BY c.period_end_date DESC))[1] AS quotatypeid, max(c.quota_quantity) AS quota
+    FROM m CROSS JOIN a JOIN calculations.charges c ON c.accountid = a.accountid AND c.servicegroupid = a.servicegroupid
+    WHERE c.serviceid = 1 AND c.transactiontypeid = 1 AND c.date = m.ms
+    GROUP BY 1, 2, 3),
+  q AS (
+    SELECT c.*, coalesce((SELECT p.quotatypeid FROM m CROSS JOIN public.account_service_periods p WHERE p.accountid = c.accountid
+      AND p.serviceid = 1 AND p.isactive AND m.me BETWEEN p.periodstartdate AND p.periodenddate LIMIT 1), c.quotatypeid) AS type
+    FROM c)
+  SELECT q.fullnumber, q.accountid, k.address, k.town, k.street, k.house, k.flat, k.fio,
+    coalesce(reports.company_object_of(q.addressobjectid, 4, m.me), ''), q.type, t.name, q.quota, k.square,
+    (SELECT d.livingsquare FROM public.account_periods d WHERE d.accountid = q.accountid AND m.me BETWEEN d.periodstartdate AND d.periodenddate
+     ORDER BY d.periodstartdate DESC LIMIT 1),
+    k.people, round(q.volume, 6), q.rate, q.charge, b.opening, b.payment + b.subsidy_payment + b.social_payment, b.closing
+  FROM m CROSS JOIN q LEFT JOIN public.quota_types t ON t.quotatypeid = q.type
+    CROSS JOIN LATERAL reports.account_card(q.accountid, (SELECT m.me FROM m)) k
+    LEFT JOIN reports.period_balances(ARRAY(SELECT q.fullnumber FROM q), $1, (SELECT m.me FROM m), '{1}', false) b
+      ON b.fullnumber = q.fullnumber AND b.serviceid = 1
+  ORDER BY k.address, q.fullnumber
+$$;
+
+CREATE FUNCTION reports.getsquare_byaccount(_month date, _address text, _addressgroup text, _physicalfilter text, _sourceid bigint)
+RETURNS SETOF reports.heating_row LANGUAGE sql STABLE AS $$ SELECT * FROM reports.heating_rows($1, $2, $3, $4, $5) $$;
+
+-- The heating of a month by place (p), street (s), house (h) or boiler house (b).
+CREATE FUNCTION reports.getsquare_bygroup(_month date, _address text, _addressgroup text, _physicalfilter text, _sourceid bigint,
+  _group_param character varying)
+RETURNS TABLE (group_name text, accounts_count bigint, square numeric, heated_square numeric, people bigint, volume numeric,
+  charge numeric, opening_balance numeric, payment numeric, closing_balance numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT CASE $6 WHEN 'p' THEN r.town WHEN 's' THEN concat_ws(', ', r.town, r.street) WHEN 'h' THEN concat_ws(', ', r.town, r.street, 'д. ' || r.house)
+      ELSE r.boiler END,
+    count(*), sum(r.square), sum(r.heated_square), sum(r.people), sum(r.volume), sum(r.charge), sum(r.opening_balance),
+    sum(r.payment), sum(r.closing_balance)
+  FROM reports.heating_rows($1, $2, $3, $4, $5) r
+  GROUP BY 1 ORDER BY 1
+$$;
+
+-- The heating of a month by boiler house, house and quota type (the kind of payment): the accounts, the heated
+-- square, the volume supplied and its amount.
+CREATE FUNCTION reports.get_heating_square_by_quotatype(_month date, _address text, _addressgroup text, _physicalfilter text,
+  _sourceid bigint)
+RETURNS TABLE (boiler text, house_address text, quotatypeid bigint, quota_name text, accounts_count bigint, square numeric,
+  heated_square numeric, volume numeric, charge numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.boiler, concat_ws(', ', r.town, r.street, 'д. ' || r.house), r.quotatypeid, r.quota_name, count(*), sum(r.square),
+    sum(r.heated_square), sum(r.volume), sum(r.charge)
+  FROM reports.heating_rows($1, $2, $3, $4, $5) r
+  GROUP BY 1, 2, 3, 4 ORDER BY 1, 2, 4
+$$;
+
+-- The heating paid for by instalments (its quota type: 3 over 12 months, 2 over 7): each account so charged in the
+-- month, by boiler house, or by the quota's value.
+CREATE FUNCTION reports.get_heating_delayed_payment_byaccount(_month date, _address text, _addressgroup text,
+  _physicalfilter text, _sourceid bigint, _quotatypeid bigint)
+RETURNS SETOF reports.heating_row LANGUAGE sql STABLE AS $$
+  SELECT * FROM reports.heating_rows($1, $2, $3, $4, $5) r WHERE r.quotatypeid = $6
+$$;
+
+CREATE FUNCTION reports.get_heating_delayed_payment_byboiler(_month date, _address text, _addressgroup text,
+  _physicalfilter text, _sourceid bigint, _quotatypeid bigint)
+RETURNS TABLE (boiler text, accounts_count bigint, square numeric, heated_square numeric, volume numeric, charge numeric,
+  opening_balance numeric, payment numeric, closing_balance numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.boiler, count(*), sum(r.square), sum(r.heated_square), sum(r.volume), sum(r.charge), sum(r.opening_balance),
+    sum(r.payment), sum(r.closing_balance)
+  FROM reports.get_heating_delayed_payment_byaccount($1, $2, $3, $4, $5, $6) r
+  GROUP BY 1 ORDER BY 1
+$$;
+
+CREATE FUNCTION reports.get_heating_delayed_payment_byquota(_month date, _address text, _addressgroup text,
+  _physicalfilter text, _sourceid bigint, _quotatypeid bigint)
+RETURNS TABLE (quota_name text, quota numeric, accounts_count bigint, square numeric, heated_square numeric, volume numeric,
+  charge numeric, opening_balance numeric, payment numeric, closing_balance numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.quota_name, r.quota, count(*), sum(r.square), sum(r.heated_square), sum(r.volume), sum(r.charge),
+    sum(r.opening_balance), sum(r.payment), sum(r.closing_balance)
+  FROM reports.get_heating_delayed_payment_byaccount($1, $2, $3, $4, $5, $6) r
+  GROUP BY 1, 2 ORDER BY 1, 2
+$$;
+
+CREATE TYPE reports.boiler_row AS (boiler text, fullnumber text, address text, fio text, serviceid bigint, service_name text, square numeric,
+  people integer, volume numeric, charge numeric, recalculation numeric, payment numeric, closing_balance numeric);
+
+-- The charges of a month by boiler house (report 20): each account number of the address or group (of the heat
+-- region, its physical persons) and service given (the hot water's parts combined or not), with its boiler house,
+-- square and people, the volume charged, charged, recalculated, paid, its debt at the month's end.
+CREATE FUNCTION reports.boiler_rows(p_month date, p_address text, p_group text, p_physical text, p_sourceid bigint,
+  p_services bigint[], p_combine boolean)
+RETURNS SETOF reports.boiler_row LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT (date_trunc('month', $1) + interval '1 month - 1 day')::date AS me),
+  a AS (SELECT a.* FROM m CROSS JOIN reports.report_accounts(NULL, $2, ARRAY[$3], $5, $4, -1, -1, NULL, -1, m.me) a)
+  SELECT coalesce(reports.company_object_of(a.addressobjectid, 4, m.me), ''), l."fullnumber", k.address, k.fio, l.serviceid,
+    l.service_name, k.square, k.people, l.volume, l.charge, l.recalculation, l.payment, l.closing_balance
+  FROM m CROSS JOIN a JOIN reports.bill_lines(ARRAY(SELECT a.fullnumber FROM a), $1, $7) l ON l.fullnumber = a.fullnumber
+    CROSS JOIN LATERAL reports.account_card(a.accountid, (SELECT m.me FROM m)) k
+  WHERE coalesce(cardinality($6), 0) = 0 OR l.serviceid = ANY ($6) OR l.serviceid = ANY (SELECT reports.shown_service(x, $7) FROM unnest($6) x)
+  ORDER BY 1, k.address, l.fullnumber, l.service_name
+$$;
+
+CREATE FUNCTION reports.getboilerroom_byboilerservice(_month date, _address text, _addressgroup text, _physicalfilter text,
+  _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean)
+RETURNS TABLE (boiler text, service_name text, accounts_count bigint, square numeric, people bigint, volume numeric,
+  charge numeric, recalculation numeric, payment numeric, closing_balance numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.boiler, r.service_name, count(*), sum(r.square), sum(r.people), sum(r.volume), sum(r.charge), sum(r.recalculation),
+    sum(r.payment), sum(r.closing_balance)
+  FROM reports.boiler_rows($1, $2, $3, $4, $5, $6, $7) r
+  GROUP BY 1, 2 ORDER BY 1, 2
+$$;
+
+CREATE FUNCTION reports.getboilerroom_byboiler(_month date, _address text, _addressgroup text, _physicalfilter text,
+  _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean)
+RETURNS TABLE (boiler text, accounts_count bigint, charge numeric, recalculation numeric, payment numeric, closing_balance numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.boiler, count(DISTINCT r.fullnumber), sum(r.charge), sum(r.recalculation), sum(r.payment), sum(r.closing_balance)
+  FROM reports.boiler_rows($1, $2, $3, $4, $5, $6, $7) r
+  GROUP BY 1 ORDER BY 1
+$$;
+
+CREATE FUNCTION reports.getboilerroom_byaccount(_month date, _address text, _addressgroup text, _physicalfilter text,
+  _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean)
+RETURNS TABLE (boiler text, fullnumber text, address text, fio text, square numeric, people integer, charge numeric,
+  recalculation numeric, payment numeric, closing_balance numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.boiler, r.fullnumber, r.address, r.fio, r.square, r.people, sum(r.charge), sum(r.recalculation), sum(r.payment),
+    sum(r.closing_balance)
+  FROM reports.boiler_rows($1, $2, $3, $4, $5, $6, $7) r
+  GROUP BY 1, 2, 3, 4, 5, 6 ORDER BY 1, 3, 2
+$$;
+
+CREATE FUNCTION reports.getboilerroom_byaccount_service(_month date, _address text, _addressgroup text, _physicalfilter text,
+  _sourceid bigint, _serviceid bigint[], _combine_hot_water boolean)
+RETURNS SETOF reports.boiler_row LANGUAGE sql STABLE AS $$
+  SELECT * FROM reports.boiler_rows($1, $2, $3, $4, $5, $6, $7)
+$$;
+
+-- Flats, houses, sewage (FlatEmptyView, HouseCommonEstateSquareView, HouseCounterFactorView, SewageQuantityView) -----
+
+-- The flats at the address or the address group's houses that stood empty in the month: no account open in it, or
+-- nobody registered at the account open.
+CREATE FUNCTION reports.get_flat_empty(_address text, _addressgroup text, _month date)
+RETURNS TABLE (address text, town text, street text, house text, flat text, fullnumber text, fio text, square numeric,
+  people integer, state text)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $3)::date AS ms, (date_trunc('month', $3) + interval '1 month - 1 day')::date AS me),
+  f AS (
+    SELECT f.addressobjectid FROM public.address_objects f
+    WHERE f.type = 125 AND ((coalesce($1, '') <> '' AND calculations.is_under(f.addressobjectid, $1))
+      OR EXISTS (SELECT 1 FROM m CROSS JOIN public.company_object_address_links l WHERE l.companyobjectid = $2
+        AND m.me BETWEEN l.periodstartdate AND l.periodenddate AND calculations.is_under(f.addressobjectid, l.addressobjectid)))),
+  x AS (
+    SELECT f.addressobjectid, a.accountid, CASE WHEN a.accountid IS NULL THEN 0 ELSE calculations.people(a.accountid, m.ms, m.me) END AS people
+    FROM m CROSS JOIN f LEFT JOIN LATERAL (SELECT a.accountid FROM public.accounts a WHERE a.addressobjectid = f.addressobjectid
+      AND a.opened <= m.me AND (a.closed IS NULL OR a.closed >= m.ms) ORDER BY a.opened DESC LIMIT 1) a ON true)
+  SELECT x.addressobjectid, calculations.address_part(x.addressobjectid, 'town'), calculations.address_part(x.addressobjectid, 'street'),
+    replace(calculations.address_part(x.addressobjectid, 'house'), 'д. ', ''), replace(calculations.address_part(x.addressobjectid, 'flat'), 'кв. ', ''),
+    (SELECT string_agg(n.fullnumber, ', ' ORDER BY n.fullnumber) FROM public.account_full_numbers n WHERE n.accountid = x.accountid),
+    coalesce(k.fio, ''), k.square, x.people, CASE WHEN x.accountid IS NULL THEN 'Нет лицевого счета' ELSE 'Нет зарегистрированных' END
+  FROM m CROSS JOIN x LEFT JOIN LATERAL reports.account_card(x.accountid, (SELECT m.me FROM m)) k ON true
+  WHERE x.people = 0
+  ORDER BY calculations.address_part(x.addressobjectid, 'street'), length(calculations.address_part(x.addressobjectid, 'house')),
+    calculations.address_part(x.addressobjectid, 'house'), length(x.addressobjectid), x.addressobjectid
+$$;
+
+-- The common property square of the houses at the address in the heat region (report 21): each house's description
+-- in force in the month (its common squares, floors, wall material) with its accounts open and their squares.
+CREATE FUNCTION reports.get_house_common_estate_square(_sourceid bigint, _month date, _address text)
+RETURNS TABLE (house_address text, town text, street text, house text, square_common_estate numeric,
+  square_common_electr numeric, quantity_floors integer, material text, accounts_count bigint, accounts_square numeric,
+  share_per_square numeric)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT (date_trunc('month', $2) + interval '1 month - 1 day')::date AS me),
+  h AS (
+    SELECT o.addressobjectid, d.square_common_estate, d.square_common_electr, d.quantity_floors, t.name AS material
+    FROM m CROSS JOIN public.address_objects o JOIN public.address_house_details d ON d.addressobjectid = o.addressobjectid
+      LEFT JOIN public.material_types t ON t.material_type_id = d.material_type_id
+    WHERE o.type IN (123, 126) AND calculations.is_under(o.addressobjectid, $3) AND ($1 <= 0 OR o.sourceid = $1)
+      AND m.me BETWEEN d.periodstartdate AND d.periodenddate),
+  a AS (
+    SELECT h.addressobjectid, count(a.accountid) AS n, coalesce(sum(k.square), 0) AS square
+    FROM m CROSS JOIN h LEFT JOIN public.accounts a ON calculations.is_under(a.addressobjectid, h.addressobjectid)
+      AND a.opened <= m.me AND (a.closed IS NULL OR a.closed >= m.me)
+      LEFT JOIN LATERAL reports.account_card(a.accountid, (SELECT m.me FROM m)) k ON true
+    GROUP BY 1)
+  SELECT h.addressobjectid, calculations.address_part(h.addressobjectid, 'town'), calculations.address_part(h.addressobjectid, 'street'),
+    replace(calculations.address_part(h.addressobjectid, 'house'), 'д. ', ''), h.square_common_estate, h.square_common_electr,
+    h.quantity_floors, h.material, a.n, a.square, CASE WHEN a.square > 0 THEN round(h.square_common_estate / a.square, 6) END
+  FROM h JOIN a ON a.addressobjectid = h.addressobjectid
+  ORDER BY 1
+$$;
+
+-- The houses at the address that have a house counter (ОДПУ), for the report of house counters by factor.
+CREATE FUNCTION public.house_counter_factor_rep_house_list(_address character varying)
+RETURNS TABLE (address text) LANGUAGE sql STABLE AS $$
+  SELECT DISTINCT h.addressobjectid FROM public.house_services h JOIN public.counters c ON c.houseserviceid = h.houseserviceid
+  WHERE calculations.is_under(h.addressobjectid, $1)
+  ORDER BY 1
+$$;
+
+-- Sewage against the water (report 22): each account number of the address or group (of the heat region, its
+-- physical persons) charged for sewage in the month, the volume of its sewage and of its cold and hot water charged
+-- in it, and the difference.
+CREATE FUNCTION reports.get_sewage_quantity_compare(_sourceid bigint, _month date, _address text, _addressgroup text,
+  _physicalfilter text)
+RETURNS TABLE (fullnumber text, address text, town text, street text, house text, flat text, fio text, people integer,
+  sewage_volume numeric, cold_water_volume numeric, hot_water_volume numeric, water_volume numeric, difference numeric)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $2)::date AS ms, (date_trunc('month', $2) + interval '1 month - 1 day')::date AS me),
+  v AS (
+    SELECT a.fullnumber, a.accountid, sum(c.service_quantity) FILTER (WHERE c.serviceid = 50) AS sewage,
+      coalesce(sum(c.service_quantity) FILTER (WHERE c.serviceid = 3), 0) AS cold,
+      coalesce(sum(c.service_quantity) FILTER (WHERE c.serviceid IN (9, 8)), 0) AS hot
+    FROM m CROSS JOIN reports.report_accounts(NULL, $3, ARRAY[$4], $1, $5, -1, -1, NULL, -1, m.me) a
+      JOIN calculations.charges c ON c.accountid = a.accountid AND c.servicegroupid = a.servicegroupid
+    WHERE c.transactiontypeid = 1 AND c.date = m.ms
+    GROUP BY 1, 2)
+  SELECT v.fullnumber, k.address, k.town, k.street, k.house, k.flat, k.fio, k.people, round(v.sewage, 3), round(v.cold, 3),
+    round(v.hot, 3), round(v.cold + v.hot, 3), round(v.sewage - v.cold - v.hot, 3)
+  FROM m CROSS JOIN v CROSS JOIN LATERAL reports.account_card(v.accountid, (SELECT m.me FROM m)) k
+  WHERE v.sewage IS NOT NULL
+  ORDER BY k.address, v.fullnumber
+$$;
+
+-- Social charges and payments (SocialChargePaymentView) ---------------------------------------------------------------
+
+-- The social office's part of a month by account number of the heat region (all for 0 or less) and service: what the
+-- account was charged, what the social office charged as benefits (by their kind of payment), what it paid.
+CREATE FUNCTION reports.social_rows(p_month date, p_sourceid bigint)
+RETURNS TABLE (sourceid bigint, fullnumber text, accountid bigint, serviceid bigint, social_payment_way text, charge numeric,
+  benefit numeric, social_payment numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT n.sourceid, n.fullnumber, n.accountid, v.serviceid,
+    coalesce(string_agg(DISTINCT w.name, ', '), ''),
+    coalesce(sum(v.amount) FILTER (WHERE v.kind IN ('charge', 'recalculation')), 0),
+    coalesce(sum(v.amount) FILTER (WHERE v.kind = 'benefit'), 0),
+    coalesce(-sum(v.amount) FILTER (WHERE v.kind = 'social_payment'), 0)
+  FROM public.account_full_numbers n JOIN reports.moves v ON v.accountid = n.accountid AND v.servicegroupid = n.servicegroupid
+    LEFT JOIN bank.transactions t ON v.kind = 'benefit' AND t.transactionregisterid = v.registerid AND t.accountid = v.accountid
+      AND t.serviceid = v.serviceid AND t.transactiontypeid = 7
+    LEFT JOIN public.social_payment_ways w ON w.socialpaymentwayid = t.social_payment_way_id
+  WHERE (coalesce($2, 0) <= 0 OR n.sourceid = $2) AND date_trunc('month', v.date) = date_trunc('month', $1)
+    AND v.kind IN ('charge', 'recalculation', 'benefit', 'social_payment')
+  GROUP BY 1, 2, 3, 4
+  HAVING sum(v.amount) FILTER (WHERE v.kind IN ('benefit', 'social_payment')) IS NOT NULL
+$$;
+
+-- The month's social charges and payments by account and service (report 24).
+CREATE FUNCTION reports.getsocialchargepayment_mounthextensive(_periodmonthstart date, _sourceid bigint)
+RETURNS TABLE (fullnumber text, address text, fio text, service_name text, social_payment_way text, charge numeric,
+  benefit numeric, social_payment numeric, difference numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.fullnumber, k.address, k.fio, reports.service_name(r.serviceid), r.social_payment_way, r.charge, r.benefit,
+    r.social_payment, r.benefit - r.social_payment
+  FROM reports.social_rows($1, $2) r
+    CROSS JOIN LATERAL reports.account_card(r.accountid, (date_trunc('month', $1) + interval '1 month - 1 day')::date) k
+  ORDER BY k.address, r.fullnumber, 4
+$$;
+
+-- Two months' social charges and payments by account number, side by side.
+CREATE FUNCTION reports.getsocialchargepayment_mounthcomparison(_periodmonthstart1 date, _periodmonthstart2 date, _sourceid bigint)
+RETURNS TABLE (fullnumber text, address text, fio text, benefit1 numeric, social_payment1 numeric, benefit2 numeric,
+  social_payment2 numeric, benefit_difference numeric, social_payment_difference numeric)
+LANGUAGE sql STABLE AS $$
+  WITH r AS (
+    SELECT r.fullnumber, r.accountid, 1 AS k, r.benefit, r.social_payment FROM reports.social_rows($1, $3) r
+    UNION ALL
+    SELECT r.fullnumber, r.accountid, 2, r.benefit, r.social_payment FROM reports.social_rows($2, $3) r),
+  s AS (
+    SELECT r.fullnumber, r.accountid, coalesce(sum(r.benefit) FILTER (WHERE r.k = 1), 0) AS b1,
+      coalesce(sum(r.social_payment) FILTER (WHERE r.k = 1), 0) AS p1, coalesce(sum(r.benefit) FILTER (WHERE r.k = 2), 0) AS b2,
+      coalesce(sum(r.social_payment) FILTER (WHERE r.k = 2), 0) AS p2
+    FROM r GROUP BY 1, 2)
+  SELECT s.fullnumber, k.address, k.fio, s.b1, s.p1, s.b2, s.p2, s.b1 - s.b2, s.p1 - s.p2
+  FROM s CROSS JOIN LATERAL reports.account_card(s.accountid, greatest($1, $2)) k
+  ORDER BY k.address, s.fullnumber
+$$;
+
+-- The month's social charges and payments of every heat region by kind of payment and service (the reconciliation
+-- with the social office).
+CREATE FUNCTION reports.getsocialchargepayment_multitude(_periodmonthstart date)
+RETURNS TABLE (heatregion_name text, social_payment_way text, service_name text, accounts_count bigint, charge numeric,
+  benefit numeric, social_payment numeric, difference numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT h.heatregion_name, r.social_payment_way, reports.service_name(r.serviceid), count(DISTINCT r.fullnumber), sum(r.charge),
+    sum(r.benefit), sum(r.social_payment), sum(r.benefit) - sum(r.social_payment)
+  FROM reports.social_rows($1, 0) r JOIN settings.heat_regions h ON h.sourceid = r.sourceid
+  GROUP BY 1, 2, 3 ORDER BY 1, 2, 3
 $$;
