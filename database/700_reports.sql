@@ -1021,3 +1021,478 @@ LANGUAGE sql STABLE AS $$
   FROM reports.social_rows($1, 0) r JOIN settings.heat_regions h ON h.sourceid = r.sourceid
   GROUP BY 1, 2, 3 ORDER BY 1, 2, 3
 $$;
+
+-- Recalculations (RegisterRecalculationView, ManualRecalculationView) -------------------------------------------------
+
+-- The recalculations booked in registers of recalculations dated in the period, for the accounts of the address or
+-- group (of the heat region, its physical persons) and the service (all for -1): each account number's line with its
+-- register, the month recalculated, the kind and reason, and who was at fault (the company of the act by a factor).
+CREATE FUNCTION reports.recalculation_rows(p_start date, p_end date, p_address text, p_group text, p_serviceid bigint,
+  p_physical text, p_sourceid bigint)
+RETURNS TABLE (fullnumber text, accountid bigint, serviceid bigint, service_name text, register_date date, register_number integer,
+  register_note text, target_month date, recalculationtypeid bigint, recalculation_type text, recalculationreasonid bigint,
+  recalculation_reason text, isact boolean, isindividual boolean, culpable text, culpable_typeid bigint, amount numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT a.fullnumber, a.accountid, v.serviceid, reports.service_name(v.serviceid), r.date, r.number, r.note, v.target_month,
+    d.recalculationtypeid, t.name, d.recalculationreasonid, o.name, coalesce(d.isact, false), coalesce(d.isindividual, false),
+    coalesce(c.level_last, ''), c.companyobjecttypeid, v.amount
+  FROM reports.report_accounts(NULL, $3, ARRAY[$4], $7, $6, -1, -1, NULL, -1, $2) a
+    JOIN reports.moves v ON v.accountid = a.accountid AND v.servicegroupid = a.servicegroupid
+    JOIN registers.transaction_registers r ON r.transactionregisterid = v.registerid AND r.transactionregistertypeid = 2
+    LEFT JOIN registers.recalculation_register_details d ON d.transactionregisterid = r.transactionregisterid
+    LEFT JOIN registers.recalculation_types t ON t.recalculationtypeid = d.recalculationtypeid
+    LEFT JOIN registers.recalculation_reasons o ON o.recalculationreasonid = d.recalculationreasonid
+    LEFT JOIN registers.recalculation_factor_acts f ON f.transactionregisterid = r.transactionregisterid
+    LEFT JOIN public.company_objects c ON c.companyobjectid = f.companyobjectid
+  WHERE v.kind IN ('recalculation', 'credit_writeoff') AND r.date BETWEEN $1 AND $2 AND ($5 = -1 OR v.serviceid = $5)
+$$;
+
+-- The register of recalculations by account: each line.
+CREATE FUNCTION reports.getregisterrecalculation_account(_periodstart date, _periodend date, _address text, _addressgroup text,
+  _serviceid bigint, _physicalfilter text, _sourceid bigint)
+RETURNS TABLE (fullnumber text, address text, fio text, service_name text, register_date date, register_number integer,
+  register_note text, target_month date, recalculation_type text, recalculation_reason text, culpable text, amount numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.fullnumber, k.address, k.fio, r.service_name, r.register_date, r.register_number, r.register_note, r.target_month,
+    r.recalculation_type, r.recalculation_reason, r.culpable, r.amount
+  FROM reports.recalculation_rows($1, $2, $3, $4, $5, $6, $7) r CROSS JOIN LATERAL reports.account_card(r.accountid, $2) k
+  ORDER BY k.address, r.fullnumber, r.register_date, r.service_name, r.target_month
+$$;
+
+-- By kind and reason of recalculation and service: the accounts, what was added and taken back.
+CREATE FUNCTION reports.getregisterrecalculation_reason(_periodstart date, _periodend date, _address text, _addressgroup text,
+  _serviceid bigint, _physicalfilter text, _sourceid bigint)
+RETURNS TABLE (recalculation_type text, recalculation_reason text, service_name text, accounts_count bigint, amount_plus numeric,
+  amount_minus numeric, amount numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT coalesce(r.recalculation_type, ''), coalesce(r.recalculation_reason, ''), r.service_name, count(DISTINCT r.fullnumber),
+    coalesce(sum(r.amount) FILTER (WHERE r.amount > 0), 0), coalesce(sum(r.amount) FILTER (WHERE r.amount < 0), 0), sum(r.amount)
+  FROM reports.recalculation_rows($1, $2, $3, $4, $5, $6, $7) r
+  GROUP BY 1, 2, 3 ORDER BY 1, 2, 3
+$$;
+
+-- By who was at fault (the company of an act by a factor; none for the other recalculations).
+CREATE FUNCTION reports.getregisterrecalculation_culpable(_periodstart date, _periodend date, _address text, _addressgroup text,
+  _serviceid bigint, _physicalfilter text, _sourceid bigint)
+RETURNS TABLE (culpable text, recalculation_reason text, service_name text, accounts_count bigint, amount numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT CASE r.culpable WHEN '' THEN 'Не указан' ELSE r.culpable END, coalesce(r.recalculation_reason, ''), r.service_name,
+    count(DISTINCT r.fullnumber), sum(r.amount)
+  FROM reports.recalculation_rows($1, $2, $3, $4, $5, $6, $7) r
+  GROUP BY 1, 2, 3 ORDER BY 1, 2, 3
+$$;
+
+-- The month's recalculations of the population by category (appendix 2), for heating, water heating, cold water for
+-- hot water, cold water and sewage: 1–4 the acts of poor heating (individual or central; by the managing company or
+-- by the supplier), 5 registrations and recalculations by hand, 6 squares, service states and readings, 7 the kind of
+-- quota, 8 court decisions (written off), 9 the services switched off by their state, 10–11 the acts of no heating
+-- (by the managing company or by the supplier); each service's line and the total.
+CREATE FUNCTION reports.getregisterrecalculation_reason_attachment2(_address text, _addressgroup text, _month date,
+  _physicalfilter text, _sourceid bigint)
+RETURNS TABLE (serviceid bigint, service_name text, col1 numeric, col2 numeric, col3 numeric, col4 numeric, col5 numeric,
+  col6 numeric, col7 numeric, col8 numeric, col9 numeric, col10 numeric, col11 numeric, total numeric)
+LANGUAGE sql STABLE AS $$
+  WITH r AS (
+    SELECT r.*, r.culpable_typeid = 30 AS by_company FROM reports.recalculation_rows(date_trunc('month', $3)::date,
+      (date_trunc('month', $3) + interval '1 month - 1 day')::date, $1, $2, -1, $4, $5) r
+    WHERE r.serviceid IN (1, 2, 8, 3, 50))
+  SELECT r.serviceid, r.service_name,
+    coalesce(sum(r.amount) FILTER (WHERE r.isact AND r.isindividual AND r.recalculationreasonid <> 6 AND r.by_company), 0),
+    coalesce(sum(r.amount) FILTER (WHERE r.isact AND r.isindividual AND r.recalculationreasonid <> 6 AND NOT coalesce(r.by_company, false)), 0),
+    coalesce(sum(r.amount) FILTER (WHERE r.isact AND NOT r.isindividual AND r.recalculationreasonid <> 6 AND r.by_company), 0),
+    coalesce(sum(r.amount) FILTER (WHERE r.isact AND NOT r.isindividual AND r.recalculationreasonid <> 6 AND NOT coalesce(r.by_company, false)), 0),
+    coalesce(sum(r.amount) FILTER (WHERE NOT r.isact AND r.recalculationtypeid IN (2, 9)), 0),
+    coalesce(sum(r.amount) FILTER (WHERE NOT r.isact AND r.recalculationtypeid IN (3, 4, 21)), 0),
+    coalesce(sum(r.amount) FILTER (WHERE NOT r.isact AND r.recalculationtypeid IN (5, 17)), 0),
+    coalesce(sum(r.amount) FILTER (WHERE NOT r.isact AND r.recalculationtypeid IN (12, 36)), 0),
+    coalesce(sum(r.amount) FILTER (WHERE NOT r.isact AND r.recalculationtypeid = 1), 0),
+    coalesce(sum(r.amount) FILTER (WHERE r.isact AND r.recalculationreasonid = 6 AND r.by_company), 0),
+    coalesce(sum(r.amount) FILTER (WHERE r.isact AND r.recalculationreasonid = 6 AND NOT coalesce(r.by_company, false)), 0),
+    sum(r.amount)
+  FROM r GROUP BY 1, 2 ORDER BY 2
+$$;
+
+-- How a manual recalculation of an account number's service over a period is split by month: each month of the period
+-- gets its share of the amount by the service's charge of the month (equally without charges); the cents lost in
+-- rounding go to the last month.
+CREATE FUNCTION reports.get_recalculation_distribution(_accountid bigint, _servicegroupid bigint, _serviceid bigint,
+  _periodstart date, _periodend date, _amount numeric)
+RETURNS TABLE (target_month date, serviceid bigint, charge numeric, amount numeric)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (
+    SELECT x::date AS month, coalesce((SELECT sum(v.amount) FROM reports.moves v WHERE v.accountid = $1 AND v.servicegroupid = $2
+      AND v.serviceid = $3 AND v.kind IN ('charge', 'recalculation') AND date_trunc('month', v.date) = x), 0) AS charge
+    FROM generate_series(date_trunc('month', $4), $5, interval '1 month') x),
+  t AS (SELECT sum(greatest(m.charge, 0)) AS charge, count(*) AS n FROM m),
+  s AS (SELECT m.*, round($6 * CASE WHEN t.charge > 0 THEN greatest(m.charge, 0) / t.charge ELSE 1.0 / t.n END, 2) AS share,
+          row_number() OVER (ORDER BY m.month DESC) AS rn FROM m, t)
+  SELECT s.month, $3, s.charge, s.share + CASE WHEN s.rn = 1 THEN $6 - sum(s.share) OVER () ELSE 0 END
+  FROM s ORDER BY s.month
+$$;
+
+-- How a write-off of an account number's off-balance debt over a period is split by month and service: the debt of
+-- the period's months (charged less paid, as 500's debt structure counts it), the oldest months first, up to the
+-- amount (its sign kept).
+CREATE FUNCTION reports.get_offbalance_writeoff_recalc_distribution(_accountid bigint, _servicegroupid bigint,
+  _periodstart date, _periodend date, _amount numeric)
+RETURNS TABLE (target_month date, serviceid bigint, debt numeric, amount numeric)
+LANGUAGE sql STABLE AS $$
+  WITH d AS (
+    SELECT d.month, d.serviceid, d.charge - d.payment AS debt,
+      sum(d.charge - d.payment) OVER (ORDER BY d.month, d.serviceid) - (d.charge - d.payment) AS before
+    FROM bank.account_debt_structure($1, $2, $4) d
+    WHERE d.month BETWEEN date_trunc('month', $3) AND $4 AND d.charge - d.payment > 0)
+  SELECT d.month, d.serviceid, d.debt, sign($5) * least(d.debt, abs($5) - d.before)
+  FROM d WHERE d.before < abs($5)
+  ORDER BY d.month, d.serviceid
+$$;
+
+-- Quota types (ExportQuotaTypeChangesView) ----------------------------------------------------------------------------
+
+-- The quota type of an account's service on a date: of its period in force (-1 for none, 0 switched off).
+CREATE FUNCTION reports.quota_type_on(p_accountid bigint, p_serviceid bigint, p_date date)
+RETURNS bigint LANGUAGE sql STABLE AS $$
+  SELECT coalesce((SELECT CASE WHEN p.isactive THEN p.quotatypeid ELSE 0 END FROM public.account_service_periods p
+    WHERE p.accountid = $1 AND p.serviceid = $2 AND $3 BETWEEN p.periodstartdate AND p.periodenddate
+    ORDER BY p.periodstartdate DESC LIMIT 1), -1)
+$$;
+
+-- The accounts of the address or group whose service changed its kind of payment (quota type) in the month: its type
+-- at the end of the month before and at the end of this one.
+CREATE FUNCTION reports.getquotatyperevise(_address text, _addressgroup text, _month date, _serviceid bigint)
+RETURNS TABLE (fullnumber text, address text, fio text, square numeric, people integer, service_name text,
+  quota_type_before text, quota_type_after text)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT (date_trunc('month', $3) - interval '1 day')::date AS before, (date_trunc('month', $3) + interval '1 month - 1 day')::date AS after),
+  q AS (
+    SELECT a.fullnumber, a.accountid, reports.quota_type_on(a.accountid, $4, m.before) AS before,
+      reports.quota_type_on(a.accountid, $4, m.after) AS after
+    FROM m CROSS JOIN reports.report_accounts(NULL, $1, ARRAY[$2], 0, NULL, -1, -1, NULL, -1, m.after) a)
+  SELECT q.fullnumber, k.address, k.fio, k.square, k.people, reports.service_name($4),
+    CASE q.before WHEN -1 THEN 'Нет услуги' WHEN 0 THEN 'Услуга отключена' ELSE t1.name END,
+    CASE q.after WHEN -1 THEN 'Нет услуги' WHEN 0 THEN 'Услуга отключена' ELSE t2.name END
+  FROM m CROSS JOIN q LEFT JOIN public.quota_types t1 ON t1.quotatypeid = q.before LEFT JOIN public.quota_types t2 ON t2.quotatypeid = q.after
+    CROSS JOIN LATERAL reports.account_card(q.accountid, (SELECT m.after FROM m)) k
+  WHERE q.before <> q.after AND q.after <> -1
+  ORDER BY k.address, q.fullnumber
+$$;
+
+-- The accounts of the address or group with the service whose house got a house counter (ОДПУ) of it in the month:
+-- the counter and the account's kind of payment at the month's end.
+CREATE FUNCTION reports.getquotatyperevisebyopu(_address text, _addressgroup text, _month date, _serviceid bigint)
+RETURNS TABLE (fullnumber text, address text, fio text, square numeric, people integer, service_name text, counter_name text,
+  counter_number text, counter_start date, quota_type text)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $3)::date AS ms, (date_trunc('month', $3) + interval '1 month - 1 day')::date AS me)
+  SELECT a.fullnumber, k.address, k.fio, k.square, k.people, reports.service_name($4), c.name, c.number, c.periodstartdate,
+    coalesce(t.name, CASE reports.quota_type_on(a.accountid, $4, m.me) WHEN 0 THEN 'Услуга отключена' ELSE 'Нет услуги' END)
+  FROM m CROSS JOIN reports.report_accounts(NULL, $1, ARRAY[$2], 0, NULL, -1, -1, NULL, -1, m.me) a
+    JOIN public.house_service_addresses x ON calculations.is_under(a.addressobjectid, x.addressobjectid)
+    JOIN public.counters c ON c.houseserviceid = x.houseserviceid AND c.serviceid = $4 AND c.periodstartdate BETWEEN m.ms AND m.me
+    LEFT JOIN public.quota_types t ON t.quotatypeid = reports.quota_type_on(a.accountid, $4, m.me)
+    CROSS JOIN LATERAL reports.account_card(a.accountid, (SELECT m.me FROM m)) k
+  WHERE reports.quota_type_on(a.accountid, $4, m.me) <> -1
+  ORDER BY k.address, a.fullnumber
+$$;
+
+-- The accounts for the social office (ExchangeSocialExportAccountView's SZA file): the open accounts of physical
+-- persons at the address (the heat region's when none) with their tenant and address parts, or only those opened in
+-- the month given; in the columns of the file.
+CREATE FUNCTION reports.get_sza_export(_sourceid bigint, _address text, _periodstart date, _isonlynew boolean)
+RETURNS TABLE (accountnumber text, importednumber text, surname text, name text, middlename text, city text, street text,
+  house text, flat text, created text)
+LANGUAGE sql STABLE AS $$
+  SELECT a.fullnumber, k.importednumber, coalesce(k.surname, ''), coalesce(k.name, ''), coalesce(k.middlename, ''),
+    coalesce(k.town, ''), coalesce(k.street, ''), coalesce(k.house, ''), coalesce(k.flat, ''), to_char(c.create_date, 'DD.MM.YYYY')
+  FROM reports.report_accounts(NULL, $2, NULL, $1, 'physical', -1, -1, 'Открытые лс', -1, current_date) a
+    JOIN public.accounts c ON c.accountid = a.accountid
+    CROSS JOIN LATERAL reports.account_card(a.accountid, current_date) k
+  WHERE NOT $4 OR date_trunc('month', c.create_date) = date_trunc('month', $3)
+  ORDER BY k.address, a.fullnumber
+$$;
+
+-- Debtors (DebtorView, DeptWarningsView, DebtorEmployeesView, DebtorTypeBaseView, DebtorAggView) ------------------
+
+-- The kind of an account's debt (110's debit type) on a date, 'Не указан' for none, and its base kind: the type when
+-- it is a base one, else the base type of its group, else 'Прочие'.
+CREATE FUNCTION reports.account_debit_type(p_accountid bigint, p_date date)
+RETURNS TABLE (debittypeid bigint, debittype text, base_debittype text)
+LANGUAGE sql STABLE AS $$
+  SELECT coalesce(t.debittypeid, -1), coalesce(t.name, 'Не указан'),
+    CASE WHEN t.is_base THEN t.name ELSE coalesce((SELECT b.name FROM public.debit_types b WHERE b.debittypeid = t.group_id AND b.is_base), 'Прочие') END
+  FROM (SELECT 1) x LEFT JOIN LATERAL (SELECT t.* FROM public.account_debittype_periods p JOIN public.debit_types t ON t.debittypeid = p.debittypeid
+    WHERE p.accountid = $1 AND $2 BETWEEN p.periodstartdate AND p.periodenddate ORDER BY p.periodstartdate DESC LIMIT 1) t ON true
+$$;
+
+-- The debtors: each account number the filters pick (see report_accounts) whose debt on the date (the payments up to
+-- it paying the oldest months first) of the months from the period's first to its last (or to the last charge month,
+-- or the one before when the last charge is not to count) lies between the amounts given and its months of debt
+-- between the counts given; with an agreement to pay by instalments in force or not ('Есть действующие', 'Нет
+-- действующих', else all); with its kind of debt, the off-balance debt, its last payment.
+CREATE FUNCTION reports.debtor_rows(p_fullnumbers text[], p_address text, p_group text, p_sourceid bigint, p_physical text,
+  p_government integer, p_multiflat integer, p_status text, p_ownershipformid bigint, p_start date, p_end date, p_date date,
+  p_include_last boolean, p_debt_min numeric, p_debt_max numeric, p_months_min bigint, p_months_max bigint,
+  p_contract_status text, p_services bigint[])
+RETURNS TABLE (fullnumber text, accountid bigint, servicegroupid bigint, sourceid bigint, addressobjectid text, debt numeric,
+  debt_months integer, first_debt_month date, debittypeid bigint, debittype text, base_debittype text, off_balance numeric,
+  last_payment_date date, last_payment numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT a.fullnumber, a.accountid, a.servicegroupid, a.sourceid, a.addressobjectid, d.debt, d.debt_months, d.first_month,
+    t.debittypeid, t.debittype, t.base_debittype,
+    coalesce((SELECT sum(v.amount) FROM reports.moves v WHERE v.accountid = a.accountid AND v.servicegroupid = a.servicegroupid
+      AND v.kind = 'off_balance' AND v.date <= $12), 0),
+    p.date, p.amount
+  FROM reports.report_accounts($1, $2, ARRAY[$3], $4, $5, $6, $7, $8, $9, $12) a
+    CROSS JOIN LATERAL reports.account_debt(a.fullnumber, $12, $10, reports.last_debt_month(a.sourceid, $11, $13), $19) d
+    CROSS JOIN LATERAL reports.account_debit_type(a.accountid, $12) t
+    LEFT JOIN LATERAL (SELECT v.date, -sum(v.amount) AS amount FROM reports.moves v WHERE v.accountid = a.accountid
+      AND v.servicegroupid = a.servicegroupid AND v.kind LIKE '%payment' AND v.kind <> 'penalty_payment' AND v.date <= $12
+      GROUP BY v.date ORDER BY v.date DESC LIMIT 1) p ON true
+  WHERE d.debt > 0 AND d.debt BETWEEN $14 AND $15 AND d.debt_months BETWEEN $16 AND $17
+    AND CASE $18 WHEN 'Есть действующие' THEN EXISTS (SELECT 1 FROM contract.debit_contracts c WHERE c.accountid = a.accountid
+        AND c.servicegroupid = a.servicegroupid AND NOT c.is_manually_closed AND $12 BETWEEN c.createdate AND c.factenddate)
+      WHEN 'Нет действующих' THEN NOT EXISTS (SELECT 1 FROM contract.debit_contracts c WHERE c.accountid = a.accountid
+        AND c.servicegroupid = a.servicegroupid AND NOT c.is_manually_closed AND $12 BETWEEN c.createdate AND c.factenddate)
+      ELSE true END
+$$;
+
+-- The debtors by account (DebtorView, без группировки): with the off-balance debt added when asked.
+CREATE FUNCTION reports.getdebtor_byaccount(_accountfullnumbers text[], _periodstart date, _periodend date, _dateshear date,
+  _address text, _addressgroup text, _debtmin numeric, _debtmax numeric, _debtmonthcountmin bigint, _debtmonthcountmax bigint,
+  _isincludelastcharge boolean, _sourceid bigint, _physicalfilter text, _is_government_filter integer, _tuning text,
+  _debit_contract_status text, _account_status text, _with_off_balance boolean, _multiflat_filter integer, _ownershipformid integer)
+RETURNS TABLE (fullnumber text, address text, town text, street text, house text, flat text, fio text, people integer,
+  debittype text, debt numeric, debt_months integer, first_debt_month date, off_balance numeric, total_debt numeric,
+  last_payment_date date, last_payment numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT d.fullnumber, k.address, k.town, k.street, k.house, k.flat, k.fio, k.people, d.debittype, d.debt, d.debt_months,
+    d.first_debt_month, CASE WHEN $18 THEN d.off_balance ELSE 0 END, d.debt + CASE WHEN $18 THEN d.off_balance ELSE 0 END,
+    d.last_payment_date, d.last_payment
+  FROM reports.debtor_rows($1, $5, $6, $12, $13, $14, $19, $17, $20, $2, $3, $4, $11, $7, $8, $9, $10, $16, NULL) d
+    CROSS JOIN LATERAL reports.account_card(d.accountid, $4) k
+  ORDER BY k.address, d.fullnumber
+$$;
+
+-- The debtors by kind of debt (DebtorView, по типу задолженности).
+CREATE FUNCTION reports.getdebtor_bytype(_accountfullnumbers text[], _periodstart date, _periodend date, _dateshear date,
+  _address text, _addressgroup text, _debtmin numeric, _debtmax numeric, _debtmonthcountmin bigint, _debtmonthcountmax bigint,
+  _isincludelastcharge boolean, _sourceid bigint, _physicalfilter text, _is_government_filter integer, _tuning text,
+  _debit_contract_status text, _account_status text, _with_off_balance boolean, _multiflat_filter integer, _ownershipformid integer)
+RETURNS TABLE (debittype text, accounts_count bigint, debt numeric, off_balance numeric, total_debt numeric, debt_months numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.debittype, count(*), sum(r.debt), sum(r.off_balance), sum(r.total_debt), round(avg(r.debt_months), 1)
+  FROM reports.getdebtor_byaccount($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20) r
+  GROUP BY 1 ORDER BY 1
+$$;
+
+-- The debtors' notices (DeptWarningsView): each debtor of the kinds of debt given (all for none), with or without a
+-- suit (1, 2; 3 all), with its debt as the notice prints it: the notice's header (the one set up, else the debt's
+-- text), the debt and its months, the month it is counted to, the date of the last payment.
+CREATE FUNCTION reports.getdebtor_warning(_accountfullnumbers text[], _periodstart date, _periodend date, _dateshear date,
+  _address text, _addressgroup text, "_debitTypeIds" bigint[], _debtmin numeric, _debtmax numeric, _debtmonthcountmin bigint,
+  _debtmonthcountmax bigint, _isincludelastcharge boolean, "_accountsParam" integer, _sourceid bigint, _physicalfilter text,
+  _is_government_filter integer, _tuning text, _debit_contract_status text, _account_status text, _multiflat_filter integer,
+  _ownershipformid integer)
+RETURNS TABLE (fullnumber text, fullnumberformatted text, fio text, address text, town text, street text, house text, flat text,
+  debittype text, debt numeric, penalty numeric, deptamount text, debit_months integer, "bill_debtDate" text,
+  "bill_dateLastPayment" text, warning_header text, company_name text)
+LANGUAGE sql STABLE AS $$
+  SELECT d.fullnumber, to_char(d.fullnumber::bigint, 'FM' || n.mask), k.fio, k.address, k.town, k.street, k.house, k.flat,
+    d.debittype, d.debt, coalesce((SELECT sum(v.amount) FROM reports.moves v WHERE v.accountid = d.accountid
+      AND v.servicegroupid = d.servicegroupid AND v.kind IN ('penalty', 'penalty_payment') AND v.date <= $4), 0),
+    to_char(d.debt, 'FM999999990.00'), d.debt_months, to_char(reports.last_debt_month(d.sourceid, $3, $12), 'MM.YYYY'),
+    coalesce(to_char(d.last_payment_date, 'DD.MM.YYYY'), 'нет оплат'),
+    coalesce(nullif($17, ''), format('Задолженность по лицевому счету %s на %s составляет %s руб. за %s мес.',
+      d.fullnumber, to_char($4, 'DD.MM.YYYY'), to_char(d.debt, 'FM999999990.00'), d.debt_months)),
+    h.composite_name
+  FROM reports.debtor_rows($1, $5, $6, $14, $15, $16, $20, $19, $21, $2, $3, $4, $12, $8, $9, $10, $11, $18, NULL) d
+    JOIN public.account_full_numbers n ON n.fullnumber = d.fullnumber JOIN settings.heat_regions h ON h.sourceid = d.sourceid
+    CROSS JOIN LATERAL reports.account_card(d.accountid, $4) k
+  WHERE (coalesce(cardinality($7), 0) = 0 OR d.debittypeid = ANY ($7))
+    AND CASE $13 WHEN 1 THEN EXISTS (SELECT 1 FROM jurist.suits s WHERE s.account_id = d.accountid)
+      WHEN 2 THEN NOT EXISTS (SELECT 1 FROM jurist.suits s WHERE s.account_id = d.accountid) ELSE true END
+  ORDER BY k.address, d.fullnumber
+$$;
+
+-- The debtors' notices by house: each house's debtors, their debt and months, as a notice to the house.
+CREATE FUNCTION reports.getdebtor_warning_by_house(_accountfullnumbers text[], _periodstart date, _periodend date,
+  _dateshear date, _address text, _addressgroup text, "_debitTypeIds" bigint[], _debtmin numeric, _debtmax numeric,
+  _debtmonthcountmin bigint, _debtmonthcountmax bigint, _isincludelastcharge boolean, _sourceid bigint, _physicalfilter text,
+  _is_government_filter integer, _debit_contract_status text, _account_status text, _multiflat_filter integer,
+  _ownershipformid integer)
+RETURNS TABLE (house_address text, town text, street text, house text, debtors_count bigint, debt numeric, deptamount text,
+  debit_months integer, "bill_debtDate" text, "bill_dateLastPayment" text, warning_header text, flats text)
+LANGUAGE sql STABLE AS $$
+  WITH w AS (SELECT * FROM reports.getdebtor_warning($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, 3, $13, $14, $15, '', $16,
+    $17, $18, $19))
+  SELECT concat_ws(', ', w.town, w.street, 'д. ' || w.house), w.town, w.street, w.house, count(*), sum(w.debt),
+    to_char(sum(w.debt), 'FM999999990.00'), max(w.debit_months), max(w."bill_debtDate"),
+    coalesce(to_char(max(to_date(nullif(w."bill_dateLastPayment", 'нет оплат'), 'DD.MM.YYYY')), 'DD.MM.YYYY'), 'нет оплат'),
+    format('Задолженность жильцов дома %s на %s составляет %s руб.', concat_ws(', ', w.street, 'д. ' || w.house),
+      to_char($4, 'DD.MM.YYYY'), to_char(sum(w.debt), 'FM999999990.00')),
+    string_agg(w.flat, ', ' ORDER BY length(w.flat), w.flat)
+  FROM w GROUP BY w.town, w.street, w.house ORDER BY 1
+$$;
+
+-- The company's employees (110's staff linked to persons) who are the tenants or owners of an account, with the
+-- accounts the filters pick.
+CREATE FUNCTION reports.employee_accounts(p_address text, p_group text, p_sourceid bigint, p_physical text, p_date date)
+RETURNS TABLE (fullnumber text, accountid bigint, employee text, clock_number text, organization text, department text,
+  job text, declaration_from_wages boolean)
+LANGUAGE sql STABLE AS $$
+  SELECT DISTINCT a.fullnumber, a.accountid, j.fio, j.clock_number, j.organization, j.department, j.job, l.declaration_from_wages
+  FROM reports.report_accounts(NULL, $1, ARRAY[$2], $3, $4, -1, -1, NULL, -1, $5) a
+    JOIN (SELECT f.accountid, f.physicalpersonid FROM public.flat_lodgers f WHERE f.period_start <= $5 AND (f.period_end IS NULL OR f.period_end >= $5)
+          UNION SELECT o.own_account_id, o.own_physicalperson_id FROM public.apartment_owners o WHERE $5 BETWEEN o.own_start_date AND o.own_end_date) p
+      ON p.accountid = a.accountid
+    JOIN reference_books.physicalperson_job_links l ON l.physicalpersonid = p.physicalpersonid
+    JOIN reference_books.department_jobs j ON j.department_job_id = l.department_job_id
+$$;
+
+-- The employees' debts (DebtorEmployeesView): each employee's account whose debt on the date of the period's months
+-- (see debtor_rows) lies between the amounts and month counts given.
+CREATE FUNCTION reports.get_debtor_employees(_address text, _addressgroup text, _debtmin numeric, _debtmax numeric,
+  _debtmonthcountmin bigint, _debtmonthcountmax bigint, _isincludelastcharge boolean, _sourceid bigint, _physicalfilter text,
+  _dateshear date, _periodstart date, _periodend date)
+RETURNS TABLE (employee text, clock_number text, organization text, department text, job text, declaration_from_wages boolean,
+  fullnumber text, address text, fio text, debt numeric, debt_months integer, first_debt_month date, last_payment_date date,
+  last_payment numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT e.employee, e.clock_number, e.organization, e.department, e.job, e.declaration_from_wages, e.fullnumber, k.address, k.fio,
+    d.debt, d.debt_months, d.first_debt_month, d.last_payment_date, d.last_payment
+  FROM reports.employee_accounts($1, $2, $8, $9, $10) e
+    JOIN reports.debtor_rows(ARRAY[e.fullnumber], NULL, NULL, $8, NULL, -1, -1, NULL, -1, $11, $12, $10, $7, $3, $4, $5, $6, NULL, NULL) d
+      ON true
+    CROSS JOIN LATERAL reports.account_card(e.accountid, $10) k
+  ORDER BY e.organization, e.department, e.employee, e.fullnumber
+$$;
+
+-- The employees' debts on three dates side by side (each of its own period's months): by account.
+CREATE FUNCTION reports.get_debtor_employees_comparative(_address text, _addressgroup text, _debtmin numeric, _debtmax numeric,
+  _debtmonthcountmin bigint, _debtmonthcountmax bigint, _isincludelastcharge boolean, _sourceid bigint, _physicalfilter text,
+  _dateshear date, _periodstart date, _periodend date, _date_comparative1 date, _periodstart2 date, _periodend2 date,
+  _date_comparative2 date, _periodstart3 date, _periodend3 date)
+RETURNS TABLE (employee text, clock_number text, organization text, department text, job text, fullnumber text, address text,
+  fio text, debt numeric, debt_months integer, debt2 numeric, debt_months2 integer, debt3 numeric, debt_months3 integer,
+  change2 numeric, change3 numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT e.employee, e.clock_number, e.organization, e.department, e.job, e.fullnumber, e.address, e.fio, e.debt, e.debt_months,
+    d2.debt, d2.debt_months, d3.debt, d3.debt_months, e.debt - d2.debt, e.debt - d3.debt
+  FROM reports.get_debtor_employees($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12) e
+    JOIN public.account_full_numbers n ON n.fullnumber = e.fullnumber
+    CROSS JOIN LATERAL reports.account_debt(e.fullnumber, $13, $14, reports.last_debt_month(n.sourceid, $15, $7), NULL) d2
+    CROSS JOIN LATERAL reports.account_debt(e.fullnumber, $16, $17, reports.last_debt_month(n.sourceid, $18, $7), NULL) d3
+$$;
+
+-- The same summed by organization and department.
+CREATE FUNCTION reports.get_debtor_employees_comparative_agr(_address text, _addressgroup text, _debtmin numeric,
+  _debtmax numeric, _debtmonthcountmin bigint, _debtmonthcountmax bigint, _isincludelastcharge boolean, _sourceid bigint,
+  _physicalfilter text, _dateshear date, _periodstart date, _periodend date, _date_comparative1 date, _periodstart2 date,
+  _periodend2 date, _date_comparative2 date, _periodstart3 date, _periodend3 date)
+RETURNS TABLE (organization text, department text, employees_count bigint, debt numeric, debt2 numeric, debt3 numeric,
+  change2 numeric, change3 numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.organization, r.department, count(DISTINCT r.clock_number), sum(r.debt), sum(r.debt2), sum(r.debt3), sum(r.change2),
+    sum(r.change3)
+  FROM reports.get_debtor_employees_comparative($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18) r
+  GROUP BY 1, 2 ORDER BY 1, 2
+$$;
+
+-- The month's charges by account with its kind of debt (DebtorView's «Реестры размера начислений»): each account
+-- number the filters pick, its debt at the month's start, charged, paid, its debt at the end.
+CREATE FUNCTION reports.get_debittype_from_mb_byaccount(_address text, _addressgroup text, _month date, _sourceid bigint,
+  _physicalfilter text, _is_government_filter integer, _multiflat_filter integer)
+RETURNS TABLE (debittype text, fullnumber text, address text, fio text, opening_balance numeric, charge numeric,
+  recalculation numeric, payment numeric, closing_balance numeric)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $3)::date AS ms, (date_trunc('month', $3) + interval '1 month - 1 day')::date AS me),
+  a AS (SELECT a.* FROM m CROSS JOIN reports.report_accounts(NULL, $1, ARRAY[$2], $4, $5, $6, $7, NULL, -1, m.me) a),
+  b AS (
+    SELECT b.fullnumber, b.accountid, sum(b.opening) AS opening, sum(b.charge) AS charge, sum(b.recalculation + b.credit_writeoff) AS recalculation,
+      sum(b.payment + b.subsidy_payment + b.social_payment) AS payment, sum(b.closing) AS closing
+    FROM m CROSS JOIN reports.period_balances(ARRAY(SELECT a.fullnumber FROM a), m.ms, m.me, NULL, false) b
+    WHERE b.serviceid <> -1 GROUP BY 1, 2)
+  SELECT t.debittype, b.fullnumber, k.address, k.fio, b.opening, b.charge, b.recalculation, b.payment, b.closing
+  FROM m CROSS JOIN b CROSS JOIN LATERAL reports.account_debit_type(b.accountid, m.me) t
+    CROSS JOIN LATERAL reports.account_card(b.accountid, m.me) k
+  ORDER BY 1, k.address, b.fullnumber
+$$;
+
+-- The debts of a month by base kind of debt (DebtorTypeBaseView), by heat region or, for the boiler houses' type 4, by
+-- boiler house: the accounts, the debt at the month's start, charged, paid, the debt at its end (with the off-balance
+-- debt when asked), and the debt's age at the end.
+CREATE FUNCTION reports.debtor_base_rows(p_address text, p_group text, p_month date, p_sourceid bigint, p_physical text,
+  p_government integer, p_with_off_balance boolean, p_companyobjecttypeid bigint)
+RETURNS TABLE (group_name text, base_debittype text, fullnumber text, opening_balance numeric, charge numeric, payment numeric,
+  closing_balance numeric, off_balance numeric, debt_months integer)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $3)::date AS ms, (date_trunc('month', $3) + interval '1 month - 1 day')::date AS me),
+  a AS (SELECT a.* FROM m CROSS JOIN reports.report_accounts(NULL, $1, ARRAY[$2], $4, $5, $6, -1, NULL, -1, m.me) a),
+  b AS (
+    SELECT b.fullnumber, b.accountid, sum(b.opening) AS opening, sum(b.charge + b.recalculation + b.credit_writeoff) AS charge,
+      sum(b.payment + b.subsidy_payment + b.social_payment) AS payment, sum(b.closing) AS closing, sum(b.off_closing) AS off_closing
+    FROM m CROSS JOIN reports.period_balances(ARRAY(SELECT a.fullnumber FROM a), m.ms, m.me, NULL, false) b
+    WHERE b.serviceid <> -1 GROUP BY 1, 2)
+  SELECT CASE WHEN $8 = 4 THEN coalesce(reports.company_object_of(a.addressobjectid, 4, m.me), 'Без котельной') ELSE h.heatregion_name END,
+    t.base_debittype, b.fullnumber, b.opening, b.charge, b.payment, b.closing + CASE WHEN $7 THEN b.off_closing ELSE 0 END,
+    CASE WHEN $7 THEN b.off_closing ELSE 0 END, d.debt_months
+  FROM m CROSS JOIN b JOIN a ON a.fullnumber = b.fullnumber JOIN settings.heat_regions h ON h.sourceid = a.sourceid
+    CROSS JOIN LATERAL reports.account_debit_type(b.accountid, m.me) t
+    CROSS JOIN LATERAL reports.account_debt(b.fullnumber, m.me, '1900-01-01', m.ms, NULL) d
+$$;
+
+CREATE FUNCTION reports.getdebtor_base_type_month(_address text, _addressgroup text, _month date, _sourceid bigint,
+  _physicalfilter text, _is_government_filter integer, _with_off_balance boolean, "_companyObjectTypeId" bigint)
+RETURNS TABLE (group_name text, base_debittype text, accounts_count bigint, opening_balance numeric, charge numeric,
+  payment numeric, closing_balance numeric, off_balance numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.group_name, r.base_debittype, count(*), sum(r.opening_balance), sum(r.charge), sum(r.payment), sum(r.closing_balance),
+    sum(r.off_balance)
+  FROM reports.debtor_base_rows($1, $2, $3, $4, $5, $6, $7, $8) r
+  GROUP BY 1, 2 ORDER BY 1, 2
+$$;
+
+-- The same for each month of the year up to the month given.
+CREATE FUNCTION reports.getdebtor_base_type_year(_address text, _addressgroup text, _month date, _sourceid bigint,
+  _physicalfilter text, _is_government_filter integer, _with_off_balance boolean, "_companyObjectTypeId" bigint)
+RETURNS TABLE (month date, group_name text, base_debittype text, accounts_count bigint, opening_balance numeric, charge numeric,
+  payment numeric, closing_balance numeric, off_balance numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT x::date, r.* FROM generate_series(date_trunc('year', $3), $3, interval '1 month') x
+    CROSS JOIN LATERAL reports.getdebtor_base_type_month($1, $2, x::date, $4, $5, $6, $7, $8) r
+  ORDER BY 1, 2, 3
+$$;
+
+-- The debts at the month's end by base kind and by age: of up to a month, 2–3, 4–6, 7–12, 13–36 and more months.
+CREATE FUNCTION reports.getdebtor_base_type_aggregate(_address text, _addressgroup text, _month date, _sourceid bigint,
+  _physicalfilter text, _is_government_filter integer, _with_off_balance boolean, "_companyObjectTypeId" bigint)
+RETURNS TABLE (group_name text, base_debittype text, accounts_count bigint, closing_balance numeric, debt_1 numeric,
+  debt_2_3 numeric, debt_4_6 numeric, debt_7_12 numeric, debt_13_36 numeric, debt_over_36 numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT r.group_name, r.base_debittype, count(*), sum(r.closing_balance),
+    coalesce(sum(r.closing_balance) FILTER (WHERE r.debt_months <= 1), 0),
+    coalesce(sum(r.closing_balance) FILTER (WHERE r.debt_months BETWEEN 2 AND 3), 0),
+    coalesce(sum(r.closing_balance) FILTER (WHERE r.debt_months BETWEEN 4 AND 6), 0),
+    coalesce(sum(r.closing_balance) FILTER (WHERE r.debt_months BETWEEN 7 AND 12), 0),
+    coalesce(sum(r.closing_balance) FILTER (WHERE r.debt_months BETWEEN 13 AND 36), 0),
+    coalesce(sum(r.closing_balance) FILTER (WHERE r.debt_months > 36), 0)
+  FROM reports.debtor_base_rows($1, $2, $3, $4, $5, $6, $7, $8) r
+  GROUP BY 1, 2 ORDER BY 1, 2
+$$;
+
+-- The structure of the debt on a date by the month it was charged in (DebtorAggView): for each month of the period,
+-- the accounts (of the address or group, the heat region, its physical persons, government or not) still owing of it,
+-- what was charged then and what is left of it (the services given).
+CREATE FUNCTION reports.get_debtor_structure_aggregate_by_month(_address text, _addressgroup text, _sourceid bigint, _date date,
+  _periodstart date, _periodend date, _physicalfilter text, _is_government_filter integer, _serviceid bigint[])
+RETURNS TABLE (debt_month date, accounts_count bigint, charge numeric, debt numeric, debt_share numeric)
+LANGUAGE sql STABLE AS $$
+  WITH d AS (
+    SELECT a.fullnumber, d.month, d.charge, d.debt
+    FROM reports.report_accounts(NULL, $1, ARRAY[$2], $3, $7, $8, -1, NULL, -1, $4) a
+      CROSS JOIN LATERAL reports.debt_months(a.fullnumber, $4, $6, $9) d
+    WHERE d.month >= date_trunc('month', $5))
+  SELECT d.month, count(*) FILTER (WHERE d.debt > 0), sum(d.charge), sum(d.debt),
+    round(100 * sum(d.debt) / nullif(sum(sum(d.debt)) OVER (), 0), 2)
+  FROM d GROUP BY d.month ORDER BY d.month
+$$;
