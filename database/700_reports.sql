@@ -52,7 +52,8 @@ $$;
 -- change of its balance: the charges and recalculations (400's and those booked by hand, 500), the debt written off
 -- (scope 6) or brought back from it, the payments (by the social office into the realization: subsidy_payment;
 -- social payments, scope 3), which lower the debt; the benefits the social office charged (type 7, a figure only);
--- the debt moved off the balance (+) or back or paid (-); the penalty charged (090) and recalculated, and its payments.
+-- the debt moved off the balance (+) or back or paid (-); the penalty charged (090) and recalculated, and its payments;
+-- the month a charge or recalculation is for (a recalculation booked by hand: its register's first month).
 CREATE VIEW reports.moves AS
   SELECT j.account_id AS accountid, j.service_group_id AS servicegroupid, j.service_id AS serviceid, j.transaction_date AS date,
     CASE
@@ -67,7 +68,9 @@ CREATE VIEW reports.moves AS
       WHEN j.transaction_type_id = 7 THEN 'benefit'
       ELSE 'other' END AS kind,
     CASE WHEN j.transaction_type_id = 3 THEN -j.amount ELSE j.amount END AS amount,
-    j.transaction_register_id AS registerid, j.target_month
+    j.transaction_register_id AS registerid,
+    coalesce(CASE WHEN j.origin = 'b' AND j.transaction_type_id = 2 THEN date_trunc('month', d.periodstartdate)::date END, j.target_month)
+      AS target_month
   FROM bank.journal_rows j
     LEFT JOIN registers.transaction_registers r ON r.transactionregisterid = j.transaction_register_id
     LEFT JOIN registers.recalculation_register_details d ON d.transactionregisterid = j.transaction_register_id
