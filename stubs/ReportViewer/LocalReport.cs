@@ -1,7 +1,8 @@
 // Stand-in for the report viewer's local report (Microsoft.Reporting.WinForms: LocalReport, ReportDataSource,
 // ReportParameter, SubreportProcessingEventArgs, Warning), written from the calls of the parts. The report engine is
-// not rebuilt: the report definition is kept but not laid out. What the code hands over (display name, parameters,
-// data sources, subreport data) is rendered as plain pages of text and tables: as images, as a PDF of those images,
+// not rebuilt: the report definition is kept but not laid out, but for the subreports it passes a field of its data to
+// (their data is asked for once a value). What the code hands over (display name, parameters, data sources, subreport
+// data) is rendered as plain pages of text and tables: as images, as a PDF of those images,
 // or as an Excel workbook with one sheet per data source.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FastReport")]
 
@@ -20,6 +21,7 @@ namespace Microsoft.Reporting.WinForms
     using System.Linq;
     using System.Text;
     using System.Windows.Forms;
+    using System.Xml.Linq;
     using ClosedXML.Excel;
 
     public delegate Stream CreateStreamCallback(string name, string extension, Encoding encoding, string mimeType, bool willSeek);
@@ -288,13 +290,39 @@ namespace Microsoft.Reporting.WinForms
         {
             List<ReportDataSource> all = DataSources.ToList();
             foreach (string subreport in subreportDefinitions.Keys)
-            {
-                SubreportProcessingEventArgs args = new SubreportProcessingEventArgs(subreport, GetParameters());
-                if (SubreportProcessing != null)
-                    SubreportProcessing(this, args);
-                all.AddRange(args.DataSources.Select(d => new ReportDataSource(subreport + ": " + d.Name, d.Value)));
-            }
+                foreach (ReportParameterInfoCollection parameters in SubreportInstances(subreport))
+                {
+                    SubreportProcessingEventArgs args = new SubreportProcessingEventArgs(subreport, parameters);
+                    if (SubreportProcessing != null)
+                        SubreportProcessing(this, args);
+                    all.AddRange(args.DataSources.Select(d => new ReportDataSource(subreport + ": " + d.Name, d.Value)));
+                }
             return all;
+        }
+
+        /// <summary>
+        /// The parameters of each instance of a subreport: when the report's definition passes it a field of its data
+        /// (a Subreport element naming it, with a Parameter whose Value is =Fields!name.Value), an instance for each
+        /// value of that field in the report's data; else one instance with the report's parameters.
+        /// </summary>
+        private IEnumerable<ReportParameterInfoCollection> SubreportInstances(string subreport)
+        {
+            XElement parameter = Definition == null ? null : XDocument.Parse(Definition).Descendants().Where(e => e.Name.LocalName == "Subreport"
+                && e.Elements().Any(x => x.Name.LocalName == "ReportName" && x.Value == subreport))
+                .SelectMany(e => e.Descendants()).FirstOrDefault(e => e.Name.LocalName == "Parameter");
+            string value = parameter == null ? "" : parameter.Elements().Where(e => e.Name.LocalName == "Value").Select(e => e.Value).FirstOrDefault() ?? "";
+            string field = value.StartsWith("=Fields!") && value.EndsWith(".Value") ? value.Substring(8, value.Length - 14) : null;
+            foreach (ReportDataSource source in DataSources)
+            {
+                List<string> columns;
+                List<object[]> rows;
+                source.GetTable(out columns, out rows);
+                if (field == null || !columns.Contains(field))
+                    continue;
+                return rows.Select(row => Convert.ToString(row[columns.IndexOf(field)])).Distinct().Select(v => new ReportParameterInfoCollection(
+                    new List<ReportParameterInfo> { new ReportParameterInfo(new ReportParameter((string)parameter.Attribute("Name"), v)) })).ToList();
+            }
+            return new[] { GetParameters() };
         }
 
         /// <summary>Renders the report as "Image" (PNG pages), "Pdf" or "Excel"/"ExcelOpenXml" (an .xlsx workbook).</summary>

@@ -1,0 +1,77 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+using Solvotia.Prometheus.Infrastructure.Library.Utility;
+using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db29Reports
+{
+    /// <summary>
+    /// The reports of accounts' balances (the trial balance, the inquiry on an account's charges and payments, the
+    /// charges and payments by month) opened from the report list on the sample charges of 12.2023-05.2024 (940) and
+    /// payments (950, 970).
+    /// </summary>
+    public class BalanceReportTests
+    {
+        private const string Lenina5 = "Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5";
+
+        [Fact]
+        public void TheTrialBalanceOfAHouseByServiceShowsTheDebtAtTheStartWhatMovedItAndTheDebtAtTheEnd()
+        {
+            DataTable shown = null;
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = ReportScreens.Open(world, "TrialBalanceView");
+                ScreenWorld.Find<RadioButton>(screen, "rbAddressGroup").Checked = true;
+                ScreenWorld.Click(screen, "btnGenerate");
+                ScreenWorld.Find<RadioButton>(screen, "rbAddress").Checked = true;
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = Lenina5;
+                ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 4, 1);
+                ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 5, 1);
+                ScreenWorld.Find<ComboBox>(screen, "cbGroupType").SelectedItem = Filters.GroupByService;
+                ScreenWorld.Click(screen, "btnGenerate");
+                shown = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
+            });
+            Assert.Equal(new[] { "Не выбранно значение фильтра 'Группа адресов'\r\n" }, dialogs.Texts);
+            // Cold water of accounts 1 and 2901: charged 226.00 + 271.20 and 221.48 * 2, recalculated by hand, paid in
+            // April and May.
+            DataRow cold = shown.Rows.Cast<DataRow>().Single(row => (string)row["service_name"] == "Холодное водоснабжение");
+            Assert.Equal(new object[] { 2L, 3118.39m, 940.16m, -73.83m, 893.50m, 3091.22m },
+                ReportScreens.Row(cold, "accounts_count", "opening_balance", "charge", "recalculation", "total_payment", "closing_balance"));
+            foreach (DataRow row in shown.Rows)
+                Assert.Equal((decimal)row["closing_balance"], (decimal)row["opening_balance"] + (decimal)row["total_charge"] - (decimal)row["total_payment"]);
+        }
+        [Fact]
+        public void TheInquiryShowsAnAccountsMonthsEachStartingWithTheDebtTheOneBeforeLeftAndItsDebtStructure()
+        {
+            ListView statement = null, structure = null;
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = ReportScreens.Open(world, "InquiryChargePaymentView");
+                ScreenWorld.Click(screen, "btnGenerate");
+                ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SetByAccountId = 2901;
+                Application.DoEvents();
+                ScreenWorld.Click(screen, "btnGenerate");
+                statement = ScreenWorld.Find<ListView>(screen, "lvReverseStatement");
+                structure = ScreenWorld.Find<ListView>(screen, "lvDS");
+            });
+            Assert.Equal(1, dialogs.Closed.Count);
+            Assert.Contains("Лицевой", dialogs.Texts.Single());
+            // Month, opening balance, total charged, total paid, closing balance of each month and the totals' line.
+            Assert.Equal(new[]
+            {
+                "2023-12 0.00 2817.62 0.00 2817.62", "2024-01 2817.62 2980.76 0.00 5798.38", "2024-02 5798.38 2980.76 0.00 8779.14",
+                "2024-03 8779.14 2980.76 0.00 11759.90", "2024-04 11759.90 2290.94 0.00 14050.84", "2024-05 14050.84 2217.11 5000.00 11267.95",
+                "  16267.95 5000.00 "
+            }, statement.Items.Cast<ListViewItem>().Select(item => string.Join(" ", (item.Text == "" ? "" : DateTime.Parse(item.Text).ToString("yyyy-MM")),
+                item.SubItems[3].Text, item.SubItems[7].Text, item.SubItems[11].Text, item.SubItems[13].Text)));
+            // The debt left of each month as the payments for it leave it (the payment of May is for April).
+            Assert.Equal(new[] { "12.2023 2817.62", "01.2024 2980.76", "02.2024 2980.76", "03.2024 2980.76", "04.2024 -2709.06", "05.2024 2217.11", " 11267.95" },
+                structure.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[4].Text));
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using FastReport.Preview;
+using Microsoft.Reporting.WinForms;
+using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db29Reports
+{
+    /// <summary>
+    /// The bills (Отчеты › Квитанция) of May 2024 for the sample accounts 1 (ул. Ленина, д. 5, кв. 12) and 2901 (кв. 7).
+    /// </summary>
+    public class BillTests
+    {
+        private static Control OpenBills(ScreenWorld world)
+        {
+            var screen = ReportScreens.Open(world, "BillView");
+            ScreenWorld.Find<RadioButton>(screen, "rbAccountGroup").Checked = true;
+            ScreenWorld.Find<DateTimePicker>(screen, "dtReportMonth").Value = new DateTime(2024, 5, 1);
+            return screen;
+        }
+
+        [Fact]
+        public void ABillShowsEachServicesDebtAtTheMonthsStartItsChargesPaymentsAndDebtAtTheEnd()
+        {
+            DataTable accounts = null, services = null;
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = OpenBills(world);
+                ScreenWorld.Click(screen, "btnGenerate");
+                ScreenWorld.Find<TextBox>(screen, "textBoxAccountGroup").Text = "010000100001, 010290100001";
+                ScreenWorld.Click(screen, "btnGenerate");
+                var preview = ScreenWorld.Find<PreviewControl>(screen, "previewControl1");
+                accounts = ReportScreens.Shown(preview, "BillAccount");
+                services = ReportScreens.Shown(preview, "BillService");
+            });
+            Assert.Equal(new[] { "Не указаны лицевые счета" }, dialogs.Texts);
+            // Heating and cold water of 2901: their debt at 01.05, charged, recalculated (by hand), paid on 20.05, their
+            // debt at 31.05; the account's, and what it is to pay.
+            Assert.Equal(new[]
+            {
+                new object[] { "Отопление", 12970.97m, 2069.46m, 0m, 4500.00m, 10540.43m },
+                new object[] { "Холодное водоснабжение", 1079.87m, 221.48m, -73.83m, 500.00m, 727.52m }
+            }, services.Rows.Cast<DataRow>().Where(row => (long)row["bill_accountId"] == 2901)
+                .Select(row => ReportScreens.Row(row, "service_name", "opening_balance", "charge", "recalculation", "payment", "closing_balance")));
+            Assert.Equal(new[]
+            {
+                new object[] { 1L, 24641.13m, 3595.90m, 0m, 1000.00m, 27237.03m, 501.58m, 27738.61m },
+                new object[] { 2901L, 14050.84m, 2290.94m, -73.83m, 5000.00m, 11267.95m, 0m, 11267.95m }
+            }, accounts.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "bill_accountId", "opening_balance", "charge", "recalculation",
+                "payment", "closing_balance", "penalty", "to_pay")));
+        }
+
+        [Fact]
+        public void TheDebtBillsAreThoseOfTheDebtorsOfTheAmountAndMonthsGivenBeforeTheMonth()
+        {
+            DataTable bills = null;
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = OpenBills(world);
+                ScreenWorld.Find<TextBox>(screen, "textBoxAccountGroup").Text = "010000100001, 010290100001";
+                ScreenWorld.Find<CheckBox>(screen, "cbIncludeQrCode").Checked = false;
+                ScreenWorld.Find<CheckBox>(screen, "checkBoxPrintDebitBill").Checked = true;
+                ScreenWorld.Find<ComboBox>(screen, "comboBoxBillDebitType").SelectedIndex = 0;
+                ScreenWorld.Find<NumericEdit>(screen, "numericUpDownAmount").Value = 10000;
+                ScreenWorld.Find<NumericEdit>(screen, "numericUpDownDebitMonth").Value = 4;
+                ScreenWorld.Click(screen, "btnGenerate");
+                bills = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"), "Bill2015");
+            });
+            Assert.Empty(dialogs.Texts);
+            // Account 1 owed 23641.13 of five months at the end of April, 2901 owed 9050.84.
+            Assert.Equal(new object[] { 1L, 23641.13m, 5 }, ReportScreens.Row(bills.Rows[0], "bill_accountId", "debt", "debt_months"));
+            Assert.Equal(new[] { 1L }, bills.Rows.Cast<DataRow>().Select(row => (long)row["bill_accountId"]).Distinct());
+        }
+    }
+}

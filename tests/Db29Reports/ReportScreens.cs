@@ -1,0 +1,76 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FastReport.Preview;
+using Microsoft.Reporting.WinForms;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+
+namespace Solvotia.Prometheus.Tests.Db29Reports
+{
+    /// <summary>
+    /// The billing reports as the program shows them (Db23's ScreenWorld: the program started on the database of
+    /// database/setup.sh): a report opened from the Отчеты menu, its debtors' submenu or its report list, its controls
+    /// and presenter by name, and the rows it shows in its report viewer or its FastReport preview.
+    /// </summary>
+    internal static class ReportScreens
+    {
+        /// <summary>
+        /// Clicks the Отчеты menu's item of the screen (or of its debtors' submenu), else the report list's label of it.
+        /// </summary>
+        public static Control Open(ScreenWorld world, string screen)
+        {
+            var top = world.RootWorkItem.Items.Get<MenuStrip>("MainMenu").Items.OfType<ToolStripMenuItem>()
+                           .Single(item => (string)item.Tag == "ReportWorkItemController");
+            var item = top.DropDownItems.OfType<ToolStripMenuItem>()
+                          .SelectMany(menu => new[] { menu }.Concat(menu.DropDownItems.OfType<ToolStripMenuItem>()))
+                          .FirstOrDefault(menu => (string)menu.Tag == screen);
+            if (item != null)
+            {
+                item.PerformClick();
+                Application.DoEvents();
+                return (Control)world.RootWorkItem.Workspaces["ContentWorkspace"].ActiveSmartPart;
+            }
+            Control list = world.Open("ReportWorkItemController", "ReportListView");
+            return world.OpenFrom(list, All(list).OfType<Label>().Single(control => ((control.Tag as string) ?? "").StartsWith(screen + "|")).Name);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
+        }
+
+        public static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
+        }
+
+        /// <summary>
+        /// The rows of the report viewer's data source of the name (its first for none).
+        /// </summary>
+        public static DataTable Shown(ReportViewer viewer, string name = null)
+        {
+            var source = viewer.LocalReport.DataSources.First(data => name == null || data.Name == name);
+            return (DataTable)source.Value;
+        }
+
+        /// <summary>
+        /// The rows the FastReport preview shows under the name they were registered with.
+        /// </summary>
+        public static DataTable Shown(PreviewControl preview, string name)
+        {
+            var data = (IEnumerable)typeof(FastReport.Report).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(preview.Report);
+            foreach (ReportDataSource source in data)
+                if (source.Name == name)
+                    return ((DataView)source.Value).Table;
+            return null;
+        }
+
+        public static object[] Row(DataRow row, params string[] columns)
+        {
+            return columns.Select(column => row[column]).ToArray();
+        }
+    }
+}
