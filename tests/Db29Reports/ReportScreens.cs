@@ -18,7 +18,8 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
     internal static class ReportScreens
     {
         /// <summary>
-        /// Clicks the Отчеты menu's item of the screen (or of its debtors' submenu), else the report list's label of it.
+        /// Clicks the Отчеты menu's item of the screen (or of its debtors' submenu), else the label of it on the
+        /// report list (Отчеты › Список) or the exchanges' list (Обмен › Обмен данными).
         /// </summary>
         public static Control Open(ScreenWorld world, string screen)
         {
@@ -33,8 +34,14 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 Application.DoEvents();
                 return (Control)world.RootWorkItem.Workspaces["ContentWorkspace"].ActiveSmartPart;
             }
-            Control list = world.Open("ReportWorkItemController", "ReportListView");
-            return world.OpenFrom(list, All(list).OfType<Label>().Single(control => ((control.Tag as string) ?? "").StartsWith(screen + "|")).Name);
+            foreach (var list in new[] { Tuple.Create("ReportWorkItemController", "ReportListView"), Tuple.Create("ExchangeWorkItemController", "ExchangeView") })
+            {
+                Control shown = world.Open(list.Item1, list.Item2);
+                Label label = All(shown).OfType<Label>().SingleOrDefault(control => ((control.Tag as string) ?? "").StartsWith(screen + "|"));
+                if (label != null)
+                    return world.OpenFrom(shown, label.Name);
+            }
+            throw new ArgumentException(screen);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
