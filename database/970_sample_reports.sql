@@ -2,7 +2,7 @@
 -- opened 01.12.2023, whose heating is paid by instalments over 12 months (quota type 3) from April 2024 (the heating
 -- reports of instalments, the quota type changes), charged December 2023 to May 2024 (its services end with May, so the
 -- open month charges nothing for it), paid in part in May and recalculated by hand in May (the registers of
--- recalculations, the bill's recalculations).
+-- recalculations, the bill's recalculations); its radio point of May is billed apart (a one-off service).
 INSERT INTO public.physical_persons (physicalpersonid, surname, name, middlename, birthday) VALUES
   (2901, 'Ершова', 'Нина', 'Павловна', '1958-03-14');
 SELECT setval('public.physical_persons_physicalpersonid_seq', (SELECT max(physicalpersonid) FROM public.physical_persons));
@@ -24,6 +24,11 @@ INSERT INTO public.account_service_periods (accountserviceperiodid, accountid, s
   (2903, 2901, 3, 1, 1, 1, '2023-12-01', '2024-05-31', 'Открытие лицевого счета');
 SELECT setval(pg_get_serial_sequence('public.account_service_periods', 'accountserviceperiodid'),
   (SELECT max(accountserviceperiodid) FROM public.account_service_periods));
+-- A radio point it had in May, a one-off volume billed apart (ServiceUsageVolumesView's bill of service 80).
+INSERT INTO public.service_usage_volumes (serviceregistrationid, accountid, serviceid, servicegroupid, value, date, rate) VALUES
+  (2901, 2901, 80, 1, 1, '2024-05-15', 64.50);
+SELECT setval(pg_get_serial_sequence('public.service_usage_volumes', 'serviceregistrationid'),
+  (SELECT max(serviceregistrationid) FROM public.service_usage_volumes));
 
 -- Its charges of December 2023 to May 2024 in 940's registers of charges (2601-2606): heating by the quota of 0.022
 -- Gcal/m2 in the season, by 0.0165 Gcal/m2 a month over the year from April; cold water by the quota for one person.

@@ -38,8 +38,8 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 services = ReportScreens.Shown(preview, "BillService");
             });
             Assert.Equal(new[] { "Не указаны лицевые счета" }, dialogs.Texts);
-            // Heating and cold water of 2901: their debt at 01.05, charged, recalculated (by hand), paid on 20.05, their
-            // debt at 31.05; the account's, and what it is to pay.
+            // The services of 2901: their debt at 01.05, charged, recalculated (by hand), paid on 20.05, their debt at
+            // 31.05; the account's, and what it is to pay.
             Assert.Equal(new[]
             {
                 new object[] { "Отопление", 12970.97m, 2069.46m, 0m, 4500.00m, 10540.43m },
