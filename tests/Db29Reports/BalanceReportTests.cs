@@ -73,5 +73,26 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             Assert.Equal(new[] { "12.2023 2817.62", "01.2024 2980.76", "02.2024 2980.76", "03.2024 2980.76", "04.2024 -2709.06", "05.2024 2217.11", " 11267.95" },
                 structure.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[4].Text));
         }
+        [Fact]
+        public void TheChargesAndPaymentsOfAFlatByServiceAndMonth()
+        {
+            DataTable shown = null;
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = ReportScreens.Open(world, "ChargePaymentByMonthView");
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = Lenina5 + ",кв. 7";
+                ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 4, 1);
+                ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 5, 31);
+                ScreenWorld.Click(screen, "btnGenerate");
+                shown = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
+            });
+            Assert.Empty(dialogs.Closed);
+            Assert.Equal(new[]
+            {
+                "Отопление 2024-04 10901.51 2069.46 0 0 12970.97", "Отопление 2024-05 12970.97 2069.46 0 4500.00 10540.43",
+                "Холодное водоснабжение 2024-04 858.39 221.48 0 0 1079.87", "Холодное водоснабжение 2024-05 1079.87 221.48 -73.83 500.00 727.52"
+            }, shown.Rows.Cast<DataRow>().Select(row => string.Join(" ", row["service_name"], ((DateTime)row["month"]).ToString("yyyy-MM"),
+                row["opening_balance"], row["charge"], row["recalculation"], row["payment"], row["closing_balance"])));
+        }
     }
 }

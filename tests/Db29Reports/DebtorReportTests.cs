@@ -1,0 +1,119 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using FastReport.Preview;
+using Microsoft.Reporting.WinForms;
+using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.Infrastructure.Library.Utility;
+using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db29Reports
+{
+    /// <summary>
+    /// The debtors' reports (Отчеты › Отчёты по Дебиторской задолженности) and notices (Отчеты › Предупреждения) of the
+    /// sample town: accounts 1 and 2 charged 12.2023-05.2024 (940) and paid 10.04, 15.05 and 05.06.2024 (950), account
+    /// 2901 charged from 12.2023 and paid 5000 on 20.05.2024 (970).
+    /// </summary>
+    public class DebtorReportTests
+    {
+        private const string Town = "Компания-пример,Приморский край,г. Энск";
+
+        private static Control OpenDebtors(ScreenWorld world, string screen)
+        {
+            var shown = ReportScreens.Open(world, screen);
+            ScreenWorld.Find<AddressPanel>(shown, "addressPanel1").SelectedText = Town;
+            return shown;
+        }
+
+        [Fact]
+        public void ADebtorsDebtIsWhatThePaymentsLeaveOfItsMonthsChargesOldestFirstAndItsMonthsThoseNotPaidInFull()
+        {
+            DataTable accounts = null, longer = null, types = null;
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = OpenDebtors(world, "DebtorView");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtShear").Value = new DateTime(2024, 6, 30);
+                ScreenWorld.Find<DateTimePicker>(screen, "dtDatePeriodEnd").Value = new DateTime(2024, 5, 1);
+                ScreenWorld.Find<ComboBox>(screen, "cbGroupType").SelectedItem = Filters.GroupNothing;
+                var preview = ScreenWorld.Find<PreviewControl>(screen, "previewControl1");
+                ScreenWorld.Click(screen, "btnGenerate");
+                accounts = ReportScreens.Shown(preview, "Balance").Copy();
+                ScreenWorld.Find<NumericEdit>(screen, "numDebtorMonthMin").Value = 5;
+                ScreenWorld.Click(screen, "btnGenerate");
+                longer = ReportScreens.Shown(preview, "Balance").Copy();
+                ScreenWorld.Find<NumericEdit>(screen, "numDebtorMonthMin").Value = 0;
+                ScreenWorld.Find<ComboBox>(screen, "cbGroupType").SelectedItem = Filters.GroupByDebtorType;
+                ScreenWorld.Click(screen, "btnGenerate");
+                types = ReportScreens.Shown(preview, "Balance");
+            });
+            Assert.Empty(dialogs.Closed);
+            // The charges of 12.2023-04.2024 (May's is the last charge, left out) less all paid by 30.06: account 1 paid
+            // December's 3826.84 and part of January's, 2 nothing of 5084.27 (December's), 2901 December's and part of
+            // January's.
+            Assert.Equal(new[]
+            {
+                new object[] { "010000100001", 21686.84m, 4, new DateTime(2024, 1, 1) },
+                new object[] { "010290100001", 9050.84m, 4, new DateTime(2024, 1, 1) },
+                new object[] { "010000200001", 22505.27m, 5, new DateTime(2023, 12, 1) }
+            }, accounts.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "fullnumber", "debt", "debt_months", "first_debt_month")));
+            Assert.Equal(new[] { "010000200001" }, longer.Rows.Cast<DataRow>().Select(row => (string)row["fullnumber"]));
+            Assert.Equal(new[] { "Задолженность, переданная коллекторам", "Не указан", "Реструктуризированная задолженность" },
+                types.Rows.Cast<DataRow>().Select(row => (string)row["debittype"]));
+        }
+
+        [Fact]
+        public void TheDebtsStructureByMonthChargedTheEmployeesDebtsAndTheDebtsOfTheMonthByKind()
+        {
+            DataTable months = null, employees = null, kinds = null;
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = OpenDebtors(world, "DebtorAggView");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtDateReport").Value = new DateTime(2024, 6, 30);
+                ScreenWorld.Find<DateTimePicker>(screen, "dtDatePeriodEnd").Value = new DateTime(2024, 5, 1);
+                ScreenWorld.Click(screen, "btnGenerate");
+                months = ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "previewControl1"), "Balance");
+
+                screen = OpenDebtors(world, "DebtorEmployeesView");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtShear").Value = new DateTime(2024, 6, 30);
+                ScreenWorld.Find<ComboBox>(screen, "cbReportType").SelectedItem = Reports.DebtorEmployees;
+                ScreenWorld.Click(screen, "btnGenerate");
+                employees = ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "previewControl1"), "Balance");
+
+                screen = ReportScreens.Open(world, "DebtorTypeBaseView");
+                ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SelectedText = Town;
+                ScreenWorld.Find<DateTimePicker>(screen, "dtMonth").Value = new DateTime(2024, 5, 1);
+                ScreenWorld.Click(screen, "btnGenerate");
+                kinds = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
+            });
+            Assert.Empty(dialogs.Closed);
+            // What is left on 30.06 of each month's charges of accounts 1, 2 and 2901 (December's: 2719.55 of account 2's).
+            Assert.Equal(new[] { 2719.55m, 11541.30m, 13085.02m, 13430.45m, 12466.63m, 8920.29m }, months.Rows.Cast<DataRow>().Select(row => (decimal)row["debt"]));
+            // Account 2's tenant works as a fitter: its debt of five months.
+            Assert.Equal(new object[] { "Кузнецов Олег Сергеевич", "1017", "010000200001", 22505.27m, 5 },
+                ReportScreens.Row(employees.Rows.Cast<DataRow>().Single(), "employee", "clock_number", "fullnumber", "debt", "debt_months"));
+            Assert.Equal(new object[] { "Энский район", 3L, 62438.36m, 8920.29m, 6000.00m, 65358.65m },
+                ReportScreens.Row(kinds.Rows.Cast<DataRow>().Single(), "group_name", "accounts_count", "opening_balance", "charge", "payment", "closing_balance"));
+        }
+
+        [Fact]
+        public void TheNoticesToDebtorsOfTheAmountAndMonthsGivenTakeTheHeaderSetUpWithTheirDebt()
+        {
+            DataTable notices = null;
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = OpenDebtors(world, "DeptWarningsView");
+                ScreenWorld.Find<NumericUpDown>(screen, "numDebtMin").Value = 10000;
+                ScreenWorld.Find<NumericUpDown>(screen, "numDebtMonthCountMin").Value = 5;
+                ScreenWorld.Find<TextBox>(screen, "tbTuning").Text = "Долг $$долг$$ руб. за $$месяцев$$ мес. по $$месяц год$$, последняя оплата $$дата$$";
+                ScreenWorld.Click(screen, "btnGenerate");
+                notices = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewerWarning"), "DeptWarnings");
+            });
+            Assert.Empty(dialogs.Closed);
+            Assert.Equal(new object[] { "010000200001", "Долг 22505.27 руб. за 5 мес. по 04.2024, последняя оплата 05.06.2024" },
+                ReportScreens.Row(notices.Rows.Cast<DataRow>().Single(), "fullnumber", "warning_header"));
+        }
+    }
+}
