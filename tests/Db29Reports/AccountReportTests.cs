@@ -77,8 +77,9 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 changed = ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "previewControl1"), "Balance");
 
                 screen = ReportScreens.Open(world, "ExchangeSocialExportAccountView");
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = Region + ",г. Энск,ул. Ленина,д. 5,кв. 12";
                 ScreenWorld.Find<RadioButton>(screen, "rbSzaOnlyNew").Checked = true;
-                ScreenWorld.Find<DateTimePicker>(screen, "dtMonthAccountCreate").Value = new DateTime(2023, 11, 1);
+                ScreenWorld.Find<DateTimePicker>(screen, "dtMonthAccountCreate").Value = new DateTime(2014, 12, 1);
                 ScreenWorld.Click(screen, "btnCreate");
                 sza = ScreenWorld.Find<ListView>(screen, "lvSZA");
             });
@@ -86,8 +87,8 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             // 2901 pays for its heating over the year since April.
             Assert.Equal(new object[] { "010290100001", "Норматив", "Отопление равномерно (12 месяцев)" },
                 ReportScreens.Row(changed.Rows.Cast<DataRow>().Single(), "fullnumber", "quota_type_before", "quota_type_after"));
-            // 2901, opened in November 2023, with its tenant and address as the SZA file takes them.
-            Assert.Equal(new[] { "010290100001 5007 Ершова Нина Павловна г. Энск ул. Ленина 5 7 25.11.2023" },
+            // Account 1, made in December 2014, with its tenant and address as the SZA file takes them.
+            Assert.Equal(new[] { "010000100001 5012 Сидоров Пётр Иванович г. Энск ул. Ленина 5 12 20.12.2014" },
                 sza.Items.Cast<ListViewItem>().Select(item => string.Join(" ", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text))));
         }
 

@@ -17,7 +17,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
     /// </summary>
     public class BalanceReportTests
     {
-        private const string Lenina5 = "Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5";
+        private const string Mira17 = "Компания-пример,Приморский край,г. Энск,ул. Мира,д. 17";
 
         [Fact]
         public void TheTrialBalanceOfAHouseByServiceShowsTheDebtAtTheStartWhatMovedItAndTheDebtAtTheEnd()
@@ -29,7 +29,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 ScreenWorld.Find<RadioButton>(screen, "rbAddressGroup").Checked = true;
                 ScreenWorld.Click(screen, "btnGenerate");
                 ScreenWorld.Find<RadioButton>(screen, "rbAddress").Checked = true;
-                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = Lenina5;
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = Mira17;
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 4, 1);
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 5, 1);
                 ScreenWorld.Find<ComboBox>(screen, "cbGroupType").SelectedItem = Filters.GroupByService;
@@ -37,10 +37,10 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 shown = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Группа адресов'\r\n" }, dialogs.Texts);
-            // Cold water of accounts 1 and 2901: charged 226.00 + 271.20 and 221.48 * 2, recalculated by hand, paid in
-            // April and May.
+            // Cold water of accounts 2 and 2901: charged 180.80 + 343.52 and 221.48 * 2, recalculated by hand, paid in
+            // May for March.
             DataRow cold = shown.Rows.Cast<DataRow>().Single(row => (string)row["service_name"] == "Холодное водоснабжение");
-            Assert.Equal(new object[] { 2L, 3118.39m, 940.16m, -73.83m, 893.50m, 3091.22m },
+            Assert.Equal(new object[] { 2L, 2109.69m, 967.28m, -73.83m, 226.00m, 2777.14m },
                 ReportScreens.Row(cold, "accounts_count", "opening_balance", "charge", "recalculation", "total_payment", "closing_balance"));
             foreach (DataRow row in shown.Rows)
                 Assert.Equal((decimal)row["closing_balance"], (decimal)row["opening_balance"] + (decimal)row["total_charge"] - (decimal)row["total_payment"]);
@@ -64,13 +64,13 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             // Month, opening balance, total charged, total paid, closing balance of each month and the totals' line.
             Assert.Equal(new[]
             {
-                "2023-12 0.00 2817.62 0.00 2817.62", "2024-01 2817.62 2980.76 0.00 5798.38", "2024-02 5798.38 2980.76 0.00 8779.14",
-                "2024-03 8779.14 2980.76 0.00 11759.90", "2024-04 11759.90 2290.94 0.00 14050.84", "2024-05 14050.84 2217.11 5000.00 11267.95",
+                "2023-12 0.00 2817.62 5000.00 -2182.38", "2024-01 -2182.38 2980.76 0.00 798.38", "2024-02 798.38 2980.76 0.00 3779.14",
+                "2024-03 3779.14 2980.76 0.00 6759.90", "2024-04 6759.90 2290.94 0.00 9050.84", "2024-05 9050.84 2217.11 0.00 11267.95",
                 "  16267.95 5000.00 "
             }, statement.Items.Cast<ListViewItem>().Select(item => string.Join(" ", (item.Text == "" ? "" : DateTime.Parse(item.Text).ToString("yyyy-MM")),
                 item.SubItems[3].Text, item.SubItems[7].Text, item.SubItems[11].Text, item.SubItems[13].Text)));
-            // The debt left of each month as the payments for it leave it (the payment of May is for April).
-            Assert.Equal(new[] { "12.2023 2817.62", "01.2024 2980.76", "02.2024 2980.76", "03.2024 2980.76", "04.2024 -2709.06", "05.2024 2217.11", " 11267.95" },
+            // The debt left of each month as the payments for it leave it (the advance of December is for December).
+            Assert.Equal(new[] { "12.2023 -2182.38", "01.2024 2980.76", "02.2024 2980.76", "03.2024 2980.76", "04.2024 2290.94", "05.2024 2217.11", " 11267.95" },
                 structure.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[4].Text));
         }
         [Fact]
@@ -80,7 +80,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             var dialogs = ScreenWorld.Run(world =>
             {
                 var screen = ReportScreens.Open(world, "ChargePaymentByMonthView");
-                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = Lenina5 + ",кв. 7";
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = Mira17 + ",кв. 7";
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 4, 1);
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 5, 31);
                 ScreenWorld.Click(screen, "btnGenerate");
@@ -89,8 +89,8 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             Assert.Empty(dialogs.Closed);
             Assert.Equal(new[]
             {
-                "Отопление 2024-04 10901.51 2069.46 0 0 12970.97", "Отопление 2024-05 12970.97 2069.46 0 4500.00 10540.43",
-                "Холодное водоснабжение 2024-04 858.39 221.48 0 0 1079.87", "Холодное водоснабжение 2024-05 1079.87 221.48 -73.83 500.00 727.52"
+                "Отопление 2024-04 6401.51 2069.46 0 0 8470.97", "Отопление 2024-05 8470.97 2069.46 0 0 10540.43",
+                "Холодное водоснабжение 2024-04 358.39 221.48 0 0 579.87", "Холодное водоснабжение 2024-05 579.87 221.48 -73.83 0 727.52"
             }, shown.Rows.Cast<DataRow>().Select(row => string.Join(" ", row["service_name"], ((DateTime)row["month"]).ToString("yyyy-MM"),
                 row["opening_balance"], row["charge"], row["recalculation"], row["payment"], row["closing_balance"])));
         }

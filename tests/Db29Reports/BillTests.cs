@@ -11,7 +11,8 @@ using Xunit;
 namespace Solvotia.Prometheus.Tests.Db29Reports
 {
     /// <summary>
-    /// The bills (Отчеты › Квитанция) of May 2024 for the sample accounts 1 (ул. Ленина, д. 5, кв. 12) and 2901 (кв. 7).
+    /// The bills (Отчеты › Квитанция) of May 2024 for the sample accounts 1 (ул. Ленина, д. 5, кв. 12) and 2901 (ул. Мира,
+    /// д. 17, кв. 7).
     /// </summary>
     public class BillTests
     {
@@ -38,18 +39,22 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 services = ReportScreens.Shown(preview, "BillService");
             });
             Assert.Equal(new[] { "Не указаны лицевые счета" }, dialogs.Texts);
-            // The services of 2901: their debt at 01.05, charged, recalculated (by hand), paid on 20.05, their debt at
-            // 31.05; the account's, and what it is to pay.
+            // The services of account 1: their debt at 01.05, charged, paid on 15.05, their debt at 31.05; 2901's cold
+            // water recalculated by hand; the accounts', and what they are to pay with the penalty charged.
             Assert.Equal(new[]
             {
-                new object[] { "Отопление", 12970.97m, 2069.46m, 0m, 4500.00m, 10540.43m },
-                new object[] { "Холодное водоснабжение", 1079.87m, 221.48m, -73.83m, 500.00m, 727.52m }
-            }, services.Rows.Cast<DataRow>().Where(row => (long)row["bill_accountId"] == 2901)
-                .Select(row => ReportScreens.Row(row, "service_name", "opening_balance", "charge", "recalculation", "payment", "closing_balance")));
+                new object[] { 1L, "Водоотведение", 2814.53m, 948.69m, 0m, 513.39m, 3249.83m },
+                new object[] { 1L, "Отопление", 16796.60m, 1641.61m, 0m, 0m, 18438.21m },
+                new object[] { 1L, "Холодное водоснабжение", 2214.80m, 271.20m, 0m, 122.30m, 2363.70m },
+                new object[] { 1L, "Электроснабжение", 2815.20m, 734.40m, 0m, 364.31m, 3185.29m },
+                new object[] { 2901L, "Отопление", 8470.97m, 2069.46m, 0m, 0m, 10540.43m },
+                new object[] { 2901L, "Холодное водоснабжение", 579.87m, 221.48m, -73.83m, 0m, 727.52m }
+            }, services.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "bill_accountId", "service_name", "opening_balance", "charge",
+                "recalculation", "payment", "closing_balance")));
             Assert.Equal(new[]
             {
                 new object[] { 1L, 24641.13m, 3595.90m, 0m, 1000.00m, 27237.03m, 501.58m, 27738.61m },
-                new object[] { 2901L, 14050.84m, 2290.94m, -73.83m, 5000.00m, 11267.95m, 0m, 11267.95m }
+                new object[] { 2901L, 9050.84m, 2290.94m, -73.83m, 0m, 11267.95m, 0m, 11267.95m }
             }, accounts.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "bill_accountId", "opening_balance", "charge", "recalculation",
                 "payment", "closing_balance", "penalty", "to_pay")));
         }

@@ -15,7 +15,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
     /// <summary>
     /// The debtors' reports (Отчеты › Отчёты по Дебиторской задолженности) and notices (Отчеты › Предупреждения) of the
     /// sample town: accounts 1 and 2 charged 12.2023-05.2024 (940) and paid 10.04, 15.05 and 05.06.2024 (950), account
-    /// 2901 charged from 12.2023 and paid 5000 on 20.05.2024 (970).
+    /// 2901 charged 12.2023-05.2024 and paid 5000 in advance on 25.12.2023 (970).
     /// </summary>
     public class DebtorReportTests
     {
@@ -56,8 +56,8 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             Assert.Equal(new[]
             {
                 new object[] { "010000100001", 21686.84m, 4, new DateTime(2024, 1, 1) },
-                new object[] { "010290100001", 9050.84m, 4, new DateTime(2024, 1, 1) },
-                new object[] { "010000200001", 22505.27m, 5, new DateTime(2023, 12, 1) }
+                new object[] { "010000200001", 22505.27m, 5, new DateTime(2023, 12, 1) },
+                new object[] { "010290100001", 9050.84m, 4, new DateTime(2024, 1, 1) }
             }, accounts.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "fullnumber", "debt", "debt_months", "first_debt_month")));
             Assert.Equal(new[] { "010000200001" }, longer.Rows.Cast<DataRow>().Select(row => (string)row["fullnumber"]));
             Assert.Equal(new[] { "Задолженность, переданная коллекторам", "Не указан", "Реструктуризированная задолженность" },
@@ -94,7 +94,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             // Account 2's tenant works as a fitter: its debt of five months.
             Assert.Equal(new object[] { "Кузнецов Олег Сергеевич", "1017", "010000200001", 22505.27m, 5 },
                 ReportScreens.Row(employees.Rows.Cast<DataRow>().Single(), "employee", "clock_number", "fullnumber", "debt", "debt_months"));
-            Assert.Equal(new object[] { "Энский район", 3L, 62438.36m, 8920.29m, 6000.00m, 65358.65m },
+            Assert.Equal(new object[] { "Энский район", 3L, 57438.36m, 8920.29m, 1000.00m, 65358.65m },
                 ReportScreens.Row(kinds.Rows.Cast<DataRow>().Single(), "group_name", "accounts_count", "opening_balance", "charge", "payment", "closing_balance"));
         }
 

@@ -43,11 +43,11 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 instalments = ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "previewControl1"), "List");
             });
             Assert.Empty(dialogs.Closed);
-            // Accounts 1 and 2901 at ул. Ленина (56 and 44 m2, 39.40 and 30 living), account 2 at ул. Мира.
-            Assert.Equal(new[] { new object[] { "г. Энск, ул. Ленина", 2L, 100.00m, 69.40m }, new object[] { "г. Энск, ул. Мира", 1L, 61.50m, 44.20m } },
+            // Account 1 at ул. Ленина, accounts 2 and 2901 at ул. Мира (61.50 and 44 m2, 44.20 and 30 living).
+            Assert.Equal(new[] { new object[] { "г. Энск, ул. Ленина", 1L, 56.00m, 39.40m }, new object[] { "г. Энск, ул. Мира", 2L, 105.50m, 74.20m } },
                 streets.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "group_name", "accounts_count", "square", "heated_square")));
             // 2901's heating over twelve months since April: 0.0165 Gcal/m2 of 44 m2 at 2850.50.
-            Assert.Equal(new object[] { "010290100001", "Отопление равномерно (12 месяцев)", 0.726000m, 2069.46m, 12970.97m, 4500.00m, 10540.43m },
+            Assert.Equal(new object[] { "010290100001", "Отопление равномерно (12 месяцев)", 0.726000m, 2069.46m, 8470.97m, 0m, 10540.43m },
                 ReportScreens.Row(instalments.Rows.Cast<DataRow>().Single(), "fullnumber", "quota_name", "volume", "charge", "opening_balance",
                     "payment", "closing_balance"));
         }
@@ -70,7 +70,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Услуга'\r\n" }, dialogs.Texts);
             // Heating of accounts 1, 2 and 2901 at the boiler's houses ул. Ленина, д. 5 and ул. Мира, д. 17.
-            Assert.Equal(new object[] { "Котельная №1", 3L, 161.50m, 5577.23m, 4500.00m, 49938.89m },
+            Assert.Equal(new object[] { "Котельная №1", 3L, 161.50m, 5577.23m, 0m, 49938.89m },
                 ReportScreens.Row(shown.Rows.Cast<DataRow>().Single(row => (string)row["service_name"] == "Отопление"), "boiler", "accounts_count",
                     "square", "charge", "payment", "closing_balance"));
         }
@@ -104,11 +104,11 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 sewage = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
             });
             Assert.Empty(dialogs.Closed);
-            // ул. Мира, д. 17: account 2 lives at кв. 3; 25's accounts of кв. 4 and 5 have nobody registered.
-            Assert.Equal(11, flats.Rows.Count);
+            // ул. Мира, д. 17: accounts 2 and 2901 live at кв. 3 and 7; 25's accounts of кв. 4 and 5 have nobody registered.
+            Assert.Equal(10, flats.Rows.Count);
             Assert.Equal(new[] { "4", "5" }, flats.Rows.Cast<DataRow>().Where(row => (string)row["state"] == "Нет зарегистрированных").Select(row => (string)row["flat"]));
-            // ул. Ленина, д. 5: its common square of 01.04.2024 and its accounts 1, 2503 and 2901.
-            Assert.Equal(new object[] { 325.80m, 3L, 148.00m }, ReportScreens.Row(houses.Rows.Cast<DataRow>().Single(), "square_common_estate",
+            // ул. Ленина, д. 5: its common square of 01.04.2024 and its accounts 1 and 2503.
+            Assert.Equal(new object[] { 325.80m, 2L, 104.00m }, ReportScreens.Row(houses.Rows.Cast<DataRow>().Single(), "square_common_estate",
                 "accounts_count", "accounts_square"));
             Assert.Equal(3, counted.Items.Count);
             // Account 1's sewage by quota (24.9 m3) against its water (6 m3 by its counter).
