@@ -28,7 +28,10 @@ CREATE TABLE public.accounts (
   time_comment text NOT NULL DEFAULT '',
   opened date NOT NULL DEFAULT current_date,
   closed date,
-  create_date date NOT NULL DEFAULT current_date
+  create_date date NOT NULL DEFAULT current_date,
+  note text NOT NULL DEFAULT '',
+  document_period_id bigint,
+  version timestamp NOT NULL DEFAULT localtimestamp
 );
 
 -- Whether accounts lie at the address or below it.
@@ -144,11 +147,14 @@ RETURNS SETOF public.account_full_number LANGUAGE sql STABLE AS $$
   SELECT * FROM public.account_full_numbers_of(ARRAY[$1]) n WHERE $2 = -1 OR n.sourceid = $2
 $$;
 
--- The account number of the digits given (the caller strips the rest).
+-- The account number of the digits given (the caller strips the rest); a row of account 0 when there is none, as
+-- the callers read the account id of the row.
 CREATE FUNCTION accounts.get_account_full_numbers_by_full_number(_fullnumber text)
 RETURNS SETOF public.account_full_number LANGUAGE sql STABLE AS $$
   SELECT * FROM public.account_full_numbers_of(ARRAY(SELECT n.accountid FROM public.account_full_numbers n
     WHERE n.fullnumber = lpad($1, 12, '0'))) n WHERE n.fullnumber = lpad($1, 12, '0')
+  UNION ALL
+  SELECT 0, 0, 0, '', '', '', NULL, '', '' WHERE NOT EXISTS (SELECT 1 FROM public.account_full_numbers n WHERE n.fullnumber = lpad($1, 12, '0'))
 $$;
 
 CREATE FUNCTION accounts.get_account_full_numbers_by_imported_number(_importednumber text)
@@ -162,20 +168,27 @@ RETURNS SETOF public.account_full_number LANGUAGE sql STABLE AS $$
     WHERE a.gkh_unified_account_number = upper(trim($1))))
 $$;
 
--- The responsible tenants of an account, the current one first, with the account's numbers.
-CREATE FUNCTION accounts.get_flat_lodgers_by_account(_accountid bigint)
-RETURNS TABLE (accountid bigint, address text, surname text, name text, middlename text, importednumber text,
-  opened date, closed date, isclosed boolean, isphysicalperson boolean, time_comment text, physicalpersonid bigint,
-  cell_phone_number text, fullnumbers text)
-LANGUAGE sql STABLE AS $$
-  SELECT a.accountid, a.addressobjectid, p.surname, p.name, p.middlename, a.importednumber, a.opened, a.closed,
-    a.closed IS NOT NULL, a.isphysicalperson, a.time_comment, p.physicalpersonid, p.cell_phone_number,
+-- The responsible tenants of the accounts given (of every account for NULL) as the program reads them (FlatLodger):
+-- those of the person given (any for NULL), only the current one of each account with p_current; the current one
+-- first, with the account's numbers. An open account's close date is 9998-12-01.
+CREATE TYPE accounts.flat_lodger AS (accountid bigint, address text, surname text, name text, middlename text,
+  importednumber text, opened date, closed date, isclosed boolean, isphysicalperson boolean, time_comment text,
+  physicalpersonid bigint, cell_phone_number text, fullnumbers text);
+
+CREATE FUNCTION accounts.flat_lodgers_of(p_accountids bigint[], p_physicalpersonid bigint, p_current boolean)
+RETURNS SETOF accounts.flat_lodger LANGUAGE sql STABLE AS $$
+  SELECT a.accountid, a.addressobjectid, p.surname, p.name, p.middlename, a.importednumber, a.opened,
+    coalesce(a.closed, '9998-12-01'), a.closed IS NOT NULL, a.isphysicalperson, a.time_comment, p.physicalpersonid, p.cell_phone_number,
     (SELECT string_agg(n.fullnumber, ',' ORDER BY n.servicegroupid) FROM public.account_full_numbers n WHERE n.accountid = a.accountid)
   FROM public.accounts a JOIN public.flat_lodgers l ON l.accountid = a.accountid
     JOIN public.physical_persons p ON p.physicalpersonid = l.physicalpersonid
-  WHERE a.accountid = $1
-  ORDER BY l.period_end IS NOT NULL, l.period_start DESC
+  WHERE ($1 IS NULL OR a.accountid = ANY ($1)) AND ($2 IS NULL OR l.physicalpersonid = $2)
+    AND (NOT $3 OR l.period_start = (SELECT max(c.period_start) FROM public.flat_lodgers c WHERE c.accountid = a.accountid))
+  ORDER BY a.closed IS NOT NULL, a.accountid, l.period_end IS NOT NULL, l.period_start DESC
 $$;
+
+CREATE FUNCTION accounts.get_flat_lodgers_by_account(_accountid bigint)
+RETURNS SETOF accounts.flat_lodger LANGUAGE sql STABLE AS $$ SELECT * FROM accounts.flat_lodgers_of(ARRAY[$1], NULL, false) $$;
 
 CREATE FUNCTION public.getownershipforms()
 RETURNS SETOF public.ownership_forms LANGUAGE sql STABLE AS $$
