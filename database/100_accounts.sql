@@ -93,16 +93,6 @@ CREATE TABLE public.apartment_owners (
   own_denominator_property integer NOT NULL DEFAULT 1
 );
 
--- A guardian of a person from a month on, until the end date.
-CREATE TABLE public.physicalperson_guardianships (
-  guard_id bigserial PRIMARY KEY,
-  guard_physicalperson_id bigint NOT NULL REFERENCES public.physical_persons,
-  guard_to_physicalperson_id bigint NOT NULL REFERENCES public.physical_persons,
-  guard_event_month date NOT NULL,
-  guard_end_date date NOT NULL DEFAULT '9998-12-01',
-  guard_comment text NOT NULL DEFAULT ''
-);
-
 -- A change of tenant: the old account closes the day before the change, a new one opens on it.
 CREATE TABLE public.account_person_changes (
   change_id bigserial PRIMARY KEY,
@@ -132,7 +122,7 @@ CREATE TABLE public.service_usage_volumes (
 
 -- The changes of the periods of an account (squares, services) and of an address (its parameters), as the history
 -- tabs show them: who, when, added, changed or deleted, and the values changed.
-CREATE SCHEMA audit;
+CREATE SCHEMA IF NOT EXISTS audit;
 CREATE TABLE audit.period_history (
   id bigserial PRIMARY KEY,
   table_name text NOT NULL,
@@ -160,7 +150,7 @@ BEGIN
     CASE TG_OP WHEN 'INSERT' THEN 'Добавлен' WHEN 'UPDATE' THEN 'Изменен' ELSE 'Удален' END,
     coalesce(string_agg(k || ': ' || coalesce(o ->> k, '') || ' -> ' || coalesce(n ->> k, ''), E'\n' ORDER BY k), '')
   FROM jsonb_object_keys(r) k
-  WHERE k NOT IN ('version', 'event_user') AND (o -> k) IS DISTINCT FROM (n -> k);
+  WHERE k NOT IN ('version', 'event_user') AND (o ->> k) IS DISTINCT FROM (n ->> k);
   RETURN NULL;
 END $$;
 
@@ -237,7 +227,7 @@ BEGIN
   IF NOT FOUND THEN
     RETURN -1;
   END IF;
-  IF p.periodstartdate <= public.account_last_charge_date(p.accountid) THEN
+  IF p.periodstartdate <= coalesce(public.account_last_charge_date(p.accountid), '1753-01-01') THEN
     RETURN -2;
   END IF;
   DELETE FROM public.account_periods WHERE accountperiodid = $1;
@@ -246,10 +236,10 @@ BEGIN
   RETURN p.accountperiodid;
 END $$;
 
--- The last day charged in the heat region of the account's address.
+-- The last day charged in the heat region of the account's address (NULL when none).
 CREATE FUNCTION public.account_last_charge_date(p_accountid bigint)
 RETURNS date LANGUAGE sql STABLE AS $$
-  SELECT coalesce(h.last_charge_date, '1753-01-01') FROM public.accounts a
+  SELECT h.last_charge_date FROM public.accounts a
     JOIN public.address_objects o ON o.addressobjectid = a.addressobjectid
     JOIN settings.heat_regions h ON h.sourceid = o.sourceid
   WHERE a.accountid = $1
@@ -433,4 +423,184 @@ RETURNS SETOF public.account_full_number LANGUAGE sql STABLE AS $$
   SELECT * FROM found
   UNION ALL
   SELECT 0, 0, 0, '', '', '', NULL, '', '' WHERE NOT EXISTS (SELECT 1 FROM found)
+$$;
+
+-- The service group an account is charged a service under in a heat region: the region's group of the service on
+-- the date that the account has a number in, else the account's first number in the region.
+CREATE FUNCTION public.account_service_group(p_accountid bigint, p_serviceid bigint, p_sourceid bigint, p_date date)
+RETURNS bigint LANGUAGE sql STABLE AS $$
+  SELECT coalesce(
+    (SELECT g.servicegroupid FROM settings.service_group_services s JOIN settings.service_groups g ON g.servicegroupid = s.servicegroupid
+       JOIN public.account_full_numbers n ON n.servicegroupid = g.servicegroupid AND n.accountid = $1
+     WHERE s.serviceid = $2 AND g.sourceid = $3 AND $4 BETWEEN s.periodstartdate AND s.periodenddate
+     ORDER BY g.sortid, g.servicegroupid LIMIT 1),
+    (SELECT n.servicegroupid FROM public.account_full_numbers n WHERE n.accountid = $1 AND n.sourceid = $3
+     ORDER BY n.servicegroupid LIMIT 1))
+$$;
+
+-- Gives an account's service a new period: the period of the service that covers its start ends the day before,
+-- those starting on or after it are deleted. Returns the new period's id.
+CREATE FUNCTION public.account_service_switch(_accountid bigint, _serviceid bigint, _sourceid bigint, _isactive boolean,
+  _periodstart date, _periodend date, _quotatypeid bigint, _houseserviceid bigint, _comment text,
+  _document_period_id bigint, _season_off boolean, _natural_number integer, _transactionregisterid bigint)
+RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+  new_id bigint;
+BEGIN
+  DELETE FROM public.account_service_periods WHERE accountid = $1 AND serviceid = $2 AND periodstartdate >= $5;
+  UPDATE public.account_service_periods SET periodenddate = $5 - 1, version = localtimestamp
+  WHERE accountid = $1 AND serviceid = $2 AND periodenddate >= $5;
+  INSERT INTO public.account_service_periods (accountid, serviceid, servicegroupid, sourceid, quotatypeid, houseserviceid,
+    isactive, is_season_off, natural_number, periodstartdate, periodenddate, transactionregisterid, change_comment,
+    document_period_id)
+  VALUES ($1, $2, public.account_service_group($1, $2, $3, $5), $3, coalesce($7, -1), CASE WHEN $8 > 0 THEN $8 END, $4,
+    coalesce($11, false), coalesce($12, 0), $5, coalesce($6, '9998-12-01'), $13, coalesce($9, ''), public.document_or_null($10))
+  RETURNING accountserviceperiodid INTO new_id;
+  RETURN new_id;
+END $$;
+
+-- A new account at a flat or private house for its tenant, from the date: its numbers (one per service group of the
+-- address's heat region: the region's branch code, the account id to 5 digits and the group id to 5 digits), its
+-- squares, and the flat services of the region's groups, switched on. Returns the new account's id as text, or why
+-- it cannot be opened.
+CREATE FUNCTION public.addaccount(_physicalpersonid bigint, _address text, _importednumber text, _square numeric,
+  _livingsquare numeric, _cornerroomsquare numeric, _periodstart date, _isphysicalperson boolean, _note text,
+  _document_period_id bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  place public.address_objects;
+  region settings.heat_regions;
+  new_id bigint;
+BEGIN
+  SELECT * INTO place FROM public.address_objects WHERE addressobjectid = trim($2);
+  IF NOT FOUND OR place.type NOT IN (125, 126) THEN
+    RETURN format('Адрес "%s" не является квартирой или частным домом', $2);
+  ELSIF NOT EXISTS (SELECT 1 FROM public.physical_persons WHERE physicalpersonid = $1) THEN
+    RETURN format('Ответственный квартиросъемщик %s не найден', $1);
+  ELSIF $7 < version.get_start_prometheus() THEN
+    RETURN format('Дата открытия %s раньше начала учета %s', to_char($7, 'DD.MM.YYYY'), to_char(version.get_start_prometheus(), 'DD.MM.YYYY'));
+  END IF;
+  SELECT * INTO region FROM settings.heat_regions WHERE sourceid = place.sourceid;
+  INSERT INTO public.accounts (addressobjectid, importednumber, isphysicalperson, note, opened, document_period_id)
+  VALUES (place.addressobjectid, coalesce(trim($3), ''), $8, coalesce($9, ''), $7, public.document_or_null($10))
+  RETURNING accountid INTO new_id;
+  INSERT INTO public.flat_lodgers (accountid, physicalpersonid, period_start) VALUES (new_id, $1, $7);
+  INSERT INTO public.account_full_numbers (fullnumber, accountid, servicegroupid, sourceid)
+  SELECT public.account_number(region.branchcode, new_id, g.servicegroupid), new_id, g.servicegroupid, g.sourceid
+  FROM settings.service_groups g WHERE g.sourceid = region.sourceid;
+  INSERT INTO public.account_periods (accountid, square, livingsquare, cornerroomsquare, periodstartdate, document_period_id)
+  VALUES (new_id, coalesce($4, 0), coalesce($5, 0), coalesce($6, 0), $7, public.document_or_null($10));
+  PERFORM public.account_service_switch(new_id, s.service_id, region.sourceid, true, $7, NULL,
+    (SELECT min(q.quotatypeid) FROM public.quota_type_services q WHERE q.serviceid = s.service_id), NULL,
+    'Открытие лицевого счета', $10, false, 0, NULL)
+  FROM public.services s
+  WHERE NOT s.ishouseservice AND NOT s.is_obsolete AND EXISTS (SELECT 1 FROM settings.service_group_services gs
+    JOIN settings.service_groups g ON g.servicegroupid = gs.servicegroupid
+    WHERE gs.serviceid = s.service_id AND g.sourceid = region.sourceid AND $7 BETWEEN gs.periodstartdate AND gs.periodenddate);
+  RETURN new_id::text;
+END $$;
+
+-- An account's number in a service group: the heat region's branch code, the account id to 5 digits and the group
+-- id to 5 digits (longer ids keep all their digits).
+CREATE FUNCTION public.account_number(p_branchcode text, p_accountid bigint, p_servicegroupid bigint)
+RETURNS text LANGUAGE sql IMMUTABLE AS $$
+  SELECT lpad(coalesce($1, ''), 2, '0') || lpad($2::text, greatest(5, length($2::text)), '0')
+    || lpad($3::text, greatest(5, length($3::text)), '0')
+$$;
+
+-- An account's service period as the program reads it (AccountServicePeriod), with the account's number it is
+-- charged under (AccountFullNumber).
+CREATE TYPE public.account_service_row AS (accountserviceperiodid bigint, accountid bigint, servicegroupid bigint,
+  sourceid bigint, mask text, fullnumber text, fullnumberformatted text, gkh_unified_account_number text,
+  addressobjectid text, address text, serviceid bigint, quotatypeid bigint, periodstartdate date, periodenddate date,
+  isactive boolean, is_season_off boolean, transactionregisterid bigint, houseserviceid bigint, change_comment text,
+  version timestamp, natural_number integer, document_period_id bigint, service_close_document_period_id bigint,
+  event_user text);
+
+CREATE FUNCTION public.account_service_rows(p_periods public.account_service_periods[])
+RETURNS SETOF public.account_service_row LANGUAGE sql STABLE AS $$
+  SELECT p.accountserviceperiodid, p.accountid, p.servicegroupid, p.sourceid, n.mask, n.fullnumber, n.fullnumberformatted,
+    n.gkh_unified_account_number, n.addressobjectid, n.address, p.serviceid, p.quotatypeid, p.periodstartdate,
+    p.periodenddate, p.isactive, p.is_season_off, p.transactionregisterid, p.houseserviceid, p.change_comment, p.version,
+    p.natural_number, p.document_period_id, p.service_close_document_period_id, p.event_user
+  FROM unnest($1) p
+    JOIN public.account_full_numbers_of(ARRAY(SELECT DISTINCT q.accountid FROM unnest($1) q)) n
+      ON n.accountid = p.accountid AND n.servicegroupid = p.servicegroupid
+  ORDER BY n.fullnumber, (SELECT s.name FROM public.services s WHERE s.service_id = p.serviceid), p.periodstartdate
+$$;
+
+-- The periods of the account's services (all for period id 0), by service and start.
+CREATE FUNCTION public.getaccountservicedetails(_accountid bigint, _accountserviceperiodid bigint)
+RETURNS SETOF public.account_service_row LANGUAGE sql STABLE AS $$
+  SELECT * FROM public.account_service_rows(ARRAY(SELECT p FROM public.account_service_periods p
+    WHERE p.accountid = $1 AND ($2 = 0 OR p.accountserviceperiodid = $2)))
+$$;
+
+-- Deletes a period of an account's service; the period before it then lasts to its end. '' or why not: a period
+-- that starts in a month already charged is changed by a recalculation, not deleted.
+CREATE FUNCTION public.deleteaccountserviceperiod(_accountserviceperiodid bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  p public.account_service_periods;
+BEGIN
+  SELECT * INTO p FROM public.account_service_periods WHERE accountserviceperiodid = $1;
+  IF NOT FOUND THEN
+    RETURN 'Период услуги не найден';
+  ELSIF p.periodstartdate <= coalesce(public.account_last_charge_date(p.accountid), '1753-01-01') THEN
+    RETURN format('Период начинается %s, в уже начисленном месяце (начислено по %s): его меняет перерасчет',
+      to_char(p.periodstartdate, 'DD.MM.YYYY'), to_char(public.account_last_charge_date(p.accountid), 'DD.MM.YYYY'));
+  END IF;
+  DELETE FROM public.account_service_periods WHERE accountserviceperiodid = $1;
+  UPDATE public.account_service_periods SET periodenddate = p.periodenddate, version = localtimestamp
+  WHERE accountid = p.accountid AND serviceid = p.serviceid AND periodenddate = p.periodstartdate - 1;
+  RETURN '';
+END $$;
+
+-- Sets a period's status, quota type and comment; '' or why not.
+CREATE FUNCTION public.updateaccountserviceperiod(_accountserviceperiodid bigint, _status boolean, _quotatypeid bigint, _note text)
+RETURNS text LANGUAGE plpgsql AS $$
+BEGIN
+  UPDATE public.account_service_periods SET isactive = $2, quotatypeid = $3, change_comment = coalesce($4, ''),
+    event_user = session_user, version = localtimestamp
+  WHERE accountserviceperiodid = $1;
+  RETURN CASE WHEN FOUND THEN '' ELSE 'Период услуги не найден' END;
+END $$;
+
+CREATE FUNCTION public.deleteaccountutilityperiod(_id bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+BEGIN
+  DELETE FROM public.account_utilities WHERE accountutilityid = $1;
+  RETURN CASE WHEN FOUND THEN '' ELSE 'Период благоустройства не найден' END;
+END $$;
+
+-- The services the account is charged (has a period switched on of).
+CREATE FUNCTION public.get_service_id_list_4account(_accountid bigint)
+RETURNS SETOF bigint LANGUAGE sql STABLE AS $$
+  SELECT DISTINCT serviceid FROM public.account_service_periods WHERE accountid = $1 AND isactive ORDER BY 1
+$$;
+
+CREATE SCHEMA IF NOT EXISTS reports;
+
+-- The account's services today, for the account editor: the service, since when, switched on or off, the rate at the
+-- account's address (with or without VAT), the quota type, and whether a house counter measures it.
+CREATE FUNCTION reports.get_active_service4account(_accountid bigint)
+RETURNS TABLE (service_name text, period_start text, "IsActive" boolean, rate_quantity numeric, rate_unit text,
+  withvat_type text, "quotaTypeName" text, counter_opu text)
+LANGUAGE sql STABLE AS $$
+  SELECT s.name, to_char(p.periodstartdate, 'DD.MM.YYYY'), p.isactive,
+    public.get_rate_quantity(a.addressobjectid, p.serviceid, current_date), coalesce(s.rate_unit, ''),
+    coalesce((SELECT CASE r.withvat WHEN 'Y' THEN 'с НДС' ELSE 'без НДС' END FROM public.rates r
+      WHERE r.serviceid = p.serviceid AND public.address_covers(r.addressobjectid, a.addressobjectid)
+        AND current_date BETWEEN r.periodstartdate AND r.periodenddate
+      ORDER BY length(r.addressobjectid) DESC LIMIT 1), ''),
+    coalesce((SELECT q.name FROM public.quota_types q WHERE q.quotatypeid = p.quotatypeid), ''),
+    CASE WHEN EXISTS (SELECT 1 FROM public.counters c JOIN public.house_service_addresses h ON h.houseserviceid = c.houseserviceid
+      JOIN public.house_services hs ON hs.houseserviceid = c.houseserviceid
+      WHERE hs.serviceid = p.serviceid AND public.address_covers(h.addressobjectid, a.addressobjectid)
+        AND current_date BETWEEN h.periodstartdate AND h.periodenddate
+        AND current_date BETWEEN c.periodstartdate AND c.periodenddate) THEN 'есть' ELSE 'нет' END
+  FROM public.account_service_periods p JOIN public.accounts a ON a.accountid = p.accountid
+    JOIN public.services s ON s.service_id = p.serviceid
+  WHERE p.accountid = $1 AND current_date BETWEEN p.periodstartdate AND p.periodenddate
+  ORDER BY s.name
 $$;
