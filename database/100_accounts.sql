@@ -93,7 +93,8 @@ CREATE TABLE public.apartment_owners (
   own_denominator_property integer NOT NULL DEFAULT 1
 );
 
--- A change of tenant: the old account closes the day before the change, a new one opens on it.
+-- A change of tenant: the old account closes the day before the change, a new one opens on it; the registrations
+-- moved to it, and the old account's periods as they were before it closed (to roll the change back).
 CREATE TABLE public.account_person_changes (
   change_id bigserial PRIMARY KEY,
   old_accountid bigint NOT NULL REFERENCES public.accounts,
@@ -103,6 +104,8 @@ CREATE TABLE public.account_person_changes (
   new_physicalpersonid bigint NOT NULL,
   note text NOT NULL DEFAULT '',
   document_period_id bigint,
+  moved_registrationids bigint[] NOT NULL DEFAULT '{}',
+  old_periods jsonb NOT NULL DEFAULT '{}',
   event_user text NOT NULL DEFAULT session_user,
   version timestamp NOT NULL DEFAULT localtimestamp
 );
@@ -603,4 +606,303 @@ LANGUAGE sql STABLE AS $$
     JOIN public.services s ON s.service_id = p.serviceid
   WHERE p.accountid = $1 AND current_date BETWEEN p.periodstartdate AND p.periodenddate
   ORDER BY s.name
+$$;
+
+-- The periods of an account that closing it on the date would change (those ending after it), by table, as json.
+CREATE FUNCTION public.account_periods_after(p_accountid bigint, p_date date)
+RETURNS jsonb LANGUAGE plpgsql STABLE AS $$
+DECLARE
+  t text;
+  part jsonb;
+  result jsonb := '{}';
+BEGIN
+  FOREACH t IN ARRAY ARRAY['account_service_periods', 'account_utilities', 'account_ownershipform_periods', 'account_additional_values'] LOOP
+    EXECUTE format('SELECT coalesce(jsonb_agg(to_jsonb(p)), ''[]'') FROM public.%I p WHERE p.accountid = $1 AND p.periodenddate > $2', t)
+      INTO part USING $1, $2;
+    result := result || jsonb_build_object(t, part);
+  END LOOP;
+  RETURN result;
+END $$;
+
+-- Puts back the periods of public.account_periods_after.
+CREATE FUNCTION public.account_periods_restore(p_periods jsonb)
+RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+  t text;
+  k text;
+BEGIN
+  FOR t, k IN SELECT * FROM (VALUES ('account_service_periods', 'accountserviceperiodid'), ('account_utilities', 'accountutilityid'),
+      ('account_ownershipform_periods', 'account_ownershipform_period_id'), ('account_additional_values', 'account_additional_value_id')) v LOOP
+    EXECUTE format('DELETE FROM public.%I WHERE %I IN (SELECT (r ->> %L)::bigint FROM jsonb_array_elements($1) r)', t, k, k)
+      USING $1 -> t;
+    EXECUTE format('INSERT INTO public.%I SELECT * FROM jsonb_populate_recordset(NULL::public.%I, $1)', t, t) USING $1 -> t;
+  END LOOP;
+END $$;
+
+-- What keeps the account's tenant from changing on the date (one message a row; none when it may change).
+CREATE FUNCTION public.changeaccountperson_possible(_accountid bigint, _date date)
+RETURNS TABLE ("errorText" text) LANGUAGE sql STABLE AS $$
+  SELECT e FROM public.accounts a, LATERAL (VALUES
+    (CASE WHEN a.closed IS NOT NULL THEN format('Лицевой счет закрыт %s', to_char(a.closed, 'DD.MM.YYYY')) END),
+    (CASE WHEN $2 <= a.opened THEN format('Дата смены должна быть позже даты открытия лицевого счета %s', to_char(a.opened, 'DD.MM.YYYY')) END),
+    (CASE WHEN $2 <= public.account_last_charge_date($1) THEN format('Дата смены должна быть позже даты последнего начисления %s',
+       to_char(public.account_last_charge_date($1), 'DD.MM.YYYY')) END)) v(e)
+  WHERE a.accountid = $1 AND e IS NOT NULL
+  UNION ALL
+  SELECT format('Лицевой счет %s не найден', $1) WHERE NOT EXISTS (SELECT 1 FROM public.accounts WHERE accountid = $1)
+$$;
+
+-- A change of tenant: the account closes the day before the date, and a new account at its address opens on it for
+-- the new person, with the squares given, the imported number, the old account's services (with their status),
+-- utilities and ownership form in force then, and the registrations chosen moved to it. 'OK!' and the new
+-- account's id, or why not.
+CREATE FUNCTION public.change_account_person(_accountid bigint, _physicalpersonid bigint, _note text, _square numeric,
+  _livingsquare numeric, _periodstart date, _registrationids bigint[], _document_period_id bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  old public.account_row;
+  err text;
+  before jsonb;
+  new_id bigint;
+  closing date := $6 - 1;
+BEGIN
+  SELECT string_agg(e."errorText", '; ') INTO err FROM public.changeaccountperson_possible($1, $6) e;
+  SELECT * INTO old FROM public.account_rows($1);
+  IF err IS NULL AND old.physicalpersonid = $2 THEN
+    err := 'Новый ответственный квартиросъемщик совпадает с текущим';
+  END IF;
+  IF err IS NOT NULL THEN
+    RETURN err;
+  END IF;
+  before := public.account_periods_after($1, closing);
+  PERFORM public.close_account($1, closing);
+  INSERT INTO public.accounts (addressobjectid, importednumber, gkh_unified_account_number, isphysicalperson, note, opened, document_period_id)
+  VALUES (old.addressobjectid, old.importednumber, NULL, old.isphysicalperson, coalesce($3, ''), $6, public.document_or_null($8))
+  RETURNING accountid INTO new_id;
+  INSERT INTO public.flat_lodgers (accountid, physicalpersonid, period_start) VALUES (new_id, $2, $6);
+  INSERT INTO public.account_full_numbers (fullnumber, accountid, servicegroupid, sourceid, mask)
+  SELECT public.account_number(h.branchcode, new_id, n.servicegroupid), new_id, n.servicegroupid, n.sourceid, n.mask
+  FROM public.account_full_numbers n JOIN settings.heat_regions h ON h.sourceid = n.sourceid WHERE n.accountid = $1;
+  INSERT INTO public.account_periods (accountid, square, livingsquare, cornerroomsquare, periodstartdate, note, document_period_id)
+  SELECT new_id, coalesce($4, 0), coalesce($5, 0),
+    coalesce((SELECT p.cornerroomsquare FROM public.account_periods p WHERE p.accountid = $1 AND closing BETWEEN p.periodstartdate AND p.periodenddate
+      ORDER BY p.periodstartdate DESC LIMIT 1), 0), $6, coalesce($3, ''), public.document_or_null($8);
+  INSERT INTO public.account_service_periods (accountid, serviceid, servicegroupid, sourceid, quotatypeid, houseserviceid,
+    isactive, is_season_off, natural_number, periodstartdate, periodenddate, change_comment, document_period_id)
+  SELECT new_id, p.serviceid, p.servicegroupid, p.sourceid, p.quotatypeid, p.houseserviceid, p.isactive, p.is_season_off,
+    p.natural_number, $6, p.periodenddate, 'Смена ответственного квартиросъемщика', public.document_or_null($8)
+  FROM jsonb_populate_recordset(NULL::public.account_service_periods, before -> 'account_service_periods') p
+  WHERE closing BETWEEN p.periodstartdate AND p.periodenddate;
+  INSERT INTO public.account_utilities (accountid, utilityid, periodstartdate, periodenddate, change_comment)
+  SELECT new_id, u.utilityid, $6, u.periodenddate, u.change_comment
+  FROM jsonb_populate_recordset(NULL::public.account_utilities, before -> 'account_utilities') u
+  WHERE closing BETWEEN u.periodstartdate AND u.periodenddate;
+  INSERT INTO public.account_ownershipform_periods (accountid, ownershipformid, periodstartdate, periodenddate, note, document_period_id)
+  SELECT new_id, f.ownershipformid, $6, f.periodenddate, f.note, f.document_period_id
+  FROM jsonb_populate_recordset(NULL::public.account_ownershipform_periods, before -> 'account_ownershipform_periods') f
+  WHERE closing BETWEEN f.periodstartdate AND f.periodenddate;
+  before := before || jsonb_build_object('registrations', (SELECT coalesce(jsonb_agg(jsonb_build_object('registrationid', r.registrationid,
+    'periodenddate', r.periodenddate)), '[]') FROM public.registrations r
+    WHERE r.registrationid = ANY ($7) AND r.accountid = $1 AND r.periodenddate >= $6));
+  INSERT INTO public.registrations (accountid, physicalpersonid, registrationtypeid, periodstartdate, periodenddate, note, document_period_id)
+  SELECT new_id, r.physicalpersonid, r.registrationtypeid, greatest(r.periodstartdate, $6), r.periodenddate, r.note, r.document_period_id
+  FROM public.registrations r WHERE r.registrationid = ANY ($7) AND r.accountid = $1 AND r.periodenddate >= $6;
+  UPDATE public.registrations SET periodenddate = closing
+  WHERE registrationid = ANY ($7) AND accountid = $1 AND periodenddate >= $6 AND periodstartdate <= closing;
+  INSERT INTO public.account_person_changes (old_accountid, new_accountid, change_date, old_physicalpersonid,
+    new_physicalpersonid, note, document_period_id, moved_registrationids, old_periods)
+  VALUES ($1, new_id, $6, old.physicalpersonid, $2, coalesce($3, ''), public.document_or_null($8), coalesce($7, '{}'), before);
+  RETURN 'OK!' || new_id;
+END $$;
+
+-- Rolls back the change of tenant on the date of the account (the new or the old one): the new account and what it
+-- got are deleted, the old one opens again as it was. NULL, or why not.
+CREATE FUNCTION public.rollback_changeaccountperson(_accountid bigint, _date date)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  c public.account_person_changes;
+BEGIN
+  SELECT * INTO c FROM public.account_person_changes
+  WHERE (new_accountid = $1 OR old_accountid = $1) AND change_date = $2 ORDER BY change_id DESC LIMIT 1;
+  IF NOT FOUND THEN
+    RETURN format('Смены ответственного квартиросъемщика лицевого счета %s на %s нет', $1, to_char($2, 'DD.MM.YYYY'));
+  ELSIF EXISTS (SELECT 1 FROM public.account_person_changes WHERE old_accountid = c.new_accountid) THEN
+    RETURN 'После этой смены была еще одна: сначала отмените ее';
+  END IF;
+  DELETE FROM public.account_person_changes WHERE change_id = c.change_id;
+  DELETE FROM public.registrations WHERE accountid = c.new_accountid;
+  UPDATE public.registrations r SET periodenddate = o.periodenddate
+  FROM jsonb_to_recordset(c.old_periods -> 'registrations') o (registrationid bigint, periodenddate date)
+  WHERE r.registrationid = o.registrationid;
+  DELETE FROM public.account_service_periods WHERE accountid = c.new_accountid;
+  DELETE FROM public.account_utilities WHERE accountid = c.new_accountid;
+  DELETE FROM public.account_ownershipform_periods WHERE accountid = c.new_accountid;
+  DELETE FROM public.account_additional_values WHERE accountid = c.new_accountid;
+  DELETE FROM public.account_periods WHERE accountid = c.new_accountid;
+  DELETE FROM public.apartment_owners WHERE own_account_id = c.new_accountid;
+  DELETE FROM public.flat_lodgers WHERE accountid = c.new_accountid;
+  DELETE FROM public.account_full_numbers WHERE accountid = c.new_accountid;
+  DELETE FROM public.accounts WHERE accountid = c.new_accountid;
+  PERFORM public.account_periods_restore(c.old_periods);
+  UPDATE public.accounts SET closed = NULL, version = localtimestamp WHERE accountid = c.old_accountid;
+  UPDATE public.flat_lodgers SET period_end = NULL WHERE accountid = c.old_accountid AND period_end = c.change_date - 1;
+  RETURN NULL;
+END $$;
+
+-- The same account's tenant under a new name (a new person, the old one's name history kept by 110): the account's
+-- current tenant and owners become the new person.
+CREATE FUNCTION public.updateaccountphysicalperson(_accountid bigint, _oldphysicalpersonid bigint, _newphysicalpersonid bigint)
+RETURNS void LANGUAGE sql AS $$
+  UPDATE public.flat_lodgers SET physicalpersonid = $3 WHERE accountid = $1 AND physicalpersonid = $2 AND period_end IS NULL;
+  UPDATE public.apartment_owners SET own_physicalperson_id = $3
+  WHERE own_account_id = $1 AND own_physicalperson_id = $2 AND own_end_date >= current_date;
+$$;
+
+-- A date that the program sends as text in the current culture's short form (ParserString, ToShortDateString):
+-- dd.mm.yyyy, m/d/yyyy or yyyy-mm-dd; empty is NULL.
+CREATE FUNCTION public.culture_date(p_text text)
+RETURNS date LANGUAGE sql IMMUTABLE AS $$
+  SELECT CASE WHEN trim($1) = '' THEN NULL
+    WHEN $1 LIKE '%.%' THEN to_date(trim($1), 'DD.MM.YYYY')
+    WHEN $1 LIKE '%/%' THEN to_date(trim($1), 'MM/DD/YYYY')
+    ELSE trim($1)::date END
+$$;
+
+-- The owners of a flat (own id, account or person given; -1 for any), as the program reads them (ApartmentOwner).
+CREATE FUNCTION public.apartment_owner_get(_id bigint, _accountid bigint, _physicalpersonid bigint)
+RETURNS TABLE (own_id bigint, own_physicalperson_id bigint, own_account_id bigint, own_document_period_id bigint,
+  own_start_date date, own_end_date date, own_numerator_property integer, own_denominator_property integer)
+LANGUAGE sql STABLE AS $$
+  SELECT o.own_id, o.own_physicalperson_id, o.own_account_id, coalesce(o.own_document_period_id, -1), o.own_start_date,
+    o.own_end_date, o.own_numerator_property, o.own_denominator_property
+  FROM public.apartment_owners o
+  WHERE ($1 = -1 OR o.own_id = $1) AND ($2 = -1 OR o.own_account_id = $2) AND ($3 = -1 OR o.own_physicalperson_id = $3)
+  ORDER BY o.own_end_date DESC, o.own_start_date, o.own_id
+$$;
+
+-- Adds (own id -1) or changes an owner's share of the flat; returns the saved owner.
+CREATE FUNCTION public.apartment_owner_apply(_id bigint, _physicalpersonid bigint, _accountid bigint, _document_period_id bigint,
+  _periodstart date, _periodend date, _numerator integer, _denominator integer)
+RETURNS TABLE (own_id bigint, own_physicalperson_id bigint, own_account_id bigint, own_document_period_id bigint,
+  own_start_date date, own_end_date date, own_numerator_property integer, own_denominator_property integer)
+LANGUAGE plpgsql AS $$
+DECLARE
+  saved bigint;
+BEGIN
+  IF $1 > 0 THEN
+    UPDATE public.apartment_owners o SET own_physicalperson_id = $2, own_account_id = $3,
+      own_document_period_id = public.document_or_null($4), own_start_date = $5, own_end_date = $6,
+      own_numerator_property = $7, own_denominator_property = $8
+    WHERE o.own_id = $1 RETURNING o.own_id INTO saved;
+  ELSE
+    INSERT INTO public.apartment_owners (own_physicalperson_id, own_account_id, own_document_period_id, own_start_date,
+      own_end_date, own_numerator_property, own_denominator_property)
+    VALUES ($2, $3, public.document_or_null($4), $5, $6, $7, $8) RETURNING apartment_owners.own_id INTO saved;
+  END IF;
+  RETURN QUERY SELECT * FROM public.apartment_owner_get(saved, -1, -1);
+END $$;
+
+CREATE FUNCTION public.apartment_owner_drop(_id bigint)
+RETURNS boolean LANGUAGE sql AS $$
+  WITH d AS (DELETE FROM public.apartment_owners WHERE own_id = $1 RETURNING 1) SELECT EXISTS (SELECT 1 FROM d)
+$$;
+
+-- Whether an owner (of the account, of the person; -1 for any) holds a share over some of the period.
+CREATE FUNCTION public.apartment_owner_exists(_periodstart date, _periodend date, _accountid bigint, _physicalpersonid bigint)
+RETURNS boolean LANGUAGE sql STABLE AS $$
+  SELECT EXISTS (SELECT 1 FROM public.apartment_owners o
+    WHERE o.own_start_date <= $2 AND o.own_end_date >= $1 AND ($3 = -1 OR o.own_account_id = $3)
+      AND ($4 = -1 OR o.own_physicalperson_id = $4))
+$$;
+
+-- Checks the shares of a flat's owners, each given as ApartmentOwnerSmall.Parsing ("own_id = 5~ own_start_date =
+-- 01.02.2020~ own_end_date = …~ own_numerator_property = 1~ own_denominator_property = 2"): each share is a fraction
+-- of at most 1, and on no day do the shares of the owners then add up to more than the whole flat. '' or what is
+-- wrong.
+CREATE FUNCTION public.apartment_owners_verifi(owners varchar[])
+RETURNS text LANGUAGE sql STABLE AS $$
+  WITH parsed AS (
+    SELECT (SELECT jsonb_object_agg(trim(split_part(f, '=', 1)), trim(split_part(f, '=', 2)))
+            FROM unnest(string_to_array(o, '~')) f) AS j
+    FROM unnest($1) o),
+  shares AS (
+    SELECT public.culture_date(j ->> 'own_start_date') AS s, public.culture_date(j ->> 'own_end_date') AS e,
+      (j ->> 'own_numerator_property')::integer AS num, (j ->> 'own_denominator_property')::integer AS den
+    FROM parsed),
+  errors AS (
+    SELECT format('доля %s/%s указана неверно', num, den) AS e, 1 AS k, s AS d FROM shares WHERE num <= 0 OR den <= 0 OR num > den
+    UNION ALL
+    SELECT format('на %s сумма долей собственников (%s) больше единицы', to_char(d.s, 'DD.MM.YYYY'),
+      round(sum(o.num::numeric / o.den), 4)), 2, d.s
+    FROM (SELECT DISTINCT s FROM shares) d JOIN shares o ON d.s BETWEEN o.s AND o.e
+    WHERE o.den > 0
+    GROUP BY d.s HAVING sum(o.num::numeric / o.den) > 1)
+  SELECT coalesce(string_agg(e, E'\n' ORDER BY k, d), '') FROM errors
+$$;
+
+-- The flats a person owns a share of (now, or ever with useAll), for the person's card.
+CREATE FUNCTION public.physicalperson_ownerships_get(_physicalpersonid bigint, _boolean boolean)
+RETURNS TABLE (own_id bigint, ownership_address text, ownership_fullnumber text, ownership_numerator integer,
+  ownership_denominator integer, ownership_begin date, ownership_end date)
+LANGUAGE sql STABLE AS $$
+  SELECT o.own_id, a.addressobjectid,
+    (SELECT string_agg(n.fullnumber, ', ' ORDER BY n.servicegroupid) FROM public.account_full_numbers n WHERE n.accountid = a.accountid),
+    o.own_numerator_property, o.own_denominator_property, o.own_start_date, o.own_end_date
+  FROM public.apartment_owners o JOIN public.accounts a ON a.accountid = o.own_account_id
+  WHERE o.own_physicalperson_id = $1 AND ($2 OR current_date BETWEEN o.own_start_date AND o.own_end_date)
+  ORDER BY o.own_start_date DESC
+$$;
+
+-- The services of an account number whose volumes are entered by hand: those it has with the quota type «Разовая
+-- услуга» (5), or volumes of.
+CREATE FUNCTION public.volume_services_by_account(_account_id bigint, _service_group_id bigint)
+RETURNS TABLE (serviceid bigint, name text) LANGUAGE sql STABLE AS $$
+  SELECT s.service_id, s.name FROM public.services s
+  WHERE EXISTS (SELECT 1 FROM public.account_service_periods p WHERE p.accountid = $1 AND p.servicegroupid = $2
+      AND p.serviceid = s.service_id AND p.quotatypeid = 5)
+    OR EXISTS (SELECT 1 FROM public.service_usage_volumes v WHERE v.accountid = $1 AND v.servicegroupid = $2 AND v.serviceid = s.service_id)
+  ORDER BY s.name
+$$;
+
+CREATE FUNCTION public.get_service_usage_volumes(_account_id bigint, _service_id bigint, _service_group_id bigint)
+RETURNS SETOF public.service_usage_volumes LANGUAGE sql STABLE AS $$
+  SELECT * FROM public.service_usage_volumes WHERE accountid = $1 AND serviceid = $2 AND servicegroupid = $3
+  ORDER BY date DESC, serviceregistrationid DESC
+$$;
+
+-- The volume's date must lie after the last charge date of the account's heat region.
+CREATE FUNCTION public.service_usage_volume_check(p_accountid bigint, p_date date)
+RETURNS void LANGUAGE plpgsql STABLE AS $$
+BEGIN
+  IF $2 <= public.account_last_charge_date($1) THEN
+    RAISE EXCEPTION 'Дата показания % должна быть больше даты последнего начисления %', to_char($2, 'DD.MM.YYYY'),
+      to_char(public.account_last_charge_date($1), 'DD.MM.YYYY');
+  END IF;
+END $$;
+
+-- Adds a volume of the account's service at the rate given; the register, when one (above 0) is given. Returns it.
+CREATE FUNCTION public.add_service_usage_volume(_account_id bigint, _service_id bigint, _service_group_id bigint,
+  _value numeric, _date date, _rate numeric, _transactionregisterid bigint)
+RETURNS SETOF public.service_usage_volumes LANGUAGE plpgsql AS $$
+BEGIN
+  PERFORM public.service_usage_volume_check($1, $5);
+  RETURN QUERY INSERT INTO public.service_usage_volumes (accountid, serviceid, servicegroupid, value, date, rate, transactionregisterid)
+  VALUES ($1, $2, $3, $4, $5, coalesce($6, 0), CASE WHEN $7 > 0 THEN $7 END) RETURNING *;
+END $$;
+
+CREATE FUNCTION public.update_service_usage_volume(_service_register_id bigint, _value numeric, _date date, _rate numeric,
+  _transactionregisterid bigint)
+RETURNS SETOF public.service_usage_volumes LANGUAGE plpgsql AS $$
+BEGIN
+  PERFORM public.service_usage_volume_check(v.accountid, $3) FROM public.service_usage_volumes v WHERE v.serviceregistrationid = $1;
+  RETURN QUERY UPDATE public.service_usage_volumes SET value = $2, date = $3, rate = coalesce($4, rate),
+    transactionregisterid = CASE WHEN $5 > 0 THEN $5 ELSE transactionregisterid END, version = localtimestamp
+  WHERE serviceregistrationid = $1 RETURNING *;
+END $$;
+
+-- Deletes a volume; returns its id, 0 when there was none.
+CREATE FUNCTION public.delete_service_usage_volume(bigint)
+RETURNS bigint LANGUAGE sql AS $$
+  WITH d AS (DELETE FROM public.service_usage_volumes WHERE serviceregistrationid = $1 RETURNING serviceregistrationid)
+  SELECT coalesce((SELECT serviceregistrationid FROM d), 0)
 $$;
