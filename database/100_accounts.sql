@@ -167,7 +167,7 @@ RETURNS TABLE (period_id bigint, event_time text, event_user text, period_status
 LANGUAGE sql STABLE AS $$
   SELECT h.period_id, to_char(h.event_time, 'DD.MM.YYYY HH24:MI:SS'), h.event_user, h.period_status, h.changes FROM audit.period_history h
   WHERE h.table_name = $1 AND ($2 IS NULL OR h.accountid = $2) AND ($3 IS NULL OR h.serviceid = $3)
-    AND ($4 IS NULL OR h.addressobjectid = $4)
+    AND ($4 IS NULL OR $4 = h.addressobjectid OR $4 LIKE h.addressobjectid || ',%')
   ORDER BY h.event_time DESC, h.id DESC
 $$;
 
@@ -179,7 +179,8 @@ CREATE FUNCTION audit.get_period_history_account_service(_accountid bigint, _ser
 RETURNS TABLE (period_id bigint, event_time text, event_user text, period_status text, changes text)
 LANGUAGE sql STABLE AS $$ SELECT * FROM audit.period_history_of('account_service_periods', $1, $2, NULL) $$;
 
--- The history of the address's parameters (the address parameter periods of 200, whose trigger records them here).
+-- The history of the parameters of the address and of those above it (the address parameter periods of 200, whose
+-- trigger records them here).
 CREATE FUNCTION audit.get_period_history_address_parameter(_address text)
 RETURNS TABLE (period_id bigint, event_time text, event_user text, period_status text, changes text)
 LANGUAGE sql STABLE AS $$ SELECT * FROM audit.period_history_of('address_parameter_periods', NULL, NULL, $1) $$;
@@ -734,15 +735,7 @@ BEGIN
   UPDATE public.registrations r SET periodenddate = o.periodenddate
   FROM jsonb_to_recordset(c.old_periods -> 'registrations') o (registrationid bigint, periodenddate date)
   WHERE r.registrationid = o.registrationid;
-  DELETE FROM public.account_service_periods WHERE accountid = c.new_accountid;
-  DELETE FROM public.account_utilities WHERE accountid = c.new_accountid;
-  DELETE FROM public.account_ownershipform_periods WHERE accountid = c.new_accountid;
-  DELETE FROM public.account_additional_values WHERE accountid = c.new_accountid;
-  DELETE FROM public.account_periods WHERE accountid = c.new_accountid;
-  DELETE FROM public.apartment_owners WHERE own_account_id = c.new_accountid;
-  DELETE FROM public.flat_lodgers WHERE accountid = c.new_accountid;
-  DELETE FROM public.account_full_numbers WHERE accountid = c.new_accountid;
-  DELETE FROM public.accounts WHERE accountid = c.new_accountid;
+  PERFORM public.deleteaccount(c.new_accountid);
   PERFORM public.account_periods_restore(c.old_periods);
   UPDATE public.accounts SET closed = NULL, version = localtimestamp WHERE accountid = c.old_accountid;
   UPDATE public.flat_lodgers SET period_end = NULL WHERE accountid = c.old_accountid AND period_end = c.change_date - 1;
@@ -905,4 +898,82 @@ CREATE FUNCTION public.delete_service_usage_volume(bigint)
 RETURNS bigint LANGUAGE sql AS $$
   WITH d AS (DELETE FROM public.service_usage_volumes WHERE serviceregistrationid = $1 RETURNING serviceregistrationid)
   SELECT coalesce((SELECT serviceregistrationid FROM d), 0)
+$$;
+
+-- The periods of a service on the date of the open accounts at an address (or in an address group: the addresses
+-- linked to a company object then, 200) of a heat region, of physical or juridical persons ('physical', 'juridical', else all), with or without
+-- (1, 0; -1 either) a counter of the service, in a status: switched on (_status), off, or off for the season
+-- (_season_off). With _isforadd, the accounts that have no period of the service then, as new periods from the
+-- date (id -1) with the service's first quota type.
+CREATE FUNCTION public.get_account_service_byfilter(_address text, _addressgroup text, _serviceid bigint, _status boolean,
+  _sourceid bigint, _physicalfilter text, _counterexist integer, _season_off boolean, _isforadd boolean, _date date)
+RETURNS SETOF public.account_service_row LANGUAGE sql STABLE AS $$
+  WITH chosen AS (
+    SELECT a.accountid FROM public.accounts a JOIN public.address_objects o ON o.addressobjectid = a.addressobjectid
+    WHERE o.sourceid = $5 AND a.opened <= $10 AND (a.closed IS NULL OR a.closed >= $10)
+      AND CASE WHEN coalesce($1, '') <> '' THEN a.addressobjectid = $1 OR a.addressobjectid LIKE $1 || ',%'
+        ELSE EXISTS (SELECT 1 FROM public.company_object_address_links l WHERE l.companyobjectid = $2
+          AND $10 BETWEEN l.periodstartdate AND l.periodenddate
+          AND (a.addressobjectid = l.addressobjectid OR a.addressobjectid LIKE l.addressobjectid || ',%')) END
+      AND CASE $6 WHEN 'physical' THEN a.isphysicalperson WHEN 'juridical' THEN NOT a.isphysicalperson ELSE true END
+      AND ($7 = -1 OR ($7 = 1) = EXISTS (SELECT 1 FROM public.counters c WHERE c.accountid = a.accountid
+        AND c.serviceid = $3 AND $10 BETWEEN c.periodstartdate AND c.periodenddate)))
+  SELECT * FROM public.account_service_rows(ARRAY(
+    SELECT p FROM public.account_service_periods p
+    WHERE NOT $9 AND p.accountid IN (SELECT accountid FROM chosen) AND p.serviceid = $3
+      AND $10 BETWEEN p.periodstartdate AND p.periodenddate AND p.isactive = $4 AND ($4 OR p.is_season_off = $8)
+    UNION ALL
+    SELECT ROW(-1, c.accountid, $3, public.account_service_group(c.accountid, $3, $5, $10), $5,
+      coalesce((SELECT min(q.quotatypeid) FROM public.quota_type_services q WHERE q.serviceid = $3), 1), NULL, false, false,
+      0, $10, '9998-12-01', NULL, '', NULL, NULL, session_user, localtimestamp)::public.account_service_periods
+    FROM chosen c
+    WHERE $9 AND NOT EXISTS (SELECT 1 FROM public.account_service_periods p WHERE p.accountid = c.accountid
+      AND p.serviceid = $3 AND $10 BETWEEN p.periodstartdate AND p.periodenddate)))
+$$;
+
+CREATE SCHEMA IF NOT EXISTS bank;
+CREATE SCHEMA IF NOT EXISTS olap;
+
+-- The kinds of money of the bank statements (500's bank.scopes): all for 0, else the one given.
+CREATE FUNCTION bank.get_scopes(_id bigint)
+RETURNS TABLE (scopeid bigint, name text) LANGUAGE sql STABLE AS $$ SELECT s.scopeid, s.name FROM bank.scopes s WHERE $1 = 0 OR s.scopeid = $1 ORDER BY s.scopeid $$;
+
+-- The account's debt structure (charges, payments and debt by service and month, 500's olap.debit_structure),
+-- built again: of the whole account, or when one of its numbers is changed.
+CREATE FUNCTION olap.dsinit(bigint)
+RETURNS void LANGUAGE sql AS $$ SELECT olap.debitstructurerebuildaccount($1) $$;
+
+CREATE FUNCTION olap.dsupdate(_accountid bigint, _servicegroupid bigint)
+RETURNS void LANGUAGE sql AS $$ SELECT olap.debitstructurerebuildaccount($1) $$;
+
+-- The account of a full number or imported number whose tenant's full name is the one given; 0 when none.
+CREATE FUNCTION public.getaccountid_bynumber_fio(_fullnumber text, _importednumber text, _fio text)
+RETURNS bigint LANGUAGE sql STABLE AS $$
+  SELECT n.accountid FROM regexp_split_to_array(trim(coalesce($3, '')), '\s+') f,
+    accounts.get_account_full_numbers_by_obtain_number_and_fio($1, $2, f[1], f[2], array_to_string(f[3:], ' '), true) n
+$$;
+
+-- The current tenants of the accounts open on the date at an address (or in an address group).
+CREATE FUNCTION public.getaccountsbyaddressobject(_address text, _addressgroup text, _date date)
+RETURNS SETOF accounts.flat_lodger LANGUAGE sql STABLE AS $$
+  SELECT * FROM accounts.flat_lodgers_of(ARRAY(SELECT a.accountid FROM public.accounts a
+    WHERE a.opened <= $3 AND (a.closed IS NULL OR a.closed >= $3)
+      AND CASE WHEN coalesce($1, '') <> '' THEN a.addressobjectid = $1 OR a.addressobjectid LIKE $1 || ',%'
+        ELSE EXISTS (SELECT 1 FROM public.company_object_address_links l WHERE l.companyobjectid = $2
+          AND $3 BETWEEN l.periodstartdate AND l.periodenddate
+          AND (a.addressobjectid = l.addressobjectid OR a.addressobjectid LIKE l.addressobjectid || ',%')) END), NULL, true)
+$$;
+
+-- Deletes an account opened by mistake, with what its opening gave it (numbers, tenant, squares, services …).
+CREATE FUNCTION public.deleteaccount(_accountid bigint)
+RETURNS void LANGUAGE sql AS $$
+  DELETE FROM public.account_service_periods WHERE accountid = $1;
+  DELETE FROM public.account_utilities WHERE accountid = $1;
+  DELETE FROM public.account_ownershipform_periods WHERE accountid = $1;
+  DELETE FROM public.account_additional_values WHERE accountid = $1;
+  DELETE FROM public.account_periods WHERE accountid = $1;
+  DELETE FROM public.apartment_owners WHERE own_account_id = $1;
+  DELETE FROM public.flat_lodgers WHERE accountid = $1;
+  DELETE FROM public.account_full_numbers WHERE accountid = $1;
+  DELETE FROM public.accounts WHERE accountid = $1;
 $$;
