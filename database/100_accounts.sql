@@ -261,11 +261,14 @@ RETURNS void LANGUAGE sql AS $$
 $$;
 
 -- Closes an account on the date (its last day): the tenant's period, the services, utilities, ownership form and
--- additional values end on it, those that would start later are deleted. Returns '' or why it cannot be closed.
+-- additional values end on it, those that would start later are deleted; closed within a charged month, the services'
+-- days after it are recalculated (a change register of 400). Returns '' or why it cannot be closed.
 CREATE FUNCTION public.close_account(_accountid bigint, _date date)
 RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
   a public.accounts;
+  lcd date := public.account_last_charge_date($1);
+  reg bigint;
 BEGIN
   SELECT * INTO a FROM public.accounts WHERE accountid = $1;
   IF NOT FOUND THEN
@@ -275,11 +278,14 @@ BEGIN
   ELSIF $2 < a.opened THEN
     RETURN format('Дата закрытия %s раньше даты открытия лицевого счета %s', to_char($2, 'DD.MM.YYYY'), to_char(a.opened, 'DD.MM.YYYY'));
   END IF;
+  IF $2 < lcd THEN
+    reg := registers.add_change_register(1, $1, NULL, NULL, $2 + 1, lcd, 'Закрытие лицевого счета', NULL);
+  END IF;
   UPDATE public.accounts SET closed = $2, version = localtimestamp WHERE accountid = $1;
   UPDATE public.flat_lodgers SET period_end = $2 WHERE accountid = $1 AND period_end IS NULL;
   DELETE FROM public.account_service_periods WHERE accountid = $1 AND periodstartdate > $2;
   UPDATE public.account_service_periods SET periodenddate = $2, version = localtimestamp,
-    change_comment = 'Закрытие лицевого счета'
+    change_comment = 'Закрытие лицевого счета', transactionregisterid = coalesce(reg, transactionregisterid)
   WHERE accountid = $1 AND periodenddate > $2;
   DELETE FROM public.account_utilities WHERE accountid = $1 AND periodstartdate > $2;
   UPDATE public.account_utilities SET periodenddate = $2, version = localtimestamp WHERE accountid = $1 AND periodenddate > $2;
