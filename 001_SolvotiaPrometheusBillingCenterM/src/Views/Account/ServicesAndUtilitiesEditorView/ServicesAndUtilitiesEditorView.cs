@@ -7,6 +7,7 @@ using Microsoft.Practices.ObjectBuilder;
 using Solvotia.Prometheus.BillingCenterModule.Constants;
 using Solvotia.Prometheus.BillingCenterModule.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
@@ -21,6 +22,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesAndUtili
     public partial class ServicesAndUtilitiesEditorView : PrometheusView, IServicesAndUtilitiesEditorView
     {
         private ServicesAndUtilitiesEditorViewPresenter _presenter;
+        private List<QuotaType> _quotaTypes = new List<QuotaType>();
 
         public ServicesAndUtilitiesEditorView()
         {
@@ -62,6 +64,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesAndUtili
             }
             cbService.Items.AddRange(_presenter.GetServiceService.GetFlatServices(false).ToArray());
             cbUtility.Items.AddRange(_presenter.GetUtilityService.GetUtilities().ToArray());
+            _quotaTypes = _presenter.GetQuotaService.GetQuotaTypes().ToList();
             ClearNewPeriods();
             accountPicker1.SetAccountNumberFocus();
         }
@@ -88,8 +91,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesAndUtili
             {
                 foreach (var period in _presenter.GetAccountService.GetAccountServiceDetails(accountPicker1.AccountId, 0L))
                 {
-                    var item = lvServices.Items.Add(period.Service.ToString());
-                    item.SubItems.Add(period.QuotaType.ToString());
+                    // The periods carry only the ids of their service and quota type: the names are those of the lists.
+                    var item = lvServices.Items.Add(NameOf(cbService.Items.Cast<Service>(), period.Service));
+                    item.SubItems.Add(NameOf(_quotaTypes, period.QuotaType));
                     item.SubItems.Add(period.Status);
                     item.SubItems.Add(period.PeriodStartDate.ToShortDateString());
                     item.SubItems.Add(Base.GetShortDateByDispayLimit(period.PeriodEndDate));
@@ -107,7 +111,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesAndUtili
             {
                 foreach (var accountUtility in _presenter.GetUtilityService.GetAccountUtilities(accountPicker1.AccountId))
                 {
-                    var item = lvUtilities.Items.Add(accountUtility.Utility.ToString());
+                    var item = lvUtilities.Items.Add(NameOf(cbUtility.Items.Cast<Utility>(), accountUtility.Utility));
                     item.SubItems.Add(accountUtility.PeriodStartDate.ToShortDateString());
                     item.SubItems.Add(Base.GetShortDateByDispayLimit(accountUtility.PeriodEndDate));
                     item.SubItems.Add(accountUtility.ChangeComment);
@@ -115,6 +119,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesAndUtili
                 }
             }
             StateEdit();
+        }
+
+        private static string NameOf(IEnumerable<BusinessObject> named, BusinessObject item)
+        {
+            return (named.FirstOrDefault(known => known.Id == item.Id) ?? item).ToString();
         }
 
         /// <summary>
