@@ -220,25 +220,38 @@ RETURNS SETOF public.account_periods LANGUAGE sql STABLE AS $$
   SELECT * FROM public.account_periods WHERE accountid = $1 ORDER BY periodstartdate DESC, accountperiodid DESC
 $$;
 
--- Deletes a squares' period; the period before it then lasts to its end. Returns the deleted period's id, -1 when
--- there is no such period, -2 when it starts in a month already charged.
-CREATE FUNCTION public.deleteaccountperiod(_accountperiodid bigint)
-RETURNS bigint LANGUAGE plpgsql AS $$
+-- Deletes a period of an account's table (its squares, a service's or a utility's periods: p_key names the columns
+-- the periods of one thing share); the period before it then lasts to its end. NULL when there is no such period,
+-- '' when deleted, or why not: a period that starts in a month already charged is changed by a recalculation.
+CREATE FUNCTION public.account_period_delete(p_table text, p_id text, p_key text[], p_period_id bigint)
+RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
-  p public.account_periods;
+  p jsonb;
+  lcd date;
 BEGIN
-  SELECT * INTO p FROM public.account_periods WHERE accountperiodid = $1;
-  IF NOT FOUND THEN
-    RETURN -1;
+  EXECUTE format('SELECT to_jsonb(t) FROM public.%I t WHERE %I = $1', p_table, p_id) INTO p USING p_period_id;
+  IF p IS NULL THEN
+    RETURN NULL;
   END IF;
-  IF p.periodstartdate <= coalesce(public.account_last_charge_date(p.accountid), '1753-01-01') THEN
-    RETURN -2;
+  lcd := public.account_last_charge_date((p ->> 'accountid')::bigint);
+  IF (p ->> 'periodstartdate')::date <= lcd THEN
+    RETURN format('Период начинается %s, в уже начисленном месяце (начислено по %s): его меняет перерасчет',
+      to_char((p ->> 'periodstartdate')::date, 'DD.MM.YYYY'), to_char(lcd, 'DD.MM.YYYY'));
   END IF;
-  DELETE FROM public.account_periods WHERE accountperiodid = $1;
-  UPDATE public.account_periods SET periodenddate = p.periodenddate, version = localtimestamp
-  WHERE accountid = p.accountid AND periodenddate = p.periodstartdate - 1 AND transactionregisterid IS NULL;
-  RETURN p.accountperiodid;
+  EXECUTE format('DELETE FROM public.%I WHERE %I = $1', p_table, p_id) USING p_period_id;
+  EXECUTE format('UPDATE public.%I t SET periodenddate = ($1 ->> ''periodenddate'')::date, version = localtimestamp
+    WHERE t.periodenddate = ($1 ->> ''periodstartdate'')::date - 1 AND to_jsonb(t) @> jsonb_build_object(%s)',
+    p_table, (SELECT string_agg(format('%L, $1 -> %L', k, k), ', ') FROM unnest(p_key) k)) USING p;
+  RETURN '';
 END $$;
+
+-- Deletes a squares' period (as public.account_period_delete): its id, -1 when there is none, -2 when it starts in a
+-- month already charged.
+CREATE FUNCTION public.deleteaccountperiod(_accountperiodid bigint)
+RETURNS bigint LANGUAGE sql AS $$
+  SELECT CASE WHEN r IS NULL THEN -1 WHEN r = '' THEN $1 ELSE -2 END
+  FROM public.account_period_delete('account_periods', 'accountperiodid', ARRAY['accountid'], $1) r
+$$;
 
 -- The last day charged in the heat region of the account's address (NULL when none).
 CREATE FUNCTION public.account_last_charge_date(p_accountid bigint)
@@ -546,25 +559,12 @@ RETURNS SETOF public.account_service_row LANGUAGE sql STABLE AS $$
     WHERE p.accountid = $1 AND ($2 = 0 OR p.accountserviceperiodid = $2)))
 $$;
 
--- Deletes a period of an account's service; the period before it then lasts to its end. '' or why not: a period
--- that starts in a month already charged is changed by a recalculation, not deleted.
+-- Deletes a period of an account's service or utility (as public.account_period_delete); '' or why not.
 CREATE FUNCTION public.deleteaccountserviceperiod(_accountserviceperiodid bigint)
-RETURNS text LANGUAGE plpgsql AS $$
-DECLARE
-  p public.account_service_periods;
-BEGIN
-  SELECT * INTO p FROM public.account_service_periods WHERE accountserviceperiodid = $1;
-  IF NOT FOUND THEN
-    RETURN 'Период услуги не найден';
-  ELSIF p.periodstartdate <= coalesce(public.account_last_charge_date(p.accountid), '1753-01-01') THEN
-    RETURN format('Период начинается %s, в уже начисленном месяце (начислено по %s): его меняет перерасчет',
-      to_char(p.periodstartdate, 'DD.MM.YYYY'), to_char(public.account_last_charge_date(p.accountid), 'DD.MM.YYYY'));
-  END IF;
-  DELETE FROM public.account_service_periods WHERE accountserviceperiodid = $1;
-  UPDATE public.account_service_periods SET periodenddate = p.periodenddate, version = localtimestamp
-  WHERE accountid = p.accountid AND serviceid = p.serviceid AND periodenddate = p.periodstartdate - 1;
-  RETURN '';
-END $$;
+RETURNS text LANGUAGE sql AS $$
+  SELECT coalesce(public.account_period_delete('account_service_periods', 'accountserviceperiodid', ARRAY['accountid', 'serviceid'], $1),
+    'Период услуги не найден')
+$$;
 
 -- Sets a period's status, quota type and comment; '' or why not.
 CREATE FUNCTION public.updateaccountserviceperiod(_accountserviceperiodid bigint, _status boolean, _quotatypeid bigint, _note text)
@@ -577,11 +577,10 @@ BEGIN
 END $$;
 
 CREATE FUNCTION public.deleteaccountutilityperiod(_id bigint)
-RETURNS text LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM public.account_utilities WHERE accountutilityid = $1;
-  RETURN CASE WHEN FOUND THEN '' ELSE 'Период благоустройства не найден' END;
-END $$;
+RETURNS text LANGUAGE sql AS $$
+  SELECT coalesce(public.account_period_delete('account_utilities', 'accountutilityid', ARRAY['accountid'], $1),
+    'Период благоустройства не найден')
+$$;
 
 -- The services the account is charged (has a period switched on of).
 CREATE FUNCTION public.get_service_id_list_4account(_accountid bigint)
