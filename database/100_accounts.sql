@@ -722,7 +722,7 @@ BEGIN
 END $$;
 
 -- Rolls back the change of tenant on the date of the account (the new or the old one): the new account and what it
--- got are deleted, the old one opens again as it was. NULL, or why not.
+-- got are deleted, the old one opens again as it was. '', or why not.
 CREATE FUNCTION public.rollback_changeaccountperson(_accountid bigint, _date date)
 RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
@@ -744,7 +744,7 @@ BEGIN
   PERFORM public.account_periods_restore(c.old_periods);
   UPDATE public.accounts SET closed = NULL, version = localtimestamp WHERE accountid = c.old_accountid;
   UPDATE public.flat_lodgers SET period_end = NULL WHERE accountid = c.old_accountid AND period_end = c.change_date - 1;
-  RETURN NULL;
+  RETURN '';
 END $$;
 
 -- The same account's tenant under a new name (a new person, the old one's name history kept by 110): the account's
