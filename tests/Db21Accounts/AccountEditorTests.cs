@@ -1,0 +1,168 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Solvotia.Prometheus.Infrastructure.Interface;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Services;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
+using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db21Accounts
+{
+    /// <summary>
+    /// Абоненты › Редактор ЛС on the sample accounts (database/910_sample_accounts.sql and the other areas' samples): an
+    /// account found by its number, imported number, code and address with its details, services and people; the
+    /// comment and the person type saved; an account closed; each link opening its screen for the account.
+    /// </summary>
+    public class AccountEditorTests
+    {
+        internal const string Lenina5 = "Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5";
+        internal const string Mira17 = "Компания-пример,Приморский край,г. Энск,ул. Мира,д. 17";
+
+        internal static WorkItem Accounts(ScreenWorld world)
+        {
+            return world.RootWorkItem.WorkItems.Get("Solvotia.Prometheus.BillingCenterModule").WorkItems.Get("AccountWorkItemController");
+        }
+
+        /// <summary>
+        /// Fires the topic that an account screen opens on, with the account's first number, and answers the screen shown.
+        /// </summary>
+        internal static Control OpenFor(ScreenWorld world, string topic, long accountId)
+        {
+            var number = Accounts(world).Services.Get<IAccountNumberService>().GetListAccountFullNumberByAccountId(accountId).First();
+            world.RootWorkItem.EventTopics[topic].Fire(world, new EventArgs<AccountFullNumber>(number), null, PublicationScope.Global);
+            Application.DoEvents();
+            return (Control)world.RootWorkItem.Workspaces["ContentWorkspace"].ActiveSmartPart;
+        }
+
+        /// <summary>
+        /// A new account at the flat, opened through AccountService on 01.06.2024 (the first month not charged) for a new
+        /// person of the surname, with 50 m2.
+        /// </summary>
+        internal static long NewAccount(ScreenWorld world, string flat, string surname)
+        {
+            var personId = Convert.ToInt64(world.Scalar("INSERT INTO public.physical_persons (surname, name, middlename) VALUES (@p0, 'Тест', 'Тестович') RETURNING physicalpersonid", surname));
+            var account = new Account { PhysicalPersonId = personId, AddressObjectId = flat, IsPhysicalPerson = true };
+            var period = new AccountPeriod { Square = 50m, LivingSquare = 35m, PeriodStartDate = new DateTime(2024, 6, 1), DocumentPeriod = new DocumentPeriod() };
+            return long.Parse(Accounts(world).Services.Get<IAccountService>().AddAccount(account, period));
+        }
+
+        private static string[][] Rows(Control screen, string list, params int[] columns)
+        {
+            return ScreenWorld.Find<ListView>(screen, list).Items.Cast<ListViewItem>()
+                .Select(item => columns.Select(column => item.SubItems[column].Text).ToArray()).ToArray();
+        }
+
+        [Fact]
+        public void AnAccountFoundByItsNumberShowsItsSquaresOwnershipTenantServicesAndPeople()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var editor = world.Open("AccountWorkItemController", "AccountEditorView");
+                var picker = ScreenWorld.Find<AccountPicker>(editor, "accountPicker1");
+                picker.SetByFullNumberId = "01-0000-1000-01";
+                Application.DoEvents();
+
+                // The squares of the latest period (a recalculation of 400's sample may have changed 910's).
+                var squares = world.Scalar("SELECT square || ';' || livingsquare FROM public.account_periods WHERE accountid = 1 ORDER BY periodstartdate DESC LIMIT 1").ToString().Split(';');
+                Assert.Equal(new object[] { squares[0], squares[1], "Частная собственность", "Сидоров Пётр Иванович" },
+                    new object[] { ScreenWorld.Find<TextBox>(editor, "tbSquare").Text, ScreenWorld.Find<TextBox>(editor, "tbLivingSquare").Text,
+                        ScreenWorld.Find<TextBox>(editor, "tbOwnershipform").Text, ScreenWorld.Find<TextBox>(editor, "tbPhysicalPerson").Text });
+                Assert.Equal(new[]
+                {
+                    new[] { "Водоотведение", "Включена", "Норматив" }, new[] { "Горячее водоснабжение", "Выключена", "Норматив" },
+                    new[] { "Отопление", "Включена", "Норматив" }, new[] { "Холодное водоснабжение", "Включена", "Счетчик" },
+                    new[] { "Электроснабжение", "Включена", "Счетчик" }
+                }, Rows(editor, "lvServices", 0, 2, 5));
+                Assert.Equal("Регистрация.           Итого проживающих: 3", ScreenWorld.Find<GroupBox>(editor, "groupBoxRegistration").Text);
+
+                picker.SetByImportedNumber = "17003";
+                Application.DoEvents();
+                Assert.Equal(new object[] { 2L, "Кузнецов Олег Сергеевич", "Самовольщик: Петров А. А." },
+                    new object[] { picker.AccountId, ScreenWorld.Find<TextBox>(editor, "tbPhysicalPerson").Text, ScreenWorld.Find<Label>(editor, "labelSubbalance").Text });
+                picker.SetByAccountId = 1;
+                Application.DoEvents();
+                Assert.Equal("Сидоров Пётр Иванович", ScreenWorld.Find<TextBox>(editor, "tbPhysicalPerson").Text);
+                picker.SelectedText = Mira17 + ",кв. 3";
+                Application.DoEvents();
+                Assert.Equal(2L, picker.AccountId);
+            });
+            Assert.Empty(dialogs.Texts);
+        }
+
+        [Fact]
+        public void TheCommentIsSavedAndThePersonTypeOnlyForAnAccountOpenedAfterTheLastChargeDate()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                world.Dialogs.Answer = DialogResult.Yes;
+                var editor = OpenFor(world, "AccountEditorOpen", 2);
+                ScreenWorld.Find<TextBox>(editor, "tbComment").Text = "Звонить вечером";
+                ScreenWorld.Find<RadioButton>(editor, "rbJuridicalPerson").Checked = true;
+                ScreenWorld.Click(editor, "btnSave");
+                Assert.Equal(new object[] { "Звонить вечером", true },
+                    new object[] { world.Scalar("SELECT time_comment FROM public.accounts WHERE accountid = 2"), world.Scalar("SELECT isphysicalperson FROM public.accounts WHERE accountid = 2") });
+                world.Scalar("UPDATE public.accounts SET time_comment = '' WHERE accountid = 2");
+
+                var id = NewAccount(world, Lenina5 + ",кв. 2", "Редакторов");
+                editor = OpenFor(world, "AccountEditorOpen", id);
+                ScreenWorld.Find<RadioButton>(editor, "rbJuridicalPerson").Checked = true;
+                ScreenWorld.Click(editor, "btnSave");
+                Assert.Equal(false, world.Scalar("SELECT isphysicalperson FROM public.accounts WHERE accountid = @p0", id));
+            });
+            Assert.Equal(new[] { "Сохранение прервано" }, dialogs.Closed);
+            Assert.Contains("дата создания лицевого(", dialogs.Texts.Single());
+        }
+
+        [Fact]
+        public void AClosedAccountsServicesEndOnItsDayAndItIsNotClosedTwice()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                world.Dialogs.Answer = DialogResult.Yes;
+                var id = NewAccount(world, Lenina5 + ",кв. 4", "Закрываемый");
+                var editor = OpenFor(world, "AccountEditorOpen", id);
+                ScreenWorld.Find<DateTimePicker>(editor, "dtCloseAccount").Value = new DateTime(2024, 7, 31);
+                ScreenWorld.Click(editor, "btnCloseAccount");
+                ScreenWorld.Click(editor, "btnCloseAccount");
+
+                Assert.Equal(new DateTime(2024, 7, 31), world.Scalar("SELECT closed FROM public.accounts WHERE accountid = @p0", id));
+                Assert.Equal("2024-07-31", world.Scalar("SELECT string_agg(DISTINCT periodenddate::text, ',') FROM public.account_service_periods WHERE accountid = @p0", id));
+                Assert.Equal(new DateTime(2024, 7, 31), world.Scalar("SELECT period_end FROM public.flat_lodgers WHERE accountid = @p0", id));
+            });
+            Assert.Equal(new[] { "Закрыть ЛС?", "Выполнено", "Закрыть ЛС?", "Закрыть ЛС не удалось." }, dialogs.Closed);
+            Assert.Equal("Лицевой счет уже закрыт 31.07.2024", dialogs.Texts.Last());
+        }
+
+        [Fact]
+        public void EachLinkOpensItsScreenForTheAccount()
+        {
+            var opened = new System.Collections.Generic.List<string>();
+            ScreenWorld.Run(world =>
+            {
+                foreach (var link in new[] { "lblTrialBalance", "lblTransactionRegister", "lblDebtAbsenceInformation", "lblCollectorAgency",
+                    "lblChangeAccountPersonSameAccount", "lblChangeAccountPerson", "lblOwners", "lblEditCounter", "lblAccountAdditionalInfo",
+                    "lblServiceUsageVolumes" })
+                {
+                    var screen = world.OpenFrom(OpenFor(world, "AccountEditorOpen", 1), link);
+                    var account = screen.Controls.Find("accountPicker1", true).OfType<AccountPicker>().Select(picker => picker.AccountId).FirstOrDefault();
+                    opened.Add(screen.GetType().Name + " " + account);
+                }
+                var editor = OpenFor(world, "AccountEditorOpen", 1);
+                ScreenWorld.Click(editor, "btnBill");
+                opened.Add(world.RootWorkItem.Workspaces["ContentWorkspace"].ActiveSmartPart.GetType().Name);
+            });
+            Assert.Equal(new[]
+            {
+                "InquiryChargePaymentView 1", "TransactionRegisterView 1", "DebtAbsenceInformationView 1", "CollectorAgencyContractPeriodView 1",
+                "ChangeAccountPersonSameAccountView 1", "ChangeAccountPersonView 1", "ApartmentOwnersView 0", "CounterEditView 1",
+                "AccountAdditionalInfoView 1", "ServiceUsageVolumesView 1", "BillView"
+            }, opened);
+        }
+    }
+}
