@@ -166,5 +166,60 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
             Assert.Equal(new[] { "Сохранение завершено", "Удалить?", "Удаление завершено", "Удалить?", "Удаление прервано" }, dialogs.Closed);
             Assert.Contains("Период начинается 01.01.2015, в уже начисленном месяце (начислено по 31.05.2024): его меняет перерасчет", dialogs.Texts.Last());
         }
+
+        [Fact]
+        public void ASquaresPeriodIsAddedDeletedAndItsHistoryShown()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                world.Dialogs.Answer = DialogResult.Yes;
+                var id = AccountEditorTests.NewAccount(world, AccountEditorTests.Mira17 + ",кв. 11", "Площадкин");
+                var screen = AccountEditorTests.OpenFor(world, "AccountSquareOpen", id);
+                ScreenWorld.Click(screen, "btnNewSquare");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtSquareStart").Value = new DateTime(2024, 9, 1);
+                ScreenWorld.Click(screen, "btnSquareMaxDate");
+                ScreenWorld.Find<NumericEdit>(screen, "numSquare").Value = 56.2m;
+                ScreenWorld.Find<NumericEdit>(screen, "numLivingSquare").Value = 40m;
+                ScreenWorld.Click(screen, "btnSaveSquare");
+                Func<string> squares = () => Convert.ToString(world.Scalar("SELECT string_agg(square || ' ' || periodstartdate || ' ' || periodenddate, ', ' ORDER BY periodstartdate) " +
+                    "FROM public.account_periods WHERE accountid = @p0", id));
+                Assert.Equal("50.00 2024-06-01 2024-08-31, 56.20 2024-09-01 9998-12-01", squares());
+
+                Select(screen, "lvSquareHistory", Column(screen, "lvSquareHistory", 2).ToList().IndexOf(new DateTime(2024, 9, 1).ToShortDateString()));
+                ScreenWorld.Click(screen, "btnDeleteSquare");
+                Assert.Equal("50.00 2024-06-01 9998-12-01", squares());
+                ScreenWorld.Click(screen, "btnSquareHistoryView");
+                // The latest first: the deletion gives the period before its end again; the addition ended the one before.
+                Assert.Equal(new[] { "Изменен", "Удален", "Добавлен", "Изменен", "Добавлен" }, Column(screen, "lvSquareHistoryAudit", 2));
+            });
+            Assert.Equal(new[] { "Сохранение завершено", "Удалить?", "Удаление завершено" }, dialogs.Closed);
+        }
+
+        [Fact]
+        public void AOneOffVolumeIsAddedAfterTheLastChargeDateAtItsRateAndDeleted()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                world.Dialogs.Answer = DialogResult.Yes;
+                var screen = AccountEditorTests.OpenFor(world, "ServiceUsageVolumesOpen", 2);
+                Assert.Equal(new[] { "Подвоз воды" }, Column(screen, "lvServices", 0));
+                Select(screen, "lvServices", 0);
+                Assert.Equal(new[] { 3.5m.ToString("0.0000") }, Column(screen, "lvUsageVolumes", 1));
+                foreach (var day in new[] { new DateTime(2024, 5, 5), new DateTime(2024, 7, 5) })
+                {
+                    ScreenWorld.Click(screen, "btnUsageVolumeNew");
+                    ScreenWorld.Find<DateTimePicker>(screen, "dtUsageVolumeDate").Value = day;
+                    ScreenWorld.Find<NumericEdit>(screen, "numUsageVolume").Value = 4m;
+                    ScreenWorld.Click(screen, "btnUsageVolumeSave");
+                }
+                Assert.Equal("4.0000 250.0000", world.Scalar("SELECT value || ' ' || rate FROM public.service_usage_volumes WHERE accountid = 2 AND date = '2024-07-05'"));
+
+                Select(screen, "lvUsageVolumes", 0);
+                ScreenWorld.Click(screen, "btnUsageVolumeDelete");
+                Assert.Equal(new[] { 3.5m.ToString("0.0000") }, Column(screen, "lvUsageVolumes", 1));
+            });
+            Assert.Equal(new[] { "Внимание", "Удалить?" }, dialogs.Closed);
+            Assert.Equal("Дата показания должна быть больше даты последнего начисления!", dialogs.Texts[0]);
+        }
     }
 }
