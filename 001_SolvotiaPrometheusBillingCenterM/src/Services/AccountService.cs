@@ -1834,7 +1834,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             NpgsqlCommand command = GetStoredProcCommand("apartment_owners_verifi");
             // Each owner is sent as its Parsing string in one varchar array. The server checks the
             // whole set, for example whether the shares add up, and returns a message.
-            command.Parameters.Add(new NpgsqlParameter("owners", NpgsqlDbType.Array | NpgsqlDbType.Varchar) { Value = lOwners.Select(item => item.Parsing) });
+            command.Parameters.Add(new NpgsqlParameter("owners", NpgsqlDbType.Array | NpgsqlDbType.Varchar) { Value = lOwners.Select(item => item.Parsing).ToArray() });
 
             try
             {
