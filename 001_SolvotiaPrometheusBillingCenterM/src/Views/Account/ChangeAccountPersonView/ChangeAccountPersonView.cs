@@ -162,6 +162,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ChangeAccountPer
             if (string.IsNullOrEmpty(result))
             {
                 MessageBoxConstant.DeleteCompleted("смены отв. квартиросъемщика");
+                // The account rolled back to is found again at the address: the new one is gone.
+                accountPicker1.SelectedText = accountPicker1.SelectedText;
                 FillAccount();
             }
             else
