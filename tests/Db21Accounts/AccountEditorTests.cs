@@ -16,7 +16,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
 {
     /// <summary>
     /// Абоненты › Редактор ЛС on the sample accounts (database/910_sample_accounts.sql and the other areas' samples): an
-    /// account found by its number, imported number, code and address with its details, services and people; the
+    /// account found by its number, imported number, unified number, code and address with its details, services and
+    /// people; the
     /// comment and the person type saved; an account closed; each link opening its screen for the account.
     /// </summary>
     public class AccountEditorTests
@@ -85,6 +86,15 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 Application.DoEvents();
                 Assert.Equal(new object[] { 2L, "Кузнецов Олег Сергеевич", "Самовольщик: Петров А. А." },
                     new object[] { picker.AccountId, ScreenWorld.Find<TextBox>(editor, "tbPhysicalPerson").Text, ScreenWorld.Find<Label>(editor, "labelSubbalance").Text });
+                // The unified number typed in lower case, Enter pressed.
+                var gkh = ScreenWorld.Find<TextBox>(editor, "tbGkhNumber");
+                gkh.Text = "25аб000001";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gkh, new object[] { new KeyEventArgs(Keys.Enter) });
+                Application.DoEvents();
+                Assert.Equal(1L, picker.AccountId);
+                picker.SetByAccountId = 2;
+                Application.DoEvents();
+                Assert.Equal("Кузнецов Олег Сергеевич", ScreenWorld.Find<TextBox>(editor, "tbPhysicalPerson").Text);
                 picker.SetByAccountId = 1;
                 Application.DoEvents();
                 Assert.Equal("Сидоров Пётр Иванович", ScreenWorld.Find<TextBox>(editor, "tbPhysicalPerson").Text);
@@ -93,6 +103,28 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 Assert.Equal(2L, picker.AccountId);
             });
             Assert.Empty(dialogs.Texts);
+        }
+
+        [Fact]
+        public void NumbersAreFoundByTheirDigitsAnUnknownOneAsAccountZeroAndAnOutsideOneWithItsTenantsNameOrPhone()
+        {
+            ScreenWorld.Run(world =>
+            {
+                var numbers = Accounts(world).Services.Get<IAccountNumberService>();
+                Assert.Equal(new object[] { 1L, "01-0000-1000-01" }, new object[] { numbers.GetAccountFullNumberByFullNumber("01-0000-1000-01").AccountId,
+                    numbers.GetAccountFullNumberByFullNumber("10000100001").FullNumberFormatted });
+                Assert.Equal(0L, numbers.GetAccountFullNumberByFullNumber("99-9999-9999-99").AccountId);
+                // A file's number with the tenant's name: the whole name, or the surname and the first letters.
+                Assert.Equal(new[] { 1L, 1L, 0L, 2L }, new[]
+                {
+                    numbers.GetAccountFullNumber_ByObtainNumberAndFio("010000100001", "", "СИДОРОВ", "Пётр", "Иванович", true).AccountId,
+                    numbers.GetAccountFullNumber_ByObtainNumberAndFio("5012", "5012", "Сидоров", "П", "И", false).AccountId,
+                    numbers.GetAccountFullNumber_ByObtainNumberAndFio("010000100001", "", "Сидоров", "П", "И", true).AccountId,
+                    numbers.GetAccountFullNumber_ByObtainNumberAndFio("", "17003", "Кузнецов", "Олег", "", false).AccountId
+                });
+                Assert.Equal(1L, Accounts(world).Services.Get<IAccountService>().GetAccountIdByNumberFio("", "5012", " Сидоров  Пётр Иванович "));
+                Assert.Equal(1L, numbers.GetFlatLodgerByPhone("8 (914) 000-00-01").AccountId);
+            });
         }
 
         [Fact]
