@@ -77,11 +77,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         [Fact]
         public void TheTenantsNewNameIsSavedWithItsHistory()
         {
-            var dialogs = ScreenWorld.Run(world =>
+            var dialogs = AccountEditorTests.OnNewAccount(AccountEditorTests.Lenina5 + ",кв. 8", "Девичья", "ChangeAccountPersonSameAccountOpen", (world, id, screen) =>
             {
-                world.Dialogs.Answer = DialogResult.Yes;
-                var id = AccountEditorTests.NewAccount(world, AccountEditorTests.Lenina5 + ",кв. 8", "Девичья");
-                var screen = AccountEditorTests.OpenFor(world, "ChangeAccountPersonSameAccountOpen", id);
                 ScreenWorld.Click(screen, "btnChange");
                 ScreenWorld.Find<TextBox>(screen, "tbSurname").Text = "Замужняя";
                 ScreenWorld.Find<TextBox>(screen, "tbComment").Text = "Свидетельство о браке";
@@ -128,21 +125,13 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         public void AServiceIsSwitchedOffForTheAccountsOfAnAddressFromADateAndFoundSwitchedOff()
         {
             const string flat = AccountEditorTests.Mira17 + ",кв. 12";
-            var dialogs = ScreenWorld.Run(world =>
+            var dialogs = AccountEditorTests.OnNewAccount(flat, "Отключаемый", null, (world, id, none) =>
             {
-                world.Dialogs.Answer = DialogResult.Yes;
-                var id = AccountEditorTests.NewAccount(world, flat, "Отключаемый");
                 var screen = world.Open("AccountWorkItemController", "ServicesTriggerView");
                 ScreenWorld.Find<RadioButton>(screen, "rbAddress").Checked = true;
                 ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = flat;
-                Action<string, string> choose = (combo, text) =>
-                {
-                    var box = ScreenWorld.Find<ComboBox>(screen, combo);
-                    box.SelectedItem = box.Items.Cast<object>().First(item => item.ToString() == text);
-                    Application.DoEvents();
-                };
-                choose("cbFilterService", "Холодное водоснабжение");
-                choose("cbFilterServiceStatus", "Включена");
+                AccountScreensTests.Choose(screen, "cbFilterService", "Холодное водоснабжение");
+                AccountScreensTests.Choose(screen, "cbFilterServiceStatus", "Включена");
                 ScreenWorld.Find<DateTimePicker>(screen, "dtFilterDate").Value = new DateTime(2024, 8, 1);
                 ScreenWorld.Click(screen, "buttonFilter");
                 var found = ScreenWorld.Find<ListView>(screen, "olAccountServicePeriod");
@@ -152,7 +141,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 Assert.Equal("true 2024-06-01 2024-07-31, false 2024-08-01 9998-12-01", world.Scalar("SELECT string_agg(isactive || ' ' || periodstartdate || ' ' || periodenddate, ', ' ORDER BY periodstartdate) " +
                     "FROM public.account_service_periods WHERE accountid = @p0 AND serviceid = 3", id));
 
-                choose("cbFilterServiceStatus", "Выключена");
+                AccountScreensTests.Choose(screen, "cbFilterServiceStatus", "Выключена");
                 ScreenWorld.Click(screen, "buttonFilter");
                 Assert.Equal(new[] { "Выключена" }, found.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
             });

@@ -9,6 +9,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Part001Core;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
 
@@ -51,6 +52,20 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
             var account = new Account { PhysicalPersonId = personId, AddressObjectId = flat, IsPhysicalPerson = true };
             var period = new AccountPeriod { Square = 50m, LivingSquare = 35m, PeriodStartDate = new DateTime(2024, 6, 1), DocumentPeriod = new DocumentPeriod() };
             return long.Parse(Accounts(world).Services.Get<IAccountService>().AddAccount(account, period));
+        }
+
+        /// <summary>
+        /// Runs the steps in the started program on a new account (as NewAccount) and, for a topic, the screen it
+        /// opens for the account; the message boxes are answered Yes.
+        /// </summary>
+        internal static DialogCloser OnNewAccount(string flat, string surname, string topic, Action<ScreenWorld, long, Control> steps)
+        {
+            return ScreenWorld.Run(world =>
+            {
+                world.Dialogs.Answer = DialogResult.Yes;
+                var id = NewAccount(world, flat, surname);
+                steps(world, id, topic == null ? null : OpenFor(world, topic, id));
+            });
         }
 
         private static string[][] Rows(Control screen, string list, params int[] columns)
@@ -154,11 +169,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         [Fact]
         public void AClosedAccountsServicesEndOnItsDayAndItIsNotClosedTwice()
         {
-            var dialogs = ScreenWorld.Run(world =>
+            var dialogs = OnNewAccount(Lenina5 + ",кв. 4", "Закрываемый", "AccountEditorOpen", (world, id, editor) =>
             {
-                world.Dialogs.Answer = DialogResult.Yes;
-                var id = NewAccount(world, Lenina5 + ",кв. 4", "Закрываемый");
-                var editor = OpenFor(world, "AccountEditorOpen", id);
                 ScreenWorld.Find<DateTimePicker>(editor, "dtCloseAccount").Value = new DateTime(2024, 7, 31);
                 ScreenWorld.Click(editor, "btnCloseAccount");
                 ScreenWorld.Click(editor, "btnCloseAccount");

@@ -37,7 +37,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
             Application.DoEvents();
         }
 
-        private static void Choose(Control screen, string combo, string text)
+        internal static void Choose(Control screen, string combo, string text)
         {
             var box = ScreenWorld.Find<ComboBox>(screen, combo);
             box.SelectedItem = box.Items.Cast<object>().First(item => item.ToString() == text);
@@ -85,11 +85,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         [Fact]
         public void AnOwnershipFormPeriodIsAddedRefusedWhereItMeetsAnotherAndDeleted()
         {
-            var dialogs = ScreenWorld.Run(world =>
+            var dialogs = AccountEditorTests.OnNewAccount(AccountEditorTests.Mira17 + ",кв. 8", "Собственников", "OwnershipformViewOpen", (world, id, screen) =>
             {
-                world.Dialogs.Answer = DialogResult.Yes;
-                var id = AccountEditorTests.NewAccount(world, AccountEditorTests.Mira17 + ",кв. 8", "Собственников");
-                var screen = AccountEditorTests.OpenFor(world, "OwnershipformViewOpen", id);
                 foreach (var from in new[] { new DateTime(2024, 6, 1), new DateTime(2024, 9, 1) })
                 {
                     Press(screen, "btnNew");
@@ -112,11 +109,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         [Fact]
         public void AnAdditionalAttributesValueIsAddedRefusedWhereItMeetsAnotherOfItsKindAndDeleted()
         {
-            var dialogs = ScreenWorld.Run(world =>
+            var dialogs = AccountEditorTests.OnNewAccount(AccountEditorTests.Mira17 + ",кв. 9", "Атрибутов", "AccountAdditionalInfoViewOpen", (world, id, screen) =>
             {
-                world.Dialogs.Answer = DialogResult.Yes;
-                var id = AccountEditorTests.NewAccount(world, AccountEditorTests.Mira17 + ",кв. 9", "Атрибутов");
-                var screen = AccountEditorTests.OpenFor(world, "AccountAdditionalInfoViewOpen", id);
                 foreach (var value in new[] { "50", "30" })
                 {
                     Press(screen, "btnNew");
@@ -139,11 +133,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         [Fact]
         public void AServicePeriodIsAddedAndDeletedTheOneBeforeLastingAgainButNotInAChargedMonth()
         {
-            var dialogs = ScreenWorld.Run(world =>
+            var dialogs = AccountEditorTests.OnNewAccount(AccountEditorTests.Mira17 + ",кв. 10", "Услугин", "ServicesAndUtilitiesOpen", (world, id, screen) =>
             {
-                world.Dialogs.Answer = DialogResult.Yes;
-                var id = AccountEditorTests.NewAccount(world, AccountEditorTests.Mira17 + ",кв. 10", "Услугин");
-                var screen = AccountEditorTests.OpenFor(world, "ServicesAndUtilitiesOpen", id);
                 Choose(screen, "cbService", "Горячее водоснабжение");
                 Choose(screen, "cbQuotaType", "Норматив");
                 ScreenWorld.Find<CheckBox>(screen, "chbServiceActive").Checked = false;
@@ -170,11 +161,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         [Fact]
         public void ASquaresPeriodIsAddedDeletedAndItsHistoryShown()
         {
-            var dialogs = ScreenWorld.Run(world =>
+            var dialogs = AccountEditorTests.OnNewAccount(AccountEditorTests.Mira17 + ",кв. 11", "Площадкин", "AccountSquareOpen", (world, id, screen) =>
             {
-                world.Dialogs.Answer = DialogResult.Yes;
-                var id = AccountEditorTests.NewAccount(world, AccountEditorTests.Mira17 + ",кв. 11", "Площадкин");
-                var screen = AccountEditorTests.OpenFor(world, "AccountSquareOpen", id);
                 ScreenWorld.Click(screen, "btnNewSquare");
                 ScreenWorld.Find<DateTimePicker>(screen, "dtSquareStart").Value = new DateTime(2024, 9, 1);
                 ScreenWorld.Click(screen, "btnSquareMaxDate");
