@@ -905,6 +905,17 @@ RETURNS bigint LANGUAGE sql AS $$
   SELECT coalesce((SELECT serviceregistrationid FROM d), 0)
 $$;
 
+-- Whether the account is open on the date at the address or below it (for an empty address: in the address group,
+-- at or below the addresses linked to the company object then, 200).
+CREATE FUNCTION public.account_open_at(p_account public.accounts, p_address text, p_addressgroup text, p_date date)
+RETURNS boolean LANGUAGE sql STABLE AS $$
+  SELECT $1.opened <= $4 AND ($1.closed IS NULL OR $1.closed >= $4)
+    AND CASE WHEN coalesce($2, '') <> '' THEN $1.addressobjectid = $2 OR $1.addressobjectid LIKE $2 || ',%'
+      ELSE EXISTS (SELECT 1 FROM public.company_object_address_links l WHERE l.companyobjectid = $3
+        AND $4 BETWEEN l.periodstartdate AND l.periodenddate
+        AND ($1.addressobjectid = l.addressobjectid OR $1.addressobjectid LIKE l.addressobjectid || ',%')) END
+$$;
+
 -- The periods of a service on the date of the open accounts at an address (or in an address group: the addresses
 -- linked to a company object then, 200) of a heat region, of physical or juridical persons ('physical', 'juridical', else all), with or without
 -- (1, 0; -1 either) a counter of the service, in a status: switched on (_status), off, or off for the season
@@ -915,11 +926,7 @@ CREATE FUNCTION public.get_account_service_byfilter(_address text, _addressgroup
 RETURNS SETOF public.account_service_row LANGUAGE sql STABLE AS $$
   WITH chosen AS (
     SELECT a.accountid FROM public.accounts a JOIN public.address_objects o ON o.addressobjectid = a.addressobjectid
-    WHERE o.sourceid = $5 AND a.opened <= $10 AND (a.closed IS NULL OR a.closed >= $10)
-      AND CASE WHEN coalesce($1, '') <> '' THEN a.addressobjectid = $1 OR a.addressobjectid LIKE $1 || ',%'
-        ELSE EXISTS (SELECT 1 FROM public.company_object_address_links l WHERE l.companyobjectid = $2
-          AND $10 BETWEEN l.periodstartdate AND l.periodenddate
-          AND (a.addressobjectid = l.addressobjectid OR a.addressobjectid LIKE l.addressobjectid || ',%')) END
+    WHERE o.sourceid = $5 AND public.account_open_at(a, $1, $2, $10)
       AND CASE $6 WHEN 'physical' THEN a.isphysicalperson WHEN 'juridical' THEN NOT a.isphysicalperson ELSE true END
       AND ($7 = -1 OR ($7 = 1) = EXISTS (SELECT 1 FROM public.counters c WHERE c.accountid = a.accountid
         AND c.serviceid = $3 AND $10 BETWEEN c.periodstartdate AND c.periodenddate)))
@@ -962,11 +969,7 @@ $$;
 CREATE FUNCTION public.getaccountsbyaddressobject(_address text, _addressgroup text, _date date)
 RETURNS SETOF accounts.flat_lodger LANGUAGE sql STABLE AS $$
   SELECT * FROM accounts.flat_lodgers_of(ARRAY(SELECT a.accountid FROM public.accounts a
-    WHERE a.opened <= $3 AND (a.closed IS NULL OR a.closed >= $3)
-      AND CASE WHEN coalesce($1, '') <> '' THEN a.addressobjectid = $1 OR a.addressobjectid LIKE $1 || ',%'
-        ELSE EXISTS (SELECT 1 FROM public.company_object_address_links l WHERE l.companyobjectid = $2
-          AND $3 BETWEEN l.periodstartdate AND l.periodenddate
-          AND (a.addressobjectid = l.addressobjectid OR a.addressobjectid LIKE l.addressobjectid || ',%')) END), NULL, true)
+    WHERE public.account_open_at(a, $1, $2, $3)), NULL, true)
 $$;
 
 -- Deletes an account opened by mistake, with what its opening gave it (numbers, tenant, squares, services …).
