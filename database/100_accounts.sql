@@ -273,6 +273,12 @@ RETURNS void LANGUAGE sql AS $$
   UPDATE public.accounts SET time_comment = coalesce($2, ''), version = localtimestamp WHERE accountid = $1
 $$;
 
+-- The tables of an account's periods that end when it closes.
+CREATE FUNCTION public.account_period_tables()
+RETURNS text[] LANGUAGE sql IMMUTABLE AS $$
+  SELECT ARRAY['account_service_periods', 'account_utilities', 'account_ownershipform_periods', 'account_additional_values']
+$$;
+
 -- Closes an account on the date (its last day): the tenant's period, the services, utilities, ownership form and
 -- additional values end on it, those that would start later are deleted; closed within a charged month, the services'
 -- days after it are recalculated (a change register of 400). Returns '' or why it cannot be closed.
@@ -282,6 +288,7 @@ DECLARE
   a public.accounts;
   lcd date := public.account_last_charge_date($1);
   reg bigint;
+  t text;
 BEGIN
   SELECT * INTO a FROM public.accounts WHERE accountid = $1;
   IF NOT FOUND THEN
@@ -296,18 +303,14 @@ BEGIN
   END IF;
   UPDATE public.accounts SET closed = $2, version = localtimestamp WHERE accountid = $1;
   UPDATE public.flat_lodgers SET period_end = $2 WHERE accountid = $1 AND period_end IS NULL;
-  DELETE FROM public.account_service_periods WHERE accountid = $1 AND periodstartdate > $2;
-  UPDATE public.account_service_periods SET periodenddate = $2, version = localtimestamp,
-    change_comment = 'Закрытие лицевого счета', transactionregisterid = coalesce(reg, transactionregisterid)
-  WHERE accountid = $1 AND periodenddate > $2;
-  DELETE FROM public.account_utilities WHERE accountid = $1 AND periodstartdate > $2;
-  UPDATE public.account_utilities SET periodenddate = $2, version = localtimestamp WHERE accountid = $1 AND periodenddate > $2;
-  DELETE FROM public.account_ownershipform_periods WHERE accountid = $1 AND periodstartdate > $2;
-  UPDATE public.account_ownershipform_periods SET periodenddate = $2, version = localtimestamp
-  WHERE accountid = $1 AND periodenddate > $2;
-  DELETE FROM public.account_additional_values WHERE accountid = $1 AND periodstartdate > $2;
-  UPDATE public.account_additional_values SET periodenddate = $2, version = localtimestamp
-  WHERE accountid = $1 AND periodenddate > $2;
+  UPDATE public.account_service_periods SET change_comment = 'Закрытие лицевого счета',
+    transactionregisterid = coalesce(reg, transactionregisterid)
+  WHERE accountid = $1 AND periodstartdate <= $2 AND periodenddate > $2;
+  FOREACH t IN ARRAY public.account_period_tables() LOOP
+    EXECUTE format('DELETE FROM public.%I WHERE accountid = $1 AND periodstartdate > $2', t) USING $1, $2;
+    EXECUTE format('UPDATE public.%I SET periodenddate = $2, version = localtimestamp WHERE accountid = $1 AND periodenddate > $2', t)
+      USING $1, $2;
+  END LOOP;
   RETURN '';
 END $$;
 
@@ -622,7 +625,7 @@ DECLARE
   part jsonb;
   result jsonb := '{}';
 BEGIN
-  FOREACH t IN ARRAY ARRAY['account_service_periods', 'account_utilities', 'account_ownershipform_periods', 'account_additional_values'] LOOP
+  FOREACH t IN ARRAY public.account_period_tables() LOOP
     EXECUTE format('SELECT coalesce(jsonb_agg(to_jsonb(p)), ''[]'') FROM public.%I p WHERE p.accountid = $1 AND p.periodenddate > $2', t)
       INTO part USING $1, $2;
     result := result || jsonb_build_object(t, part);
