@@ -159,7 +159,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         }
 
         [Fact]
-        public void ASquaresPeriodIsAddedDeletedAndItsHistoryShown()
+        public void ASquaresPeriodIsAddedAndDeletedWithItsHistoryAndThatOfItsAddress()
         {
             var dialogs = AccountEditorTests.OnNewAccount(AccountEditorTests.Mira17 + ",кв. 11", "Площадкин", "AccountSquareOpen", (world, id, screen) =>
             {
@@ -179,6 +179,9 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 ScreenWorld.Click(screen, "btnSquareHistoryView");
                 // The latest first: the deletion gives the period before its end again; the addition ended the one before.
                 Assert.Equal(new[] { "Изменен", "Удален", "Добавлен", "Изменен", "Добавлен" }, Column(screen, "lvSquareHistoryAudit", 2));
+                // The house's parameters (920's sample) in the history of the flat's address.
+                ScreenWorld.Click(screen, "btnParametersHistoryView");
+                Assert.Contains("addressobjectid:  -> " + AccountEditorTests.Mira17, ScreenWorld.Find<ListView>(screen, "lvParametersHistoryAudit").Items[0].SubItems[4].Text);
             });
             Assert.Equal(new[] { "Сохранение завершено", "Удалить?", "Удаление завершено" }, dialogs.Closed);
         }
