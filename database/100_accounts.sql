@@ -414,12 +414,17 @@ RETURNS SETOF accounts.flat_lodger LANGUAGE sql STABLE AS $$
     WHERE a.addressobjectid = trim($1) OR a.addressobjectid LIKE trim($1) || ',%'), NULL, true)
 $$;
 
--- The accounts whose current tenant has the phone number (its digits compared, the last ten of them).
+-- The accounts whose current tenant has the phone number (its digits compared, the last ten of them); a row of
+-- account 0 when there is none, as the callers read the account of the row.
 CREATE FUNCTION accounts.get_flat_lodgers_by_phone(_phone_number text)
 RETURNS SETOF accounts.flat_lodger LANGUAGE sql STABLE AS $$
-  SELECT * FROM accounts.flat_lodgers_of(NULL, NULL, true) l
-  WHERE right(regexp_replace($1, '\D', '', 'g'), 10) <> ''
-    AND right(regexp_replace(l.cell_phone_number, '\D', '', 'g'), 10) = right(regexp_replace($1, '\D', '', 'g'), 10)
+  WITH found AS (
+    SELECT * FROM accounts.flat_lodgers_of(NULL, NULL, true) l
+    WHERE right(regexp_replace($1, '\D', '', 'g'), 10) <> ''
+      AND right(regexp_replace(l.cell_phone_number, '\D', '', 'g'), 10) = right(regexp_replace($1, '\D', '', 'g'), 10))
+  SELECT * FROM found
+  UNION ALL
+  SELECT 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL WHERE NOT EXISTS (SELECT 1 FROM found)
 $$;
 
 -- The accounts the person is the current tenant of, or ever was with _use_old.

@@ -138,7 +138,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                     numbers.GetAccountFullNumber_ByObtainNumberAndFio("", "17003", "Кузнецов", "Олег", "", false).AccountId
                 });
                 Assert.Equal(1L, Accounts(world).Services.Get<IAccountService>().GetAccountIdByNumberFio("", "5012", " Сидоров  Пётр Иванович "));
-                Assert.Equal(1L, numbers.GetFlatLodgerByPhone("8 (914) 000-00-01").AccountId);
+                Assert.Equal(new[] { 1L, 0L }, new[] { numbers.GetFlatLodgerByPhone("8 (914) 000-00-01").AccountId, numbers.GetFlatLodgerByPhone("8 (914) 999-99-99").AccountId });
             });
         }
 
