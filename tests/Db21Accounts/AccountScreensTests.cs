@@ -59,7 +59,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 world.Dialogs.Answer = DialogResult.Yes;
                 var screen = world.Open("AccountWorkItemController", "NewAccountView");
                 ScreenWorld.Click(screen, "btnCreateAccount");
-                ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = AccountEditorTests.Lenina5 + ",кв. 7";
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = AccountEditorTests.Lenina5 + ",кв. 10";
                 ScreenWorld.Find<TextBox>(screen, "tbSurname").Text = "Петренко";
                 ScreenWorld.Find<TextBox>(screen, "tbName").Text = "Ольга";
                 ScreenWorld.Find<TextBox>(screen, "tbImportedNumber").Text = "5007";
@@ -67,7 +67,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 ScreenWorld.Find<NumericEdit>(screen, "numLivingSquare").Value = 30.1m;
                 ScreenWorld.Click(screen, "btnCreateAccount");
 
-                id = Convert.ToInt64(world.Scalar("SELECT max(accountid) FROM public.accounts WHERE addressobjectid = @p0", AccountEditorTests.Lenina5 + ",кв. 7"));
+                id = Convert.ToInt64(world.Scalar("SELECT max(accountid) FROM public.accounts WHERE addressobjectid = @p0", AccountEditorTests.Lenina5 + ",кв. 10"));
                 Assert.Equal("01" + id.ToString("00000") + "00001", world.Scalar("SELECT fullnumber FROM public.account_full_numbers WHERE accountid = @p0", id));
                 Assert.Equal("Петренко 5007 2024-06-01 48.30", world.Scalar("SELECT p.surname || ' ' || a.importednumber || ' ' || a.opened || ' ' || s.square FROM public.accounts a " +
                     "JOIN public.flat_lodgers l USING (accountid) JOIN public.physical_persons p USING (physicalpersonid) JOIN public.account_periods s USING (accountid) WHERE a.accountid = @p0", id));
