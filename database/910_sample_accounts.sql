@@ -45,10 +45,28 @@ INSERT INTO public.account_additional_values (account_additional_parameter_id, a
   (1, 1, 1, '2020-01-01', '50', 'Ветеран труда'),
   (8, 2, 1, '2024-01-01', 'Петров А. А.', 'Акт обследования');
 
-INSERT INTO public.apartment_owners (own_physicalperson_id, own_account_id, own_start_date, own_numerator_property, own_denominator_property) VALUES
-  (1, 1, '2015-01-01', 1, 2),
-  (2101, 1, '2015-01-01', 1, 2),
-  (2, 2, '2020-01-01', 1, 1);
+-- The owners' shares by the extracts of the register (documents 2102 and 2103 below).
+INSERT INTO public.apartment_owners (own_physicalperson_id, own_account_id, own_document_period_id, own_start_date, own_numerator_property, own_denominator_property) VALUES
+  (1, 1, 2102, '2015-01-01', 1, 2),
+  (2101, 1, 2102, '2015-01-01', 1, 2),
+  (2, 2, 2103, '2020-01-01', 1, 1);
 
 INSERT INTO public.service_usage_volumes (accountid, serviceid, servicegroupid, value, date, rate) VALUES
   (2, 2101, 1, 3.5, '2024-06-10', 250);
+
+-- Rows of the areas that run before this file in the merged program (110's documents, 210's rates): the act that
+-- services are switched on or off by (ServicesTriggerView), the owners' extracts, and the one-off service's rate.
+DO $$
+BEGIN
+  IF to_regclass('contract.document_periods') IS NOT NULL THEN
+    INSERT INTO contract.document_periods (document_period_id, document_type_id, document_name, partner_name, document_number,
+      document_date, period_start_date, period_end_date, account_fullnumber, sourceid, create_month) VALUES
+      (2101, 28, 'Акт отключения (подключения) услуг', 'Управляющая компания', 'А-15', '2024-06-03', '2024-06-01', '9998-12-01', '', 1, '2024-06-01'),
+      (2102, 34, 'Выписка из ЕГРП', 'Росреестр', '25-25/001-25/001/2014-7', '2014-12-10', '2015-01-01', '9998-12-01', '010000100001', 1, '2015-01-01'),
+      (2103, 34, 'Выписка из ЕГРН', 'Росреестр', '25:28:000000:2020-3', '2019-12-20', '2020-01-01', '9998-12-01', '010000200001', 1, '2020-01-01');
+  END IF;
+  IF to_regclass('public.rates') IS NOT NULL THEN
+    INSERT INTO public.rates (rateid, serviceid, addressobjectid, periodstartdate, quantity, note) VALUES
+      (2101, 2101, 'Компания-пример,Приморский край,г. Энск', '2024-01-01', 250, 'Подвоз воды автоцистерной');
+  END IF;
+END $$;
