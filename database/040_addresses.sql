@@ -93,7 +93,29 @@ CREATE TABLE public.physical_persons (
   name text NOT NULL DEFAULT '',
   middlename text NOT NULL DEFAULT '',
   birthday date,
-  cell_phone_number text NOT NULL DEFAULT ''
+  cell_phone_number text NOT NULL DEFAULT '',
+  birthplace text NOT NULL DEFAULT '',
+  deathdate date,
+  passportseries text NOT NULL DEFAULT '',
+  passportnumber text NOT NULL DEFAULT '',
+  passportwhogave text NOT NULL DEFAULT '',
+  passportgavedate date,
+  passportgavecode text NOT NULL DEFAULT '',
+  drivinglicense_series text NOT NULL DEFAULT '',
+  drivinglicense_number text NOT NULL DEFAULT '',
+  drivinglicense_enddate date,
+  postaddress text NOT NULL DEFAULT '',
+  inn text NOT NULL DEFAULT '',
+  pensionernumber text NOT NULL DEFAULT '',
+  note text NOT NULL DEFAULT '',
+  email text NOT NULL DEFAULT '',
+  home_phone_number text NOT NULL DEFAULT '',
+  working_place text NOT NULL DEFAULT '',
+  is_government boolean NOT NULL DEFAULT false,
+  storage_agreement_documentid bigint, -- the consent to process personal data (contract.document_periods, 110)
+  storage_agreement_note text NOT NULL DEFAULT '',
+  document_period_id bigint, -- the death document (contract.document_periods, 110)
+  version timestamp NOT NULL DEFAULT now()
 );
 
 -- The responsible tenants of an account over time; the one without an end is the current one.
