@@ -160,7 +160,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
             tbEmail.Text = _physicalPerson.Email;
             SetHomePhoneNumberEditColor();
 
-            DocumentPeriod storageAgreement = _physicalPerson.StorageAgreementDocument ?? new DocumentPeriod();
+            // The person names the agreement by its id alone: the document itself is read by it.
+            DocumentPeriod storageAgreement = _physicalPerson.StorageAgreementDocument == null || _physicalPerson.StorageAgreementDocument.IsNew
+                ? new DocumentPeriod() : _presenter.GetDocumentService.GetDocumentsById(_physicalPerson.StorageAgreementDocument.Id);
+            _physicalPerson.StorageAgreementDocument = storageAgreement;
             tbStorageAgreementNumber.Text = storageAgreement.Number;
             dtStorageAgreementDate.Value = storageAgreement.IsNew ? DateTime.Now : storageAgreement.DocumentDate;
             tbStorageAgreementFilePath.Text = storageAgreement.IsNew ? string.Empty : storageAgreement.GetFullFileName(_presenter.GetSettingService.GetFolder4Documents);
@@ -194,11 +197,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
         }
 
         /// <summary>
-        /// Дата смерти ниже наибольшей даты поля означает смерть: открываются поля документа о смерти
+        /// Дата смерти до бессрочной (Base.DatePeriodMax, как и наибольшая дата поля) означает смерть: открываются
+        /// поля документа о смерти
         /// </summary>
         private void dtDeathDate_ValueChanged(object sender, EventArgs e)
         {
-            bool isDead = dtDeathDate.Value.Date < dtDeathDate.MaxDate.Date;
+            bool isDead = dtDeathDate.Value.Date < Base.DatePeriodMax;
             cbDocumentType.Enabled = isDead;
             tbDocumentNumber.Enabled = isDead;
             tbPartnerName.Enabled = isDead;

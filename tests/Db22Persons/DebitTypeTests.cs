@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountDebitTypeView;
+using Solvotia.Prometheus.BillingCenterModule.Views.References.DebitTypeView;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
+using Solvotia.Prometheus.Tests.Part001Core;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db22Persons
+{
+    public class DebitTypeTests
+    {
+        [Fact]
+        public void ADebitTypeIsAddedAndDeletedButNotOneThatAccountsHave()
+        {
+            using (var dialogs = new DialogCloser(DialogResult.Yes))
+            {
+                PersonsShell.Run(shell =>
+                {
+                    var view = shell.Open<DebitTypeView>("Справочники", "Типы дебиторской задолженности");
+                    var list = PersonsShell.Find<ListView>(view, "lvDebitTypes");
+                    Assert.Equal(new[] { "1 Текущая задолженность 2", "2 Реструктуризированная задолженность 1", "3 Задолженность, переданная коллекторам 1",
+                        "4 Безнадежная к взысканию задолженность 0" }, list.Items.Cast<ListViewItem>().Select(item => string.Join(" ", item.Text, item.SubItems[1].Text, item.SubItems[2].Text)));
+
+                    PersonsShell.Click(view, "buttonNew_Click");
+                    PersonsShell.Click(view, "btnSave_Click");
+                    PersonsShell.Find<Solvotia.Prometheus.Infrastructure.Components.NumericEdit>(view, "numCode").Value = 9;
+                    PersonsShell.Find<TextBox>(view, "tbName").Text = "Спорная задолженность";
+                    PersonsShell.Click(view, "btnSave_Click");
+                    Assert.Equal("9 Спорная задолженность", list.Items[4].Text + " " + list.Items[4].SubItems[1].Text);
+
+                    list.Items[0].Selected = true;
+                    PersonsShell.Click(view, "buttonDelete_Click");
+                    list.Items[4].Selected = true;
+                    PersonsShell.Click(view, "buttonDelete_Click");
+                    Assert.Equal(4, list.Items.Count);
+                });
+                Assert.Contains("Не заполнено наименование типа задолженности", dialogs.Texts.Single(text => text.StartsWith("Сохранение типа задолженности прервано")));
+                Assert.Contains("С данным типом задолженности связано лицевых счетов: 2.", dialogs.Texts.Single(text => text.StartsWith("Удаление типа задолженности 'Текущая задолженность' прервано")));
+            }
+        }
+
+        [Fact]
+        public void AnAccountsNewDebitTypeEndsTheOneBeforeAndAResetTakesTheTypeOffFromTheFirstMonthNotCharged()
+        {
+            using (new DialogCloser(DialogResult.Yes))
+            {
+                PersonsShell.Run(shell =>
+                {
+                    var view = shell.Open<AccountDebitTypeView>("Абоненты", "Дебиторская задолженность");
+                    var presenter = PersonsShell.Field<AccountDebitTypeViewPresenter>(view, "_presenter");
+                    var account = presenter.GetAcccounPickerService.GetAccountFullNumberByFullNumber("010000200001");
+                    view.ShowDebitTypeView(account);
+                    var periods = PersonsShell.Find<ListView>(view, "lvAccountDebitTypePeriod");
+                    Assert.Equal(new[] { "1", "3" }, periods.Items.Cast<ListViewItem>().Select(item => item.SubItems[2].Text));
+                    try
+                    {
+                        PersonsShell.Click(view, "btnNew_Click");
+                        PersonsShell.Find<ListView>(view, "lvDebitTypes").Items.Cast<ListViewItem>().Single(item => item.Text == "4").Selected = true;
+                        PersonsShell.Find<DateTimePicker>(view, "dtStartDate").Value = new DateTime(2024, 7, 15);
+                        PersonsShell.Click(view, "btnSave_Click");
+                        Assert.Equal(new[] { "1 2023-12-31", "3 2024-06-30", "4 9998-12-01" }, presenter.GetDebitTypeService.GetAccountDebitTypes(account)
+                            .Select(period => period.DebitType.Id + " " + period.PeriodEndDate.ToString("yyyy-MM-dd")));
+
+                        PersonsShell.Click(view, "buttonDelete_Click");
+                        Assert.Equal(new[] { "1 2023-12-31", "3 2024-05-31" }, presenter.GetDebitTypeService.GetAccountDebitTypes(account)
+                            .Select(period => period.DebitType.Id + " " + period.PeriodEndDate.ToString("yyyy-MM-dd")));
+                    }
+                    finally
+                    {
+                        var data = shell.RootWorkItem.Services.Get<IDataAccessService>();
+                        data.ExecuteNonQuery(data.GetSqlStringCommand("DELETE FROM public.account_debittype_periods WHERE accountid = 2 AND periodstartdate > '2024-01-01'; " +
+                            "UPDATE public.account_debittype_periods SET periodenddate = '9998-12-01' WHERE accountid = 2 AND periodstartdate = '2024-01-01'"));
+                    }
+                });
+            }
+        }
+    }
+}
