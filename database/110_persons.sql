@@ -880,16 +880,15 @@ END
 $$;
 
 ------------------------------------------------------------------------------------------------------------------------
--- Contracts (DebitContractService). Charges and payments are those of 400 and 500: an account's debt of a service
--- group over a period is what was charged (calculations.charges, and bank's recalculations) less what was paid
--- (bank.transactions of type 3, scope 1) in the months of the period.
+-- Contracts (DebitContractService). Charges and payments are those of 400 and 500: an account's balance of a service
+-- group over a period is its debt at the period's start, plus what was charged (calculations.charges, and bank's
+-- recalculations), less what was paid (bank.transactions of type 3, scope 1) by the period's end.
 CREATE FUNCTION contract.get_ds_balance_account(_accountid bigint, _servicegroupid bigint, _periodstart date, _periodend date)
 RETURNS numeric LANGUAGE sql STABLE AS $$
   SELECT coalesce((SELECT sum(c.amount) FROM calculations.charges c WHERE c.accountid = $1 AND c.servicegroupid = $2
-      AND c.scopeid = 1 AND c.date BETWEEN date_trunc('month', $3) AND $4), 0)
+      AND c.scopeid = 1 AND c.date <= $4), 0)
     + coalesce((SELECT sum(CASE t.transactiontypeid WHEN 2 THEN t.amount ELSE -t.amount END) FROM bank.transactions t
-      WHERE t.accountid = $1 AND t.servicegroupid = $2 AND t.scopeid = 1 AND t.transactiontypeid IN (2, 3)
-        AND t.date BETWEEN date_trunc('month', $3) AND $4), 0)
+      WHERE t.accountid = $1 AND t.servicegroupid = $2 AND t.scopeid = 1 AND t.transactiontypeid IN (2, 3) AND t.date <= $4), 0)
 $$;
 
 -- What an account paid for a service group in the days given.

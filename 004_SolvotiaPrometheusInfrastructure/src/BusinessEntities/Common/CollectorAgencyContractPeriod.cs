@@ -23,7 +23,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             : base(-1)
         {
             AccountFullNumber = new AccountFullNumber();
-            DocumentPeriod = new DocumentPeriod(DefaultDocumentTypeId);
+            DocumentPeriod = new DocumentPeriod(new DocumentType(DefaultDocumentTypeId));
             Note = string.Empty;
             // Placeholder until a row supplies its "version" column, which GetObjFromDataReader
             // writes over it.

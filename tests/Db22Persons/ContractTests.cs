@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Solvotia.Prometheus.BillingCenterModule.Views.Account.CollectorAgencyContractPeriodView;
+using Solvotia.Prometheus.BillingCenterModule.Views.Account.DebitContractView;
+using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
+using Solvotia.Prometheus.Tests.Part001Core;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db22Persons
+{
+    public class ContractTests
+    {
+        [Fact]
+        public void AnAgreementToPayByInstalmentsIsMadeWithItsMonthlyPlanAndDeleted()
+        {
+            using (var dialogs = new DialogCloser(DialogResult.Yes))
+            {
+                PersonsShell.Run(shell =>
+                {
+                    var view = shell.Open<DebitContractView>("Абоненты", "Соглашение о рассрочке");
+                    var presenter = PersonsShell.Field<DebitContractViewPresenter>(view, "_presenter");
+                    view.ShowDebitContractView(presenter.GetAcccounPickerService.GetAccountFullNumberByFullNumber("010000100001"));
+                    var contracts = PersonsShell.Find<ListView>(view, "lvContracts");
+                    var plans = PersonsShell.Find<ListView>(view, "lvPlans");
+                    Assert.Equal(new[] { "Р-17" }, contracts.Items.Cast<ListViewItem>().Select(item => item.Text));
+                    Assert.Equal(6, plans.Items.Count);
+
+                    PersonsShell.Click(view, "btnNewContract_Click");
+                    PersonsShell.Click(view, "btnSaveContract_Click");
+                    PersonsShell.Find<TextBox>(view, "tbNumber").Text = "Р-18";
+                    PersonsShell.Find<NumericEdit>(view, "numContractAmount").Value = 3000.5m;
+                    PersonsShell.Find<DateTimePicker>(view, "dtPlanStartDate").Value = new DateTime(2024, 7, 1);
+                    PersonsShell.Find<DateTimePicker>(view, "dtPlanEndDate").Value = new DateTime(2024, 9, 30);
+                    PersonsShell.Find<DateTimePicker>(view, "dtFirstPaymentMonth").Value = new DateTime(2024, 7, 1);
+                    PersonsShell.Click(view, "btnSaveContract_Click");
+                    var added = presenter.GetDebitContractService.GetDebitContractsForAccount(new AccountFullNumber { AccountId = 1, ServiceGroupId = 1 }).Single(contract => contract.Number == "Р-18");
+                    Assert.Equal(new[] { "2024-07-01 1000.17", "2024-08-01 1000.17", "2024-09-01 1000.16" },
+                        presenter.GetDebitContractService.GetDebitContractPlans(added).Select(plan => plan.PlanDate.ToString("yyyy-MM-dd") + " " + plan.PlanAmount.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+
+                    contracts.Items.Cast<ListViewItem>().Single(item => item.Text == "Р-18").Selected = true;
+                    PersonsShell.Click(view, "btnDeleteContract_Click");
+                    Assert.Equal(new[] { "Р-17" }, contracts.Items.Cast<ListViewItem>().Select(item => item.Text));
+                });
+                Assert.Contains(dialogs.Texts, text => text.Contains("Не указан 'Номер"));
+            }
+        }
+
+        [Fact]
+        public void AnAccountIsPassedToACollectorAgencyForItsDebtUnderOneContractAtATime()
+        {
+            using (var dialogs = new DialogCloser(DialogResult.Yes))
+            {
+                PersonsShell.Run(shell =>
+                {
+                    var data = shell.RootWorkItem.Services.Get<IDataAccessService>();
+                    Action<string> execute = sql => data.ExecuteNonQuery(data.GetSqlStringCommand(sql));
+                    execute("INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, date, note) VALUES (2299, 5, '2024-03-31', 'collector agency test'); " +
+                            "INSERT INTO calculations.charges (transactiontypeid, transactionregisterid, accountid, serviceid, servicegroupid, date, target_month, period_start_date, period_end_date, amount) " +
+                            "VALUES (1, 2299, 2, 1, 1, '2024-03-01', '2024-03-01', '2024-03-01', '2024-03-31', 4200)");
+                    try
+                    {
+                        var view = shell.Open<CollectorAgencyContractPeriodView>("Абоненты", "Долг в коллекторском агентстве");
+                        var presenter = PersonsShell.Field<CollectorAgencyContractPeriodViewPresenter>(view, "_presenter");
+                        view.ShowCollectorAgencyContractPeriod(presenter.GetAcccounPickerService.GetAccountFullNumberByFullNumber("010000200001"));
+                        var periods = PersonsShell.Find<ListView>(view, "lvContracts");
+                        Assert.Equal(new[] { "Договор на взыскание задолженности 12000" }, periods.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[1].Text));
+
+                        var documents = PersonsShell.Find<ComboBox>(view, "cbDocumentList");
+                        foreach (var number in new[] { "К-2", "К-1" })
+                        {
+                            PersonsShell.Click(view, "btnNewContract_Click");
+                            documents.SelectedItem = documents.Items.Cast<DocumentPeriod>().Single(document => document.Number == number);
+                            PersonsShell.Click(view, "btnGetDebt_Click");
+                            PersonsShell.Find<NumericEdit>(view, "numAmount").Value = 3000;
+                            PersonsShell.Click(view, "btnSaveContract_Click");
+                        }
+                        Assert.Equal(new[] { "К-2 3000 4200.00", "К-1 12000 15000" }, presenter.GetDebitContractService.GetCollectorAgencyContractPeriodList(new AccountFullNumber { AccountId = 2, ServiceGroupId = 1 })
+                            .Select(period => period.DocumentPeriod.Number + " " + period.Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + period.AmountDebt.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+
+                        periods.SelectedItems.Clear();
+                        periods.Items[0].Selected = true;
+                        PersonsShell.Click(view, "btnDeleteContract_Click");
+                        Assert.Single(periods.Items);
+                    }
+                    finally
+                    {
+                        execute("DELETE FROM registers.transaction_registers WHERE transactionregisterid = 2299");
+                    }
+                });
+                Assert.Contains(dialogs.Texts, text => text.Contains("Лицевой счет уже передан по договору № К-1"));
+            }
+        }
+    }
+}
