@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Solvotia.Prometheus.BillingCenterModule.Views.References.DocumentView;
+using Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPersonView;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Part001Core;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db22Persons
+{
+    public class DocumentTests
+    {
+        [Fact]
+        public void AnAccountsDocumentIsAddedWithItsFileListedAndDeletedFileFirst()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "db22-replanning.pdf");
+            File.WriteAllText(file, "%PDF-1.4 заявление");
+            using (var dialogs = new DialogCloser(DialogResult.Yes))
+            {
+                PersonsShell.Run(shell =>
+                {
+                    var view = shell.Open<DocumentView>("Справочники", "Нормативные документы/акты");
+                    var presenter = PersonsShell.Field<DocumentViewPresenter>(view, "_presenter");
+                    PersonsShell.Find<DateTimePicker>(view, "dtpDocumentDateStartFilter").Value = new DateTime(2024, 1, 1);
+                    PersonsShell.Find<DateTimePicker>(view, "dtpDocumentDateEndFilter").Value = new DateTime(2024, 12, 31);
+                    PersonsShell.Click(view, "btnFilter_Click");
+                    var documents = PersonsShell.Find<ListView>(view, "lvDocuments");
+                    Assert.Equal(new[] { "25-25/001-25/001/2014-1", "45/1", "И-1", "К-1", "П-3", "С-1" }, documents.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).OrderBy(number => number, StringComparer.Ordinal));
+
+                    documents.Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == "П-3").Selected = true;
+                    var panel = PersonsShell.Find<DocumentAddPanel>(view, "documentAddPanel1");
+                    PersonsShell.Click(panel, "btnNew_Click");
+                    PersonsShell.Click(panel, "btnSave_Click");
+                    PersonsShell.Find<TextBox>(panel, "tbNumber").Text = "П-4";
+                    PersonsShell.Find<TextBox>(panel, "tbName").Text = "Заявление о перепланировке";
+                    panel.AccountFullNumber = presenter.GetAcccounPickerService.GetAccountFullNumberByFullNumber("010000100001");
+                    PersonsShell.Find<TextBox>(panel, "tbFilePath").Text = file;
+                    PersonsShell.Click(panel, "btnSave_Click");
+                    DocumentPeriod saved = panel.DocumentPeriod;
+                    string stored = saved.GetFullFileName(presenter.GetSettingService.GetFolder4Documents);
+                    Assert.Equal(new object[] { 8L, "010000100001", "Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5,кв. 12", stored, true },
+                        new object[] { saved.Type.Id, saved.AccountFullNumber, saved.Address, PersonsShell.Find<TextBox>(panel, "tbFilePath").Text, File.Exists(stored) });
+                    Assert.Contains(documents.Items.Cast<ListViewItem>(), item => item.SubItems[1].Text == "П-4" && item.Selected);
+
+                    PersonsShell.Click(panel, "btnFileDelete_Click");
+                    Assert.Equal("", presenter.GetDocumentService.GetDocumentsById(saved.Id).FilePath);
+                    PersonsShell.Click(panel, "btnDelete_Click");
+                    Assert.Equal(-1, presenter.GetDocumentService.GetDocumentsById(saved.Id).Id);
+                    Assert.DoesNotContain(documents.Items.Cast<ListViewItem>(), item => item.SubItems[1].Text == "П-4");
+                    File.Delete(stored);
+                });
+                Assert.Contains("Укажите тип и номер документа", dialogs.Texts);
+            }
+        }
+
+        [Fact]
+        public void APersonsConsentIsKeptWithItsFileAndDeletedWithIt()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "db22-consent.pdf");
+            File.WriteAllText(file, "%PDF-1.4 согласие");
+            using (new DialogCloser(DialogResult.Yes))
+            {
+                PersonsShell.Run(shell =>
+                {
+                    var view = shell.Open<PhysicalPersonView>("Справочники", "Физ. лица");
+                    var presenter = PersonsShell.Field<PhysicalPersonViewPresenter>(view, "_presenter");
+                    PersonsShell.Find<SearchObjectPanel>(view, "searchObjectPanel1").SearchObjectByText("Орлов Виктор");
+                    PersonsShell.Find<TextBox>(view, "tbStorageAgreementNumber").Text = "С-2";
+                    PersonsShell.Find<TextBox>(view, "tbStorageAgreementFilePath").Text = file;
+                    PersonsShell.Click(view, "btnSave_Click");
+                    var consent = presenter.GetDocumentService.GetDocumentsById(presenter.GetPhysicalPersonService.GetPhysicalPerson(2204).StorageAgreementDocument.Id);
+                    string stored = consent.GetFullFileName(presenter.GetSettingService.GetFolder4Documents);
+                    Assert.Equal(new object[] { 22L, "С-2", stored, true },
+                        new object[] { consent.Type.Id, consent.Number, PersonsShell.Find<TextBox>(view, "tbStorageAgreementFilePath").Text, File.Exists(stored) });
+
+                    PersonsShell.Click(view, "btnStorageAgreementDelete_Click");
+                    Assert.Equal(-1, presenter.GetPhysicalPersonService.GetPhysicalPerson(2204).StorageAgreementDocument.Id);
+                    Assert.Equal(-1, presenter.GetDocumentService.GetDocumentsById(consent.Id).Id);
+                    File.Delete(stored);
+                });
+            }
+        }
+    }
+}
