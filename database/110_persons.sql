@@ -530,6 +530,17 @@ RETURNS text LANGUAGE sql STABLE AS $$
   ORDER BY r.periodstartdate LIMIT 1
 $$;
 
+-- A change of an account's registrations over days of months already charged asks for their recalculation: a
+-- change register of the kind "registrations" (400's registers.add_change_register, kind 2).
+CREATE FUNCTION public.registration_changed(p_accountid bigint, p_start date, p_end date, p_note text, p_document_period_id bigint)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+  IF p_start <= p_end AND p_start <= public.account_last_charge_date(p_accountid) THEN
+    PERFORM registers.add_change_register(2, p_accountid, NULL, NULL, p_start, p_end, p_note, p_document_period_id);
+  END IF;
+END
+$$;
+
 -- Registers a person at an account; answers the new registration's id and the reason it was not added (or '').
 CREATE FUNCTION public.addregistration(_registrationid bigint, _accountid bigint, _physicalpersonid bigint,
   _registrationtypeid bigint, _periodstart date, _periodend date, _note text, _document_period_id bigint)
@@ -547,6 +558,7 @@ BEGIN
     RETURN QUERY SELECT -1::bigint, v_error;
     RETURN;
   END IF;
+  PERFORM public.registration_changed($2, $5, coalesce($6, '9998-12-01'), $7, $8);
   RETURN QUERY INSERT INTO public.registrations AS r (accountid, physicalpersonid, registrationtypeid, periodstartdate,
     periodenddate, note, document_period_id)
   VALUES ($2, $3, $4, $5, coalesce($6, '9998-12-01'), coalesce($7, ''), nullif(greatest($8, 0), 0))
@@ -573,6 +585,8 @@ BEGIN
     RETURN QUERY SELECT $1, v_error;
     RETURN;
   END IF;
+  PERFORM public.registration_changed(r.accountid, least(r.periodenddate, coalesce($2, '9998-12-01')) + 1,
+    greatest(r.periodenddate, coalesce($2, '9998-12-01')), $3, $5);
   UPDATE public.registrations x SET periodenddate = coalesce($2, '9998-12-01'), note = coalesce($3, ''),
     document_period_id = nullif(greatest($4, 0), 0), document_period_id_4close = nullif(greatest($5, 0), 0), version = now()
   WHERE x.registrationid = $1;
@@ -582,9 +596,15 @@ $$;
 
 CREATE FUNCTION public.deleteregistration(_id bigint)
 RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  r public.registrations;
 BEGIN
-  DELETE FROM public.registrations WHERE registrationid = $1;
-  RETURN CASE WHEN FOUND THEN '' ELSE format('Регистрация %s не найдена', $1) END;
+  DELETE FROM public.registrations x WHERE x.registrationid = $1 RETURNING * INTO r;
+  IF NOT FOUND THEN
+    RETURN format('Регистрация %s не найдена', $1);
+  END IF;
+  PERFORM public.registration_changed(r.accountid, r.periodstartdate, r.periodenddate, 'Удалена регистрация', NULL);
+  RETURN '';
 END
 $$;
 
@@ -593,6 +613,8 @@ $$;
 CREATE FUNCTION public.close_registration_4death(_physicalpersonid bigint, _date date, _document_period_id_4close bigint)
 RETURNS TABLE (accountid bigint, text_error text) LANGUAGE plpgsql AS $$
 BEGIN
+  PERFORM public.registration_changed(r.accountid, $2 + 1, r.periodenddate, 'Смерть', $3)
+  FROM public.registrations r WHERE r.physicalpersonid = $1 AND r.periodenddate > $2 AND r.periodstartdate <= $2;
   RETURN QUERY
   WITH closed AS (
     UPDATE public.registrations r SET periodenddate = $2, document_period_id_4close = nullif(greatest($3, 0), 0), version = now()

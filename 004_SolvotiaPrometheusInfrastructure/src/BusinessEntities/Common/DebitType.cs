@@ -51,6 +51,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
                         obj2.Name = (string)dr[i];
                         continue;
                     }
+                    if (name == "note")
+                    {
+                        obj2.Note = (string)dr[i];
+                        continue;
+                    }
                     if (name == "code")
                     {
                         obj2.Code = (long) dr[i];
