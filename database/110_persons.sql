@@ -3,18 +3,10 @@
 -- 004's PhysicalPerson, Registration, DebitType, AccountDebitTypePeriod, DebitContract, CollectorAgencyContractPeriod,
 -- DocumentPeriod and DocumentType). Arguments arrive by position. The program's open end of a period is
 -- 9998-12-01 (Base.DatePeriodMax); a text answer is empty when all went well, else the reason shown to the user.
+-- Read from other areas: public.account_last_charge_date and public.culture_date (100), the charges and change
+-- registers (400), the payments (500), the address groups' houses (200).
 CREATE SCHEMA contract;
 CREATE SCHEMA reference_books;
-
--- A date that the program sends as text in the current culture's short form (ParserString): dd.mm.yyyy,
--- m/d/yyyy or yyyy-mm-dd; empty is NULL.
-CREATE FUNCTION public.culture_date(p_text text)
-RETURNS date LANGUAGE sql IMMUTABLE AS $$
-  SELECT CASE WHEN trim($1) = '' THEN NULL
-    WHEN $1 LIKE '%.%' THEN to_date(trim($1), 'DD.MM.YYYY')
-    WHEN $1 LIKE '%/%' THEN to_date(trim($1), 'MM/DD/YYYY')
-    ELSE trim($1)::date END
-$$;
 
 ------------------------------------------------------------------------------------------------------------------------
 -- Documents: the kinds, the events they justify, and the documents themselves with their files. A document's file
