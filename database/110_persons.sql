@@ -994,9 +994,9 @@ DECLARE
   v_accounts bigint[];
 BEGIN
   IF coalesce($2, '') <> '' THEN
-    SELECT array_agg(a.accountid) INTO v_accounts FROM public.accounts a JOIN public.company_object_links l
+    SELECT array_agg(a.accountid) INTO v_accounts FROM public.accounts a JOIN public.company_object_address_links l
       ON a.addressobjectid = l.addressobjectid OR a.addressobjectid LIKE l.addressobjectid || ',%'
-    WHERE l.companyobjectid = $2;
+    WHERE l.companyobjectid = $2 AND l.periodstartdate <= v_end AND l.periodenddate >= v_end;
   ELSE
     SELECT array_agg(a.accountid) INTO v_accounts FROM public.accounts a
     WHERE coalesce($1, '') = '' OR a.addressobjectid = $1 OR a.addressobjectid LIKE $1 || ',%';
