@@ -235,6 +235,18 @@ CREATE TABLE contract.account_debtor_inventory (
   version timestamp NOT NULL DEFAULT now()
 );
 
+-- Deletes the row of the id given from a table: answers '' when it was there, else the text given (%s the id).
+CREATE FUNCTION public.delete_by_id(p_table regclass, p_key text, p_id bigint, p_missing text)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  n integer;
+BEGIN
+  EXECUTE format('DELETE FROM %s WHERE %I = $1', p_table, p_key) USING p_id;
+  GET DIAGNOSTICS n = ROW_COUNT;
+  RETURN CASE WHEN n > 0 THEN '' ELSE format(p_missing, p_id) END;
+END
+$$;
+
 ------------------------------------------------------------------------------------------------------------------------
 -- Persons (PhysicalPersonService)
 
@@ -475,11 +487,8 @@ END
 $$;
 
 CREATE FUNCTION reference_books.delete_department_job_link_physicalperson(_id bigint)
-RETURNS text LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM reference_books.physicalperson_job_links WHERE physicalperson_job_id = $1;
-  RETURN CASE WHEN FOUND THEN '' ELSE 'Связь с сотрудником не найдена' END;
-END
+RETURNS text LANGUAGE sql AS $$
+  SELECT public.delete_by_id('reference_books.physicalperson_job_links', 'physicalperson_job_id', $1, 'Связь с сотрудником не найдена')
 $$;
 
 ------------------------------------------------------------------------------------------------------------------------
@@ -978,11 +987,8 @@ END
 $$;
 
 CREATE FUNCTION contract.delete_debit_contract(_id bigint)
-RETURNS text LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM contract.debit_contracts WHERE debitcontractid = $1;
-  RETURN CASE WHEN FOUND THEN '' ELSE format('Соглашение %s не найдено', $1) END;
-END
+RETURNS text LANGUAGE sql AS $$
+  SELECT public.delete_by_id('contract.debit_contracts', 'debitcontractid', $1, 'Соглашение %s не найдено')
 $$;
 
 -- Ends, at the close of the month given, the agreements (of the accounts at the address, or in the address group,
@@ -1059,11 +1065,8 @@ END
 $$;
 
 CREATE FUNCTION contract.delete_collector_agency_contract_period(_id bigint)
-RETURNS text LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM contract.collector_agency_contract_periods WHERE collector_agency_contract_period_id = $1;
-  RETURN CASE WHEN FOUND THEN '' ELSE format('Запись %s не найдена', $1) END;
-END
+RETURNS text LANGUAGE sql AS $$
+  SELECT public.delete_by_id('contract.collector_agency_contract_periods', 'collector_agency_contract_period_id', $1, 'Запись %s не найдена')
 $$;
 
 -- The accounts of a debt inventory (a document of type 38) with the periods of debt inventoried.
@@ -1099,9 +1102,6 @@ END
 $$;
 
 CREATE FUNCTION contract.delete_account_debtor_inventory(_id bigint)
-RETURNS text LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM contract.account_debtor_inventory WHERE account_debtor_inventory_id = $1;
-  RETURN CASE WHEN FOUND THEN '' ELSE format('Запись %s не найдена', $1) END;
-END
+RETURNS text LANGUAGE sql AS $$
+  SELECT public.delete_by_id('contract.account_debtor_inventory', 'account_debtor_inventory_id', $1, 'Запись %s не найдена')
 $$;
