@@ -24,6 +24,9 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                     Assert.Equal(new[] { "1 Текущая задолженность 2", "2 Реструктуризированная задолженность 1", "3 Задолженность, переданная коллекторам 1",
                         "4 Безнадежная к взысканию задолженность 0" }, list.Items.Cast<ListViewItem>().Select(item => string.Join(" ", item.Text, item.SubItems[1].Text, item.SubItems[2].Text)));
 
+                    list.Items[1].Selected = true;
+                    Assert.Equal("По соглашению о рассрочке", PersonsShell.Find<TextBox>(view, "tbNote").Text);
+
                     PersonsShell.Click(view, "buttonNew_Click");
                     PersonsShell.Click(view, "btnSave_Click");
                     PersonsShell.Find<Solvotia.Prometheus.Infrastructure.Components.NumericEdit>(view, "numCode").Value = 9;
