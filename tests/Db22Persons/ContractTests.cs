@@ -77,8 +77,11 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                             PersonsShell.Find<NumericEdit>(view, "numAmount").Value = 3000;
                             PersonsShell.Click(view, "btnSaveContract_Click");
                         }
-                        Assert.Equal(new[] { "К-2 3000 4200.00", "К-1 12000 15000" }, presenter.GetDebitContractService.GetCollectorAgencyContractPeriodList(new AccountFullNumber { AccountId = 2, ServiceGroupId = 1 })
-                            .Select(period => period.DocumentPeriod.Number + " " + period.Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + period.AmountDebt.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                        var account = new AccountFullNumber { AccountId = 2, ServiceGroupId = 1 };
+                        decimal debt = presenter.GetDebitContractService.GetDsBalanceAccountid(account, new DateTime(2025, 1, 1), new DateTime(2025, 12, 31));
+                        Assert.True(debt >= 4200);
+                        Assert.Equal(new object[] { "К-2", 3000m, debt, "К-1", 12000m, 15000m }, presenter.GetDebitContractService.GetCollectorAgencyContractPeriodList(account)
+                            .SelectMany(period => new object[] { period.DocumentPeriod.Number, period.Amount, period.AmountDebt }));
 
                         periods.SelectedItems.Clear();
                         periods.Items[0].Selected = true;

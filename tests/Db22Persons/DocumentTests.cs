@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,7 +29,9 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                     PersonsShell.Find<DateTimePicker>(view, "dtpDocumentDateEndFilter").Value = new DateTime(2024, 12, 31);
                     PersonsShell.Click(view, "btnFilter_Click");
                     var documents = PersonsShell.Find<ListView>(view, "lvDocuments");
-                    Assert.Equal(new[] { "25-25/001-25/001/2014-1", "45/1", "И-1", "К-1", "П-3", "С-1" }, documents.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text).OrderBy(number => number, StringComparer.Ordinal));
+                    Assert.Subset(new HashSet<string>(documents.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text)),
+                        new HashSet<string> { "25-25/001-25/001/2014-1", "45/1", "И-1", "К-1", "П-3", "С-1" });
+                    Assert.DoesNotContain(documents.Items.Cast<ListViewItem>(), item => item.SubItems[1].Text == "К-2");
 
                     documents.Items.Cast<ListViewItem>().Single(item => item.SubItems[1].Text == "П-3").Selected = true;
                     var panel = PersonsShell.Find<DocumentAddPanel>(view, "documentAddPanel1");

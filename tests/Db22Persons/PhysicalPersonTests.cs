@@ -20,7 +20,7 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                     var view = shell.Open<PhysicalPersonView>("Справочники", "Физ. лица");
                     var presenter = PersonsShell.Field<PhysicalPersonViewPresenter>(view, "_presenter");
                     var search = PersonsShell.Find<SearchObjectPanel>(view, "searchObjectPanel1");
-                    search.SearchObjectByText("сидорова анна");
+                    search.SearchObjectByText("сидорова елена");
                     Assert.Equal("Сидорова", PersonsShell.Find<TextBox>(view, "tbSurName").Text);
                     Assert.Equal("С-1", PersonsShell.Find<TextBox>(view, "tbStorageAgreementNumber").Text);
                     var registrations = PersonsShell.Find<ListView>(view, "lvRegistrations");

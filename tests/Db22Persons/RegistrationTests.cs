@@ -21,7 +21,7 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                     var presenter = PersonsShell.Field<RegistrationViewPresenter>(view, "_presenter");
                     view.ShowAccountRegistration(presenter.GetAcccounPickerService.GetAccountFullNumberByFullNumber("010000100001"));
                     var list = PersonsShell.Find<ListView>(view, "lvRegistrations");
-                    Assert.Equal(new[] { "Сидоров Пётр Иванович", "Сидорова Анна Петровна", "Сидоров Илья Петрович", "Сидоров Илья Петрович" },
+                    Assert.Equal(new[] { "Сидоров Пётр Иванович", "Сидорова Елена Викторовна", "Сидоров Илья Петрович", "Сидоров Илья Петрович" },
                         list.Items.Cast<ListViewItem>().Select(item => item.Text));
 
                     PersonsShell.Click(view, "btnNewRegistration_Click");
