@@ -7,27 +7,25 @@ using System.Windows.Forms;
 namespace Solvotia.Prometheus.Tests.Part001Core
 {
     /// <summary>
-    /// Closes the message boxes that the services show on an error (they would wait for a click) and
-    /// notes their titles, so that a test fails instead of hanging. Given an answer, it answers the other
-    /// questions so instead (an error's offer to send a report is declined), and it notes each message box's text.
+    /// Closes (or answers) the message boxes that the services show on an error (they would wait for a click) and
+    /// notes their titles and texts, so that a test fails instead of hanging.
     /// </summary>
     public sealed class DialogCloser : IDisposable
     {
         private readonly Timer _timer = new Timer { Interval = 500 };
 
-        public DialogCloser(DialogResult answer = DialogResult.None)
+        public DialogCloser()
         {
             _timer.Tick += (sender, e) =>
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
                 {
                     Closed.Add(dialog.Text);
-                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Texts.Add(text == null ? dialog.Text : (string)text.GetValue(dialog));
-                    if (answer == DialogResult.None || dialog.Text == "Ошибка")
-                        dialog.Close();
+                    Texts.Add(Convert.ToString(dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog)));
+                    if (Answer != DialogResult.None && dialog.Text != "Ошибка")
+                        dialog.DialogResult = Answer;
                     else
-                        dialog.DialogResult = answer;
+                        dialog.Close();
                 }
             };
             _timer.Start();
@@ -35,7 +33,15 @@ namespace Solvotia.Prometheus.Tests.Part001Core
 
         public List<string> Closed { get; } = new List<string>();
 
+        /// <summary>
+        /// The texts of the message boxes, in the same order.
+        /// </summary>
         public List<string> Texts { get; } = new List<string>();
+
+        /// <summary>
+        /// The answer given to a box other than an error's (Yes to a question) instead of closing it.
+        /// </summary>
+        public DialogResult Answer { get; set; }
 
         public void Dispose()
         {
