@@ -276,16 +276,17 @@ RETURNS bigint LANGUAGE sql STABLE AS $$
   SELECT count(*) FROM public.physical_persons p WHERE public.physical_person_matches(p, $1)
 $$;
 
--- The persons of an account (its tenants and the persons registered at it), then the persons not yet linked to
--- any account (just entered in the reference book), whom the account's screens may register or make its tenant.
+-- The persons of an account (its tenants, the persons registered at it and its owners of 100), then the persons not
+-- yet linked to any account (just entered in the reference book), whom the account's screens may register or make
+-- its tenant.
 CREATE FUNCTION public.get_physicalperson_4account(_physicalpersonid bigint)
 RETURNS SETOF public.physical_persons LANGUAGE sql STABLE AS $$
   SELECT p.* FROM public.physical_persons p
-    LEFT JOIN LATERAL (SELECT EXISTS (SELECT 1 FROM public.flat_lodgers l WHERE l.physicalpersonid = p.physicalpersonid AND l.accountid = $1)
-      OR EXISTS (SELECT 1 FROM public.registrations r WHERE r.physicalpersonid = p.physicalpersonid AND r.accountid = $1) AS own) o ON true
-  WHERE o.own OR NOT (EXISTS (SELECT 1 FROM public.flat_lodgers l WHERE l.physicalpersonid = p.physicalpersonid)
-    OR EXISTS (SELECT 1 FROM public.registrations r WHERE r.physicalpersonid = p.physicalpersonid))
-  ORDER BY o.own DESC, p.surname, p.name, p.middlename, p.physicalpersonid
+    CROSS JOIN LATERAL (SELECT array(SELECT l.accountid FROM public.flat_lodgers l WHERE l.physicalpersonid = p.physicalpersonid
+      UNION SELECT r.accountid FROM public.registrations r WHERE r.physicalpersonid = p.physicalpersonid
+      UNION SELECT o.own_account_id FROM public.apartment_owners o WHERE o.own_physicalperson_id = p.physicalpersonid) AS accounts) a
+  WHERE $1 = ANY (a.accounts) OR a.accounts = '{}'
+  ORDER BY $1 = ANY (a.accounts) DESC, p.surname, p.name, p.middlename, p.physicalpersonid
 $$;
 
 -- Adds or updates a person from the text the program builds (PhysicalPerson.ParserString: "name = value~ …",
