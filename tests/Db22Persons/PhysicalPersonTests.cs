@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPersonView;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
@@ -44,6 +45,47 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                 Assert.Equal(0, presenter.GetPhysicalPersonService.GetCountFinedObject("Белова Нина"));
             });
             Assert.Contains("Поле 'Фамилия' должно быть заполнено", dialogs.Texts);
+        }
+
+        [Fact]
+        public void APersonsDeathIsKeptWithItsCertificateAndEndsTheirRegistrations()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "db22-death.pdf");
+            System.IO.File.WriteAllText(file, "%PDF-1.4 свидетельство");
+            ScreenWorld.Run(world =>
+            {
+                world.Dialogs.Answer = DialogResult.Yes;
+                var view = (PhysicalPersonView)world.Open("ReferencesWorkItemController", "PhysicalPersonView");
+                var presenter = Screens.Presenter<PhysicalPersonViewPresenter>(view);
+                ScreenWorld.Find<SearchObjectPanel>(view, "searchObjectPanel1").SearchObjectByText("Кузнецова Мария");
+                try
+                {
+                    ScreenWorld.Find<DateTimePicker>(view, "dtDeathDate").Value = new DateTime(2024, 8, 15);
+                    var types = ScreenWorld.Find<ComboBox>(view, "cbDocumentType");
+                    types.SelectedItem = types.Items.Cast<DocumentType>().Single(type => type.Id == 6);
+                    ScreenWorld.Find<TextBox>(view, "tbDocumentNumber").Text = "II-ВС 123456";
+                    ScreenWorld.Find<TextBox>(view, "tbPartnerName").Text = "ЗАГС г. Энска";
+                    ScreenWorld.Find<DateTimePicker>(view, "dtDocumentDate").Value = new DateTime(2024, 8, 20);
+                    ScreenWorld.Find<TextBox>(view, "tbFilePathSource").Text = file;
+                    Screens.Click(view, "btnSave_Click");
+
+                    var person = presenter.GetPhysicalPersonService.GetPhysicalPerson(2203);
+                    var certificate = presenter.GetDocumentService.GetDocumentsById(person.DocumentPeriodId);
+                    string stored = certificate.GetFullFileName(presenter.GetSettingService.GetFolder4Documents);
+                    Assert.Equal(new object[] { new DateTime(2024, 8, 15), "II-ВС 123456", true },
+                        new object[] { person.DeathDate, certificate.Number, System.IO.File.Exists(stored) });
+                    Assert.Equal(new[] { new DateTime(2024, 8, 15) }, presenter.GetAccountService.GetRegistrationsByPhysicalPerson(person).Select(registration => registration.PeriodEndDate));
+
+                    Screens.Click(view, "btnDeleteDocument_Click");
+                    Assert.Equal(new object[] { -1L, 0L }, new object[] { presenter.GetPhysicalPersonService.GetPhysicalPerson(2203).DocumentPeriodId,
+                        world.Scalar("SELECT count(*) FROM public.physical_persons WHERE physicalpersonid = 2203 AND deathdate IS NOT NULL") });
+                    System.IO.File.Delete(stored);
+                }
+                finally
+                {
+                    world.Scalar("UPDATE public.registrations SET periodenddate = '2024-12-31', document_period_id_4close = NULL WHERE physicalpersonid = 2203");
+                }
+            });
         }
     }
 }
