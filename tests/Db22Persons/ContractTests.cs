@@ -5,7 +5,6 @@ using Solvotia.Prometheus.BillingCenterModule.Views.Account.CollectorAgencyContr
 using Solvotia.Prometheus.BillingCenterModule.Views.Account.DebitContractView;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
 
@@ -52,9 +51,7 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
             var dialogs = ScreenWorld.Run(world =>
             {
                 world.Dialogs.Answer = DialogResult.Yes;
-                var data = world.RootWorkItem.Services.Get<IDataAccessService>();
-                Action<string> execute = sql => data.ExecuteNonQuery(data.GetSqlStringCommand(sql));
-                execute("INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, date, note) VALUES (2299, 5, '2024-03-31', 'collector agency test'); " +
+                world.Scalar("INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, date, note) VALUES (2299, 5, '2024-03-31', 'collector agency test'); " +
                         "INSERT INTO calculations.charges (transactiontypeid, transactionregisterid, accountid, serviceid, servicegroupid, date, target_month, period_start_date, period_end_date, amount) " +
                         "VALUES (1, 2299, 2, 1, 1, '2024-03-01', '2024-03-01', '2024-03-01', '2024-03-31', 4200)");
                 try
@@ -87,7 +84,7 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                 }
                 finally
                 {
-                    execute("DELETE FROM registers.transaction_registers WHERE transactionregisterid = 2299");
+                    world.Scalar("DELETE FROM registers.transaction_registers WHERE transactionregisterid = 2299");
                 }
             });
             Assert.Contains(dialogs.Texts, text => text.Contains("Лицевой счет уже передан по договору № К-1"));

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountDebitTypeView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.DebitTypeView;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
-using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
 
@@ -59,6 +58,8 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                 {
                     Screens.Click(view, "btnNew_Click");
                     ScreenWorld.Find<ListView>(view, "lvDebitTypes").Items.Cast<ListViewItem>().Single(item => item.Text == "4").Selected = true;
+                    ScreenWorld.Find<DateTimePicker>(view, "dtStartDate").Value = new DateTime(2024, 5, 1);
+                    Screens.Click(view, "btnSave_Click");
                     ScreenWorld.Find<DateTimePicker>(view, "dtStartDate").Value = new DateTime(2024, 7, 15);
                     Screens.Click(view, "btnSave_Click");
                     Assert.Equal(new[] { "1 2023-12-31", "3 2024-06-30", "4 9998-12-01" }, presenter.GetDebitTypeService.GetAccountDebitTypes(account)
@@ -70,11 +71,11 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                 }
                 finally
                 {
-                    var data = world.RootWorkItem.Services.Get<IDataAccessService>();
-                    data.ExecuteNonQuery(data.GetSqlStringCommand("DELETE FROM public.account_debittype_periods WHERE accountid = 2 AND periodstartdate > '2024-01-01'; " +
-                        "UPDATE public.account_debittype_periods SET periodenddate = '9998-12-01' WHERE accountid = 2 AND periodstartdate = '2024-01-01'"));
+                    world.Scalar("DELETE FROM public.account_debittype_periods WHERE accountid = 2 AND periodstartdate > '2024-01-01'; " +
+                        "UPDATE public.account_debittype_periods SET periodenddate = '9998-12-01' WHERE accountid = 2 AND periodstartdate = '2024-01-01'");
                 }
             });
+            Assert.Contains(dialogs.Texts, text => text.Contains("меньше допустимой даты"));
         }
     }
 }
