@@ -789,14 +789,15 @@ CREATE VIEW contract.documents_read AS
 
 -- The documents of a kind (all kinds for -1; with the default kind when asked) acting in the period given, with
 -- the number, action dates, amounts and write-off mark given; of the account given (and those of no account),
--- of the service group given, of ownership when asked. A document id above 0 finds that document alone.
+-- of the service group given, of ownership when asked (the filter's call). A document id above 0 finds that document
+-- alone; a lookup by id (without the ownership flag, both dates at the open end) of no id finds none.
 CREATE FUNCTION contract.get_documents_by_filters(_documenttypeid bigint, _isincludedefaultdoctype boolean,
   _periodstart date, _periodend date, _documentnumber text, _documentstart date, _documentend date,
   _amount_min numeric, _amount_max numeric, _is_did_writeoff_filter text, _id bigint, _accountfullnumber text,
-  _servicegroupid bigint, _is_ownership boolean DEFAULT false)
+  _servicegroupid bigint, _is_ownership boolean DEFAULT NULL)
 RETURNS SETOF contract.documents_read LANGUAGE sql STABLE AS $$
   SELECT d.* FROM contract.documents_read d JOIN contract.document_types t ON t.document_type_id = d.document_type_id
-  WHERE CASE WHEN $11 > 0 THEN d.document_period_id = $11 ELSE
+  WHERE CASE WHEN $11 > 0 THEN d.document_period_id = $11 WHEN $14 IS NULL AND $3 >= '9998-12-01' THEN false ELSE
     ($1 < 0 OR d.document_type_id = $1 OR ($2 AND d.document_type_id = 0))
     AND d.period_start_date <= $4 AND d.period_end_date >= $3
     AND (coalesce($5, '') = '' OR d.document_number ILIKE '%' || trim($5) || '%')

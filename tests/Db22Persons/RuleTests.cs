@@ -59,7 +59,7 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
         }
 
         [Fact]
-        public void ATenantIsNotDeletedNorADocumentInUseOrLockedInAChargedMonthAndANameChangeIsTakenBack()
+        public void ATenantIsNotDeletedNorADocumentInUseOrLockedInAChargedMonthNoIdFindsNoDocumentAndANameChangeIsTakenBack()
         {
             ScreenWorld.Run(world =>
             {
@@ -71,6 +71,7 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                 Assert.Equal("Физическое лицо является квартиросъемщиком или зарегистрировано по лицевым счетам: 1", persons.DeletePhysiscalPerson(1));
                 Assert.Equal("Документ используется в записях таблицы collector_agency_contract_periods", documents.DeleteDocument(new DocumentPeriod(1)));
                 Assert.Equal("Документ не редактируется и добавлен в начисленном месяце: удалить его нельзя", documents.DeleteDocument(new DocumentPeriod(3)));
+                Assert.Equal(-1, documents.GetDocumentsById(-1).Id);
 
                 Assert.Equal(2203, persons.UpdatePhysicalPerson_FullName(2203, "Петрова", "Мария", "Олеговна"));
                 Assert.True(persons.AddPhysicalPersonHistory(new PhysicalPersonHistory

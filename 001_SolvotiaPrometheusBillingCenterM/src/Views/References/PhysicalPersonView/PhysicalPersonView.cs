@@ -335,29 +335,32 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
                 return;
 
 
+            // A sub-item's colour is set only when it changes: under Mono each setting repaints the list, which would
+            // draw itself anew for ever.
+            Color? color = null;
             switch (e.ColumnIndex)
             {
                 case 0:
-                    e.SubItem.ForeColor = fl.IsClosed ? Color.DarkRed : Color.Black;
+                    color = fl.IsClosed ? Color.DarkRed : Color.Black;
                     break;
                 case 1:
-                    e.SubItem.ForeColor = fl.IsClosed ? Color.DarkRed : Color.Black;
+                    color = fl.IsClosed ? Color.DarkRed : Color.Black;
                     break;
                 case 2:
                     // Sub-item tags differ by row kind: account rows carry the FlatLodger,
                     // registration rows carry the Registration, so the runtime type name selects
                     // which end date drives the colour.
-                    e.SubItem.ForeColor = ((reg.GetType().ToString() == "Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.FlatLodger") ?
+                    color = ((reg.GetType().ToString() == "Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.FlatLodger") ?
                         (fl.IsClosed ? Color.DarkRed : fl.Closed <= DateTime.Now ? Color.LightSlateGray : Color.Black) :
                                                ((Registration)reg).PeriodEndDate <= DateTime.Now ? Color.LightSlateGray : Color.Black);
                     break;
                 case 3:
-                    e.SubItem.ForeColor = reg.GetType().ToString() == "Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.FlatLodger" ?
+                    color = reg.GetType().ToString() == "Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.FlatLodger" ?
                         (fl.IsClosed ? Color.DarkRed : fl.Closed <= DateTime.Now ? Color.LightSlateGray : Color.Black) :
                                                ((Registration)reg).PeriodEndDate <= DateTime.Now ? Color.LightSlateGray : Color.Black;
                     break;
                 case 4:
-                    e.SubItem.ForeColor = reg.GetType().ToString() == "Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.FlatLodger" ?
+                    color = reg.GetType().ToString() == "Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common.FlatLodger" ?
                         (fl.IsClosed ? Color.DarkRed : fl.Closed <= DateTime.Now ? Color.LightSlateGray : Color.Black) :
                                                ((Registration)reg).PeriodEndDate <= DateTime.Now ? Color.LightSlateGray : Color.Black;
                     break;
@@ -369,10 +372,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
                     {
                         // A recalculation whose Version precedes the last charge date is shown in
                         // dark red, otherwise in dark green.
-                        e.SubItem.ForeColor = registration.Version < _presenter.GetSettingService.GetLastChargeDate ? Color.DarkRed : Color.DarkGreen;
+                        color = registration.Version < _presenter.GetSettingService.GetLastChargeDate ? Color.DarkRed : Color.DarkGreen;
                     }
                     break;
             }
+            if (color.HasValue && e.SubItem.ForeColor != color.Value)
+                e.SubItem.ForeColor = color.Value;
             // Text is drawn here after ForeColor is set; the rows with no FlatLodger tag returned
             // earlier and are not drawn here.
             e.DrawText();
