@@ -52,8 +52,8 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
             {
                 world.Dialogs.Answer = DialogResult.Yes;
                 world.Scalar("INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, date, note) VALUES (2299, 5, '2024-03-31', 'collector agency test'); " +
-                        "INSERT INTO calculations.charges (transactiontypeid, transactionregisterid, accountid, serviceid, servicegroupid, date, target_month, period_start_date, period_end_date, amount) " +
-                        "VALUES (1, 2299, 2, 1, 1, '2024-03-01', '2024-03-01', '2024-03-01', '2024-03-31', 4200)");
+                    "INSERT INTO calculations.charges (transactiontypeid, transactionregisterid, accountid, serviceid, servicegroupid, date, target_month, period_start_date, period_end_date, amount) " +
+                    "VALUES (1, 2299, 2, 1, 1, '2024-03-01', '2024-03-01', '2024-03-01', '2024-03-31', 4200)");
                 try
                 {
                     var view = (CollectorAgencyContractPeriodView)world.Open("AccountWorkItemController", "CollectorAgencyContractPeriodView");
