@@ -126,12 +126,12 @@ RETURNS boolean LANGUAGE sql STABLE AS $$
 $$;
 
 -- The controls of the screen that are set for the user's roles; a control is enabled when any of
--- them enables it. A superuser has no such limits.
+-- them enables it. A superuser has no such limits: each control set for any role is enabled for it.
 CREATE FUNCTION admin.views_view_controls_allowed_access(_value text, p_user_name text)
 RETURNS TABLE (name text, enable boolean) LANGUAGE sql STABLE AS $$
-  SELECT c.control_name, bool_or(c.enable)
+  SELECT c.control_name, bool_or(c.enable OR r.rolsuper)
   FROM admin.view_controls_access c JOIN pg_roles g ON g.rolname = c.role_name JOIN pg_roles r ON r.rolname = $2
-  WHERE c.view_name = $1 AND NOT r.rolsuper AND pg_has_role(r.oid, g.oid, 'MEMBER')
+  WHERE c.view_name = $1 AND (r.rolsuper OR pg_has_role(r.oid, g.oid, 'MEMBER'))
   GROUP BY c.control_name
 $$;
 

@@ -72,7 +72,8 @@ INSERT INTO admin.view_access (view_name, role_name) VALUES
   ('ManualRecalculationView', 'economists'),
   ('PenaltyRegisterView', 'economists');
 INSERT INTO admin.view_controls_access (view_name, control_name, role_name, enable) VALUES
-  ('AccountEditorView', 'btnSave', 'operators', false);
+  ('AccountEditorView', 'btnSave', 'operators', false),
+  ('PenaltyRegisterView', 'btnCreatePenaltyChargeTransactions', 'economists', true);
 
 -- The production calendar of 2015–2026: Saturdays, Sundays and the public holidays are days off, the working day
 -- before a holiday is shortened.
