@@ -69,6 +69,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 Assert.Equal(string.Format("{0} 2024-06-01 9998-12-01, {0} 2024-06-01 9998-12-01", id), Registrations(world, flat));
                 Assert.Equal("9998-12-01", world.Scalar("SELECT string_agg(DISTINCT periodenddate::text, ',') FROM public.account_service_periods WHERE accountid = @p0", id));
                 Assert.Equal("Прежний Тест Тестович", ScreenWorld.Find<TextBox>(screen, "tbCurrentPerson").Text);
+                AccountEditorTests.Forget(world, id);
+                world.Scalar("DELETE FROM public.physical_persons WHERE physicalpersonid = @p0", heir);
             });
             Assert.Equal(new[] { "смены отв. квартиросъемщика", "Сменить?", "Смена выполнена", "Удалить?", "Удаление завершено" }, dialogs.Closed);
             Assert.Contains("Дата смены должна быть позже даты последнего начисления 31.05.2024", dialogs.Texts[0]);

@@ -56,7 +56,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
 
         /// <summary>
         /// Runs the steps in the started program on a new account (as NewAccount) and, for a topic, the screen it
-        /// opens for the account; the message boxes are answered Yes.
+        /// opens for the account; the message boxes are answered Yes. The account goes again at the end.
         /// </summary>
         internal static DialogCloser OnNewAccount(string flat, string surname, string topic, Action<ScreenWorld, long, Control> steps)
         {
@@ -64,8 +64,28 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
             {
                 world.Dialogs.Answer = DialogResult.Yes;
                 var id = NewAccount(world, flat, surname);
-                steps(world, id, topic == null ? null : OpenFor(world, topic, id));
+                try
+                {
+                    steps(world, id, topic == null ? null : OpenFor(world, topic, id));
+                }
+                finally
+                {
+                    Forget(world, id);
+                }
             });
+        }
+
+        /// <summary>
+        /// Deletes an account that a test opened, with its registrations and its tenants, so that the other areas' tests
+        /// find the sample as it was.
+        /// </summary>
+        internal static void Forget(ScreenWorld world, long accountId)
+        {
+            var tenants = world.Scalar("SELECT array_agg(physicalpersonid) FROM public.flat_lodgers WHERE accountid = @p0", accountId);
+            world.Scalar("DELETE FROM public.registrations WHERE accountid = @p0", accountId);
+            world.Scalar("DELETE FROM public.physicalperson_history WHERE accountid = @p0", accountId);
+            world.Scalar("SELECT public.deleteaccount(@p0)", accountId);
+            world.Scalar("DELETE FROM public.physical_persons p WHERE p.physicalpersonid = ANY (@p0) AND NOT EXISTS (SELECT 1 FROM public.registrations r WHERE r.physicalpersonid = p.physicalpersonid)", tenants);
         }
 
         private static string[][] Rows(Control screen, string list, params int[] columns)
@@ -161,6 +181,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 ScreenWorld.Find<RadioButton>(editor, "rbJuridicalPerson").Checked = true;
                 ScreenWorld.Click(editor, "btnSave");
                 Assert.Equal(false, world.Scalar("SELECT isphysicalperson FROM public.accounts WHERE accountid = @p0", id));
+                Forget(world, id);
             });
             Assert.Equal(new[] { "Сохранение прервано" }, dialogs.Closed);
             Assert.Contains("дата создания лицевого(", dialogs.Texts.Single());

@@ -76,6 +76,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 Assert.Equal(id, ScreenWorld.Find<AccountPicker>(services, "accountPicker1").AccountId);
                 Assert.Contains("Отопление", Column(services, "lvServices", 0));
                 Assert.Equal(Column(screen, "lvServices", 0).Where(name => Column(services, "lvServices", 0).Contains(name)).Count(), Column(services, "lvServices", 0).Length);
+                AccountEditorTests.Forget(world, id);
             });
             Assert.Equal(new[] { "создания лицевого счета", "Создать?", "Сохранение завершено" }, dialogs.Closed);
             Assert.Contains("Не выбрана квартира или частный дом", dialogs.Texts[0]);
