@@ -534,7 +534,7 @@ RETURNS TABLE (quotatypeid bigint, serviceid bigint, name text) LANGUAGE sql STA
   ORDER BY ts.serviceid, t.quotatypeid
 $$;
 
--- The quotas of a service (of every one for none) over (part of) a period at the address, above it and below it
+-- The quotas of a service over (part of) a period at the address, above it and below it
 -- (every one for an empty address), of the utilities whose name holds the context (when given).
 CREATE FUNCTION public.get_quotas(_address text, _serviceid bigint, _periodstart date, _periodend date, _context text)
 RETURNS TABLE (quotaid bigint, address_level bigint, address text, addressobjectid text, quotatypeid bigint, utilityid bigint,
@@ -548,7 +548,7 @@ RETURNS TABLE (quotaid bigint, address_level bigint, address text, addressobject
     public.created_after_db_close(q.sourceid, q.version), q.version, q.note
   FROM public.quotas q JOIN public.address_objects a ON a.addressobjectid = q.addressobjectid
     JOIN public.utilities u ON u.utilityid = q.utilityid
-  WHERE ($2 < 1 OR q.serviceid = $2)
+  WHERE q.serviceid = $2
     AND q.periodstartdate <= coalesce($4, '9998-12-01') AND q.periodenddate >= coalesce($3, '1900-01-01')
     AND (coalesce($1, '') = '' OR public.address_covers(q.addressobjectid, $1) OR public.address_covers($1, q.addressobjectid))
     AND (coalesce($5, '') = '' OR u.name ILIKE '%' || $5 || '%')
@@ -635,14 +635,18 @@ BEGIN
 END $$;
 
 -- The quota of an account's service and kind on a date: for the account's utility then, in the heat region of its
--- address, at the nearest address at or above it (there, the quota for any number of floors first).
+-- address, at the nearest address at or above it; there, one set for its house's number of floors and wall
+-- material (public.address_house_details) before the one for any house (0 floors).
 CREATE FUNCTION public.quota_of_account(_accountid bigint, _serviceid bigint, _quotatypeid bigint, _date date)
 RETURNS SETOF public.quotas LANGUAGE sql STABLE AS $$
   SELECT q.* FROM public.accounts c JOIN public.address_objects a ON a.addressobjectid = c.addressobjectid
     JOIN public.quotas q ON q.sourceid = a.sourceid AND public.address_covers(q.addressobjectid, c.addressobjectid)
+    LEFT JOIN public.address_house_details h ON h.addressobjectid IN (a.addressobjectid, a.parentid)
+      AND $4 BETWEEN h.periodstartdate AND h.periodenddate
   WHERE c.accountid = $1 AND q.serviceid = $2 AND q.quotatypeid = $3 AND $4 BETWEEN q.periodstartdate AND q.periodenddate
     AND q.utilityid = public.account_utility_at($1, $4)
-  ORDER BY length(q.addressobjectid) DESC, q.quantity_floors, q.periodstartdate DESC LIMIT 1
+    AND (q.quantity_floors = 0 OR q.quantity_floors = h.quantity_floors AND q.material_type_id = h.material_type_id)
+  ORDER BY length(q.addressobjectid) DESC, q.quantity_floors DESC, q.periodstartdate DESC LIMIT 1
 $$;
 
 -- Electricity quotas ----------------------------------------------------------------------------------------------
