@@ -425,6 +425,19 @@ BEGIN
   RETURN '';
 END $$;
 
+-- The change register (400's registers.add_change_register) of a rate or quota added from a charged month of its heat
+-- region, so that the charges from that month on are recalculated; NULL when it starts in an open month.
+CREATE FUNCTION public.change_register_of(_recalculationtypeid bigint, _sourceid bigint, _address text, _serviceid bigint,
+  _periodstart date, _periodend date, _note text, _document_period_id bigint)
+RETURNS bigint LANGUAGE plpgsql AS $$
+BEGIN
+  IF EXISTS (SELECT 1 FROM settings.heat_regions h WHERE h.sourceid = _sourceid AND _periodstart <= h.last_charge_date) THEN
+    RETURN registers.add_change_register(_recalculationtypeid, NULL, _address, _serviceid, _periodstart, _periodend, _note,
+      _document_period_id);
+  END IF;
+  RETURN NULL;
+END $$;
+
 -- Rates ---------------------------------------------------------------------------------------------------------
 
 -- The rate of a service at an address on a date: that of the nearest address at or above it (NULL when none).
@@ -476,9 +489,11 @@ BEGIN
   END IF;
   IF _id < 1 THEN
     INSERT INTO public.rates (serviceid, addressobjectid, periodstartdate, periodenddate, quantity, quantity_juridical,
-      withvat, document_period_id, note)
+      withvat, document_period_id, note, transactionregisterid)
     VALUES (_serviceid, _address, _periodstart, _periodend, _quantity, coalesce(_quantity_juridical, 0),
-      CASE WHEN _withvat THEN 'Y' ELSE 'N' END, _document_period_id, coalesce(_note, ''));
+      CASE WHEN _withvat THEN 'Y' ELSE 'N' END, _document_period_id, coalesce(_note, ''),
+      public.change_register_of(6, (SELECT sourceid FROM public.address_objects WHERE addressobjectid = _address), _address,
+        _serviceid, _periodstart, _periodend, _note, _document_period_id));
   ELSE
     UPDATE public.rates SET serviceid = _serviceid, addressobjectid = _address, periodstartdate = _periodstart,
       periodenddate = _periodend, quantity = _quantity, quantity_juridical = coalesce(_quantity_juridical, 0),
@@ -588,10 +603,12 @@ BEGIN
   END IF;
   IF _quotaid < 1 THEN
     INSERT INTO public.quotas (addressobjectid, quotatypeid, utilityid, serviceid, sourceid, periodstartdate, periodenddate,
-      quantity, increasing_factor, quantity_higher, quantity_juridical, quantity_4odn, quantity_floors, material_type_id, note)
+      quantity, increasing_factor, quantity_higher, quantity_juridical, quantity_4odn, quantity_floors, material_type_id, note,
+      transactionregisterid)
     VALUES (_address, _quotatypeid, _utilityid, _serviceid, _sourceid, _periodstart, _periodend, _quantity,
       coalesce(_increasing_factor, -1), coalesce(_quantity_higher, -1), coalesce(_quantity_juridical, 0), coalesce(_quantity_4odn, 0),
-      coalesce(_quantity_floors, 0), coalesce(_material_type_id, 1), coalesce(_note, ''))
+      coalesce(_quantity_floors, 0), coalesce(_material_type_id, 1), coalesce(_note, ''),
+      public.change_register_of(5, _sourceid, _address, _serviceid, _periodstart, _periodend, _note, NULL))
     RETURNING quotaid INTO saved_id;
   ELSE
     UPDATE public.quotas SET addressobjectid = _address, quotatypeid = _quotatypeid, utilityid = _utilityid, serviceid = _serviceid,
@@ -702,9 +719,11 @@ BEGIN
   END IF;
   IF _quotaid < 1 THEN
     INSERT INTO public.quotas_electric (servicegroupid, addressobjectid, utilityid, periodstartdate, periodenddate, flat_count_min,
-      flat_count_max, reg_count_min, reg_count_max, quantity, increasing_factor, quantity_higher)
+      flat_count_max, reg_count_min, reg_count_max, quantity, increasing_factor, quantity_higher, transactionregisterid)
     VALUES (_servicegroupid, _address, _utilityid, _periodstart, _periodend, _flat_count_min, _flat_count_max, _reg_count_min,
-      _reg_count_max, _quantity, coalesce(_increasing_factor, -1), coalesce(_quantity_higher, -1));
+      _reg_count_max, _quantity, coalesce(_increasing_factor, -1), coalesce(_quantity_higher, -1),
+      public.change_register_of(5, (SELECT sourceid FROM settings.service_groups WHERE servicegroupid = _servicegroupid), _address,
+        NULL, _periodstart, _periodend, '', NULL));
   ELSE
     UPDATE public.quotas_electric SET servicegroupid = _servicegroupid, addressobjectid = _address, utilityid = _utilityid,
       periodstartdate = _periodstart, periodenddate = _periodend, flat_count_min = _flat_count_min, flat_count_max = _flat_count_max,
