@@ -121,11 +121,12 @@ CREATE TABLE public.quotas_electric (
   CHECK (flat_count_min <= flat_count_max AND reg_count_min <= reg_count_max)
 );
 
--- The heating seasons of an address (and below it) or of an address group (a company object).
+-- The heating seasons of an address (and below it) or of an address group (a company object: the addresses linked to
+-- it, 200's public.company_object_address_links).
 CREATE TABLE public.heating_seasons (
   heating_season_id bigserial PRIMARY KEY,
   addressobjectid text REFERENCES public.address_objects,
-  companyobjectid text REFERENCES public.company_objects,
+  companyobjectid text REFERENCES public.company_objects ON UPDATE CASCADE,
   periodstartdate date NOT NULL,
   periodenddate date NOT NULL DEFAULT '9998-12-01',
   note text NOT NULL DEFAULT '',
@@ -136,13 +137,12 @@ CREATE TABLE public.heating_seasons (
 );
 
 -- The house services (общедомовые) of a house, in a heat region, and their periods: switched on or off, with
--- the kind of quota they are charged by. House counters name the house service they measure.
+-- the kind of quota they are charged by. A house counter (300's public.counters) has a house service of its own.
 CREATE TABLE public.house_services (
   houseserviceid bigserial PRIMARY KEY,
   addressobjectid text NOT NULL REFERENCES public.address_objects,
   serviceid bigint NOT NULL REFERENCES public.services,
-  sourceid bigint NOT NULL REFERENCES settings.heat_regions,
-  UNIQUE (addressobjectid, serviceid, sourceid)
+  sourceid bigint NOT NULL REFERENCES settings.heat_regions
 );
 
 CREATE TABLE public.house_service_periods (
@@ -608,7 +608,7 @@ BEGIN
     VALUES (_address, _quotatypeid, _utilityid, _serviceid, _sourceid, _periodstart, _periodend, _quantity,
       coalesce(_increasing_factor, -1), coalesce(_quantity_higher, -1), coalesce(_quantity_juridical, 0), coalesce(_quantity_4odn, 0),
       coalesce(_quantity_floors, 0), coalesce(_material_type_id, 1), coalesce(_note, ''),
-      public.change_register_of(5, _sourceid, _address, _serviceid, _periodstart, _periodend, _note, NULL))
+      public.change_register_of(17, _sourceid, _address, _serviceid, _periodstart, _periodend, _note, NULL))
     RETURNING quotaid INTO saved_id;
   ELSE
     UPDATE public.quotas SET addressobjectid = _address, quotatypeid = _quotatypeid, utilityid = _utilityid, serviceid = _serviceid,
@@ -722,7 +722,7 @@ BEGIN
       flat_count_max, reg_count_min, reg_count_max, quantity, increasing_factor, quantity_higher, transactionregisterid)
     VALUES (_servicegroupid, _address, _utilityid, _periodstart, _periodend, _flat_count_min, _flat_count_max, _reg_count_min,
       _reg_count_max, _quantity, coalesce(_increasing_factor, -1), coalesce(_quantity_higher, -1),
-      public.change_register_of(5, (SELECT sourceid FROM settings.service_groups WHERE servicegroupid = _servicegroupid), _address,
+      public.change_register_of(17, (SELECT sourceid FROM settings.service_groups WHERE servicegroupid = _servicegroupid), _address,
         NULL, _periodstart, _periodend, '', NULL));
   ELSE
     UPDATE public.quotas_electric SET servicegroupid = _servicegroupid, addressobjectid = _address, utilityid = _utilityid,
@@ -768,8 +768,9 @@ $$;
 
 -- Heating seasons -----------------------------------------------------------------------------------------------
 
--- The heating seasons over (part of) a period of the address (above it and below it) and of the address group
--- (every one when neither is given). A group's season shows the group as its address.
+-- The heating seasons over (part of) a period of the address (above it and below it, and of the groups linked to
+-- those addresses then) and of the address group (every one when neither is given). A group's season shows the group
+-- as its address.
 CREATE FUNCTION public.get_heating_seasons(_address text, _addressgroup text, _periodstart date, _periodend date)
 RETURNS TABLE (heating_season_id bigint, address_level bigint, address text, addressobjectid text, periodstartdate date,
   periodenddate date, event_user text, created_after_db_close boolean, version timestamp, note text) LANGUAGE sql STABLE AS $$
@@ -780,7 +781,10 @@ RETURNS TABLE (heating_season_id bigint, address_level bigint, address text, add
     LEFT JOIN public.company_objects o ON o.companyobjectid = s.companyobjectid
   WHERE s.periodstartdate <= $4 AND s.periodenddate >= $3
     AND (coalesce($1, '') = '' AND coalesce($2, '') = ''
-      OR coalesce($1, '') <> '' AND (public.address_covers(s.addressobjectid, $1) OR public.address_covers($1, s.addressobjectid))
+      OR coalesce($1, '') <> '' AND (public.address_covers(s.addressobjectid, $1) OR public.address_covers($1, s.addressobjectid)
+        OR EXISTS (SELECT 1 FROM public.company_object_address_links l WHERE l.companyobjectid = s.companyobjectid
+          AND (public.address_covers(l.addressobjectid, $1) OR public.address_covers($1, l.addressobjectid))
+          AND l.periodstartdate <= s.periodenddate AND l.periodenddate >= s.periodstartdate))
       OR s.companyobjectid = $2)
   ORDER BY coalesce(s.addressobjectid, s.companyobjectid), s.periodstartdate
 $$;
@@ -860,14 +864,23 @@ END $$;
 
 -- House services --------------------------------------------------------------------------------------------------
 
--- The periods of the house services of a house in a heat region.
+-- The house service of a service at a house in a heat region that no house counter has.
+CREATE FUNCTION public.house_service_of(_address text, _serviceid bigint, _sourceid bigint)
+RETURNS bigint LANGUAGE sql STABLE AS $$
+  SELECT h.houseserviceid FROM public.house_services h
+  WHERE h.addressobjectid = $1 AND h.serviceid = $2 AND h.sourceid = $3
+    AND NOT EXISTS (SELECT 1 FROM public.counters c WHERE c.houseserviceid = h.houseserviceid)
+  ORDER BY h.houseserviceid LIMIT 1
+$$;
+
+-- The periods of the house services of a house in a heat region (those of its house counters left out).
 CREATE FUNCTION public.get_house_service_period(_address text, _sourceid bigint)
 RETURNS TABLE (houseserviceid bigint, address text, serviceid bigint, sourceid bigint, quotatypeid bigint, periodstartdate date,
   periodenddate date, isactive boolean, transactionregisterid bigint, change_comment text, version timestamp) LANGUAGE sql STABLE AS $$
   SELECT h.houseserviceid, h.addressobjectid, h.serviceid, h.sourceid, p.quotatypeid, p.periodstartdate, p.periodenddate,
     p.isactive, p.transactionregisterid, p.change_comment, p.version
   FROM public.house_services h JOIN public.house_service_periods p ON p.houseserviceid = h.houseserviceid
-  WHERE h.addressobjectid = $1 AND h.sourceid = $2
+  WHERE h.addressobjectid = $1 AND h.sourceid = $2 AND NOT EXISTS (SELECT 1 FROM public.counters c WHERE c.houseserviceid = h.houseserviceid)
   ORDER BY h.serviceid, p.periodstartdate
 $$;
 
@@ -891,9 +904,11 @@ BEGIN
   IF _periodstartdate IS NULL OR _periodenddate IS NULL OR _periodstartdate > _periodenddate THEN
     RETURN 'Выбран некорректный период';
   END IF;
-  INSERT INTO public.house_services (addressobjectid, serviceid, sourceid) VALUES (_address, _serviceid, _sourceid)
-  ON CONFLICT (addressobjectid, serviceid, sourceid) DO NOTHING;
-  SELECT houseserviceid INTO hs FROM public.house_services WHERE addressobjectid = _address AND serviceid = _serviceid AND sourceid = _sourceid;
+  hs := public.house_service_of(_address, _serviceid, _sourceid);
+  IF hs IS NULL THEN
+    INSERT INTO public.house_services (addressobjectid, serviceid, sourceid) VALUES (_address, _serviceid, _sourceid)
+    RETURNING houseserviceid INTO hs;
+  END IF;
   DELETE FROM public.house_service_periods
   WHERE houseserviceid = hs AND periodstartdate >= _periodstartdate AND periodenddate <= _periodenddate;
   INSERT INTO public.house_service_periods (houseserviceid, periodstartdate, periodenddate, isactive, quotatypeid,
