@@ -98,10 +98,9 @@ namespace Solvotia.Prometheus.Tests.Db24Services
             return workItem.Items.AddNew<T>();
         }
 
-        private static object Scalar(string sql)
+        private static object Scalar(string sql, params object[] values)
         {
-            var data = new WorkItem().Services.AddNew<DataAccessService, IDataAccessService>();
-            return data.ExecuteScalar(data.GetSqlStringCommand(sql));
+            return ServiceScreens.Scalar(new WorkItem().Services.AddNew<DataAccessService, IDataAccessService>(), sql, values);
         }
 
         [Fact]
@@ -130,25 +129,27 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         public void AnAccountsQuotaIsThatOfItsUtilityOnTheDateAtTheNearestAddressAndForElectricityOfItsRoomsAndPeople()
         {
             var utilities = Service<UtilityService>();
-            Func<string, object> quota = args => Scalar("SELECT quantity FROM public.quota_of_account(" + args + ")");
-            Assert.Equal(4.50m, quota("1, 3, 1, '2023-06-01'"));
-            Assert.Equal(4.90m, quota("1, 3, 1, '2024-06-01'"));
-            Assert.Equal(3.80m, quota("2, 3, 1, '2024-06-01'"));
-            Assert.Null(quota("1, 3, 4, '2024-06-01'"));
+            Func<long, long, long, DateTime, object> quota = (account, service, type, date) =>
+                Scalar("SELECT quantity FROM public.quota_of_account(@p0, @p1, @p2, @p3::date)", account, service, type, date);
+            Assert.Equal(4.50m, quota(1, 3, 1, new DateTime(2023, 6, 1)));
+            Assert.Equal(4.90m, quota(1, 3, 1, new DateTime(2024, 6, 1)));
+            Assert.Equal(3.80m, quota(2, 3, 1, new DateTime(2024, 6, 1)));
+            Assert.Null(quota(1, 3, 4, new DateTime(2024, 6, 1)));
             try
             {
                 var stove = new AccountUtility { AccountId = 1, Utility = new Utility(3), PeriodStartDate = new DateTime(2025, 1, 1), PeriodEndDate = new DateTime(2025, 3, 31) };
                 Assert.True(utilities.AddAccountUtility(stove) > 0);
                 Assert.Equal(new[] { "1: 2015-01-01 2024-12-31", "3: 2025-01-01 2025-03-31", "1: 2025-04-01 9998-12-01" }, utilities.GetAccountUtilities(1)
                     .Select(period => string.Format("{0}: {1:yyyy-MM-dd} {2:yyyy-MM-dd}", period.Utility.Id, period.PeriodStartDate, period.PeriodEndDate)));
-                Assert.Null(quota("1, 3, 1, '2025-02-01'"));
-                Assert.Equal(4.90m, quota("1, 3, 1, '2025-04-01'"));
+                Assert.Null(quota(1, 3, 1, new DateTime(2025, 2, 1)));
+                Assert.Equal(4.90m, quota(1, 3, 1, new DateTime(2025, 4, 1)));
 
-                Func<string, object> electric = args => Scalar("SELECT quantity FROM public.quota_electric_of_account(1, 300, '2025-02-01', " + args + ")");
-                Assert.Equal(168m, electric("1, 1"));
-                Assert.Equal(104m, electric("1, 2"));
-                Assert.Equal(211m, electric("2, 1"));
-                Assert.Null(electric("3, 1"));
+                Func<long, long, object> electric = (rooms, people) =>
+                    Scalar("SELECT quantity FROM public.quota_electric_of_account(1, 300, '2025-02-01', @p0, @p1)", rooms, people);
+                Assert.Equal(168m, electric(1, 1));
+                Assert.Equal(104m, electric(1, 2));
+                Assert.Equal(211m, electric(2, 1));
+                Assert.Null(electric(3, 1));
             }
             finally
             {
