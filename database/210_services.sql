@@ -4,13 +4,13 @@
 -- norms) by address and period, the heating seasons, the services of houses, the archival services, the
 -- addresses excluded from a heat region's bill settings and the report templates. Arguments arrive by position.
 -- An address applies to the objects below it: an address object's id is the full address, its parts from the
--- company down joined by commas, so "a applies to x" reads x = a OR x LIKE a || ',%'. Open periods end on
--- 9998-12-01 (004's Base.DatePeriodMax).
+-- company down joined by commas, so "a applies to x" reads: x is a, or x begins with a and a comma. Open periods end
+-- on 9998-12-01 (004's Base.DatePeriodMax).
 
--- Whether the address (or address group) a lies at x or above it.
+-- Whether the address a is the address x or lies above it.
 CREATE FUNCTION public.address_covers(a text, x text)
 RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
-  SELECT x = a OR x LIKE a || ',%'
+  SELECT x = a OR left(x, length(a) + 1) = a || ','
 $$;
 
 -- The services of a service group over time.
