@@ -64,7 +64,8 @@ INSERT INTO public.quotas_electric (servicegroupid, addressobjectid, utilityid, 
 INSERT INTO public.heating_seasons (addressobjectid, companyobjectid, periodstartdate, periodenddate, note) VALUES
   ('Компания-пример,Приморский край', NULL, '2023-10-01', '2024-05-15', 'Постановление администрации'),
   ('Компания-пример,Приморский край', NULL, '2024-10-01', '9998-12-01', ''),
-  (NULL, 'Компания-пример,Котельные,Котельная №1', '2024-09-25', '9998-12-01', 'Ранний пуск котельной');
+  (NULL, (SELECT companyobjectid FROM public.company_objects WHERE companyobjecttypeid = 4 AND level_last = 'Котельная №1'),
+   '2024-09-25', '9998-12-01', 'Ранний пуск котельной');
 
 INSERT INTO public.house_services (addressobjectid, serviceid, sourceid) VALUES
   ('Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5', 70, 1);

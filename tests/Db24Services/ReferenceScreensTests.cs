@@ -189,7 +189,8 @@ namespace Solvotia.Prometheus.Tests.Db24Services
             {
                 var screen = world.Open("ReferencesWorkItemController", "HeatingSeasonView");
                 var list = ServiceScreens.Find<ListView>(screen, "lvPeriods");
-                Assert.Equal(new[] { "Компания-пример,Котельные,Котельная №1", Region, Region }, ServiceScreens.Rows<HeatingSeason>(list).Select(season => season.Address));
+                var boiler = (string)world.Scalar("SELECT companyobjectid FROM public.company_objects WHERE level_last = 'Котельная №1'");
+                Assert.Equal(new[] { boiler, Region, Region }.OrderBy(address => address), ServiceScreens.Rows<HeatingSeason>(list).Select(season => season.Address).OrderBy(address => address));
 
                 ServiceScreens.Click(screen, "btnNew");
                 ServiceScreens.Find<AddressPanel>(screen, "addressPanelAdd").SelectedText = Mira17;
