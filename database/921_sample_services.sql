@@ -67,8 +67,9 @@ INSERT INTO public.heating_seasons (addressobjectid, companyobjectid, periodstar
   (NULL, (SELECT companyobjectid FROM public.company_objects WHERE companyobjecttypeid = 4 AND level_last = 'Котельная №1'),
    '2024-09-25', '9998-12-01', 'Ранний пуск котельной');
 
-INSERT INTO public.house_services (addressobjectid, serviceid, sourceid) VALUES
-  ('Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5', 70, 1);
+INSERT INTO public.house_services (houseserviceid, addressobjectid, serviceid, sourceid) VALUES
+  (1, 'Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5', 70, 1);
+SELECT setval('public.house_services_houseserviceid_seq', 1);
 INSERT INTO public.house_service_periods (houseserviceid, periodstartdate, isactive, quotatypeid, change_comment) VALUES
   (1, '2015-01-01', true, 1, 'Договор управления');
 

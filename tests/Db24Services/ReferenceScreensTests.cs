@@ -178,7 +178,7 @@ namespace Solvotia.Prometheus.Tests.Db24Services
                 Assert.Equal(new[] { "Сохранение завершено", "Сохранение прервано" }, world.Dialogs.Closed);
 
                 Assert.Equal("", ServiceScreens.PresenterOf<ArchivalServicesViewPresenter>(screen).GetServiceService.DeleteArchivalService(added.Id));
-                Assert.Equal(1L, world.Scalar("SELECT count(*) FROM public.archival_services"));
+                Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.archival_services WHERE addressobjectid = @p0", Lenina5));
             });
         }
 
@@ -205,7 +205,7 @@ namespace Solvotia.Prometheus.Tests.Db24Services
                 var closed = quotas.GetHeatingSeasons(new FiltersGroup { Address = Mira17 }).Single(season => season.Address == Mira17);
                 Assert.Equal(new object[] { new DateTime(2026, 5, 15), "Конец сезона" }, new object[] { closed.PeriodEndDate, closed.Note });
                 Assert.Equal("", quotas.DeleteHeatingSeason(closed));
-                Assert.Equal(3L, world.Scalar("SELECT count(*) FROM public.heating_seasons"));
+                Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.heating_seasons WHERE addressobjectid = @p0", Mira17));
             });
         }
     }

@@ -55,8 +55,8 @@ namespace Solvotia.Prometheus.Tests.Db24Services
                 }
                 finally
                 {
-                    world.Scalar("DELETE FROM public.house_service_periods WHERE periodstartdate > '2015-01-01'; " +
-                                 "UPDATE public.house_service_periods SET periodenddate = '9998-12-01'");
+                    world.Scalar("DELETE FROM public.house_service_periods WHERE houseserviceid = 1 AND periodstartdate > '2015-01-01'; " +
+                                 "UPDATE public.house_service_periods SET periodenddate = '9998-12-01' WHERE houseserviceid = 1");
                 }
             });
         }
@@ -83,7 +83,7 @@ namespace Solvotia.Prometheus.Tests.Db24Services
                 }
                 finally
                 {
-                    world.Scalar("DELETE FROM public.report_templates WHERE reporttemplateid > 1; UPDATE public.report_templates SET isactive = true");
+                    world.Scalar("DELETE FROM public.report_templates WHERE filename = 'Иск.rdlc'; UPDATE public.report_templates SET isactive = true WHERE reporttemplateid = 1");
                 }
             });
         }
@@ -153,7 +153,7 @@ namespace Solvotia.Prometheus.Tests.Db24Services
             }
             finally
             {
-                Scalar("DELETE FROM public.account_utilities WHERE accountid = 1 AND accountutilityid <> 2401; " +
+                Scalar("DELETE FROM public.account_utilities WHERE accountid = 1 AND periodstartdate >= '2025-01-01'; " +
                        "UPDATE public.account_utilities SET periodenddate = '9998-12-01' WHERE accountutilityid = 2401");
             }
         }
