@@ -3,10 +3,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Solvotia.Prometheus.BillingCenterModule.Interface.BusinessEntities;
-using Solvotia.Prometheus.BillingCenterModule.Views.References.AddQuotaElectricView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.AddQuotaView;
-using Solvotia.Prometheus.BillingCenterModule.Views.References.ArchivalServicesView;
-using Solvotia.Prometheus.BillingCenterModule.Views.References.BillSettingsView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.HeatingSeasonView;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.RateView;
 using Solvotia.Prometheus.Infrastructure.Components;
@@ -14,6 +11,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db24Services
@@ -32,15 +30,15 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         [Fact]
         public void TheRatesOfAnAddressAndThoseAboveItAreListedAndARateIsAddedClosedAndDeleted()
         {
-            ServiceScreens.Run(world =>
+            ScreenWorld.Run(world =>
             {
                 var screen = world.Open("ReferencesWorkItemController", "RateView");
-                ServiceScreens.Find<AddressPanel>(screen, "addressPanel").SelectedText = Mira17;
-                var upkeep = ServiceScreens.Rows<Rate>(ServiceScreens.Find<ListView>(screen, "listViewRate")).Where(rate => rate.Service.Id == 70).ToList();
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = Mira17;
+                var upkeep = ScreenRows.Rows<Rate>(ScreenWorld.Find<ListView>(screen, "listViewRate")).Where(rate => rate.Service.Id == 70).ToList();
                 Assert.Equal(new[] { Region, Mira17 }, upkeep.Select(rate => rate.Address));
                 Assert.Equal(new[] { 28.50m, 32.00m }, upkeep.Select(rate => rate.Quantity));
 
-                var rates = ServiceScreens.PresenterOf<RateViewPresenter>(screen).GetRateService;
+                var rates = ScreenRows.PresenterOf<RateViewPresenter>(screen).GetRateService;
                 var rate = NewRate(new DateTime(2025, 1, 1), 30.10m);
                 var next = NewRate(new DateTime(2025, 6, 1), 31.00m);
                 Assert.Equal("", rates.SaveRate(rate));
@@ -51,10 +49,16 @@ namespace Solvotia.Prometheus.Tests.Db24Services
                 Assert.Equal("", rates.SaveRate(next));
                 Assert.Equal(31.00m, rates.GetRateQuantity(Lenina5 + ",кв. 12", 70, new DateTime(2025, 6, 1)));
 
-                next.Id = (long)world.Scalar("SELECT rateid FROM public.rates WHERE addressobjectid = @p0 AND quantity = 31", Lenina5);
-                Assert.Equal("", rates.DeleteRate(next));
-                Assert.Equal("", rates.DeleteRate(rate));
                 Assert.Equal("По тарифу уже есть начисления, его можно только закрыть", rates.DeleteRate(upkeep[0]));
+                ScreenWorld.Find<CheckBox>(screen, "checkBoxDateFilter").Checked = false;
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = Lenina5;
+                var list = ScreenWorld.Find<ListView>(screen, "listViewRate");
+                world.Dialogs.Answer = DialogResult.Yes;
+                foreach (var quantity in new[] { 30.10m, 31.00m })
+                {
+                    ScreenRows.Select(list, row => row.Tag is Rate && ((Rate)row.Tag).Quantity == quantity);
+                    ScreenWorld.Click(screen, "btnDelete");
+                }
                 Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.rates WHERE addressobjectid = @p0", Lenina5));
             });
         }
@@ -71,29 +75,32 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         [Fact]
         public void AServicesQuotasAreListedByUtilityAndOneIsAddedFromTheScreensFieldsOnceItsTypeIsChosen()
         {
-            ServiceScreens.Run(world =>
+            ScreenWorld.Run(world =>
             {
                 var screen = world.Open("ReferencesWorkItemController", "AddQuotaView");
-                var services = ServiceScreens.Find<ComboBox>(screen, "cbService");
+                var services = ScreenWorld.Find<ComboBox>(screen, "cbService");
                 services.SelectedItem = services.Items.OfType<Service>().Single(service => service.Id == 3);
-                ServiceScreens.Find<AddressPanel>(screen, "addressPanel").SelectedText = Mira17;
-                var list = ServiceScreens.Find<ListView>(screen, "lvQuota");
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = Mira17;
+                var list = ScreenWorld.Find<ListView>(screen, "lvQuota");
                 Assert.Equal(new[] { "2: 3.50 " + Region, "2: 3.80 " + Mira17, "1: 4.50 " + Region, "1: 4.90 " + Region },
-                    ServiceScreens.Rows<Quota>(list).Select(quota => string.Format(CultureInfo.InvariantCulture, "{0}: {1} {2}", quota.Utility.Id, quota.Quantity, quota.Address)));
+                    ScreenRows.Rows<Quota>(list).Select(quota => string.Format(CultureInfo.InvariantCulture, "{0}: {1} {2}", quota.Utility.Id, quota.Quantity, quota.Address)));
 
-                ServiceScreens.Select(list, row => row.Text == Base.HeaderForAddNew && ((Utility)row.Group.Tag).Id == 1);
-                ServiceScreens.Find<NumericEdit>(screen, "nudQuotaValue").Value = 5.1m;
-                ServiceScreens.Click(screen, "btnSaveQuota");
-                Assert.Equal(new[] { "Операция прервана" }, world.Dialogs.Closed);
-                var types = ServiceScreens.Find<ComboBox>(screen, "cbQuotaType");
+                ScreenRows.Select(list, row => row.Text == Base.HeaderForAddNew && ((Utility)row.Group.Tag).Id == 1);
+                ScreenWorld.Find<NumericEdit>(screen, "nudQuotaValue").Value = 5.1m;
+                ScreenWorld.Click(screen, "btnSaveQuota");
+                Assert.Contains("Нужно выбрать значение в поле 'Тип норматива'", world.Dialogs.Texts.Single());
+                var types = ScreenWorld.Find<ComboBox>(screen, "cbQuotaType");
                 types.SelectedItem = types.Items.OfType<QuotaType>().Single(type => type.Id == 1);
-                ServiceScreens.Click(screen, "btnSaveQuota");
-                var added = ServiceScreens.Rows<Quota>(list).Single(quota => quota.Quantity == 5.1m);
+                ScreenWorld.Click(screen, "btnSaveQuota");
+                var added = ScreenRows.Rows<Quota>(list).Single(quota => quota.Quantity == 5.1m);
                 Assert.Equal(new object[] { Mira17, 1L, 1L, new DateTime(2024, 6, 1) }, new object[] { added.Address, added.Utility.Id, added.QuotaType.Id, added.StartDate });
 
-                var quotas = ServiceScreens.PresenterOf<AddQuotaViewPresenter>(screen).GetQuotaService;
-                Assert.Equal("По нормативу уже есть начисления, его можно только закрыть", quotas.DeleteQuota(ServiceScreens.Rows<Quota>(list)[0]));
-                Assert.Equal("", quotas.DeleteQuota(added));
+                var quotas = ScreenRows.PresenterOf<AddQuotaViewPresenter>(screen).GetQuotaService;
+                Assert.Equal("По нормативу уже есть начисления, его можно только закрыть", quotas.DeleteQuota(ScreenRows.Rows<Quota>(list)[0]));
+                world.Dialogs.Answer = DialogResult.Yes;
+                ScreenRows.Select(list, row => row.Tag == added);
+                ScreenWorld.Click(screen, "btnDelete");
+                Assert.Equal("Удаление завершено", world.Dialogs.Closed.Last());
                 Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.quotas WHERE quantity = 5.1"));
             });
         }
@@ -101,28 +108,30 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         [Fact]
         public void ElectricityQuotasAreListedByUtilityAndOneForOtherRoomsIsAddedWhileOverlappingCountsAreRefused()
         {
-            ServiceScreens.Run(world =>
+            ScreenWorld.Run(world =>
             {
                 var screen = world.Open("ReferencesWorkItemController", "AddQuotaElectricView");
-                var list = ServiceScreens.Find<ListView>(screen, "lvQuota");
-                Assert.Equal(new[] { "4: 1-1 1-1 134", "3: 1-1 1-1 168", "3: 1-1 2-2 104", "3: 2-2 1-1 211" }, ServiceScreens.Rows<QuotaElectric>(list)
+                var list = ScreenWorld.Find<ListView>(screen, "lvQuota");
+                Assert.Equal(new[] { "4: 1-1 1-1 134", "3: 1-1 1-1 168", "3: 1-1 2-2 104", "3: 2-2 1-1 211" }, ScreenRows.Rows<QuotaElectric>(list)
                     .Select(quota => string.Format("{0}: {1}-{2} {3}-{4} {5}", quota.Utility.Id, quota.FlatCountMin, quota.FlatCountMax, quota.RegCountMin, quota.RegCountMax, quota.Quantity)));
 
-                ServiceScreens.Select(list, row => row.Text == Base.HeaderForAddNew && ((Utility)row.Group.Tag).Id == 3);
-                ServiceScreens.Find<NumericEdit>(screen, "numFlatMin").Value = 1;
-                ServiceScreens.Find<NumericEdit>(screen, "numFlatMax").Value = 2;
-                ServiceScreens.Find<NumericEdit>(screen, "numRegMin").Value = 1;
-                ServiceScreens.Find<NumericEdit>(screen, "numRegMax").Value = 1;
-                ServiceScreens.Find<NumericEdit>(screen, "numQuotaValue").Value = 240;
-                ServiceScreens.Click(screen, "btnSaveQuota");
-                Assert.Equal(new[] { "Сохранение прервано" }, world.Dialogs.Closed);
-                ServiceScreens.Find<NumericEdit>(screen, "numFlatMin").Value = 3;
-                ServiceScreens.Find<NumericEdit>(screen, "numFlatMax").Value = 3;
-                ServiceScreens.Click(screen, "btnSaveQuota");
-                var added = ServiceScreens.Rows<QuotaElectric>(list).Single(quota => quota.Quantity == 240);
+                ScreenRows.Select(list, row => row.Text == Base.HeaderForAddNew && ((Utility)row.Group.Tag).Id == 3);
+                ScreenWorld.Find<NumericEdit>(screen, "numFlatMin").Value = 1;
+                ScreenWorld.Find<NumericEdit>(screen, "numFlatMax").Value = 2;
+                ScreenWorld.Find<NumericEdit>(screen, "numRegMin").Value = 1;
+                ScreenWorld.Find<NumericEdit>(screen, "numRegMax").Value = 1;
+                ScreenWorld.Find<NumericEdit>(screen, "numQuotaValue").Value = 240;
+                ScreenWorld.Click(screen, "btnSaveQuota");
+                Assert.Contains("Норматив пересекается с нормативом 168 (комнат от 1 до 1, проживающих от 1 до 1", world.Dialogs.Texts.Single());
+                ScreenWorld.Find<NumericEdit>(screen, "numFlatMin").Value = 3;
+                ScreenWorld.Find<NumericEdit>(screen, "numFlatMax").Value = 3;
+                ScreenWorld.Click(screen, "btnSaveQuota");
+                var added = ScreenRows.Rows<QuotaElectric>(list).Single(quota => quota.Quantity == 240);
                 Assert.Equal(new object[] { Region, 1L, 3L, 3L }, new object[] { added.Address, added.ServiceGroupId, added.FlatCountMin, added.FlatCountMax });
 
-                ServiceScreens.PresenterOf<AddQuotaElectricViewPresenter>(screen).GetQuotaService.DeleteQuotaElectric(added);
+                world.Dialogs.Answer = DialogResult.Yes;
+                ScreenRows.Select(list, row => row.Tag == added);
+                ScreenWorld.Click(screen, "btnDelete");
                 Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.quotas_electric WHERE quantity = 240"));
             });
         }
@@ -130,25 +139,27 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         [Fact]
         public void AnAddressIsLeftOutOfItsHeatRegionsBillSettingsOnceAndLinkedBack()
         {
-            ServiceScreens.Run(world =>
+            ScreenWorld.Run(world =>
             {
                 var screen = world.Open("ReferencesWorkItemController", "BillSettingsView");
-                ServiceScreens.Find<TabControl>(screen, "tabControl1").SelectedTab = ServiceScreens.Find<TabPage>(screen, "tabPageExclusionAddressSource");
+                ScreenWorld.Find<TabControl>(screen, "tabControl1").SelectedTab = ScreenWorld.Find<TabPage>(screen, "tabPageExclusionAddressSource");
                 Application.DoEvents();
-                var list = ServiceScreens.Find<ListView>(screen, "lvAddressObject");
+                var list = ScreenWorld.Find<ListView>(screen, "lvAddressObject");
                 Assert.Equal(new[] { Mira17 }, list.Items.Cast<ListViewItem>().Select(row => row.Text));
 
-                ServiceScreens.Select(list, row => true);
-                var panel = ServiceScreens.Find<AddressPanel>(screen, "addressPanel");
+                ScreenRows.Select(list, row => true);
+                var panel = ScreenWorld.Find<AddressPanel>(screen, "addressPanel");
                 panel.SelectedText = Lenina5;
-                ServiceScreens.Click(screen, "btnAddressLinkAdd");
+                ScreenWorld.Click(screen, "btnAddressLinkAdd");
                 Assert.Equal(new[] { Lenina5, Mira17 }, list.Items.Cast<ListViewItem>().Select(row => row.Text));
                 panel.SelectedText = Lenina5;
-                ServiceScreens.Click(screen, "btnAddressLinkAdd");
-                Assert.Equal("Внимание", world.Dialogs.Closed.Last());
+                ScreenWorld.Click(screen, "btnAddressLinkAdd");
+                Assert.Equal("Адрес уже связан с выбранной УК", world.Dialogs.Texts.Last());
 
-                var groups = ServiceScreens.PresenterOf<BillSettingsViewPresenter>(screen).GetServiceGroupService;
-                Assert.Equal("", groups.DeleteExclusionAddressSourceLink(Convert.ToInt64(list.Items[0].Tag)));
+                world.Dialogs.Answer = DialogResult.Yes;
+                ScreenRows.Select(list, row => row.Text == Lenina5);
+                ScreenWorld.Click(screen, "btnAddressLinkDelete");
+                Assert.Equal(new[] { Mira17 }, list.Items.Cast<ListViewItem>().Select(row => row.Text));
                 Assert.Equal(0L, world.Scalar("SELECT count(*) FROM settings.exclusion_address_source_links WHERE addressobjectid = @p0", Lenina5));
             });
         }
@@ -156,28 +167,31 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         [Fact]
         public void AnArchivalServiceIsSavedForWholeMonthsInTheServiceGroupThatChargedItThen()
         {
-            ServiceScreens.Run(world =>
+            ScreenWorld.Run(world =>
             {
                 var screen = world.Open("ReferencesWorkItemController", "ArchivalServicesView");
-                var panel = ServiceScreens.Find<AddressPanel>(screen, "addressPanel");
+                var panel = ScreenWorld.Find<AddressPanel>(screen, "addressPanel");
                 panel.SelectedText = Mira17;
-                var services = ServiceScreens.Find<ComboBox>(screen, "cbService");
+                var services = ScreenWorld.Find<ComboBox>(screen, "cbService");
                 services.SelectedItem = services.Items.OfType<Service>().Single(service => service.Id == 80);
-                var list = ServiceScreens.Find<ListView>(screen, "lvArchivalServices");
-                Assert.Equal(new[] { new DateTime(2017, 1, 1) }, ServiceScreens.Rows<ArchivalService>(list).Select(service => service.PeriodStartDate));
+                var list = ScreenWorld.Find<ListView>(screen, "lvArchivalServices");
+                Assert.Equal(new[] { new DateTime(2017, 1, 1) }, ScreenRows.Rows<ArchivalService>(list).Select(service => service.PeriodStartDate));
 
                 panel.SelectedText = Lenina5;
-                ServiceScreens.Find<DateTimePicker>(screen, "dtpStart").Value = new DateTime(2018, 3, 10);
-                ServiceScreens.Find<DateTimePicker>(screen, "dtpEnd").Checked = true;
-                ServiceScreens.Find<DateTimePicker>(screen, "dtpEnd").Value = new DateTime(2019, 5, 3);
-                ServiceScreens.Click(screen, "btnSave");
-                var added = ServiceScreens.Rows<ArchivalService>(list).Single();
+                ScreenWorld.Find<DateTimePicker>(screen, "dtpStart").Value = new DateTime(2018, 3, 10);
+                ScreenWorld.Find<DateTimePicker>(screen, "dtpEnd").Checked = true;
+                ScreenWorld.Find<DateTimePicker>(screen, "dtpEnd").Value = new DateTime(2019, 5, 3);
+                ScreenWorld.Click(screen, "btnSave");
+                var added = ScreenRows.Rows<ArchivalService>(list).Single();
                 Assert.Equal(new object[] { new DateTime(2018, 3, 1), new DateTime(2019, 5, 31), 1L }, new object[] { added.PeriodStartDate, added.PeriodEndDate, added.ServiceGroupId });
                 // A new one from this month: the group has not charged the service since 2019.
-                ServiceScreens.Click(screen, "btnSave");
-                Assert.Equal(new[] { "Сохранение завершено", "Сохранение прервано" }, world.Dialogs.Closed);
+                ScreenWorld.Click(screen, "btnSave");
+                Assert.Equal("Сохранение завершено", world.Dialogs.Closed.First());
+                Assert.Contains("Услуга не начисляется в группах услуг выбранной УК за этот период", world.Dialogs.Texts.Last());
 
-                Assert.Equal("", ServiceScreens.PresenterOf<ArchivalServicesViewPresenter>(screen).GetServiceService.DeleteArchivalService(added.Id));
+                world.Dialogs.Answer = DialogResult.Yes;
+                ScreenRows.Select(ScreenWorld.Find<ListView>(screen, "lvArchivalServices"), row => row.Tag == added);
+                ScreenWorld.Click(screen, "buttonDelete");
                 Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.archival_services WHERE addressobjectid = @p0", Lenina5));
             });
         }
@@ -185,23 +199,29 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         [Fact]
         public void AHeatingSeasonIsAddedForAHouseAndClosedWithTheOnesBelowItsAddress()
         {
-            ServiceScreens.Run(world =>
+            ScreenWorld.Run(world =>
             {
                 var screen = world.Open("ReferencesWorkItemController", "HeatingSeasonView");
-                var list = ServiceScreens.Find<ListView>(screen, "lvPeriods");
+                var list = ScreenWorld.Find<ListView>(screen, "lvPeriods");
                 var boiler = (string)world.Scalar("SELECT companyobjectid FROM public.company_objects WHERE level_last = 'Котельная №1'");
-                Assert.Equal(new[] { boiler, Region, Region }.OrderBy(address => address), ServiceScreens.Rows<HeatingSeason>(list).Select(season => season.Address).OrderBy(address => address));
+                Assert.Equal(new[] { boiler, Region, Region }.OrderBy(address => address), ScreenRows.Rows<HeatingSeason>(list).Select(season => season.Address).OrderBy(address => address));
 
-                ServiceScreens.Click(screen, "btnNew");
-                ServiceScreens.Find<AddressPanel>(screen, "addressPanelAdd").SelectedText = Mira17;
-                ServiceScreens.Find<DateTimePicker>(screen, "dtPeriodStartDate").Value = new DateTime(2025, 10, 1);
-                ServiceScreens.Click(screen, "btnSave");
-                Assert.Contains(ServiceScreens.Rows<HeatingSeason>(list), season => season.Address == Mira17 && season.PeriodEndDate == Base.DatePeriodMax);
+                ScreenWorld.Click(screen, "btnNew");
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanelAdd").SelectedText = Mira17;
+                ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStartDate").Value = new DateTime(2025, 10, 1);
+                ScreenWorld.Click(screen, "btnSave");
+                Assert.Contains(ScreenRows.Rows<HeatingSeason>(list), season => season.Address == Mira17 && season.PeriodEndDate == Base.DatePeriodMax);
 
-                var quotas = ServiceScreens.PresenterOf<HeatingSeasonViewPresenter>(screen).GetQuotaService;
-                var close = new FiltersGroup { Address = Mira17, Date = new DateTime(2026, 5, 15), Comment = "Конец сезона" };
-                Assert.Equal("", quotas.CloseHeatingSeason(close));
-                Assert.StartsWith("Нет отопительных сезонов, открытых на 15.05.2026", quotas.CloseHeatingSeason(close));
+                world.Dialogs.Answer = DialogResult.Yes;
+                for (int i = 0; i < 2; i++)
+                {
+                    ScreenWorld.Find<AddressPanel>(screen, "addressPanelAdd").SelectedText = Mira17;
+                    ScreenWorld.Find<DateTimePicker>(screen, "dtCloseDate").Value = new DateTime(2026, 5, 15);
+                    ScreenWorld.Find<TextBox>(screen, "tbNote").Text = "Конец сезона";
+                    ScreenWorld.Click(screen, "btnClosePeriods");
+                }
+                Assert.Contains("Нет отопительных сезонов, открытых на 15.05.2026", world.Dialogs.Texts.Last());
+                var quotas = ScreenRows.PresenterOf<HeatingSeasonViewPresenter>(screen).GetQuotaService;
                 var closed = quotas.GetHeatingSeasons(new FiltersGroup { Address = Mira17 }).Single(season => season.Address == Mira17);
                 Assert.Equal(new object[] { new DateTime(2026, 5, 15), "Конец сезона" }, new object[] { closed.PeriodEndDate, closed.Note });
                 Assert.Equal("", quotas.DeleteHeatingSeason(closed));

@@ -15,6 +15,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db24Services
@@ -32,26 +33,30 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         [Fact]
         public void AHouseServiceIsSwitchedOffForMonthsInsideItsPeriodThatGoesOnAfterThem()
         {
-            ServiceScreens.Run(world =>
+            ScreenWorld.Run(world =>
             {
                 var screen = world.Open("CountersWorkItemController", "HouseServiceView");
-                ServiceScreens.Find<AddressPanel>(screen, "addressPanel").SelectedText = Lenina5;
-                ServiceScreens.Find<RadioButton>(screen, "rbAll").Checked = true;
-                var list = ServiceScreens.Find<ListView>(screen, "lvServices");
-                ServiceScreens.Select(list, row => true);
-                ServiceScreens.Click(screen, "btnServicePeriodAdd");
-                ServiceScreens.Find<DateTimePicker>(screen, "dtServiceStart").Value = new DateTime(2025, 7, 1);
-                ServiceScreens.Find<DateTimePicker>(screen, "dtServiceEnd").Value = new DateTime(2025, 8, 31);
-                ServiceScreens.Find<ComboBox>(screen, "cbServiceStatus").SelectedItem = "Выключена";
-                ServiceScreens.Click(screen, "btnServiceSave");
-                var periods = ServiceScreens.Rows<HouseServicePeriod>(list);
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = Lenina5;
+                ScreenWorld.Find<RadioButton>(screen, "rbAll").Checked = true;
+                var list = ScreenWorld.Find<ListView>(screen, "lvServices");
+                ScreenRows.Select(list, row => true);
+                ScreenWorld.Click(screen, "btnServicePeriodAdd");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtServiceStart").Value = new DateTime(2025, 7, 1);
+                ScreenWorld.Find<DateTimePicker>(screen, "dtServiceEnd").Value = new DateTime(2025, 8, 31);
+                ScreenWorld.Find<ComboBox>(screen, "cbServiceStatus").SelectedItem = "Выключена";
+                ScreenWorld.Click(screen, "btnServiceSave");
+                var periods = ScreenRows.Rows<HouseServicePeriod>(list);
                 try
                 {
                     Assert.Equal(new[] { "2015-01-01 2025-06-30 True", "2025-07-01 2025-08-31 False", "2025-09-01 9998-12-01 True" },
                         periods.Select(period => string.Format("{0:yyyy-MM-dd} {1:yyyy-MM-dd} {2}", period.PeriodStartDate, period.PeriodEndDate, period.IsActive)));
-                    var services = ServiceScreens.PresenterOf<HouseServiceViewPresenter>(screen).GetServiceService;
+                    var services = ScreenRows.PresenterOf<HouseServiceViewPresenter>(screen).GetServiceService;
                     Assert.Equal("По периоду услуги уже есть начисления, его нельзя удалить", services.DeleteHouseService(periods[0]));
-                    Assert.Equal("OK;Период услуги удален", services.DeleteHouseService(periods[1]));
+                    world.Dialogs.Answer = DialogResult.Yes;
+                    ScreenRows.Select(list, row => row.Tag == periods[2]);
+                    ScreenWorld.Click(screen, "btnServicePeriodDelete");
+                    Assert.Equal("Период услуги удален", world.Dialogs.Texts.Last());
+                    Assert.Equal(2, ScreenRows.Rows<HouseServicePeriod>(list).Count);
                 }
                 finally
                 {
@@ -64,11 +69,11 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         [Fact]
         public void AnUploadedTemplateBecomesTheActiveOneOfItsTypeAndAddressAndTheFirstStaysListed()
         {
-            ServiceScreens.Run(world =>
+            ScreenWorld.Run(world =>
             {
                 var reports = world.Open("ReportWorkItemController", "ReportListView");
-                ServiceScreens.PresenterOf<ReportListViewPresenter>(reports).SwitchContent(ViewNames.ViewId("ReportTemplateEditorView|Форма «Редактор отчётов» - в разработке"));
-                var editor = ServiceScreens.PresenterOf<ReportTemplateEditorViewPresenter>(world.Shown);
+                ScreenRows.PresenterOf<ReportListViewPresenter>(reports).SwitchContent(ViewNames.ViewId("ReportTemplateEditorView|Форма «Редактор отчётов» - в разработке"));
+                var editor = ScreenRows.PresenterOf<ReportTemplateEditorViewPresenter>((Control)world.RootWorkItem.Workspaces["ContentWorkspace"].ActiveSmartPart);
                 const string town = "Приморский край, г.Артем";
                 var file = Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><Report/>");
                 try
@@ -98,9 +103,15 @@ namespace Solvotia.Prometheus.Tests.Db24Services
             return workItem.Items.AddNew<T>();
         }
 
+        /// <summary>
+        /// The first column of the first row of the query, on the program's database connection; @p0, @p1 … are the values.
+        /// </summary>
         private static object Scalar(string sql, params object[] values)
         {
-            return ServiceScreens.Scalar(new WorkItem().Services.AddNew<DataAccessService, IDataAccessService>(), sql, values);
+            var data = new WorkItem().Services.AddNew<DataAccessService, IDataAccessService>();
+            var command = data.GetSqlStringCommand(sql);
+            command.Parameters.AddRange(values.Select((value, i) => new Npgsql.NpgsqlParameter("p" + i, value)).ToArray());
+            return data.ExecuteScalar(command);
         }
 
         [Fact]
