@@ -32,6 +32,7 @@ INSERT INTO public.quota_type_services (quotatypeid, serviceid) VALUES
   (1, 1), (3, 1), (4, 1), (14, 1), (1, 3), (4, 3), (1, 9), (4, 9), (1, 50), (4, 50), (1, 60), (4, 60),
   (1, 70), (5, 80), (1, 300), (4, 300), (1, 301), (4, 301);
 
+-- The rates of 2024 by the tariff order of 911_sample_persons.sql (document 3, of the kind RateView lists).
 INSERT INTO public.rates (serviceid, addressobjectid, periodstartdate, periodenddate, quantity, quantity_juridical, withvat, note) VALUES
   (1, 'Компания-пример,Приморский край', '2024-01-01', '2024-06-30', 2850.50, 3420.60, 'Y', ''),
   (1, 'Компания-пример,Приморский край', '2024-07-01', '9998-12-01', 3020.75, 3624.90, 'Y', 'Индексация с 1 июля'),
@@ -42,6 +43,7 @@ INSERT INTO public.rates (serviceid, addressobjectid, periodstartdate, periodend
   (70, 'Компания-пример,Приморский край', '2024-01-01', '9998-12-01', 28.50, 28.50, 'N', ''),
   (70, 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 17', '2024-01-01', '9998-12-01', 32.00, 32.00, 'N', 'Решение собрания собственников'),
   (300, 'Компания-пример,Приморский край', '2024-01-01', '9998-12-01', 6.12, 7.34, 'Y', '');
+UPDATE public.rates SET document_period_id = 3 WHERE document_period_id IS NULL;
 
 INSERT INTO public.quotas (addressobjectid, quotatypeid, utilityid, serviceid, sourceid, periodstartdate, periodenddate, quantity, note) VALUES
   ('Компания-пример,Приморский край', 1, 1, 3, 1, '2015-01-01', '2023-12-31', 4.50, ''),

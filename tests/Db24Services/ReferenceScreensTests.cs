@@ -68,7 +68,7 @@ namespace Solvotia.Prometheus.Tests.Db24Services
             return new Rate
             {
                 Service = new Service(70), Address = Lenina5, PeriodStartDate = start, PeriodEndDate = Base.DatePeriodMax,
-                Quantity = quantity, QuantityJuridical = quantity, DocumentPeriod = new DocumentPeriod(), Note = "Решение собрания"
+                Quantity = quantity, QuantityJuridical = quantity, DocumentPeriod = new DocumentPeriod(3), Note = "Решение собрания"
             };
         }
 
