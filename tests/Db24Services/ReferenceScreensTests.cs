@@ -137,11 +137,16 @@ namespace Solvotia.Prometheus.Tests.Db24Services
         }
 
         [Fact]
-        public void AnAddressIsLeftOutOfItsHeatRegionsBillSettingsOnceAndLinkedBack()
+        public void AServiceGroupsBillSettingsAreListedAndAnAddressIsLeftOutOfThemOnceAndLinkedBack()
         {
             ScreenWorld.Run(world =>
             {
                 var screen = world.Open("ReferencesWorkItemController", "BillSettingsView");
+                var categories = ScreenWorld.Find<ComboBox>(screen, "cbSettingCategory");
+                categories.SelectedItem = categories.Items.Cast<object>().Single(category => category.ToString() == "Квитанции");
+                ScreenWorld.Find<ComboBox>(screen, "cbServiceGroup").SelectedItem = "Коммунальные услуги";
+                Assert.Equal(new[] { "Сообщение в квитанции" }, ScreenWorld.Find<ListView>(screen, "lvSettingNames").Items.Cast<ListViewItem>().Select(row => row.Text));
+
                 ScreenWorld.Find<TabControl>(screen, "tabControl1").SelectedTab = ScreenWorld.Find<TabPage>(screen, "tabPageExclusionAddressSource");
                 Application.DoEvents();
                 var list = ScreenWorld.Find<ListView>(screen, "lvAddressObject");
