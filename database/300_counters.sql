@@ -962,44 +962,677 @@ BEGIN
 END
 $$;
 
--- The addresses a house counter (its house service) covers, the latest first.
-CREATE FUNCTION public.get_address_4house_counter(_houseserviceid bigint)
-RETURNS TABLE (house_service_address_id bigint, houseserviceid bigint, addressobjectid text, address text,
-  address_house text, flat text, periodstartdate date, periodenddate date, version timestamp)
-LANGUAGE sql STABLE AS $$
-  SELECT a.house_service_address_id, a.houseserviceid, a.addressobjectid, a.addressobjectid,
-    CASE WHEN o.type = 125 THEN o.parentid ELSE o.addressobjectid END,
-    CASE WHEN o.type = 125 THEN o.part_address ELSE '' END,
-    a.periodstartdate, a.periodenddate, a.version
-  FROM public.house_service_addresses a JOIN public.address_objects o ON o.addressobjectid = a.addressobjectid
-  WHERE a.houseserviceid = $1
-  ORDER BY a.periodenddate DESC, o.code, a.periodstartdate
+-- The month after the last charge date of a house counter's region: the month being charged.
+CREATE FUNCTION calculations.counter_charge_month(p_counterid bigint)
+RETURNS date LANGUAGE sql STABLE AS $$
+  SELECT (public.counter_last_charge_date($1) + 1)::date
 $$;
 
--- Adds (id -1) or changes an address of a house counter; a flat must be of the counter's house.
-CREATE FUNCTION public.save_address_4house_counter(_id bigint, _houseserviceid bigint, _address text, _periodstart date,
-  _periodend date)
-RETURNS void LANGUAGE plpgsql AS $$
+-- The installation of a house counter (by its id, or the counter's): its cost, how many accounts share it and what
+-- they still owe.
+CREATE FUNCTION calculations.get_counter_installation(_counter_installation_id bigint, _counterid bigint)
+RETURNS TABLE (counter_installation_id bigint, counterid bigint, serviceid bigint, installation_amount numeric,
+  square_all numeric, start_charge_month date, count_month integer, note text, account_count integer,
+  account_debt numeric, version timestamp)
+LANGUAGE sql STABLE AS $$
+  SELECT i.counter_installation_id, i.counterid, i.serviceid, i.installation_amount, i.square_all, i.start_charge_month,
+    i.count_month, i.note,
+    (SELECT count(*)::integer FROM calculations.counter_installation_details d WHERE d.counter_installation_id = i.counter_installation_id),
+    coalesce((SELECT sum(d.initial_debt) FROM calculations.counter_installation_details d
+              WHERE d.counter_installation_id = i.counter_installation_id), 0)
+      - coalesce((SELECT sum(x.amount) FROM calculations.counter_installation_details d
+                  JOIN calculations.counter_installation_charges x USING (counter_installation_detail_id)
+                  WHERE d.counter_installation_id = i.counter_installation_id), 0),
+    i.version
+  FROM calculations.counter_installations i
+  WHERE CASE WHEN $1 > 0 THEN i.counter_installation_id = $1 ELSE i.counterid = $2 END
+$$;
+
+-- The accounts' shares of an installation, with what each still owes, what it is charged in the month being charged
+-- (amount93: the monthly payment, or a special amount: amount_extra) and the interest on it (amount94).
+CREATE FUNCTION calculations.get_counter_installation_detail(_counter_installation_id bigint)
+RETURNS TABLE (counter_installation_detail_id bigint, accountid bigint, account_fullnumber text, flat text,
+  initial_square numeric, initial_debt numeric, remain_debt numeric, monthly_payment numeric, count_month integer,
+  start_charge_month date, amount_extra numeric, amount93 numeric, amount94 numeric, note text, version timestamp)
+LANGUAGE sql STABLE AS $$
+  SELECT d.counter_installation_detail_id, d.accountid,
+    coalesce((SELECT min(n.fullnumber) FROM public.account_full_numbers n WHERE n.accountid = d.accountid), ''),
+    o.part_address, d.initial_square, d.initial_debt,
+    d.initial_debt - coalesce((SELECT sum(x.amount) FROM calculations.counter_installation_charges x
+      WHERE x.counter_installation_detail_id = d.counter_installation_detail_id AND x.charge_month <= m.month), 0),
+    d.monthly_payment, i.count_month, i.start_charge_month,
+    coalesce((SELECT x.amount FROM calculations.counter_installation_charges x
+      WHERE x.counter_installation_detail_id = d.counter_installation_detail_id AND x.charge_month = m.month AND x.is_extra), 0),
+    coalesce((SELECT x.amount FROM calculations.counter_installation_charges x
+      WHERE x.counter_installation_detail_id = d.counter_installation_detail_id AND x.charge_month = m.month), 0),
+    coalesce((SELECT x.percent_amount FROM calculations.counter_installation_charges x
+      WHERE x.counter_installation_detail_id = d.counter_installation_detail_id AND x.charge_month = m.month), 0),
+    d.note, d.version
+  FROM calculations.counter_installation_details d
+    JOIN calculations.counter_installations i USING (counter_installation_id)
+    CROSS JOIN LATERAL (SELECT date_trunc('month', calculations.counter_charge_month(i.counterid))::date AS month) m
+    JOIN public.accounts a ON a.accountid = d.accountid
+    JOIN public.address_objects o ON o.addressobjectid = a.addressobjectid
+  WHERE d.counter_installation_id = $1
+  ORDER BY o.code, d.accountid
+$$;
+
+-- An account's total square on a date (100's account_periods).
+CREATE FUNCTION public.counter_account_square(p_accountid bigint, p_date date)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+  SELECT coalesce((SELECT p.square FROM public.account_periods p WHERE p.accountid = $1
+                   AND $2 BETWEEN p.periodstartdate AND p.periodenddate ORDER BY p.periodstartdate DESC LIMIT 1), 0)
+$$;
+
+-- Saves the installation of a house counter. A new one is shared by the accounts the counter covers in its start
+-- month, by their squares; a saved one changes only its note. '' when done, else what is wrong.
+CREATE FUNCTION calculations.save_counter_installation(_counter_installation_id bigint, _counterid bigint,
+  _amount numeric, _periodstart date, _count_month integer, _note text)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  month date := date_trunc('month', _periodstart)::date;
+  new_id bigint;
+  total numeric;
 BEGIN
-  IF NOT EXISTS (SELECT 1 FROM public.house_services h WHERE h.houseserviceid = _houseserviceid
-                 AND (trim(_address) = h.addressobjectid OR trim(_address) LIKE h.addressobjectid || ',%')) THEN
-    RAISE EXCEPTION 'Адрес % не относится к дому счетчика', _address;
+  IF _counter_installation_id > 0 THEN
+    UPDATE calculations.counter_installations SET note = coalesce(_note, ''), version = localtimestamp
+    WHERE counter_installation_id = _counter_installation_id;
+    RETURN '';
   END IF;
-  IF _periodstart > _periodend THEN
-    RAISE EXCEPTION 'Начало периода адреса позже его конца';
+  IF NOT EXISTS (SELECT 1 FROM public.counters c WHERE c.counterid = _counterid AND c.houseserviceid IS NOT NULL) THEN
+    RETURN 'Счетчик не найден';
   END IF;
-  IF _id > 0 THEN
-    UPDATE public.house_service_addresses SET periodstartdate = _periodstart, periodenddate = _periodend,
-      version = localtimestamp
-    WHERE house_service_address_id = _id;
-  ELSE
-    INSERT INTO public.house_service_addresses (houseserviceid, addressobjectid, periodstartdate, periodenddate)
-    VALUES (_houseserviceid, trim(_address), _periodstart, _periodend);
+  IF EXISTS (SELECT 1 FROM calculations.counter_installations i WHERE i.counterid = _counterid) THEN
+    RETURN 'Установка этого счетчика уже внесена';
   END IF;
+  IF month <= public.counter_last_charge_date(_counterid) THEN
+    RETURN 'Месяц начала начислений должен быть после даты последнего начисления';
+  END IF;
+  IF coalesce(_amount, 0) <= 0 OR coalesce(_count_month, 0) <= 0 THEN
+    RETURN 'Сумма установки и количество месяцев должны быть больше нуля';
+  END IF;
+  SELECT sum(public.counter_account_square(a.accountid, month)) INTO total FROM public.house_counter_accounts(_counterid, month) a;
+  IF coalesce(total, 0) <= 0 THEN
+    RETURN 'Нет лицевых счетов с площадью по адресам счетчика';
+  END IF;
+  INSERT INTO calculations.counter_installations (counterid, serviceid, installation_amount, square_all,
+    start_charge_month, count_month, note)
+  VALUES (_counterid, (SELECT min(s.service_id) FROM public.services s WHERE s.is_counter_installation), _amount, total,
+    month, _count_month, coalesce(_note, ''))
+  RETURNING counter_installation_id INTO new_id;
+  INSERT INTO calculations.counter_installation_details (counter_installation_id, accountid, initial_square, initial_debt, monthly_payment)
+  SELECT new_id, a.accountid, s.square, round(_amount * s.square / total, 2), round(_amount * s.square / total / _count_month, 2)
+  FROM public.house_counter_accounts(_counterid, month) a
+    CROSS JOIN LATERAL (SELECT public.counter_account_square(a.accountid, month) AS square) s
+  WHERE s.square > 0;
+  RETURN '';
 END
 $$;
 
-CREATE FUNCTION public.delete_address_4house_counter(_id bigint)
-RETURNS void LANGUAGE sql AS $$
-  DELETE FROM public.house_service_addresses WHERE house_service_address_id = $1
+-- Deletes an installation that nothing has been charged for in a closed month.
+CREATE FUNCTION calculations.delete_counter_installation(_counter_installation_id bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+BEGIN
+  IF EXISTS (SELECT 1 FROM calculations.counter_installations i
+             JOIN calculations.counter_installation_details d USING (counter_installation_id)
+             JOIN calculations.counter_installation_charges x USING (counter_installation_detail_id)
+             WHERE i.counter_installation_id = _counter_installation_id
+               AND x.charge_month <= public.counter_last_charge_date(i.counterid)) THEN
+    RETURN 'По установке есть начисления в закрытых месяцах';
+  END IF;
+  DELETE FROM calculations.counter_installations WHERE counter_installation_id = _counter_installation_id;
+  RETURN '';
+END
+$$;
+
+-- The refinancing rate (090's penalty.refinancing_rates, % a year) in force on a date.
+CREATE FUNCTION public.counter_refinancing_rate(p_date date)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+  SELECT r.rr_value FROM penalty.refinancing_rates r WHERE r.rr_start_date <= $1 ORDER BY r.rr_start_date DESC LIMIT 1
+$$;
+
+-- Charges the month being charged for an installation: each account whose payments have begun and that still owes
+-- is charged its monthly payment (its special amount when one is set; never more than it owes), with the interest
+-- on what it owes at the refinancing rate (none without a rate).
+CREATE FUNCTION calculations.calculate_counter_installation(_counter_installation_id bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  i calculations.counter_installations;
+  month date;
+BEGIN
+  SELECT * INTO i FROM calculations.counter_installations WHERE counter_installation_id = _counter_installation_id;
+  IF NOT FOUND THEN
+    RETURN 'Установка счетчика не найдена';
+  END IF;
+  month := date_trunc('month', calculations.counter_charge_month(i.counterid))::date;
+  IF month < i.start_charge_month THEN
+    RETURN 'Начисления по установке начинаются с ' || to_char(i.start_charge_month, 'MM.YYYY');
+  END IF;
+  DELETE FROM calculations.counter_installation_charges x USING calculations.counter_installation_details d
+  WHERE x.counter_installation_detail_id = d.counter_installation_detail_id AND d.counter_installation_id = i.counter_installation_id
+    AND x.charge_month = month AND NOT x.is_extra;
+  INSERT INTO calculations.counter_installation_charges (counter_installation_detail_id, charge_month, amount, percent_amount)
+  SELECT d.counter_installation_detail_id, month, least(d.monthly_payment, r.remain),
+    round(r.remain * coalesce(public.counter_refinancing_rate(month), 0) / 100 / 12, 2)
+  FROM calculations.counter_installation_details d
+    CROSS JOIN LATERAL (SELECT d.initial_debt - coalesce((SELECT sum(x.amount) FROM calculations.counter_installation_charges x
+      WHERE x.counter_installation_detail_id = d.counter_installation_detail_id AND x.charge_month < month), 0) AS remain) r
+  WHERE d.counter_installation_id = i.counter_installation_id AND r.remain > 0
+    AND NOT EXISTS (SELECT 1 FROM calculations.counter_installation_charges x
+                    WHERE x.counter_installation_detail_id = d.counter_installation_detail_id AND x.charge_month = month);
+  RETURN '';
+END
+$$;
+
+-- Deletes what an installation charged in a month (a closed month keeps its charges).
+CREATE FUNCTION calculations.delete_calculate_counter_installation(_counter_installation_id bigint, _month date)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  i calculations.counter_installations;
+BEGIN
+  SELECT * INTO i FROM calculations.counter_installations WHERE counter_installation_id = _counter_installation_id;
+  IF date_trunc('month', _month) <= public.counter_last_charge_date(i.counterid) THEN
+    RETURN 'Начисления закрытого месяца удалять нельзя';
+  END IF;
+  DELETE FROM calculations.counter_installation_charges x USING calculations.counter_installation_details d
+  WHERE x.counter_installation_detail_id = d.counter_installation_detail_id AND d.counter_installation_id = _counter_installation_id
+    AND x.charge_month = date_trunc('month', _month);
+  RETURN '';
+END
+$$;
+
+-- Sets an account's charge of the month being charged for an installation to a special amount: at least its monthly
+-- payment, at most what it owes.
+CREATE FUNCTION calculations.change_amount_extra_2counter_installation_charge(_counter_installation_detail_id bigint,
+  _amount numeric, _note text)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  d record;
+BEGIN
+  SELECT x.* INTO d FROM calculations.counter_installation_details t
+    JOIN calculations.counter_installations i USING (counter_installation_id)
+    CROSS JOIN LATERAL calculations.get_counter_installation_detail(i.counter_installation_id) x
+  WHERE t.counter_installation_detail_id = _counter_installation_detail_id
+    AND x.counter_installation_detail_id = _counter_installation_detail_id;
+  IF NOT FOUND THEN
+    RETURN 'Начисление по установке не найдено';
+  END IF;
+  IF _amount < d.monthly_payment OR _amount > d.remain_debt + d.amount93 THEN
+    RETURN 'Сумма должна быть не меньше ежемесячного платежа ' || d.monthly_payment || ' и не больше долга '
+      || (d.remain_debt + d.amount93);
+  END IF;
+  INSERT INTO calculations.counter_installation_charges (counter_installation_detail_id, charge_month, amount, is_extra, note)
+  SELECT _counter_installation_detail_id, date_trunc('month', calculations.counter_charge_month(i.counterid)),
+    _amount, _amount <> d.monthly_payment, coalesce(_note, '')
+  FROM calculations.counter_installation_details t JOIN calculations.counter_installations i USING (counter_installation_id)
+  WHERE t.counter_installation_detail_id = _counter_installation_detail_id
+  ON CONFLICT (counter_installation_detail_id, charge_month) DO UPDATE SET amount = excluded.amount,
+    is_extra = excluded.is_extra, note = excluded.note, version = localtimestamp;
+  RETURN '';
+END
+$$;
+
+-- Whether an object lies at or below the address, or (for an empty address) in a house linked to the address group
+-- (a company object, 200's company_object_address_links) on the date.
+CREATE FUNCTION public.counter_in_scope(p_address text, p_addressgroup text, p_object text, p_date date)
+RETURNS boolean LANGUAGE sql STABLE AS $$
+  SELECT CASE WHEN coalesce($1, '') <> '' THEN public.counter_address_covers($1, $3)
+    WHEN coalesce($2, '') <> '' THEN EXISTS (SELECT 1 FROM public.company_object_address_links l
+      WHERE l.companyobjectid = trim($2) AND $4 BETWEEN l.periodstartdate AND l.periodenddate
+        AND public.counter_address_covers(l.addressobjectid, $3))
+    ELSE true END
+$$;
+
+-- Whether a house has an open heat supply (hot water taken from the heating) on a date (200's house details).
+CREATE FUNCTION public.counter_house_is_open_heat(p_house text, p_date date)
+RETURNS boolean LANGUAGE sql STABLE AS $$
+  SELECT coalesce((SELECT d.is_open_heat_water FROM public.address_house_details d WHERE d.addressobjectid = $1
+                   AND $2 BETWEEN d.periodstartdate AND d.periodenddate ORDER BY d.periodstartdate DESC LIMIT 1), false)
+$$;
+
+-- The heat of a heating house counter of a house with an open heat supply in a month: the open system's heat of its
+-- readings of the month, the hot water its accounts' counters measured and the heat of that water (q_base_gvs Gcal a
+-- cubic metre), the heat left for heating and the squares it is shared by.
+CREATE FUNCTION calculations.open_heat_of_month(p_counterid bigint, p_month date)
+RETURNS TABLE (heat_total numeric, water_volume numeric, water_heat numeric, heating numeric, square_total numeric)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $2)::date AS first, (date_trunc('month', $2) + interval '1 month - 1 day')::date AS last),
+  t AS (
+    SELECT coalesce(sum(r.open_heat_delta), 0) AS heat_total
+    FROM public.counter_registrations r, m WHERE r.counterid = $1 AND r.date BETWEEN m.first AND m.last),
+  w AS (
+    SELECT coalesce(sum(public.counter_volume(f.counterid, m.first, m.last)), 0) AS water_volume
+    FROM m, public.house_counter_accounts($1, (SELECT last FROM m)) a
+      JOIN public.counters f ON f.accountid = a.accountid AND f.serviceid = 9 AND NOT f.is_group_base),
+  s AS (
+    SELECT coalesce(sum(public.counter_account_square(a.accountid, m.last)), 0) AS square_total
+    FROM m, public.house_counter_accounts($1, (SELECT last FROM m)) a)
+  SELECT t.heat_total, w.water_volume, round(w.water_volume * c.q_base_gvs, 7),
+    greatest(t.heat_total - round(w.water_volume * c.q_base_gvs, 7), 0), s.square_total
+  FROM t, w, s, public.counters c WHERE c.counterid = $1
+$$;
+
+-- Calculates the heating of the house of an open heat supply house counter, by account, for each month of its
+-- readings from the last twelve months on: the month's heating shared by square, what the account's act counters of
+-- hot water cancel and its change from the month's calculation before (the recalculation). '' when done.
+CREATE FUNCTION calculations.add_charge_recalculation_4open_heat(_counterid bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  c public.house_counter_list;
+  month date;
+  h record;
+BEGIN
+  SELECT * INTO c FROM public.house_counter_list WHERE counterid = _counterid;
+  IF NOT FOUND THEN
+    RETURN 'Счетчик не найден';
+  END IF;
+  IF c.serviceid <> 1 OR NOT public.counter_house_is_open_heat(c.address_house, calculations.counter_charge_month(_counterid)) THEN
+    RETURN 'Расчет выполняется только для ОДПУ отопления дома с открытой системой теплоснабжения';
+  END IF;
+  FOR month IN
+    SELECT DISTINCT date_trunc('month', r.date)::date FROM public.counter_registrations r
+    WHERE r.counterid = _counterid AND NOT r.is_initial
+      AND r.date >= date_trunc('month', calculations.counter_charge_month(_counterid)) - interval '12 months'
+    ORDER BY 1
+  LOOP
+    SELECT * INTO h FROM calculations.open_heat_of_month(_counterid, month);
+    IF h.square_total <= 0 THEN
+      CONTINUE;
+    END IF;
+    INSERT INTO calculations.open_heat_calculations AS o (counterid, month, accountid, square, heat_quantity, act_volume,
+      act_heat, recalculation_quantity, average_heat)
+    SELECT _counterid, month, a.accountid, s.square, round(h.heating * s.square / h.square_total, 7), v.act, round(v.act * c.q_base_gvs, 7),
+      0, v.average
+    FROM public.house_counter_accounts(_counterid, (month + interval '1 month - 1 day')::date) a
+      CROSS JOIN LATERAL (SELECT public.counter_account_square(a.accountid, (month + interval '1 month - 1 day')::date) AS square) s
+      CROSS JOIN LATERAL (SELECT
+        coalesce((SELECT sum(public.counter_volume(f.counterid, month, (month + interval '1 month - 1 day')::date))
+                  FROM public.counters f WHERE f.accountid = a.accountid AND f.serviceid = 9 AND f.is_4act), 0) AS act,
+        coalesce((SELECT sum(public.counter_volume(f.counterid, month, (month + interval '1 month - 1 day')::date))
+                  FROM public.counters f WHERE f.accountid = a.accountid AND f.serviceid = 1 AND f.is_average), 0) AS average) v
+    ON CONFLICT (counterid, month, accountid) DO UPDATE SET square = excluded.square,
+      recalculation_quantity = excluded.heat_quantity - o.heat_quantity, heat_quantity = excluded.heat_quantity,
+      act_volume = excluded.act_volume, act_heat = excluded.act_heat, average_heat = excluded.average_heat,
+      version = localtimestamp;
+  END LOOP;
+  RETURN '';
+END
+$$;
+
+-- The open heat supply calculation of a house counter's house in a month, as text lines joined by ";".
+CREATE FUNCTION calculations.get_calculation_4open_heat_by_house(_address text, _counterid bigint, _month date)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT concat_ws(';',
+    'Месяц: ' || to_char(date_trunc('month', $3), 'MM.YYYY'),
+    'Тепловая энергия по ОДПУ (отопление и подогрев воды): ' || round(h.heat_total, 4) || ' Гкал',
+    'Горячая вода по ИПУ: ' || round(h.water_volume, 4) || ' м3, ' || round(h.water_heat, 4) || ' Гкал',
+    'Отопление: ' || round(h.heating, 4) || ' Гкал',
+    'Площадь лицевых счетов: ' || h.square_total || ' м2',
+    'Отопление на 1 м2: ' || CASE WHEN h.square_total > 0 THEN round(h.heating / h.square_total, 7) ELSE 0 END || ' Гкал',
+    'Рассчитано лицевых счетов: ' || (SELECT count(*) FROM calculations.open_heat_calculations o
+                                      WHERE o.counterid = $2 AND o.month = date_trunc('month', $3)))
+  FROM calculations.open_heat_of_month($2, $3) h
+$$;
+
+-- The open heat supply calculation of a house counter's house in a month by account.
+CREATE FUNCTION calculations.get_calculation_4open_heat_by_account(_address text, _counterid bigint, _month date)
+RETURNS TABLE (month date, accountid bigint, account_fullnumber text, fio text, flat text, square numeric,
+  heat_quantity numeric, act_volume numeric, act_heat numeric, recalculation_quantity numeric, average_heat numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT o.month, o.accountid,
+    coalesce((SELECT min(n.fullnumber) FROM public.account_full_numbers n WHERE n.accountid = o.accountid), ''),
+    coalesce((SELECT concat_ws(' ', p.surname, p.name, p.middlename) FROM public.flat_lodgers l
+              JOIN public.physical_persons p USING (physicalpersonid)
+              WHERE l.accountid = o.accountid ORDER BY l.period_end IS NOT NULL, l.period_start DESC LIMIT 1), ''),
+    x.part_address, o.square, o.heat_quantity, o.act_volume, o.act_heat, o.recalculation_quantity, o.average_heat
+  FROM calculations.open_heat_calculations o JOIN public.accounts a ON a.accountid = o.accountid
+    JOIN public.address_objects x ON x.addressobjectid = a.addressobjectid
+  WHERE o.counterid = $2 AND o.month = date_trunc('month', $3)
+    AND public.counter_address_covers($1, a.addressobjectid)
+  ORDER BY x.code
+$$;
+
+CREATE SCHEMA IF NOT EXISTS reports;
+
+-- A counter's readings as its reading sheet shows them for a month: the last reading before the month, the one made
+-- in it (new_id -1: none), the months since its last reading and the months its value has not changed.
+CREATE FUNCTION public.counter_sheet_row(p_counterid bigint, p_month date)
+RETURNS TABLE (reg_date date, reg_value numeric, new_id bigint, new_date date, new_value numeric, dif_value numeric,
+  open_heat_delta numeric, irregular_days integer, last_value_comment text, count_month_without_value integer,
+  count_month_same_value integer)
+LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $2)::date AS first),
+  prev AS (SELECT r.* FROM public.counter_registrations r, m WHERE r.counterid = $1 AND r.date < m.first
+           ORDER BY r.date DESC, r.counterregistrationid DESC LIMIT 1),
+  cur AS (SELECT r.* FROM public.counter_registrations r, m WHERE r.counterid = $1 AND NOT r.is_initial
+          AND r.date >= m.first AND r.date < m.first + interval '1 month'
+          ORDER BY r.date DESC, r.counterregistrationid DESC LIMIT 1),
+  same AS (SELECT count(*) AS n FROM (
+             SELECT d.delta, sum(CASE WHEN d.delta <> 0 THEN 1 ELSE 0 END) OVER (ORDER BY d.date DESC, d.counterregistrationid DESC) AS changed
+             FROM public.counter_registration_deltas d, m WHERE d.counterid = $1 AND d.date < m.first AND NOT d.is_initial) x
+           WHERE x.changed = 0)
+  SELECT prev.date, prev.value, coalesce(cur.counterregistrationid, -1), cur.date, cur.value, cur.value - prev.value,
+    coalesce(cur.open_heat_delta, 0), coalesce(cur.irregular_days, 0), coalesce(cur.note, prev.note, ''),
+    CASE WHEN prev.date IS NULL THEN 0
+      ELSE ((extract(year FROM m.first) - extract(year FROM prev.date)) * 12 + extract(month FROM m.first) - extract(month FROM prev.date) - 1)::integer END,
+    same.n::integer
+  FROM m, same LEFT JOIN prev ON true LEFT JOIN cur ON true
+$$;
+
+-- The reading sheet of the flat counters (not group counters) open in a month, at an address or of an address group,
+-- of a service (-1: every service): with more months without a reading than p_count_month_not_reg, or more months of
+-- the same value than p_count_month_not_reg_equal, when those are above 0.
+CREATE FUNCTION reports.getcounterpathsheet(_address text, _addressgroup text, _date date, _serviceid bigint,
+  _count_month_not_reg integer, _count_month_not_reg_equal integer)
+RETURNS TABLE (account_number text, account_address text, account_personname text, counter_number text,
+  service_name text, reg_date text, reg_value numeric, new_date_text text, new_value numeric, dif_value numeric,
+  new_id bigint, last_value_comment text, count_month_without_value integer, count_month_same_value integer,
+  counterid bigint, accountid bigint, servicegroupid bigint, account_address_full text)
+LANGUAGE sql STABLE AS $$
+  SELECT n.fullnumber, public.address_short(a.addressobjectid),
+    coalesce((SELECT concat_ws(' ', p.surname, p.name, p.middlename) FROM public.flat_lodgers l
+              JOIN public.physical_persons p USING (physicalpersonid)
+              WHERE l.accountid = a.accountid ORDER BY l.period_end IS NOT NULL, l.period_start DESC LIMIT 1), ''),
+    c.name || ' № ' || c.number, s.name, to_char(r.reg_date, 'DD.MM.YYYY'), r.reg_value,
+    coalesce(to_char(r.new_date, 'MM.YYYY'), ''), r.new_value, r.dif_value, r.new_id, r.last_value_comment,
+    r.count_month_without_value, r.count_month_same_value, c.counterid, a.accountid, n.servicegroupid, a.addressobjectid
+  FROM public.counters c
+    JOIN public.accounts a ON a.accountid = c.accountid
+    JOIN public.services s ON s.service_id = c.serviceid
+    CROSS JOIN LATERAL (SELECT x.fullnumber, x.servicegroupid FROM public.account_full_numbers x
+                        WHERE x.accountid = a.accountid ORDER BY x.servicegroupid LIMIT 1) n
+    CROSS JOIN LATERAL public.counter_sheet_row(c.counterid, $3) r
+  WHERE c.houseserviceid IS NULL AND NOT c.is_group_base AND NOT c.is_average
+    AND c.periodstartdate < date_trunc('month', $3) + interval '1 month' AND c.periodenddate >= date_trunc('month', $3)
+    AND ($4 <= 0 OR c.serviceid = $4)
+    AND public.counter_in_scope($1, $2, a.addressobjectid, $3)
+    AND ($5 <= 0 OR r.count_month_without_value >= $5)
+    AND ($6 <= 0 OR r.count_month_same_value >= $6)
+  ORDER BY a.addressobjectid, s.name, c.name
+$$;
+
+-- The reading sheet of the house counters open in a month, with what they measured for the house's non-residential
+-- part in it, the squares of the accounts they cover and the house's common property square.
+CREATE FUNCTION reports.getcounterpathsheet_housecounter(_address text, _addressgroup text, _date date,
+  _serviceid bigint, _count_month_not_reg integer, _count_month_not_reg_equal integer)
+RETURNS TABLE (house_address text, counter_number text, service_name text, reg_date text, reg_value numeric,
+  new_date_text text, new_value numeric, dif_value numeric, open_heat_delta numeric, last_value_comment text,
+  sumsquare numeric, sumgeneralsquare numeric, generalsquare numeric, quantity numeric,
+  count_month_without_value integer, count_month_same_value integer, irregular_days integer, "counterId" bigint,
+  new_id bigint, "housecounterdetailId" bigint, address text, is_open_heat_water boolean)
+LANGUAGE sql STABLE AS $$
+  SELECT c.description, c.name || ' № ' || c.number, s.name, to_char(r.reg_date, 'DD.MM.YYYY'), r.reg_value,
+    coalesce(to_char(r.new_date, 'MM.YYYY'), ''), r.new_value, r.dif_value, r.open_heat_delta, r.last_value_comment,
+    (SELECT sum(public.counter_account_square(a.accountid, $3)) FROM public.house_counter_accounts(c.counterid, $3) a),
+    (SELECT d.square_common_estate FROM public.address_house_details d WHERE d.addressobjectid = c.address_house
+       AND $3 BETWEEN d.periodstartdate AND d.periodenddate ORDER BY d.periodstartdate DESC LIMIT 1),
+    x.generalsquare, x.quantity, r.count_month_without_value, r.count_month_same_value, r.irregular_days,
+    c.counterid, r.new_id, coalesce(x.housecounterdetailid, -1), c.address_house,
+    public.counter_house_is_open_heat(c.address_house, $3)
+  FROM public.house_counter_list c
+    JOIN public.services s ON s.service_id = c.serviceid
+    CROSS JOIN LATERAL public.counter_sheet_row(c.counterid, $3) r
+    LEFT JOIN public.house_counter_details x ON x.counterid = c.counterid AND x.detail_month = date_trunc('month', $3)
+  WHERE c.periodstartdate < date_trunc('month', $3) + interval '1 month' AND c.periodenddate >= date_trunc('month', $3)
+    AND ($4 <= 0 OR c.serviceid = $4)
+    AND public.counter_in_scope($1, $2, c.address_house, $3)
+    AND ($5 <= 0 OR r.count_month_without_value >= $5)
+    AND ($6 <= 0 OR r.count_month_same_value >= $6)
+  ORDER BY c.address_house, s.name, c.name
+$$;
+
+-- The flat counters closed automatically (by the 354th decree's rules) from a date on, with their last readings.
+CREATE FUNCTION reports.get_ipu_autoclosed_by354decision(_address text, _addressgroup text, _date date,
+  _serviceid bigint, _count_month_not_reg integer, _periodend date)
+RETURNS TABLE (account_number text, account_address text, counter_number text, service_name text,
+  periodstartdate date, periodenddate date, note4_closed text, last_date date, last_value numeric,
+  is_charge_quota_with_k boolean)
+LANGUAGE sql STABLE AS $$
+  SELECT coalesce((SELECT min(n.fullnumber) FROM public.account_full_numbers n WHERE n.accountid = a.accountid), ''),
+    public.address_short(a.addressobjectid), c.name || ' № ' || c.number, s.name, c.periodstartdate, c.periodenddate,
+    c.note4_closed, l.date, l.value, c.is_charge_quota_with_k
+  FROM public.counters c
+    JOIN public.accounts a ON a.accountid = c.accountid
+    JOIN public.services s ON s.service_id = c.serviceid
+    LEFT JOIN LATERAL (SELECT r.date, r.value FROM public.counter_registrations r WHERE r.counterid = c.counterid
+                       ORDER BY r.date DESC, r.counterregistrationid DESC LIMIT 1) l ON true
+  WHERE c.is_auto_closed AND c.periodenddate >= $6 AND ($4 <= 0 OR c.serviceid = $4)
+    AND public.counter_in_scope($1, $2, a.addressobjectid, $3)
+    AND ($5 <= 0 OR ((extract(year FROM $3) - extract(year FROM l.date)) * 12 + extract(month FROM $3) - extract(month FROM l.date)) >= $5)
+  ORDER BY a.addressobjectid, c.name
+$$;
+
+-- How the flat counters of a month were read, by account: the counters open, the readings made in the month and
+-- those still missing.
+CREATE FUNCTION reports.getcounterpathsheet_fill(_address text, _addressgroup text, _date date, _serviceid bigint,
+  _count_month_not_reg integer, _count_month_not_reg_equal integer)
+RETURNS TABLE (account_number text, account_address text, account_personname text, count_counters integer,
+  count_filled integer, count_not_filled integer, services text)
+LANGUAGE sql STABLE AS $$
+  SELECT s.account_number, s.account_address, s.account_personname, count(*)::integer,
+    count(*) FILTER (WHERE s.new_id > 0)::integer, count(*) FILTER (WHERE s.new_id <= 0)::integer,
+    string_agg(DISTINCT s.service_name, ', ')
+  FROM reports.getcounterpathsheet($1, $2, $3, $4, $5, $6) s
+  GROUP BY s.account_number, s.account_address, s.account_personname
+  ORDER BY s.account_address
+$$;
+
+-- A line of a readings' file as the program reads it (004's CounterRegistrationImport): -1 for no account, counter or
+-- reading.
+CREATE VIEW exchange.counter_registration_import_list AS
+  SELECT i.counter_registration_import_id, i.import_database_name, i.import_ordinal_number, i.import_place,
+    i.import_address, i.import_tp, i.import_fullname, i.import_fullnumber, i.import_counter_id, i.import_organization,
+    i.import_kt, i.import_rate, i.import_value, i.import_kt_value, i.import_date, i.import_counter_number,
+    i.import_counter_type, i.import_registered_count, i.import_note, i.import_ddma, i.import_ddmb, i.import_ddmc,
+    i.import_ddm_condition, i.import_format_column_count, i.file_name, coalesce(i.accountid, -1) AS accountid,
+    coalesce(i.counterid, -1) AS counterid, coalesce(i.counterregistrationid, -1) AS counterregistrationid, i.version
+  FROM exchange.counter_registration_imports i;
+
+-- The account of an account number as a file writes it (with or without its dashes), or of its imported number.
+CREATE FUNCTION exchange.counter_import_account(p_number text)
+RETURNS bigint LANGUAGE sql STABLE AS $$
+  SELECT coalesce(
+    (SELECT n.accountid FROM public.account_full_numbers n WHERE n.fullnumber = regexp_replace($1, '\D', '', 'g') LIMIT 1),
+    (SELECT a.accountid FROM public.accounts a WHERE a.importednumber = trim($1) AND trim($1) <> '' LIMIT 1))
+$$;
+
+-- Stores a line of a readings' file and links it to its account (by its account number) and counter: the account's
+-- counter of the file's counter id, else of its number, open in the reading's month, else the counter a line of an
+-- earlier file with the same account and counter number was linked to.
+CREATE FUNCTION exchange.obtain_counter_registration_import(_database_name text, _ordinal_number text, _place text,
+  _address text, _tp text, _fio text, _fullnumber text, _counter_id text, _organization text, _kt text, _rate text,
+  _value numeric, _kt_value text, _date date, _number text, _type text, _registered_count text, _note text,
+  _ddma text, _ddmb text, _ddmc text, _ddm_condition text, _column_count integer, _file_name text)
+RETURNS SETOF exchange.counter_registration_import_list LANGUAGE plpgsql AS $$
+DECLARE
+  v_accountid bigint := exchange.counter_import_account(_fullnumber);
+  v_counterid bigint;
+  new_id bigint;
+BEGIN
+  SELECT c.counterid INTO v_counterid FROM public.counters c
+  WHERE c.accountid = v_accountid AND NOT c.is_group_base AND NOT c.is_group_part AND NOT c.is_average
+    AND c.periodstartdate < date_trunc('month', _date) + interval '1 month' AND c.periodenddate >= date_trunc('month', _date)
+    AND (c.counterid::text = trim(coalesce(_counter_id, '')) OR c.number = trim(coalesce(_number, '')) AND trim(_number) <> '')
+  ORDER BY c.counterid::text = trim(coalesce(_counter_id, '')) DESC, c.periodstartdate DESC LIMIT 1;
+  IF v_counterid IS NULL THEN
+    SELECT i.counterid INTO v_counterid FROM exchange.counter_registration_imports i
+    WHERE i.accountid = v_accountid AND i.import_counter_number = coalesce(_number, '') AND i.counterid IS NOT NULL
+    ORDER BY i.import_date DESC, i.counter_registration_import_id DESC LIMIT 1;
+  END IF;
+  INSERT INTO exchange.counter_registration_imports (file_name, import_format_column_count, import_database_name,
+    import_ordinal_number, import_place, import_address, import_tp, import_fullname, import_fullnumber, import_counter_id,
+    import_organization, import_kt, import_rate, import_value, import_kt_value, import_date, import_counter_number,
+    import_counter_type, import_registered_count, import_note, import_ddma, import_ddmb, import_ddmc,
+    import_ddm_condition, accountid, counterid)
+  VALUES (coalesce(_file_name, ''), _column_count, coalesce(_database_name, ''), coalesce(_ordinal_number, ''),
+    coalesce(_place, ''), coalesce(_address, ''), coalesce(_tp, ''), coalesce(_fio, ''), coalesce(_fullnumber, ''),
+    coalesce(_counter_id, ''), coalesce(_organization, ''), coalesce(_kt, ''), coalesce(_rate, ''), _value,
+    coalesce(_kt_value, ''), _date, coalesce(_number, ''), coalesce(_type, ''), coalesce(_registered_count, ''),
+    coalesce(_note, ''), coalesce(_ddma, ''), coalesce(_ddmb, ''), coalesce(_ddmc, ''), coalesce(_ddm_condition, ''),
+    v_accountid, CASE WHEN v_accountid IS NOT NULL THEN v_counterid END)
+  RETURNING counter_registration_import_id INTO new_id;
+  RETURN QUERY SELECT * FROM exchange.counter_registration_import_list l WHERE l.counter_registration_import_id = new_id;
+END
+$$;
+
+-- Links a file's line to an account's counter (counter 0: unlinks it); a reading made from the line is deleted.
+-- '' when done, else what is wrong.
+CREATE FUNCTION exchange.update_counter_registration_import(_id bigint, _accountid bigint, _counterid bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  i exchange.counter_registration_imports;
+  err text;
+BEGIN
+  SELECT * INTO i FROM exchange.counter_registration_imports WHERE counter_registration_import_id = _id;
+  IF NOT FOUND THEN
+    RETURN 'Строка файла не найдена';
+  END IF;
+  IF _counterid > 0 AND NOT EXISTS (SELECT 1 FROM public.counters c WHERE c.counterid = _counterid AND c.accountid = _accountid) THEN
+    RETURN 'Счетчик не относится к выбранному лицевому счету';
+  END IF;
+  IF i.counterregistrationid IS NOT NULL THEN
+    err := public.deletecounterregistration(i.counterregistrationid);
+    IF err <> '' THEN
+      RETURN err;
+    END IF;
+  END IF;
+  UPDATE exchange.counter_registration_imports SET accountid = CASE WHEN _counterid > 0 THEN _accountid END,
+    counterid = CASE WHEN _counterid > 0 THEN _counterid END, counterregistrationid = NULL, version = localtimestamp
+  WHERE counter_registration_import_id = _id;
+  RETURN '';
+END
+$$;
+
+-- Makes the readings of the file's lines given (linked, not made yet); each line's new reading id, or what is wrong.
+CREATE FUNCTION exchange.add_counter_registration_import(_ids bigint[])
+RETURNS TABLE (counter_registration_import_id bigint, result_text text) LANGUAGE plpgsql AS $$
+DECLARE
+  i exchange.counter_registration_imports;
+  made text;
+BEGIN
+  FOR i IN SELECT * FROM exchange.counter_registration_imports x WHERE x.counter_registration_import_id = ANY (_ids)
+           ORDER BY x.counter_registration_import_id LOOP
+    counter_registration_import_id := i.counter_registration_import_id;
+    IF i.counterregistrationid IS NOT NULL THEN
+      result_text := 'Показание уже внесено';
+    ELSIF i.counterid IS NULL THEN
+      result_text := 'Строка не связана со счетчиком';
+    ELSE
+      made := public.addcounterregistration(i.counterid, i.import_value, i.import_date,
+        'Импорт из файла ' || i.file_name, 0, 0);
+      result_text := rtrim(made, E'\r\n');
+      IF made ~ '^\d+$' THEN
+        UPDATE exchange.counter_registration_imports SET counterregistrationid = made::bigint, version = localtimestamp
+        WHERE exchange.counter_registration_imports.counter_registration_import_id = i.counter_registration_import_id;
+      END IF;
+    END IF;
+    RETURN NEXT;
+  END LOOP;
+END
+$$;
+
+-- The readings' files loaded: a file is its name, the month of its readings and its number of columns.
+CREATE FUNCTION exchange.get_counter_registration_import_files()
+RETURNS TABLE (file_name text, file_date date, count_row bigint, count_imported bigint, import_date timestamp,
+  count_column integer)
+LANGUAGE sql STABLE AS $$
+  SELECT i.file_name, date_trunc('month', i.import_date)::date, count(*), count(i.counterregistrationid),
+    min(i.import_time), i.import_format_column_count
+  FROM exchange.counter_registration_imports i
+  GROUP BY i.file_name, date_trunc('month', i.import_date), i.import_format_column_count
+  ORDER BY 2 DESC, 1
+$$;
+
+CREATE FUNCTION exchange.get_counter_registration_import_4export(_file_name text, _date date, _column_count integer)
+RETURNS SETOF exchange.counter_registration_import_list LANGUAGE sql STABLE AS $$
+  SELECT * FROM exchange.counter_registration_import_list l
+  WHERE l.file_name = $1 AND date_trunc('month', l.import_date) = date_trunc('month', $2) AND l.import_format_column_count = $3
+  ORDER BY l.counter_registration_import_id
+$$;
+
+-- Deletes the reading made from a file's line; '' when done, else why not.
+CREATE FUNCTION exchange.delete_counter_registration_imported(_id bigint, _counterregistrationid bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  err text;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM exchange.counter_registration_imports i
+                 WHERE i.counter_registration_import_id = _id AND i.counterregistrationid = _counterregistrationid) THEN
+    RETURN 'Показание по этой строке не вносилось';
+  END IF;
+  err := public.deletecounterregistration(_counterregistrationid);
+  IF err = '' THEN
+    UPDATE exchange.counter_registration_imports SET counterregistrationid = NULL, version = localtimestamp
+    WHERE counter_registration_import_id = _id;
+  END IF;
+  RETURN err;
+END
+$$;
+
+-- Deletes a loaded file with the readings made from it; '' when done, else why not.
+CREATE FUNCTION exchange.delete_counter_registration_import_file(_file_name text, _date date, _column_count integer)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  i exchange.counter_registration_imports;
+  err text;
+BEGIN
+  FOR i IN SELECT * FROM exchange.counter_registration_imports x
+           WHERE x.file_name = _file_name AND date_trunc('month', x.import_date) = date_trunc('month', _date)
+             AND x.import_format_column_count = _column_count AND x.counterregistrationid IS NOT NULL LOOP
+    err := public.deletecounterregistration(i.counterregistrationid);
+    IF err <> '' THEN
+      RAISE EXCEPTION '%', err;
+    END IF;
+  END LOOP;
+  DELETE FROM exchange.counter_registration_imports x
+  WHERE x.file_name = _file_name AND date_trunc('month', x.import_date) = date_trunc('month', _date)
+    AND x.import_format_column_count = _column_count;
+  RETURN '';
+EXCEPTION WHEN raise_exception THEN
+  RETURN SQLERRM;
+END
+$$;
+
+-- The register of the open flat counters for the bank: one text line of fields per counter, the database's name first.
+CREATE FUNCTION exchange.get_counters_register_export()
+RETURNS TABLE (current_database text, account_number text, counterid text, counter_name text, counter_number text,
+  service_name text, last_date text, last_value text, address text)
+LANGUAGE sql STABLE AS $$
+  SELECT current_database()::text, n.fullnumber, c.counterid::text, c.name, c.number, s.name,
+    coalesce(to_char(l.date, 'DD.MM.YYYY'), ''), coalesce(trim(to_char(l.value, 'FM999999999990.999'), '.'), ''),
+    public.address_short(a.addressobjectid)
+  FROM public.counters c
+    JOIN public.accounts a ON a.accountid = c.accountid AND a.closed IS NULL
+    JOIN public.services s ON s.service_id = c.serviceid
+    CROSS JOIN LATERAL (SELECT x.fullnumber FROM public.account_full_numbers x WHERE x.accountid = a.accountid
+                        ORDER BY x.servicegroupid LIMIT 1) n
+    LEFT JOIN LATERAL (SELECT r.date, r.value FROM public.counter_registrations r WHERE r.counterid = c.counterid
+                       ORDER BY r.date DESC, r.counterregistrationid DESC LIMIT 1) l ON true
+  WHERE NOT c.is_group_base AND NOT c.is_average AND NOT c.is_4act
+    AND c.periodenddate > public.counter_last_charge_date(c.counterid)
+  ORDER BY a.addressobjectid, c.counterid
+$$;
+
+-- The register of the flat counters open in a month at an address for the «Город» system: one line a counter,
+-- "N;account number-counter id;counter;last value;its date;service;address", the lines joined by line breaks (the
+-- readings come back in a file of the same form).
+CREATE FUNCTION exchange.get_counters_register_export_2gorod(_address text, _month date)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT string_agg(concat_ws(';', x.n, x.fullnumber || '-' || x.counterid, x.name || ' № ' || x.number,
+      coalesce(trim(to_char(x.value, 'FM999999999990.999'), '.'), '0'), coalesce(to_char(x.date, 'DD.MM.YYYY'), ''),
+      x.service, public.address_short(x.addressobjectid)), E'\r\n' ORDER BY x.n)
+  FROM (
+    SELECT row_number() OVER (ORDER BY a.addressobjectid, c.counterid) AS n, n.fullnumber, c.counterid, c.name, c.number,
+      l.value, l.date, s.name AS service, a.addressobjectid
+    FROM public.counters c
+      JOIN public.accounts a ON a.accountid = c.accountid
+      JOIN public.services s ON s.service_id = c.serviceid
+      CROSS JOIN LATERAL (SELECT f.fullnumber FROM public.account_full_numbers f WHERE f.accountid = a.accountid
+                          ORDER BY f.servicegroupid LIMIT 1) n
+      LEFT JOIN LATERAL (SELECT r.date, r.value FROM public.counter_registrations r WHERE r.counterid = c.counterid
+                         AND r.date < date_trunc('month', $2) + interval '1 month'
+                         ORDER BY r.date DESC, r.counterregistrationid DESC LIMIT 1) l ON true
+    WHERE NOT c.is_group_base AND NOT c.is_average AND NOT c.is_4act
+      AND c.periodstartdate < date_trunc('month', $2) + interval '1 month' AND c.periodenddate >= date_trunc('month', $2)
+      AND public.counter_address_covers($1, a.addressobjectid)) x
 $$;

@@ -114,3 +114,10 @@ SELECT setval('calculations.counter_installation_details_counter_installation_de
 INSERT INTO calculations.counter_installation_charges (counter_installation_detail_id, charge_month, amount, percent_amount) VALUES
   (1, '2024-03-01', 960.00, 0), (1, '2024-04-01', 960.00, 0), (1, '2024-05-01', 960.00, 0),
   (2, '2024-03-01', 640.00, 0), (2, '2024-04-01', 640.00, 0), (2, '2024-05-01', 640.00, 0);
+
+-- The squares of the three added accounts (100's account_periods).
+INSERT INTO public.account_periods (accountperiodid, accountid, square, livingsquare, periodstartdate) VALUES
+  (2501, 2501, 54.30, 38.10, '2016-03-01'),
+  (2502, 2502, 61.70, 44.00, '2016-03-01'),
+  (2503, 2503, 48.00, 33.50, '2015-01-01');
+SELECT setval('public.account_periods_accountperiodid_seq', (SELECT max(accountperiodid) FROM public.account_periods));
