@@ -23,3 +23,11 @@ for f in "$here"/*.sql; do
   PGOPTIONS='-c check_function_bodies=off' psql -d "$db" -v login="$login" -f "$f" >/dev/null
 done
 echo "database $db ready on localhost:$port"
+# The call centre's database and the customers' portal (stubs/CallCentre, stubs/CustomerPortal), which App.config's
+# CallCentreMySql* and CustomerPortalBaseUrl settings point at.
+bash "$here/../stubs/CallCentre/start.sh"
+portal_port=${CUSTOMER_PORTAL_PORT:-5491}
+if ! (exec 3<>"/dev/tcp/127.0.0.1/$portal_port") 2>/dev/null; then
+  nohup python3 "$here/../stubs/CustomerPortal/portal.py" --port "$portal_port" --data "${TMPDIR:-/tmp}/prometheus-portal-$portal_port.sqlite" \
+    --sample "$here/../stubs/CustomerPortal/sample.json" >/dev/null 2>&1 &
+fi

@@ -25,7 +25,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CounterRegistra
     [SmartPart]
     public partial class CounterRegistrationImportView : PrometheusView, ICounterRegistrationImportView
     {
-        public string BaseUrl4WebServerAccountCounter { get { return "http://203.0.113.200"; } }
+        // The setting CustomerPortalBaseUrl of App.config points at the portal, else the fixed address.
+        public string BaseUrl4WebServerAccountCounter { get { return System.Configuration.ConfigurationManager.AppSettings.Get("CustomerPortalBaseUrl") ?? "http://203.0.113.200"; } }
 
         #region Fields
 
