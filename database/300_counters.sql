@@ -1295,7 +1295,8 @@ $$;
 CREATE SCHEMA IF NOT EXISTS reports;
 
 -- A counter's readings as its reading sheet shows them for a month: the last reading before the month, the one made
--- in it (new_id -1: none), the months since its last reading and the months its value has not changed.
+-- in it (new_id -1: none), the months without a reading up to the month (0 when it has one) and the months its value
+-- has not changed.
 CREATE FUNCTION public.counter_sheet_row(p_counterid bigint, p_month date)
 RETURNS TABLE (reg_date date, reg_value numeric, new_id bigint, new_date date, new_value numeric, dif_value numeric,
   open_heat_delta numeric, irregular_days integer, last_value_comment text, count_month_without_value integer,
@@ -1313,13 +1314,14 @@ LANGUAGE sql STABLE AS $$
            WHERE x.changed = 0)
   SELECT prev.date, prev.value, coalesce(cur.counterregistrationid, -1), cur.date, cur.value, cur.value - prev.value,
     coalesce(cur.open_heat_delta, 0), coalesce(cur.irregular_days, 0), coalesce(cur.note, prev.note, ''),
-    CASE WHEN prev.date IS NULL THEN 0
-      ELSE ((extract(year FROM m.first) - extract(year FROM prev.date)) * 12 + extract(month FROM m.first) - extract(month FROM prev.date) - 1)::integer END,
+    CASE WHEN cur.counterregistrationid IS NOT NULL OR prev.date IS NULL THEN 0
+      ELSE ((extract(year FROM m.first) - extract(year FROM prev.date)) * 12 + extract(month FROM m.first) - extract(month FROM prev.date))::integer END,
     same.n::integer
   FROM m, same LEFT JOIN prev ON true LEFT JOIN cur ON true
 $$;
 
--- The reading sheet of the flat counters (not group counters) open in a month, at an address or of an address group,
+-- The reading sheet of the flat counters open in a month (not the flats of a group counter, whose readings are
+-- shares of the group's), at an address or of an address group,
 -- of a service (-1: every service): with more months without a reading than p_count_month_not_reg, or more months of
 -- the same value than p_count_month_not_reg_equal, when those are above 0.
 CREATE FUNCTION reports.getcounterpathsheet(_address text, _addressgroup text, _date date, _serviceid bigint,
@@ -1342,7 +1344,7 @@ LANGUAGE sql STABLE AS $$
     CROSS JOIN LATERAL (SELECT x.fullnumber, x.servicegroupid FROM public.account_full_numbers x
                         WHERE x.accountid = a.accountid ORDER BY x.servicegroupid LIMIT 1) n
     CROSS JOIN LATERAL public.counter_sheet_row(c.counterid, $3) r
-  WHERE c.houseserviceid IS NULL AND NOT c.is_group_base AND NOT c.is_average
+  WHERE c.houseserviceid IS NULL AND NOT c.is_group_part AND NOT c.is_average
     AND c.periodstartdate < date_trunc('month', $3) + interval '1 month' AND c.periodenddate >= date_trunc('month', $3)
     AND ($4 <= 0 OR c.serviceid = $4)
     AND public.counter_in_scope($1, $2, a.addressobjectid, $3)
