@@ -1219,7 +1219,7 @@ CREATE FUNCTION calculations.add_charge_recalculation_4open_heat(_counterid bigi
 RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
   c public.house_counter_list;
-  month date;
+  v_month date;
   h record;
 BEGIN
   SELECT * INTO c FROM public.house_counter_list WHERE counterid = _counterid;
@@ -1229,26 +1229,26 @@ BEGIN
   IF c.serviceid <> 1 OR NOT public.counter_house_is_open_heat(c.address_house, calculations.counter_charge_month(_counterid)) THEN
     RETURN 'Расчет выполняется только для ОДПУ отопления дома с открытой системой теплоснабжения';
   END IF;
-  FOR month IN
+  FOR v_month IN
     SELECT DISTINCT date_trunc('month', r.date)::date FROM public.counter_registrations r
     WHERE r.counterid = _counterid AND NOT r.is_initial
       AND r.date >= date_trunc('month', calculations.counter_charge_month(_counterid)) - interval '12 months'
     ORDER BY 1
   LOOP
-    SELECT * INTO h FROM calculations.open_heat_of_month(_counterid, month);
+    SELECT * INTO h FROM calculations.open_heat_of_month(_counterid, v_month);
     IF h.square_total <= 0 THEN
       CONTINUE;
     END IF;
     INSERT INTO calculations.open_heat_calculations AS o (counterid, month, accountid, square, heat_quantity, act_volume,
       act_heat, recalculation_quantity, average_heat)
-    SELECT _counterid, month, a.accountid, s.square, round(h.heating * s.square / h.square_total, 7), v.act, round(v.act * c.q_base_gvs, 7),
+    SELECT _counterid, v_month, a.accountid, s.square, round(h.heating * s.square / h.square_total, 7), v.act, round(v.act * c.q_base_gvs, 7),
       0, v.average
-    FROM public.house_counter_accounts(_counterid, (month + interval '1 month - 1 day')::date) a
-      CROSS JOIN LATERAL (SELECT public.counter_account_square(a.accountid, (month + interval '1 month - 1 day')::date) AS square) s
+    FROM public.house_counter_accounts(_counterid, (v_month + interval '1 month - 1 day')::date) a
+      CROSS JOIN LATERAL (SELECT public.counter_account_square(a.accountid, (v_month + interval '1 month - 1 day')::date) AS square) s
       CROSS JOIN LATERAL (SELECT
-        coalesce((SELECT sum(public.counter_volume(f.counterid, month, (month + interval '1 month - 1 day')::date))
+        coalesce((SELECT sum(public.counter_volume(f.counterid, v_month, (v_month + interval '1 month - 1 day')::date))
                   FROM public.counters f WHERE f.accountid = a.accountid AND f.serviceid = 9 AND f.is_4act), 0) AS act,
-        coalesce((SELECT sum(public.counter_volume(f.counterid, month, (month + interval '1 month - 1 day')::date))
+        coalesce((SELECT sum(public.counter_volume(f.counterid, v_month, (v_month + interval '1 month - 1 day')::date))
                   FROM public.counters f WHERE f.accountid = a.accountid AND f.serviceid = 1 AND f.is_average), 0) AS average) v
     ON CONFLICT (counterid, month, accountid) DO UPDATE SET square = excluded.square,
       recalculation_quantity = excluded.heat_quantity - o.heat_quantity, heat_quantity = excluded.heat_quantity,
