@@ -841,11 +841,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.CounterGroupEdit
                     errorMessage += @"Дата показания счетчика должна быть больше даты последнего начисления "
                                     + lastChargeDateByHeatReg.ToShortDateString() + "\r\n";
                 }
-                // The end-date column holds either a short date or SymbolEternity. SymbolEternity
-                // counts as DatePeriodMax, so an open part always passes the check below. The Max
-                // call needs at least one address row.
+                // The end-date column holds either a short date or, for an open part, the empty text of
+                // GetShortDateByDispayLimit (or SymbolEternity); both count as DatePeriodMax, so an open part
+                // always passes the check below. The Max call needs at least one address row.
                 var maxClosedDatePartCounter = lvAddress.Items.Cast<ListViewItem>().Select(
-                    item => item.SubItems[4].Text == Base.SymbolEternity ? Base.DatePeriodMax : Convert.ToDateTime(item.SubItems[4].Text)
+                    item => item.SubItems[4].Text == Base.SymbolEternity || item.SubItems[4].Text == string.Empty ? Base.DatePeriodMax : Convert.ToDateTime(item.SubItems[4].Text)
                     ).Max();
                 if (maxClosedDatePartCounter <= lastChargeDateByHeatReg)
                 {
