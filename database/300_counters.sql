@@ -1595,7 +1595,8 @@ EXCEPTION WHEN raise_exception THEN
 END
 $$;
 
--- The register of the open flat counters for the bank: one text line of fields per counter, the database's name first.
+-- The register of the open flat counters for the bank (not the flats of a group counter, whose readings are shares of
+-- the group's): one text line of fields per counter, the database's name first.
 CREATE FUNCTION exchange.get_counters_register_export()
 RETURNS TABLE (current_database text, account_number text, counterid text, counter_name text, counter_number text,
   service_name text, last_date text, last_value text, address text)
@@ -1610,12 +1611,12 @@ LANGUAGE sql STABLE AS $$
                         ORDER BY x.servicegroupid LIMIT 1) n
     LEFT JOIN LATERAL (SELECT r.date, r.value FROM public.counter_registrations r WHERE r.counterid = c.counterid
                        ORDER BY r.date DESC, r.counterregistrationid DESC LIMIT 1) l ON true
-  WHERE NOT c.is_group_base AND NOT c.is_average AND NOT c.is_4act
+  WHERE NOT c.is_group_part AND NOT c.is_average AND NOT c.is_4act
     AND c.periodenddate > public.counter_last_charge_date(c.counterid)
   ORDER BY a.addressobjectid, c.counterid
 $$;
 
--- The register of the flat counters open in a month at an address for the «Город» system: one line a counter,
+-- The register of the flat counters open in a month at an address (not a group counter's flats) for the «Город» system: one line a counter,
 -- "N;account number-counter id;counter;last value;its date;service;address", the lines joined by line breaks (the
 -- readings come back in a file of the same form).
 CREATE FUNCTION exchange.get_counters_register_export_2gorod(_address text, _month date)
@@ -1634,7 +1635,7 @@ RETURNS text LANGUAGE sql STABLE AS $$
       LEFT JOIN LATERAL (SELECT r.date, r.value FROM public.counter_registrations r WHERE r.counterid = c.counterid
                          AND r.date < date_trunc('month', $2) + interval '1 month'
                          ORDER BY r.date DESC, r.counterregistrationid DESC LIMIT 1) l ON true
-    WHERE NOT c.is_group_base AND NOT c.is_average AND NOT c.is_4act
+    WHERE NOT c.is_group_part AND NOT c.is_average AND NOT c.is_4act
       AND c.periodstartdate < date_trunc('month', $2) + interval '1 month' AND c.periodenddate >= date_trunc('month', $2)
       AND public.counter_address_covers($1, a.addressobjectid)) x
 $$;
