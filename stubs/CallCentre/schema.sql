@@ -38,7 +38,7 @@ GRANT SELECT, EXECUTE ON prpokfiz.* TO 'prometheus'@'127.0.0.1';
 
 -- Readings of the sample accounts (database/930_sample_counters.sql) for June 2024.
 INSERT INTO counter_registrations (database_name, account_full_number, account_id, counter_id, value, date, operator) VALUES
-  ('prometheus', '010000100001', 1, 1, 127.0, '2024-06-24', 'Оператор Иванова'),
-  ('prometheus', '010000100001', 1, 2, 62.5, '2024-06-24', 'Оператор Иванова'),
-  ('prometheus', '010000200001', 2, 5, 21.0, '2024-06-25', 'Оператор Петров'),
-  ('other_billing', '020000300001', 3, 40, 15.0, '2024-06-25', 'Оператор Петров');
+  ('prometheus', '010250300001', 2503, 12, 63.0, '2024-06-21', 'Оператор Иванова'),
+  ('prometheus', '010250400001', 2504, 14, 24.5, '2024-06-21', 'Оператор Иванова'),
+  ('prometheus', '010250500001', 2505, 15, 41.0, '2024-06-22', 'Оператор Петров'),
+  ('other_billing', '020000300001', 3, 40, 15.0, '2024-06-22', 'Оператор Петров');
