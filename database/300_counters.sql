@@ -1294,8 +1294,8 @@ $$;
 
 CREATE SCHEMA IF NOT EXISTS reports;
 
--- A counter's readings as its reading sheet shows them for a month: the last reading before the month, the one made
--- in it (new_id -1: none), the months without a reading up to the month (0 when it has one) and the months its value
+-- A counter's readings as its reading sheet shows them for a month: the last reading before the month (or the initial
+-- reading of a counter set up in it), the one made in it (new_id -1: none), the months without a reading up to the month (0 when it has one) and the months its value
 -- has not changed.
 CREATE FUNCTION public.counter_sheet_row(p_counterid bigint, p_month date)
 RETURNS TABLE (reg_date date, reg_value numeric, new_id bigint, new_date date, new_value numeric, dif_value numeric,
@@ -1303,7 +1303,8 @@ RETURNS TABLE (reg_date date, reg_value numeric, new_id bigint, new_date date, n
   count_month_same_value integer)
 LANGUAGE sql STABLE AS $$
   WITH m AS (SELECT date_trunc('month', $2)::date AS first),
-  prev AS (SELECT r.* FROM public.counter_registrations r, m WHERE r.counterid = $1 AND r.date < m.first
+  prev AS (SELECT r.* FROM public.counter_registrations r, m WHERE r.counterid = $1
+             AND (r.date < m.first OR r.is_initial AND r.date < m.first + interval '1 month')
            ORDER BY r.date DESC, r.counterregistrationid DESC LIMIT 1),
   cur AS (SELECT r.* FROM public.counter_registrations r, m WHERE r.counterid = $1 AND NOT r.is_initial
           AND r.date >= m.first AND r.date < m.first + interval '1 month'
