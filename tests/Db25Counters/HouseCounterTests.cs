@@ -2,7 +2,10 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterInstallationView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterView;
+using Solvotia.Prometheus.BillingCenterModule.Views.Counters.PublicHouseCounterDetailsView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Counters.PublicHouseCounterView;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
@@ -33,6 +36,11 @@ namespace Solvotia.Prometheus.Tests.Db25Counters
 
                 var houseServiceId = long.Parse(counters.AddHouseCounter(Mira19 + ",кв. 1", new Service(3), counter, 500));
 
+                // The list opens the editor of the counter as its button does.
+                CounterScreens.Member<PublicHouseCounterViewPresenter>(view, "_presenter").OnPublicHouseCounterDetailsOpen(new HouseCounter { HouseServiceId = houseServiceId });
+                var editor = (Control)root.Workspaces["ContentWorkspace"].ActiveSmartPart;
+                Assert.Equal(new[] { "ОДПУ ХВС Мира 19", Mira19 }, new[] { CounterScreens.Member<TextBox>(editor, "tbName").Text, CounterScreens.Member<TextBox>(editor, "tbHouse").Text });
+                counters = CounterScreens.Member<PuplicHouseCounterDetailsViewPresenter>(editor, "_presenter").GetCounterService;
                 var added = counters.GetHouseCounterByHouseServiceId(houseServiceId);
                 Assert.Equal(new object[] { "ОДПУ ХВС Мира 19", 3L, Mira19, "г. Энск, ул. Мира, д. 19: кв. 1", "01.06.2024: 500" },
                     new object[] { added.Name, added.Service.Id, added.AddressHouse, added.Description, added.LastInitialPeriodValue });
@@ -63,6 +71,11 @@ namespace Solvotia.Prometheus.Tests.Db25Counters
                 var counter = counters.GetHouseCounterByHouseServiceId(houseServiceId);
                 try
                 {
+                    // The counter's editor opens the installation screen with the counter.
+                    root.EventTopics["CounterInstallationOpen"].Fire(this, new EventArgs<HouseCounter>(counter), null, PublicationScope.Global);
+                    var screen = (Control)root.Workspaces["ContentWorkspace"].ActiveSmartPart;
+                    Assert.Equal("ОДПУ ТЭ Мира 19 (новый)", CounterScreens.Member<TextBox>(screen, "tbCounterName").Text);
+                    counters = CounterScreens.Member<CounterInstallationViewPresenter>(screen, "_presenter").GetCounterService;
                     var installation = counters.GetCounterInstallation(new CounterInstallation(), counter);
                     Assert.True(installation.IsNew);
                     installation.InstallationAmount = 12000;
