@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterInstallationView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterView;
+using Solvotia.Prometheus.BillingCenterModule.Views.Counters.HouseServiceView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Counters.PublicHouseCounterDetailsView;
 using Solvotia.Prometheus.BillingCenterModule.Views.Counters.PublicHouseCounterView;
 using Solvotia.Prometheus.Infrastructure.Interface;
@@ -17,8 +18,8 @@ using Xunit;
 namespace Solvotia.Prometheus.Tests.Db25Counters
 {
     /// <summary>
-    /// Счётчики › ОДПУ (the house counters, their editor and the installation of one) and the readings' sheets of the
-    /// mass editor.
+    /// Счётчики › ОДПУ (the house counters, their editor and the installation of one), Общедомовые услуги, and the
+    /// readings' sheets of the mass editor.
     /// </summary>
     public class HouseCounterTests
     {
@@ -58,6 +59,17 @@ namespace Solvotia.Prometheus.Tests.Db25Counters
                 Assert.Equal(-1, counters.GetHouseCounterByHouseServiceId(houseServiceId).Id);
                 var sample = counters.GetHouseCountersByService(Mira19, 1, true).Single();
                 Assert.Contains("Есть показание от 31.01.2024 в закрытом месяце", counters.DeleteHouseCounter(sample.HouseServiceId));
+            });
+        }
+
+        [Fact]
+        public void TheHouseServicesScreenListsTheHousesServicesButNotThoseOfItsCounters()
+        {
+            CounterScreens.Open("CountersWorkItemController", "HouseServiceView", (root, view) =>
+            {
+                var services = CounterScreens.Member<HouseServiceViewPresenter>(view, "_presenter").GetServiceService;
+                var periods = services.GetHouseServicePeriod("Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5", new HeatRegion(1));
+                Assert.Equal(new[] { 70L }, periods.Select(period => period.Service.Id));
             });
         }
 
