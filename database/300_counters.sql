@@ -281,6 +281,16 @@ RETURNS SETOF public.counter_list LANGUAGE sql STABLE AS $$
   ORDER BY c.periodenddate DESC, c.serviceid, c.periodstartdate DESC, c.counterid
 $$;
 
+-- What is wrong with a counter's service, model, name or period, one line each; '' when nothing.
+CREATE FUNCTION public.counter_errors(p_serviceid bigint, p_countertypeid bigint, p_name text, p_periodstart date, p_periodend date)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT concat(
+    CASE WHEN NOT EXISTS (SELECT 1 FROM public.services s WHERE s.service_id = $1) THEN 'Услуга не найдена' || E'\r\n' END,
+    CASE WHEN NOT EXISTS (SELECT 1 FROM public.counter_types t WHERE t.countertypeid = $2) THEN 'Модель счетчика не найдена' || E'\r\n' END,
+    CASE WHEN coalesce(trim($3), '') = '' THEN 'Не указано наименование счетчика' || E'\r\n' END,
+    CASE WHEN $4 > $5 THEN 'Дата установки счетчика не должна быть больше даты его снятия' || E'\r\n' END)
+$$;
+
 -- Adds a counter of an account (none for a group counter) with its initial reading on its start date; returns its
 -- id, or what is wrong.
 CREATE FUNCTION public.addflatcounter(_accountid bigint, _serviceid bigint, _countertypeid bigint, _name text,
@@ -294,18 +304,7 @@ BEGIN
   IF NOT _is_group_base AND NOT EXISTS (SELECT 1 FROM public.accounts a WHERE a.accountid = _accountid) THEN
     err := err || 'Лицевой счет не найден' || E'\r\n';
   END IF;
-  IF NOT EXISTS (SELECT 1 FROM public.services s WHERE s.service_id = _serviceid) THEN
-    err := err || 'Услуга не найдена' || E'\r\n';
-  END IF;
-  IF NOT EXISTS (SELECT 1 FROM public.counter_types t WHERE t.countertypeid = _countertypeid) THEN
-    err := err || 'Модель счетчика не найдена' || E'\r\n';
-  END IF;
-  IF coalesce(trim(_name), '') = '' THEN
-    err := err || 'Не указано наименование счетчика' || E'\r\n';
-  END IF;
-  IF _periodstart > _periodend THEN
-    err := err || 'Дата установки счетчика не должна быть больше даты его снятия' || E'\r\n';
-  END IF;
+  err := err || public.counter_errors(_serviceid, _countertypeid, _name, _periodstart, _periodend);
   IF err <> '' THEN
     RETURN err;
   END IF;
@@ -334,12 +333,7 @@ BEGIN
   IF NOT FOUND THEN
     RETURN 'Счетчик не найден';
   END IF;
-  IF coalesce(trim(_name), '') = '' THEN
-    err := err || 'Не указано наименование счетчика' || E'\r\n';
-  END IF;
-  IF _periodstart > _periodend THEN
-    err := err || 'Дата установки счетчика не должна быть больше даты его снятия' || E'\r\n';
-  END IF;
+  err := public.counter_errors(c.serviceid, coalesce(_countertypeid, c.countertypeid), _name, _periodstart, _periodend);
   IF EXISTS (SELECT 1 FROM public.counter_registrations r WHERE r.counterid = _counterid AND NOT r.is_initial AND r.date > _periodend) THEN
     err := err || 'Дата снятия счетчика не должна быть меньше даты его последнего показания' || E'\r\n';
   END IF;
@@ -735,18 +729,7 @@ BEGIN
   IF house IS NULL THEN
     err := err || 'ОДПУ должен быть связан с домом или квартирой' || E'\r\n';
   END IF;
-  IF NOT EXISTS (SELECT 1 FROM public.services s WHERE s.service_id = _serviceid) THEN
-    err := err || 'Услуга не найдена' || E'\r\n';
-  END IF;
-  IF NOT EXISTS (SELECT 1 FROM public.counter_types t WHERE t.countertypeid = _countertypeid) THEN
-    err := err || 'Модель счетчика не найдена' || E'\r\n';
-  END IF;
-  IF coalesce(trim(_name), '') = '' THEN
-    err := err || 'Не указано наименование счетчика' || E'\r\n';
-  END IF;
-  IF _periodstart > _periodend THEN
-    err := err || 'Дата установки счетчика не должна быть больше даты его снятия' || E'\r\n';
-  END IF;
+  err := err || public.counter_errors(_serviceid, _countertypeid, _name, _periodstart, _periodend);
   IF err <> '' THEN
     RETURN err;
   END IF;
