@@ -64,6 +64,11 @@ namespace Solvotia.Prometheus.Tests.Db25Counters
                     Assert.Equal(words.ErorrDateLessCounterCreate + words.ErrorDateLessLcd, add(105, new DateTime(2024, 5, 31)));
                     var sample = counters.GetFlatCounters(2505).Single(c => c.Id != counter.Id);
                     Assert.Equal(words.ErrorDateLessLcd, counters.AddCounterRegistration(new CounterRegistration { CounterId = sample.Id, Value = 50, Date = new DateTime(2024, 5, 15) }));
+                    // A charged month's reading is corrected by a new one of its date, with a change register for its recalculation.
+                    var correction = long.Parse(counters.AddCounterRegistration(new CounterRegistration { CounterId = sample.Id, Value = 37.5m, Date = new DateTime(2024, 5, 31) }));
+                    Assert.True(counters.GetCounterRegistrations(sample.Id).Single(r => r.Id == correction).IsRecalculation);
+                    Assert.Equal("", counters.DeleteCounterRegistration(new CounterRegistration { CounterRegistrationId = correction }));
+                    Assert.StartsWith("Удалять можно только показание", counters.DeleteCounterRegistration(counters.GetCounterRegistrations(sample.Id).First()));
 
                     // The check of a bank's file of readings (SbImportView): lower, over 30 cubic metres, far over the usual.
                     Assert.Equal("less_than_preceding", counters.VerifyCounterRegistrationValue(counter.Id, 103, 5));
