@@ -1306,8 +1306,8 @@ $$;
 
 -- The reading sheet of the flat counters open in a month (not the flats of a group counter, whose readings are
 -- shares of the group's), at an address or of an address group,
--- of a service (-1: every service): with more months without a reading than p_count_month_not_reg, or more months of
--- the same value than p_count_month_not_reg_equal, when those are above 0.
+-- of a service (-1: every service): those with at least _count_month_not_reg months without a reading and at least
+-- _count_month_not_reg_equal months of the same value, for the counts above 0.
 CREATE FUNCTION reports.getcounterpathsheet(_address text, _addressgroup text, _date date, _serviceid bigint,
   _count_month_not_reg integer, _count_month_not_reg_equal integer)
 RETURNS TABLE (account_number text, account_address text, account_personname text, counter_number text,
