@@ -28,7 +28,7 @@ namespace Solvotia.Prometheus.Tests.Db23Addresses
                 ScreenWorld.Click(screen, "btnUpdateList");
                 var list = ScreenWorld.Find<ObjectListView>(screen, "lvAddressHouseDetail");
                 Func<AddressHouseDetail[]> shown = () => list.Objects.Cast<AddressHouseDetail>().ToArray();
-                Assert.Equal(new[] { "д. 5", "д. 5", "д. 17" }, shown().Select(detail => detail.Address.Split(',').Last()));
+                Assert.Equal(new[] { "д. 5", "д. 5", "д. 17", "д. 19" }, shown().Select(detail => detail.Address.Split(',').Last()));
 
                 list.SelectedIndex = 2;
                 Application.DoEvents();
