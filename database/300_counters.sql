@@ -360,11 +360,13 @@ $$;
 
 -- Closes a counter on the date; returns its id (0 when there is no such counter or a later reading).
 CREATE FUNCTION public.releaseflatcounter(p_counterid bigint, p_date date)
-RETURNS bigint LANGUAGE sql AS $$
-  UPDATE public.counters SET periodenddate = $2, releasedate = $2, version = localtimestamp
-  WHERE counterid = $1 AND periodstartdate <= $2
-    AND NOT EXISTS (SELECT 1 FROM public.counter_registrations r WHERE r.counterid = $1 AND r.date > $2)
-  RETURNING counterid
+RETURNS bigint LANGUAGE plpgsql AS $$
+BEGIN
+  UPDATE public.counters SET periodenddate = p_date, releasedate = p_date, version = localtimestamp
+  WHERE counterid = p_counterid AND periodstartdate <= p_date
+    AND NOT EXISTS (SELECT 1 FROM public.counter_registrations r WHERE r.counterid = p_counterid AND r.date > p_date);
+  RETURN CASE WHEN FOUND THEN p_counterid ELSE 0 END;
+END
 $$;
 
 -- Why a counter may not be deleted: it was set up in a charged month, or a reading of it is in one.
@@ -432,9 +434,6 @@ BEGIN
   SELECT * INTO c FROM public.counters WHERE counterid = p_counterid;
   IF NOT FOUND THEN
     RETURN 'Счетчик не найден' || E'\r\n';
-  END IF;
-  IF p_value IS NULL OR p_value < 0 THEN
-    err := err || 'Показание счетчика должно быть не меньше нуля' || E'\r\n';
   END IF;
   IF p_date < c.periodstartdate THEN
     err := err || 'Дата показания счетчика не может быть меньше даты установки счетчика' || E'\r\n';
