@@ -24,7 +24,8 @@ namespace Solvotia.Prometheus.Tests.Part001Core
 
         /// <summary>
         /// The program's start up to the shell form's run; instead of running the form it runs the
-        /// test's steps on the root work item.
+        /// test's steps on the root work item, then closes the database connection that the program
+        /// keeps open while it runs (back to the pool, for the next start to take).
         /// </summary>
         internal class StartedShell : ShellApplication
         {
@@ -37,7 +38,14 @@ namespace Solvotia.Prometheus.Tests.Part001Core
 
             protected override void Start()
             {
-                _steps(RootWorkItem);
+                try
+                {
+                    _steps(RootWorkItem);
+                }
+                finally
+                {
+                    RootWorkItem.Services.Get<Solvotia.Prometheus.Infrastructure.Interface.Services.Database.IDataAccessService>()?.GetConnection()?.Close();
+                }
             }
         }
 
