@@ -197,6 +197,17 @@ RETURNS text LANGUAGE sql STABLE AS $$
   ORDER BY length(o.addressobjectid) DESC LIMIT 1
 $$;
 
+-- The heating seasons of an address, the most specific first: those of the company objects its house is linked to,
+-- then those of the address or above it.
+CREATE FUNCTION calculations.heating_seasons_of(p_address text)
+RETURNS SETOF public.heating_seasons LANGUAGE sql STABLE AS $$
+  SELECT h.* FROM public.heating_seasons h
+  WHERE calculations.is_under($1, h.addressobjectid) OR EXISTS (SELECT 1 FROM public.company_object_address_links l
+    WHERE l.companyobjectid = h.companyobjectid AND calculations.is_under($1, l.addressobjectid)
+      AND l.periodstartdate <= h.periodenddate AND l.periodenddate >= h.periodstartdate)
+  ORDER BY h.companyobjectid IS NULL, length(h.addressobjectid) DESC, h.periodstartdate DESC
+$$;
+
 -- The people of an account over a period: those registered at it (types 1, 2) in it, but for those temporarily away
 -- (type 3) all of it.
 CREATE FUNCTION calculations.people(p_accountid bigint, p_start date, p_end date)
@@ -208,11 +219,12 @@ RETURNS integer LANGUAGE sql STABLE AS $$
 $$;
 
 -- The charge lines of an account's month as its services, counters, people, square, rates and quotas give them now:
--- one line per period of an active service within the month (its days). The volume: by a one-off quota (type 5) the
--- volumes entered for the account at their own rates; else the consumption its counters' readings of the month give
--- (none is 0 by the quota type 4, "Счетчик"); without readings the quota (210's quota of the account) times the
--- people (a quota per person) or times the square; without a quota the square (a service per m2), else the
--- service's count (natural number, at least 1). The amount is the volume times the rate of the account's address.
+-- one line per period of an active service within the month (its days; heating by a quota within the heating
+-- season). The volume: by a one-off quota (type 5) the volumes entered for the account at their own rates; else the
+-- consumption its counters' readings of the month give (none is 0 by the quota type 4, "Счетчик"); without readings
+-- the quota (210's quota of the account) times the people (a quota per person) or times the square; without a quota
+-- the square (a service per m2), or the count of a service by count (natural number, at least 1), else 0. The amount
+-- is the volume times the rate of the account's address.
 CREATE FUNCTION calculations.compute(p_accountid bigint, p_month date)
 RETURNS SETOF calculations.charges LANGUAGE plpgsql STABLE AS $$
 DECLARE
@@ -223,11 +235,13 @@ DECLARE
   s public.services;
   c calculations.charges;
   q public.quotas;
+  ds date;
+  de date;
   part numeric;
 BEGIN
   SELECT * INTO acc FROM public.accounts a WHERE a.accountid = p_accountid;
   FOR sp IN
-    SELECT p.*, greatest(p.periodstartdate, ms, acc.opened) AS ds, least(p.periodenddate, me, acc.closed) AS de
+    SELECT p.*, greatest(p.periodstartdate, ms, acc.opened) AS pds, least(p.periodenddate, me, acc.closed) AS pde
     FROM public.account_service_periods p
     WHERE p.accountid = p_accountid AND p.isactive AND NOT p.is_season_off AND p.periodstartdate <= me AND p.periodenddate >= ms
       AND acc.opened <= least(p.periodenddate, me) AND (acc.closed IS NULL OR acc.closed >= greatest(p.periodstartdate, ms))
@@ -235,6 +249,14 @@ BEGIN
   LOOP
     SELECT * INTO s FROM public.services v WHERE v.service_id = sp.serviceid;
     CONTINUE WHEN NOT s.is_computable;
+    ds := sp.pds;
+    de := sp.pde;
+    IF sp.serviceid = 1 AND sp.quotatypeid NOT IN (3, 4) THEN
+      SELECT greatest(ds, h.periodstartdate), least(de, h.periodenddate) INTO ds, de
+      FROM calculations.heating_seasons_of(acc.addressobjectid) h WHERE h.periodstartdate <= de AND h.periodenddate >= ds
+      LIMIT 1;
+      CONTINUE WHEN NOT FOUND;
+    END IF;
     c := NULL;
     c.transactiontypeid := 1;
     c.accountid := p_accountid;
@@ -243,34 +265,34 @@ BEGIN
     c.scopeid := 1;
     c.date := ms;
     c.target_month := ms;
-    c.period_start_date := sp.ds;
-    c.period_end_date := sp.de;
-    c.cnt_days := sp.de - sp.ds + 1;
+    c.period_start_date := ds;
+    c.period_end_date := de;
+    c.cnt_days := de - ds + 1;
     part := c.cnt_days::numeric / (me - ms + 1);
     c.quotatypeid := sp.quotatypeid;
     c.quota_name := (SELECT t.name FROM public.quota_types t WHERE t.quotatypeid = sp.quotatypeid);
-    c.people_number := calculations.people(p_accountid, sp.ds, sp.de);
+    c.people_number := calculations.people(p_accountid, ds, de);
     c.square := (SELECT d.square FROM public.account_periods d
-      WHERE d.accountid = p_accountid AND d.periodstartdate <= sp.de AND d.periodenddate >= sp.ds
+      WHERE d.accountid = p_accountid AND d.periodstartdate <= de AND d.periodenddate >= ds
       ORDER BY d.periodstartdate DESC LIMIT 1);
-    c.rate := coalesce(public.get_rate_quantity(acc.addressobjectid, sp.serviceid, sp.ds), 0);
+    c.rate := coalesce(public.get_rate_quantity(acc.addressobjectid, sp.serviceid, ds), 0);
     c.factor := 1;
     IF sp.quotatypeid = 5 THEN
       SELECT sum(u.value), round(sum(u.value * u.rate), 2) INTO c.volume, c.amount FROM public.service_usage_volumes u
-      WHERE u.accountid = p_accountid AND u.serviceid = sp.serviceid AND u.date BETWEEN sp.ds AND sp.de;
+      WHERE u.accountid = p_accountid AND u.serviceid = sp.serviceid AND u.date BETWEEN ds AND de;
       CONTINUE WHEN c.volume IS NULL;
       c.service_quantity := c.volume;
       c.rate := CASE WHEN c.volume <> 0 THEN round(c.amount / c.volume, 4) ELSE c.rate END;
       RETURN NEXT c;
       CONTINUE;
     END IF;
-    SELECT * INTO q FROM public.quota_of_account(p_accountid, sp.serviceid, sp.quotatypeid, sp.ds);
+    SELECT * INTO q FROM public.quota_of_account(p_accountid, sp.serviceid, sp.quotatypeid, ds);
     c.quota_quantity := q.quantity;
     c.quota_increasing_factor := nullif(q.increasing_factor, -1);
     c.quota_quantity_higher := nullif(q.quantity_higher, -1);
-    c.volume := (SELECT sum(public.counter_volume(k.counterid, greatest(sp.ds, k.periodstartdate), least(sp.de, k.periodenddate)))
+    c.volume := round((SELECT sum(public.counter_volume(k.counterid, greatest(ds, k.periodstartdate), least(de, k.periodenddate)))
       FROM public.counters k WHERE k.accountid = p_accountid AND k.serviceid = sp.serviceid
-        AND k.periodstartdate <= sp.de AND k.periodenddate >= sp.ds);
+        AND k.periodstartdate <= de AND k.periodenddate >= ds), 3);
     IF sp.quotatypeid = 4 THEN
       c.volume := coalesce(c.volume, 0);
     END IF;
@@ -279,7 +301,8 @@ BEGIN
       WHEN q.quantity IS NOT NULL AND s.isquotaperperson THEN q.quantity * c.people_number * part
       WHEN q.quantity IS NOT NULL THEN q.quantity * coalesce(c.square, 0) * part
       WHEN s.service_unit = 'м2' THEN coalesce(c.square, 0) * part
-      ELSE greatest(sp.natural_number, 1) * part END, 6);
+      WHEN sp.natural_number > 0 OR s.service_unit = 'шт.' THEN greatest(sp.natural_number, 1) * part
+      ELSE 0 END, 6);
     c.amount := round(c.service_quantity * c.rate * c.factor, 2);
     RETURN NEXT c;
   END LOOP;
@@ -572,14 +595,13 @@ RETURNS TABLE (address text) LANGUAGE sql STABLE AS $$
   ORDER BY 1
 $$;
 
--- Houses with a heating house counter but no heating season (at the house or above it) in the month to charge.
+-- Houses with a heating house counter but no heating season of the current heating year (one begun within the year
+-- up to the end of the month to charge).
 CREATE FUNCTION calculations.validate_calculated_heating_season(_address text, _address_group text, _month date)
 RETURNS TABLE (address text) LANGUAGE sql STABLE AS $$
   SELECT DISTINCT k.address FROM calculations.house_counters_of($1, $2, $3) k
-  WHERE k.serviceid = 1 AND NOT EXISTS (SELECT 1 FROM public.heating_seasons h
-    WHERE (calculations.is_under(k.address, h.addressobjectid) OR EXISTS (SELECT 1 FROM public.company_object_address_links l
-        WHERE l.companyobjectid = h.companyobjectid AND calculations.is_under(k.address, l.addressobjectid)))
-      AND h.periodstartdate <= (date_trunc('month', $3) + interval '1 month - 1 day') AND h.periodenddate >= date_trunc('month', $3))
+  WHERE k.serviceid = 1 AND NOT EXISTS (SELECT 1 FROM calculations.heating_seasons_of(k.address) h
+    WHERE h.periodstartdate BETWEEN date_trunc('month', $3) - interval '11 months' AND date_trunc('month', $3) + interval '1 month - 1 day')
   ORDER BY 1
 $$;
 
@@ -637,8 +659,9 @@ RETURNS text LANGUAGE sql AS $$
 $$;
 
 -- Recalculates, for the accounts of an address or an address group, the charged months that their changes (the
--- change registers) reach into, and the months of the acts by a factor at their addresses, booking the differences
--- in the open month given: '' when done, else why not. A closed month is refused.
+-- change registers) reach into, booking the differences in the open month given; and books the acts by a factor at
+-- their addresses that are not yet booked for them: an act takes back the factor's share of the service's charge for
+-- the act's days among the days charged. '' when done, else why not. A closed month is refused.
 CREATE FUNCTION recalculations.recalculate(_address text, _address_group text, _month date)
 RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
@@ -650,6 +673,8 @@ DECLARE
   t date;
   act registers.recalculation_factor_acts;
   charged numeric;
+  days numeric;
+  overlap numeric;
   line calculations.charges;
 BEGIN
   PERFORM pg_advisory_xact_lock(hashtext('recalculations.recalculate'));
@@ -689,8 +714,10 @@ BEGIN
       SELECT * INTO line FROM calculations.charges x WHERE x.accountid = a.accountid AND x.transactiontypeid = 1
         AND x.target_month = t AND x.serviceid = act.serviceid ORDER BY x.period_start_date DESC LIMIT 1;
       CONTINUE WHEN NOT FOUND;
-      charged := (SELECT sum(x.amount) FROM calculations.charges x WHERE x.accountid = a.accountid
-        AND x.transactiontypeid = 1 AND x.target_month = t AND x.serviceid = act.serviceid);
+      SELECT sum(x.amount), sum(x.cnt_days), sum(greatest(0, least(x.period_end_date, act.periodenddate)
+          - greatest(x.period_start_date, act.periodstartdate) + 1))
+      INTO charged, days, overlap FROM calculations.charges x WHERE x.accountid = a.accountid
+        AND x.transactiontypeid = 1 AND x.target_month = t AND x.serviceid = act.serviceid;
       IF act.transactionregisterid IS NULL THEN
         INSERT INTO registers.transaction_registers (transactionregistertypeid, number, date, note, sourceid)
         VALUES (2, act.number, act.registerdate, act.note, act.sourceid) RETURNING transactionregisterid INTO act.transactionregisterid;
@@ -705,11 +732,10 @@ BEGIN
       line.date := mon;
       line.period_start_date := act.periodstartdate;
       line.period_end_date := act.periodenddate;
-      line.cnt_days := act.periodenddate - act.periodstartdate + 1;
+      line.cnt_days := overlap;
       line.factor := act.recalculationfactor;
-      line.amount := -round(charged * act.recalculationfactor * line.cnt_days
-        / extract(day FROM t + interval '1 month - 1 day'), 2);
-      CONTINUE WHEN line.amount = 0;
+      line.amount := -round(charged * act.recalculationfactor * overlap / nullif(days, 0), 2);
+      CONTINUE WHEN coalesce(line.amount, 0) = 0;
       PERFORM calculations.save(line);
     END LOOP;
   END LOOP;
@@ -740,7 +766,7 @@ LANGUAGE sql STABLE AS $$
     LEFT JOIN public.account_full_numbers_of(ARRAY[c.accountid]) n ON n.servicegroupid = c.servicegroupid
   WHERE c.transactiontypeid = 2 AND c.date = date_trunc('month', $3)
     AND c.accountid IN (SELECT f.accountid FROM calculations.accounts_of($1, $2) f)
-  ORDER BY a.addressobjectid, c.accountid, s.name, c.target_month
+  ORDER BY a.addressobjectid, c.accountid, s.name, c.target_month, c.transactionid
 $$;
 
 -- Deletes the recalculations booked in a month for the accounts of an address or an address group (or the one
@@ -851,7 +877,7 @@ RETURNS SETOF registers.recalculation_reasons LANGUAGE sql STABLE AS $$
 $$;
 
 -- Deletes a register of charges (type 5: its month must be open) or of penalties (type 4: not older than the last
--- charge date) with what it booked; its id when done.
+-- charge date) with what it booked (090's penalty charges too); its id when done.
 CREATE FUNCTION registers.deletechargeregister(_transactionregisterid bigint)
 RETURNS bigint LANGUAGE plpgsql AS $$
 DECLARE
@@ -869,6 +895,9 @@ BEGIN
   IF r.transactionregistertypeid = 5 AND (SELECT c.periodstartdate FROM registers.charge_registers c
       WHERE c.transactionregisterid = $1) <= lcd OR r.transactionregistertypeid = 4 AND r.date < lcd THEN
     RAISE EXCEPTION 'Реестр № % закрытого месяца не удаляется: последнее начисление %', r.number, to_char(lcd, 'DD.MM.YYYY');
+  END IF;
+  IF r.transactionregistertypeid = 4 THEN
+    DELETE FROM penalty.charge_transactions t WHERE t.transactionregisterid = $1;
   END IF;
   DELETE FROM registers.transaction_registers t WHERE t.transactionregisterid = $1;
   RETURN $1;
@@ -894,6 +923,7 @@ CREATE FUNCTION registers.add_account_service_period(_sourceid bigint, _accounti
 RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
   reg bigint;
+  source bigint;
 BEGIN
   IF _periodend < _periodstart THEN
     RAISE EXCEPTION 'Окончание периода (%) раньше его начала (%)', _periodend, _periodstart;
@@ -901,11 +931,13 @@ BEGIN
   reg := registers.add_change_register(1, _accountid, NULL, _serviceid, _periodstart, _periodend, _comment, _document_period_id);
   PERFORM calculations.free_period('public.account_service_periods', 'accountserviceperiodid',
     format('accountid = %s AND serviceid = %s', _accountid, _serviceid), _periodstart, _periodend);
-  INSERT INTO public.account_service_periods (accountid, serviceid, sourceid, quotatypeid, houseserviceid, periodstartdate,
-    periodenddate, isactive, is_season_off, natural_number, change_comment, transactionregisterid, document_period_id)
-  VALUES (_accountid, _serviceid, coalesce(nullif(_sourceid, -1), calculations.source_of(_accountid, NULL, NULL)),
-    nullif(_quotatypeid, -1), nullif(_houseserviceid, -1), _status, _periodstart, _periodend, coalesce(_season_off, false),
-    coalesce(_natural_number, 0), coalesce(_comment, ''), reg, nullif(_document_period_id, -1));
+  source := coalesce(nullif(_sourceid, -1), calculations.source_of(_accountid, NULL, NULL));
+  INSERT INTO public.account_service_periods (accountid, serviceid, servicegroupid, sourceid, quotatypeid, houseserviceid,
+    periodstartdate, periodenddate, isactive, is_season_off, natural_number, change_comment, transactionregisterid,
+    document_period_id)
+  VALUES (_accountid, _serviceid, public.account_service_group(_accountid, _serviceid, source, _periodstart), source,
+    coalesce(_quotatypeid, -1), CASE WHEN _houseserviceid > 0 THEN _houseserviceid END, _periodstart, _periodend, _status,
+    coalesce(_season_off, false), coalesce(_natural_number, 0), coalesce(_comment, ''), reg, nullif(_document_period_id, -1));
   RETURN coalesce(_comment, '') || CASE WHEN reg IS NULL THEN ''
     ELSE format(' (перерасчёт с %s, реестр %s)', to_char(_periodstart, 'DD.MM.YYYY'), reg) END;
 END

@@ -196,6 +196,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
                                 "RecalculationView|Автоматические перерасчеты",
                                 "RecalculationByFactorView|Перерасчёты по коэффициенту",
                                 "RegistersView|Журнал перерасчетов",
+                                "PenaltyRegisterView|Начисление пени",
                                 "Payment2SuitLinkView|Привязка оплат к искам",
                             }
                     },
