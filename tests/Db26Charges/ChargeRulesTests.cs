@@ -38,11 +38,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
 
         private object Scalar(string sql, params object[] values)
         {
-            var data = _workItem.Services.Get<IDataAccessService>();
-            var command = data.GetSqlStringCommand(sql);
-            for (int i = 0; i < values.Length; i++)
-                command.Parameters.AddWithValue("p" + i, values[i]);
-            return data.ExecuteScalar(command);
+            return ChargesWorld.Scalar(_workItem.Services.Get<IDataAccessService>(), sql, values);
         }
 
         private static IEnumerable<string> Lines(DataTable table, params string[] columns)

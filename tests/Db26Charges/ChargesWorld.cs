@@ -97,7 +97,11 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
         /// </summary>
         public object Scalar(string sql, params object[] values)
         {
-            var data = RootWorkItem.Services.Get<IDataAccessService>();
+            return Scalar(RootWorkItem.Services.Get<IDataAccessService>(), sql, values);
+        }
+
+        public static object Scalar(IDataAccessService data, string sql, params object[] values)
+        {
             NpgsqlCommand command = data.GetSqlStringCommand(sql);
             for (int i = 0; i < values.Length; i++)
                 command.Parameters.AddWithValue("p" + i, values[i]);

@@ -29,6 +29,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
             string folder = Path.Combine(Path.GetTempPath(), "recalculations-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             // A Russian user's machine: the report files are named by the month's short date.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
             try
             {
@@ -71,7 +72,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
             }
             finally
             {
-                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                Thread.CurrentThread.CurrentCulture = culture;
                 Directory.Delete(folder, true);
             }
         }
