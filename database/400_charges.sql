@@ -224,7 +224,7 @@ $$;
 -- consumption its counters' readings of the month give (none is 0 by the quota type 4, "Счетчик"); without readings
 -- the quota (210's quota of the account) times the people (a quota per person) or times the square; without a quota
 -- the square (a service per m2), or the count of a service by count (natural number, at least 1), else 0. The amount
--- is the volume times the rate of the account's address.
+-- is the volume times the rate of the account's address. The house's common property square is shown beside.
 CREATE FUNCTION calculations.compute(p_accountid bigint, p_month date)
 RETURNS SETOF calculations.charges LANGUAGE plpgsql STABLE AS $$
 DECLARE
@@ -276,6 +276,9 @@ BEGIN
       WHERE d.accountid = p_accountid AND d.periodstartdate <= de AND d.periodenddate >= ds
       ORDER BY d.periodstartdate DESC LIMIT 1);
     c.rate := coalesce(public.get_rate_quantity(acc.addressobjectid, sp.serviceid, ds), 0);
+    c.house_estate_square := (SELECT h.square_common_estate FROM public.address_house_details h
+      WHERE calculations.is_under(acc.addressobjectid, h.addressobjectid) AND ds BETWEEN h.periodstartdate AND h.periodenddate
+      ORDER BY length(h.addressobjectid) DESC LIMIT 1);
     c.factor := 1;
     IF sp.quotatypeid = 5 THEN
       SELECT sum(u.value), round(sum(u.value * u.rate), 2) INTO c.volume, c.amount FROM public.service_usage_volumes u
