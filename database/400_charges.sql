@@ -200,8 +200,8 @@ $$;
 -- The heating seasons of an address, the most specific first: those of the company objects its house is linked to,
 -- then those of the address or above it.
 CREATE FUNCTION calculations.heating_seasons_of(p_address text)
-RETURNS SETOF public.heating_seasons LANGUAGE sql STABLE AS $$
-  SELECT h.* FROM public.heating_seasons h
+RETURNS TABLE (periodstartdate date, periodenddate date) LANGUAGE sql STABLE AS $$
+  SELECT h.periodstartdate, h.periodenddate FROM public.heating_seasons h
   WHERE calculations.is_under($1, h.addressobjectid) OR EXISTS (SELECT 1 FROM public.company_object_address_links l
     WHERE l.companyobjectid = h.companyobjectid AND calculations.is_under($1, l.addressobjectid)
       AND l.periodstartdate <= h.periodenddate AND l.periodenddate >= h.periodstartdate)
