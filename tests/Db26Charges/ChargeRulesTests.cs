@@ -17,7 +17,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
     /// RegisterService built in a work item as the banking controller builds them, on the sample of
     /// database/940_sample_charges.sql (the last charge date 31.05.2024).
     /// </summary>
-    public class ChargeRulesTests
+    public class ChargeRulesTests : IDisposable
     {
         private const string Lenina5Flat12 = "Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5,кв. 12";
         private const string Mira17Flat3 = "Компания-пример,Приморский край,г. Энск,ул. Мира,д. 17,кв. 3";
@@ -27,6 +27,8 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
         private readonly CalculationService _calculations;
         private readonly RecalculationService _recalculations;
         private readonly RegisterService _registers;
+        // Closes the message box a service shows on an error, so that the test fails instead of waiting.
+        private readonly DialogCloser _dialogs = new DialogCloser();
 
         public ChargeRulesTests()
         {
@@ -34,6 +36,11 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
             _calculations = _workItem.Items.AddNew<CalculationService>();
             _recalculations = _workItem.Items.AddNew<RecalculationService>();
             _registers = _workItem.Items.AddNew<RegisterService>();
+        }
+
+        public void Dispose()
+        {
+            _dialogs.Dispose();
         }
 
         private object Scalar(string sql, params object[] values)
@@ -92,17 +99,14 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
             var may = new DateTime(2024, 5, 1);
             var charged = Scalar("SELECT sum(amount) FROM calculations.charges WHERE date = '2024-05-01'");
             bool deleted;
-            using (var dialogs = new DialogCloser())
-            {
-                Assert.Equal("Месяц 05.2024 закрыт: последнее начисление 31.05.2024", _calculations.AddCharge(2606, Lenina5Flat12, "", false));
-                Assert.Equal("Месяц 05.2024 закрыт: последнее начисление 31.05.2024", _calculations.DeleteChargeAndRecalculation(2606, Lenina5Flat12, "", false));
-                Assert.Equal("Месяц перерасчётов 05.2024 закрыт: последнее начисление 31.05.2024", _recalculations.RecalculateAccounts(Lenina5Flat12, "", -1, may));
-                Assert.Equal("Месяц перерасчётов 05.2024 закрыт: последнее начисление 31.05.2024",
-                    _recalculations.DeleteTransactionsForRecalculationByAddress(Lenina5Flat12, "", -1, may));
-                _registers.DeleteChargeRegister(2606, out deleted);
-                Assert.Equal(new[] { "ВНИМАНИЕ!" }, dialogs.Closed);
-                Assert.Contains("Реестр № 6 закрытого месяца не удаляется", dialogs.Texts[0]);
-            }
+            Assert.Equal("Месяц 05.2024 закрыт: последнее начисление 31.05.2024", _calculations.AddCharge(2606, Lenina5Flat12, "", false));
+            Assert.Equal("Месяц 05.2024 закрыт: последнее начисление 31.05.2024", _calculations.DeleteChargeAndRecalculation(2606, Lenina5Flat12, "", false));
+            Assert.Equal("Месяц перерасчётов 05.2024 закрыт: последнее начисление 31.05.2024", _recalculations.RecalculateAccounts(Lenina5Flat12, "", -1, may));
+            Assert.Equal("Месяц перерасчётов 05.2024 закрыт: последнее начисление 31.05.2024",
+                _recalculations.DeleteTransactionsForRecalculationByAddress(Lenina5Flat12, "", -1, may));
+            _registers.DeleteChargeRegister(2606, out deleted);
+            Assert.Equal(new[] { "ВНИМАНИЕ!" }, _dialogs.Closed);
+            Assert.Contains("Реестр № 6 закрытого месяца не удаляется", _dialogs.Texts[0]);
             Assert.False(deleted);
             Assert.Equal(charged, Scalar("SELECT sum(amount) FROM calculations.charges WHERE date = '2024-05-01'"));
         }
