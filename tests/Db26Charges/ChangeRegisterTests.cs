@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db26Charges
@@ -18,28 +19,28 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
         [Fact]
         public void ASquareSavedFromAChargedMonthIsRecalculatedInTheOpenMonth()
         {
-            var dialogs = ChargesWorld.Run(world =>
+            var dialogs = ScreenWorld.Run(world =>
             {
                 var squares = world.Open("AccountWorkItemController", "SquareEditorView");
-                ChargesWorld.Find<AccountPicker>(squares, "accountPicker1").SelectedText = Mira17Flat3;
-                world.Click(squares, "btnNewSquare");
-                ChargesWorld.Find<NumericEdit>(squares, "numSquare").Value = 64.00m;
-                ChargesWorld.Find<NumericEdit>(squares, "numLivingSquare").Value = 44.20m;
-                ChargesWorld.Find<DateTimePicker>(squares, "dtSquareStart").Value = new DateTime(2024, 4, 1);
-                ChargesWorld.Find<TextBox>(squares, "tbComment").Text = "Перемер";
-                world.Click(squares, "btnSaveSquare");
+                ScreenWorld.Find<AccountPicker>(squares, "accountPicker1").SelectedText = Mira17Flat3;
+                ScreenWorld.Click(squares, "btnNewSquare");
+                ScreenWorld.Find<NumericEdit>(squares, "numSquare").Value = 64.00m;
+                ScreenWorld.Find<NumericEdit>(squares, "numLivingSquare").Value = 44.20m;
+                ScreenWorld.Find<DateTimePicker>(squares, "dtSquareStart").Value = new DateTime(2024, 4, 1);
+                ScreenWorld.Find<TextBox>(squares, "tbComment").Text = "Перемер";
+                ScreenWorld.Click(squares, "btnSaveSquare");
                 var register = world.Scalar("SELECT transactionregisterid FROM public.account_periods WHERE accountid = 2 AND square = 64");
                 Assert.Equal("3 2024-04-01 2024-05-31 2", world.Scalar("SELECT recalculationtypeid || ' ' || periodstartdate || ' ' || " +
                     "periodenddate || ' ' || accountid FROM registers.recalculation_register_details WHERE transactionregisterid = @p0", register));
 
                 var recalculations = world.Open("BankingWorkItemController", "RecalculationView");
-                ChargesWorld.Find<AccountPicker>(recalculations, "accountPicker1").SelectedText = Mira17Flat3;
-                world.Click(recalculations, "btnGetRecalc");
+                ScreenWorld.Find<AccountPicker>(recalculations, "accountPicker1").SelectedText = Mira17Flat3;
+                ScreenWorld.Click(recalculations, "btnGetRecalc");
                 Assert.Equal(new[] { "Отопление 156.77 04/01/2024", "Отопление 75.86 05/01/2024" },
-                    ChargesWorld.Find<ListView>(recalculations, "lvRecalculations").Items.Cast<ListViewItem>()
+                    ScreenWorld.Find<ListView>(recalculations, "lvRecalculations").Items.Cast<ListViewItem>()
                         .Select(row => row.SubItems[5].Text + " " + row.SubItems[9].Text + " " + row.SubItems[10].Text));
 
-                world.Click(recalculations, "btnDeleteRecalc", DialogResult.Yes);
+                Screens.ClickYes(world, recalculations, "btnDeleteRecalc");
                 world.Scalar("DELETE FROM public.account_periods WHERE accountid = 2 AND periodstartdate > '2016-03-01'; " +
                     "UPDATE public.account_periods SET periodenddate = '9998-12-01' WHERE accountid = 2; " +
                     "DELETE FROM registers.transaction_registers WHERE transactionregisterid = @p0", register);

@@ -43,9 +43,13 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
             _dialogs.Dispose();
         }
 
-        private object Scalar(string sql, params object[] values)
+        private object Scalar(string sql, object value = null)
         {
-            return ChargesWorld.Scalar(_workItem.Services.Get<IDataAccessService>(), sql, values);
+            var data = _workItem.Services.Get<IDataAccessService>();
+            var command = data.GetSqlStringCommand(sql);
+            if (value != null)
+                command.Parameters.AddWithValue("p0", value);
+            return data.ExecuteScalar(command);
         }
 
         private static IEnumerable<string> Lines(DataTable table, params string[] columns)

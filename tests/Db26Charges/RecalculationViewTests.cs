@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db26Charges
@@ -19,7 +20,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
 
         private static string[] Rows(Control screen, string list, params int[] columns)
         {
-            return ChargesWorld.Find<ListView>(screen, list).Items.Cast<ListViewItem>()
+            return ScreenWorld.Find<ListView>(screen, list).Items.Cast<ListViewItem>()
                 .Select(row => string.Join(" ", columns.Select(column => row.SubItems[column].Text))).ToArray();
         }
 
@@ -33,12 +34,12 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
             Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
             try
             {
-                var dialogs = ChargesWorld.Run(world =>
+                var dialogs = ScreenWorld.Run(world =>
                 {
                     var screen = world.Open("BankingWorkItemController", "RecalculationView");
-                    Assert.Equal(new DateTime(2024, 6, 1), ChargesWorld.Find<DateTimePicker>(screen, "dtMonth").Value);
-                    ChargesWorld.Find<AccountPicker>(screen, "accountPicker1").SelectedText = Lenina5;
-                    world.Click(screen, "btnGetRecalc");
+                    Assert.Equal(new DateTime(2024, 6, 1), ScreenWorld.Find<DateTimePicker>(screen, "dtMonth").Value);
+                    ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SelectedText = Lenina5;
+                    ScreenWorld.Click(screen, "btnGetRecalc");
                     Assert.Equal(new[]
                     {
                         "Перерасчёт по изменению площади 113,29 01.12.2023", "Перерасчёт по изменению площади 119,15 01.01.2024",
@@ -49,20 +50,20 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
                     Assert.Equal(new[] { "12.2023 Отопление 113,29 Перерасчёт по изменению площади Перемер БТИ Заявление о перепланировке" },
                         Rows(screen, "lvAncientYearDetail", 3, 4, 5, 6, 7, 8));
 
-                    var tabs = ChargesWorld.Find<TabControl>(screen, "tabControl1");
+                    var tabs = ScreenWorld.Find<TabControl>(screen, "tabControl1");
                     tabs.SelectedTab = tabs.TabPages["tpAncientYearDetail"];
                     Application.DoEvents();
-                    ChargesWorld.Find<TextBox>(screen, "tbFolderPath").Text = folder;
-                    world.Click(screen, "btnFileExport");
+                    ScreenWorld.Find<TextBox>(screen, "tbFolderPath").Text = folder;
+                    ScreenWorld.Click(screen, "btnFileExport");
                     tabs.SelectedIndex = 0;
                     Application.DoEvents();
 
-                    world.Click(screen, "btnDeleteRecalc", DialogResult.Yes);
-                    Assert.Empty(ChargesWorld.Find<ListView>(screen, "lvRecalculations").Items);
+                    Screens.ClickYes(world, screen, "btnDeleteRecalc");
+                    Assert.Empty(ScreenWorld.Find<ListView>(screen, "lvRecalculations").Items);
                     Assert.Equal(0L, world.Scalar("SELECT count(*) FROM calculations.charges WHERE transactiontypeid = 2"));
 
-                    ChargesWorld.Find<DateTimePicker>(screen, "dtMonth").Value = new DateTime(2024, 5, 1);
-                    world.Click(screen, "btnGetRecalc");
+                    ScreenWorld.Find<DateTimePicker>(screen, "dtMonth").Value = new DateTime(2024, 5, 1);
+                    ScreenWorld.Click(screen, "btnGetRecalc");
                 });
                 Assert.Equal(new[] { "ПерерасчетыПрошлыхЛетДетализацияза01.06.2024.xls", "ПерерасчетыПрошлыхЛетСводныйза01.06.2024.xls" },
                     Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(name => name));
