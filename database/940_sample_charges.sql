@@ -1,14 +1,17 @@
 -- Sample data of the charges, for the two sample accounts of 900 with their services and squares (910), people (911),
--- rates and quotas (921) and counters (930): the rates of 2023 and the readings of June 2024; the charges of December
--- 2023 to May 2024 (charged and closed: the last charge date is 31.05.2024) and the register of June 2024 to charge;
--- a pending change (account 1's square re-measured from December 2023, with its document) and an act by a factor
--- (heating of д. 5 cut off for ten days of May) for the recalculation of June; the penalty charged in May.
-INSERT INTO public.rates (rateid, serviceid, addressobjectid, periodstartdate, periodenddate, quantity, note) VALUES
-  (2601, 1, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 2710.40, 'Тариф 2023 года'),
-  (2602, 3, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 43.10, 'Тариф 2023 года'),
-  (2603, 9, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 198.70, 'Тариф 2023 года'),
-  (2604, 50, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 36.20, 'Тариф 2023 года'),
-  (2605, 60, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 5.85, 'Тариф 2023 года');
+-- rates and quotas (921) and counters (930): the rates of 2023 with their order and the readings of June 2024; the
+-- charges of December 2023 to May 2024 (charged and closed: the last charge date is 31.05.2024) and the register of
+-- June 2024 to charge; a pending change (account 1's square re-measured from December 2023, with its document) and an
+-- act by a factor (heating of д. 5 cut off for ten days of May) for the recalculation of June; the penalty of May.
+INSERT INTO contract.document_periods (document_period_id, document_type_id, document_name, document_number, document_date,
+  period_start_date, period_end_date, sourceid, create_month) VALUES
+  (2602, 1, 'Тарифы на 2023 год', '45-т', '2022-12-15', '2023-01-01', '2023-12-31', 1, '2023-01-01');
+INSERT INTO public.rates (rateid, serviceid, addressobjectid, periodstartdate, periodenddate, quantity, document_period_id, note) VALUES
+  (2601, 1, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 2710.40, 2602, 'Тариф 2023 года'),
+  (2602, 3, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 43.10, 2602, 'Тариф 2023 года'),
+  (2603, 9, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 198.70, 2602, 'Тариф 2023 года'),
+  (2604, 50, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 36.20, 2602, 'Тариф 2023 года'),
+  (2605, 60, 'Компания-пример,Приморский край', '2023-01-01', '2023-12-31', 5.85, 2602, 'Тариф 2023 года');
 INSERT INTO public.counter_registrations (counterregistrationid, counterid, date, value) VALUES
   (2601, 1, '2024-06-30', 127), (2602, 2, '2024-06-30', 62.5), (2603, 3, '2024-06-30', 1630), (2604, 5, '2024-06-30', 21),
   (2605, 6, '2024-06-30', 1874.2), (2606, 7, '2024-06-30', 4051), (2607, 9, '2024-06-30', 18);
