@@ -1,0 +1,53 @@
+-- Sample payments: the payment ways, three registers of payments of the sample accounts 1 and 2 (two in the months
+-- already charged, one open after the last charge date), with their payment orders.
+INSERT INTO registers.payment_ways (paymentwayid, name, description, fileprefix, iseditable, is_import_ofd) VALUES
+  (1, 'Касса', 'Касса расчётного центра', 'KS', false, true),
+  (2, 'ПАО Сбербанк', 'Платежи через отделения и онлайн-банк', 'SB', true, false),
+  (3, 'АО Почта России', 'Платежи в почтовых отделениях', 'PR', true, false),
+  (8, 'Соцзащита: начисления', 'Начисленные меры соцподдержки', '', false, false),
+  (9, 'Соцзащита: оплаты', 'Оплаченные меры соцподдержки', '', false, false),
+  (11, 'Интернет', 'Оплаты в личном кабинете', 'IN', false, true),
+  (65, 'Скидка от энергопоставщика', 'Скидка за оплату аванса', '', false, false);
+SELECT setval('registers.payment_ways_paymentwayid_seq', 65);
+
+INSERT INTO registers.payment_orders (payment_order_id, payment_order_number, payment_order_date, payment_order_target,
+  payment_order_amount, payment_order_active_month) VALUES
+  (2701, '125', '2024-04-10', 'Перечисление платежей населения за март', 5900.00, '2024-04-01'),
+  (2702, '317', '2024-06-05', 'Перечисление платежей населения за май', 4800.00, '2024-06-01');
+SELECT setval('registers.payment_orders_payment_order_id_seq', 2702);
+
+INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, number, date, note) VALUES
+  (2701, 1, 1, '2024-04-10', 'Сбербанк, оплаты за март'),
+  (2702, 1, 2, '2024-05-15', 'Касса, май'),
+  (2703, 1, 3, '2024-06-05', 'Сбербанк, оплаты за май');
+SELECT setval('registers.transaction_registers_transactionregisterid_seq', (SELECT max(transactionregisterid) FROM registers.transaction_registers));
+INSERT INTO registers.payment_registers (transactionregisterid, paymentwayid, paymentsanctiontype, amountexpected, payment_order_id) VALUES
+  (2701, 2, -1, 5900.00, 2701),
+  (2702, 1, -1, 2000.00, NULL),
+  (2703, 2, -1, 5000.00, 2702);
+
+INSERT INTO bank.transaction_groups (transactiongroupid, transactionregisterid, accountid, scopeid, chargeperiod, date, date_fact, amount, fio) VALUES
+  (2701, 2701, 1, 1, '2024-03-01', '2024-04-10', '2024-04-08', 3800.00, 'Сидоров Пётр Иванович'),
+  (2702, 2701, 2, 1, '2024-03-01', '2024-04-10', '2024-04-09', 2100.00, 'Кузнецов Олег Сергеевич'),
+  (2703, 2702, 1, 1, '2024-04-01', '2024-05-15', '2024-05-15', 1950.00, 'Сидоров Пётр Иванович'),
+  (2704, 2702, 2, 2, '2024-04-01', '2024-05-15', '2024-05-15', 50.00, 'Кузнецов Олег Сергеевич'),
+  (2705, 2703, 1, 1, '2024-05-01', '2024-06-05', '2024-06-03', 3800.00, 'Сидоров Пётр Иванович'),
+  (2706, 2703, 2, 1, '2024-05-01', '2024-06-05', '2024-06-04', 1000.00, 'Кузнецов Олег Сергеевич');
+SELECT setval('bank.transaction_groups_transactiongroupid_seq', 2706);
+INSERT INTO bank.transactions (transactionid, transactiontypeid, accountid, serviceid, servicegroupid, transactionregisterid,
+  transactiongroupid, scopeid, date, amount) VALUES
+  (2701, 3, 1, 1, 1, 2701, 2701, 1, '2024-04-10', 2500.00),
+  (2702, 3, 1, 3, 1, 2701, 2701, 1, '2024-04-10', 400.00),
+  (2703, 3, 1, 9, 1, 2701, 2701, 1, '2024-04-10', 900.00),
+  (2704, 3, 2, 1, 1, 2701, 2702, 1, '2024-04-10', 1800.00),
+  (2705, 3, 2, 3, 1, 2701, 2702, 1, '2024-04-10', 300.00),
+  (2706, 3, 1, 1, 1, 2702, 2703, 1, '2024-05-15', 1282.90),
+  (2707, 3, 1, 3, 1, 2702, 2703, 1, '2024-05-15', 205.26),
+  (2708, 3, 1, 9, 1, 2702, 2703, 1, '2024-05-15', 461.84),
+  (2709, 3, 2, -1, 1, 2702, 2704, 2, '2024-05-15', 50.00),
+  (2710, 3, 1, 1, 1, 2703, 2705, 1, '2024-06-05', 2500.00),
+  (2711, 3, 1, 3, 1, 2703, 2705, 1, '2024-06-05', 400.00),
+  (2712, 3, 1, 9, 1, 2703, 2705, 1, '2024-06-05', 900.00),
+  (2713, 3, 2, 1, 1, 2703, 2706, 1, '2024-06-05', 857.14),
+  (2714, 3, 2, 3, 1, 2703, 2706, 1, '2024-06-05', 142.86);
+SELECT setval('bank.transactions_transactionid_seq', 2714);
