@@ -31,12 +31,15 @@ CREATE TABLE jurist.enforcement_proceedings (
   proceeding_number text NOT NULL
 );
 
--- What was paid off a suit.
+-- What was paid off a suit: a payment's transaction (bank.transactions, 500) of a scope linked to it, or a sum.
 CREATE TABLE jurist.suit_payments (
   payment_id bigserial PRIMARY KEY,
   suit_id bigint NOT NULL REFERENCES jurist.suits ON DELETE CASCADE,
   payment_date date NOT NULL,
-  amount numeric(14,2) NOT NULL
+  amount numeric(14,2) NOT NULL,
+  transaction_id bigint,
+  scope_id bigint NOT NULL DEFAULT 1,
+  physicalperson_id bigint
 );
 
 -- What is still owed on a suit: the amounts claimed less the payments.

@@ -701,3 +701,418 @@ BEGIN
   RETURN '';
 END
 $$;
+
+-- A suit's payment (070's jurist.suit_payments) may be a payment's transaction; it goes with the transaction.
+ALTER TABLE jurist.suit_payments ADD FOREIGN KEY (transaction_id) REFERENCES bank.transactions ON DELETE CASCADE;
+
+-- Books a part of a payment: a group of the account, scope and month in a register, its transactions (the services
+-- of the group by their debts for the realization, social payments and write-offs; the penalty; the state duty),
+-- linked to the suit given (above 0); returns the group's id.
+CREATE FUNCTION bank.book_payment(p_registerid bigint, p_accountid bigint, p_servicegroupid bigint, p_scopeid bigint,
+  p_month date, p_date date, p_amount numeric, p_suit_id bigint, p_physicalpersonid bigint)
+RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+  group_id bigint := bank.addtransactiongroup(p_registerid, p_accountid, p_scopeid, p_month, p_date, p_amount, p_date);
+  services bigint[];
+BEGIN
+  IF p_scopeid IN (2, 4) THEN
+    PERFORM bank.addtransaction(3, p_accountid, CASE p_scopeid WHEN 2 THEN -1 ELSE 14 END, p_servicegroupid, p_registerid, group_id,
+      p_scopeid, p_date, p_amount);
+  ELSE
+    services := ARRAY(SELECT DISTINCT p.serviceid FROM public.account_service_periods p WHERE p.accountid = p_accountid
+                        AND p.servicegroupid = p_servicegroupid
+                      UNION SELECT c.serviceid FROM bank.account_charges(p_accountid, p_servicegroupid) c);
+    PERFORM bank.addtransaction(3, p_accountid, d."serviceId$", p_servicegroupid, p_registerid, group_id, p_scopeid, p_date, d."amount$")
+    FROM bank.getpaymentdistribution(p_accountid, p_servicegroupid, services, p_scopeid, p_month, p_amount) d
+    WHERE d."amount$" <> 0;
+    IF NOT FOUND THEN
+      RAISE EXCEPTION 'Лицевой счёт % не начисляется ни по одной услуге: оплату не на что распределить', (bank.account_number(p_accountid, p_servicegroupid)).fullnumber;
+    END IF;
+  END IF;
+  IF p_suit_id > 0 THEN
+    UPDATE bank.transaction_groups SET suit_id = p_suit_id WHERE transactiongroupid = group_id;
+    INSERT INTO jurist.suit_payments (suit_id, payment_date, amount, transaction_id, scope_id, physicalperson_id)
+    SELECT p_suit_id, p_date, t.amount, t.transactionid, t.scopeid, nullif(p_physicalpersonid, -1)
+    FROM bank.transactions t WHERE t.transactiongroupid = group_id;
+  END IF;
+  IF p_physicalpersonid > 0 THEN
+    UPDATE bank.transaction_groups SET fio = (SELECT concat_ws(' ', p.surname, nullif(p.name, ''), nullif(p.middlename, ''))
+      FROM public.physical_persons p WHERE p.physicalpersonid = p_physicalpersonid)
+    WHERE transactiongroupid = group_id;
+  END IF;
+  PERFORM olap.debitstructurerebuildaccount(p_accountid);
+  RETURN group_id;
+END
+$$;
+
+-- What is left to pay of a suit's claim in a scope (1 the debt, 2 the penalty, 4 the duty).
+CREATE FUNCTION bank.suit_balance(p_suit_id bigint, p_scopeid bigint)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+  SELECT CASE $2 WHEN 1 THEN s.suit_debt WHEN 2 THEN s.suit_penalty ELSE s.suit_duty END
+    - coalesce((SELECT sum(p.amount) FROM jurist.suit_payments p WHERE p.suit_id = s.suit_id AND p.scope_id = $2), 0)
+  FROM jurist.suits s WHERE s.suit_id = $1
+$$;
+
+-- Books a payment of a suit's defendant into a register: it pays what is left of the duty, the penalty and the
+-- debt of the suit, in that order, as far as each is chosen; what exceeds them goes to the debt (or the last one
+-- chosen). Returns the payments made.
+CREATE FUNCTION bank.add_payment_with_executory_process(_id bigint, _payment_date date, _suit_id bigint, _physicalpersonid bigint,
+  _amount numeric, _use_duty boolean, _use_penalty boolean, _use_debt boolean)
+RETURNS SETOF bank.payment_group LANGUAGE plpgsql AS $$
+DECLARE
+  s jurist.suits := (SELECT s FROM jurist.suits s WHERE s.suit_id = _suit_id);
+  n public.account_full_numbers := (SELECT n FROM public.account_full_numbers n WHERE n.fullnumber = s.account_number);
+  scopes bigint[] := ARRAY(SELECT x FROM unnest(ARRAY[4, 2, 1], ARRAY[_use_duty, _use_penalty, _use_debt]) u(x, used) WHERE used);
+  parts numeric[] := '{}';
+  rest numeric := _amount;
+  part numeric;
+  ids bigint[] := '{}';
+  i integer;
+BEGIN
+  IF s.suit_id IS NULL THEN
+    RAISE EXCEPTION 'Иск % не найден', _suit_id;
+  END IF;
+  IF cardinality(scopes) = 0 THEN
+    RAISE EXCEPTION 'Не выбрано, что оплачивается: долг, пеня или госпошлина';
+  END IF;
+  FOR i IN 1 .. cardinality(scopes) LOOP
+    part := least(rest, greatest(bank.suit_balance(_suit_id, scopes[i]), 0));
+    parts := parts || part;
+    rest := rest - part;
+  END LOOP;
+  i := coalesce(array_position(scopes, 1::bigint), cardinality(scopes));
+  parts[i] := parts[i] + rest;
+  FOR i IN 1 .. cardinality(scopes) LOOP
+    IF parts[i] > 0 THEN
+      ids := ids || bank.book_payment(_id, s.account_id, coalesce(n.servicegroupid, (bank.account_number(s.account_id, -1)).servicegroupid),
+        scopes[i], _payment_date, _payment_date, parts[i], _suit_id, _physicalpersonid);
+    END IF;
+  END LOOP;
+  RETURN QUERY SELECT * FROM bank.payment_groups_of(ids);
+END
+$$;
+
+-- Journal and returns -----------------------------------------------------------------------------------------------
+
+-- An account's ledger entries as TransactionJournal reads them: the charges and recalculations of 400 and the
+-- entries booked here, with their registers.
+CREATE VIEW bank.journal_rows AS
+  SELECT c.transactionid AS transaction_id, c.accountid AS account_id, c.servicegroupid AS service_group_id, c.date AS transaction_date,
+    c.amount::numeric AS amount, c.serviceid AS service_id, c.scopeid AS scope_id, c.transactiontypeid AS transaction_type_id,
+    c.transactionregisterid AS transaction_register_id, NULL::bigint AS transaction_group_id, c.target_month,
+    c.period_start_date, c.period_end_date, c.version, NULL::bigint AS payment_way_id, NULL::text AS payment_way_name,
+    coalesce(c.people_number::numeric, c.square) AS square_peoples_count, c.quota_name, c.quota_quantity::numeric AS quota_quantity,
+    c.service_quantity::numeric AS service_quantity, c.rate::numeric AS rate_quantity, NULL::bigint AS retieve_transactiongroup_id,
+    NULL::numeric AS transaction_group_amount, NULL::date AS date_fact, 'c' AS origin
+  FROM calculations.charges c
+  UNION ALL
+  SELECT t.transactionid, t.accountid, t.servicegroupid, t.date, t.amount, t.serviceid, t.scopeid, t.transactiontypeid,
+    t.transactionregisterid, t.transactiongroupid, coalesce(g.chargeperiod, date_trunc('month', t.date)::date),
+    coalesce(g.chargeperiod, date_trunc('month', t.date)::date), (coalesce(g.chargeperiod, date_trunc('month', t.date)) + interval '1 month - 1 day')::date,
+    t.version, p.paymentwayid, w.name, NULL, NULL, NULL, NULL, NULL,
+    coalesce((SELECT r.transactiongroupid FROM bank.transaction_groups r WHERE r.retrieve_transactiongroupid = g.transactiongroupid LIMIT 1),
+      g.retrieve_transactiongroupid),
+    g.amount, g.date_fact, 'b'
+  FROM bank.transactions t LEFT JOIN bank.transaction_groups g ON g.transactiongroupid = t.transactiongroupid
+    LEFT JOIN registers.payment_registers p ON p.transactionregisterid = t.transactionregisterid
+    LEFT JOIN registers.payment_ways w ON w.paymentwayid = p.paymentwayid;
+
+-- An account's journal of a group: the types and scopes given (all for NULL, none for {-1}), a service (-1 all),
+-- a month (all when not given), one row per entry or, grouped ("по дате", "по области" the type, "по виду" the
+-- scope, "по услугам", "по номеру реестра"), their totals.
+CREATE FUNCTION bank.transactions_journal_get(_accountid bigint, _servicegroupid bigint, p_transaction_types bigint[],
+  p_scopes bigint[], _serviceid bigint, _group_type text, _month date DEFAULT NULL)
+RETURNS TABLE (transaction_id bigint, account_id bigint, service_group_id bigint, sourceid bigint, mask text, fullnumber text,
+  fullnumberformatted text, transaction_date date, amount numeric, service_id bigint, scope_id bigint, transaction_type_id bigint,
+  transaction_register_id bigint, transaction_register_number integer, transaction_register_date date, transaction_register_note text,
+  transactionregistertypeid bigint, transaction_group_id bigint, target_month date, period_start_date date, period_end_date date,
+  version timestamp, payment_way_id bigint, payment_way_name text, square_peoples_count numeric, quota_name text,
+  quota_quantity numeric, service_quantity numeric, rate_quantity numeric, retieve_transactiongroup_id bigint,
+  transaction_group_amount numeric, date_fact date)
+LANGUAGE sql STABLE AS $$
+  WITH j AS (
+    SELECT j.*, r.number, r.date AS register_date, r.note, r.transactionregistertypeid
+    FROM bank.journal_rows j LEFT JOIN registers.transaction_registers r ON r.transactionregisterid = j.transaction_register_id
+    WHERE j.account_id = $1 AND j.service_group_id = $2
+      AND ($3 IS NULL OR j.transaction_type_id = ANY ($3)) AND ($4 IS NULL OR j.scope_id = ANY ($4))
+      AND ($5 = -1 OR j.service_id = $5) AND ($7 IS NULL OR date_trunc('month', j.transaction_date) = date_trunc('month', $7))),
+  k AS (SELECT j.*, CASE $6 WHEN 'по дате' THEN j.transaction_date::text WHEN 'по области' THEN j.transaction_type_id::text
+                      WHEN 'по виду' THEN j.scope_id::text WHEN 'по услугам' THEN j.service_id::text
+                      WHEN 'по номеру реестра' THEN j.transaction_register_id::text ELSE j.origin || j.transaction_id END AS key
+        FROM j)
+  SELECT CASE WHEN count(*) = 1 THEN min(k.transaction_id) ELSE -1 END, $1, $2, n.sourceid, n.mask, n.fullnumber, n.fullnumberformatted,
+    min(k.transaction_date), sum(k.amount),
+    CASE WHEN count(DISTINCT k.service_id) = 1 THEN min(k.service_id) ELSE -1 END,
+    CASE WHEN count(DISTINCT k.scope_id) = 1 THEN min(k.scope_id) ELSE -1 END,
+    CASE WHEN count(DISTINCT k.transaction_type_id) = 1 THEN min(k.transaction_type_id) ELSE -1 END,
+    CASE WHEN count(DISTINCT k.transaction_register_id) = 1 THEN min(k.transaction_register_id) ELSE -1 END,
+    min(k.number), min(k.register_date), coalesce(min(k.note), ''), min(k.transactionregistertypeid),
+    CASE WHEN count(DISTINCT k.transaction_group_id) = 1 THEN min(k.transaction_group_id) END,
+    min(k.target_month), min(k.period_start_date), max(k.period_end_date), max(k.version),
+    min(k.payment_way_id), min(k.payment_way_name), CASE WHEN count(*) = 1 THEN min(k.square_peoples_count) END, min(k.quota_name),
+    CASE WHEN count(*) = 1 THEN min(k.quota_quantity) END, CASE WHEN count(*) = 1 THEN min(k.service_quantity) END,
+    CASE WHEN count(*) = 1 THEN min(k.rate_quantity) END, CASE WHEN count(*) = 1 THEN min(k.retieve_transactiongroup_id) END,
+    CASE WHEN count(DISTINCT k.transaction_group_id) = 1 THEN min(k.transaction_group_amount) END, min(k.date_fact)
+  FROM k CROSS JOIN LATERAL (SELECT * FROM bank.account_number($1, $2)) n
+  GROUP BY k.key, n.sourceid, n.mask, n.fullnumber, n.fullnumberformatted
+  ORDER BY min(k.transaction_date), min(k.transaction_type_id), min(k.transaction_id)
+$$;
+
+-- The transactions of a payment as Transaction reads them.
+CREATE FUNCTION bank.transactions_by_group_get(_transactiongroupid bigint)
+RETURNS TABLE (transaction_id bigint, account_id bigint, service_group_id bigint, sourceid bigint, mask text, fullnumber text,
+  fullnumberformatted text, transaction_date date, amount numeric, service_id bigint, scope_id bigint, transaction_type_id bigint,
+  transaction_register_id bigint, transaction_group_id bigint, version timestamp)
+LANGUAGE sql STABLE AS $$
+  SELECT t.transactionid, t.accountid, t.servicegroupid, n.sourceid, n.mask, n.fullnumber, n.fullnumberformatted, t.date, t.amount,
+    t.serviceid, t.scopeid, t.transactiontypeid, t.transactionregisterid, t.transactiongroupid, t.version
+  FROM bank.transactions t CROSS JOIN LATERAL bank.account_number(t.accountid, t.servicegroupid) n
+  WHERE t.transactiongroupid = $1
+  ORDER BY t.transactionid
+$$;
+
+-- The months of the account's debt that a payment paid, the oldest first: the part of it that went to each month
+-- and the month's debt before it (what exceeds the debts is an advance for its month).
+CREATE FUNCTION bank.transactions_debt_influences_get(_transactiongroupid bigint)
+RETURNS TABLE (target_month date, amount numeric, debt numeric) LANGUAGE sql STABLE AS $$
+  WITH g AS (SELECT g.*, (SELECT min(t.servicegroupid) FROM bank.transactions t WHERE t.transactiongroupid = g.transactiongroupid) AS servicegroupid,
+               ARRAY(SELECT t.serviceid FROM bank.transactions t WHERE t.transactiongroupid = g.transactiongroupid) AS services
+             FROM bank.transaction_groups g WHERE g.transactiongroupid = $1 AND g.scopeid IN (1, 3, 5, 6)),
+  c AS (SELECT c.month, sum(c.amount) AS charge FROM g, bank.account_charges(g.accountid, g.servicegroupid) c
+        WHERE c.serviceid = ANY (g.services) GROUP BY c.month),
+  paid AS (SELECT coalesce(sum(t.amount), 0) AS amount FROM g JOIN bank.transactions t ON t.accountid = g.accountid
+           AND t.servicegroupid = g.servicegroupid AND t.serviceid = ANY (g.services) AND t.transactiontypeid = 3 AND t.scopeid IN (1, 3, 6)
+           AND t.transactiongroupid < g.transactiongroupid),
+  m AS (SELECT c.month, c.charge, sum(c.charge) OVER (ORDER BY c.month) AS upto FROM c),
+  open AS (SELECT m.month, m.charge - (least(m.upto, paid.amount) - least(m.upto - m.charge, paid.amount)) AS debt FROM m, paid),
+  o AS (SELECT open.*, sum(open.debt) OVER (ORDER BY open.month) AS upto FROM open WHERE open.debt > 0)
+  SELECT o.month, least(o.debt, g.amount - (o.upto - o.debt)), o.debt FROM o, g WHERE g.amount > o.upto - o.debt
+  UNION ALL
+  SELECT g.chargeperiod, g.amount - coalesce((SELECT sum(o.debt) FROM o), 0), 0 FROM g
+  WHERE g.amount > coalesce((SELECT sum(o.debt) FROM o), 0)
+  ORDER BY 1
+$$;
+
+-- The suits a payment was counted against, with what of it each got and what is left of each.
+CREATE FUNCTION bank.transactions_suit_influences_get(_transactiongroupid bigint)
+RETURNS TABLE (suit_id bigint, suit_is_old boolean, amount numeric, writ_number text, suit_date_decision date, suit_period_start date,
+  suit_period_end date, suit_sum numeric, suit_balance numeric, suit_debt_balance numeric, suit_duty_balance numeric,
+  suit_penalty_balance numeric, suit_type text, suit_state text, suit_address_str text)
+LANGUAGE sql STABLE AS $$
+  SELECT s.suit_id, false, sum(p.amount), s.suit_number, NULL::date, NULL::date, NULL::date, s.suit_debt + s.suit_penalty + s.suit_duty,
+    jurist.suit_current_debt(s.suit_id), bank.suit_balance(s.suit_id, 1), bank.suit_balance(s.suit_id, 4), bank.suit_balance(s.suit_id, 2),
+    'Исковое заявление', 'В работе', s.address
+  FROM jurist.suit_payments p JOIN bank.transactions t ON t.transactionid = p.transaction_id
+    JOIN jurist.suits s ON s.suit_id = p.suit_id
+  WHERE t.transactiongroupid = $1
+  GROUP BY s.suit_id
+  ORDER BY s.suit_id
+$$;
+
+-- A date given as the caller's culture writes it (dd.mm.yyyy, mm/dd/yyyy or yyyy-mm-dd).
+CREATE FUNCTION bank.parse_date(p_text text)
+RETURNS date LANGUAGE sql IMMUTABLE AS $$
+  SELECT CASE WHEN trim($1) ~ '^\d{1,2}\.\d{1,2}\.\d{4}' THEN to_date(trim($1), 'DD.MM.YYYY')
+              WHEN trim($1) ~ '^\d{1,2}/\d{1,2}/\d{4}' THEN to_date(trim($1), 'MM/DD/YYYY')
+              ELSE trim($1)::date END
+$$;
+
+-- Returns a payment (mode 0), moves it to another account (1) or books it anew on its account (2): a register of
+-- its payment way dated today (or the day after the last charge date) takes it back by a payment of the opposite
+-- amount, and for modes 1 and 2 books the parts given ("payment_scope_id = …~ payment_month = …~ payment_amount = …~
+-- payment_suit_id = …"). True when done.
+CREATE FUNCTION bank.transaction_group_return(_transactiongroupid bigint, _mode integer, p_new_items text[], _note text, _recipient bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+DECLARE
+  g bank.transaction_groups := (SELECT g FROM bank.transaction_groups g WHERE g.transactiongroupid = _transactiongroupid);
+  sg bigint := (SELECT min(t.servicegroupid) FROM bank.transactions t WHERE t.transactiongroupid = _transactiongroupid);
+  account bigint := CASE _mode WHEN 1 THEN _recipient ELSE g.accountid END;
+  reg_date date := greatest(current_date, (SELECT max(h.last_charge_date) + 1 FROM settings.heat_regions h
+    WHERE h.sourceid IN (SELECT n.sourceid FROM public.account_full_numbers n WHERE n.accountid IN (g.accountid, account))));
+  reg_id bigint;
+  back_id bigint;
+  item text;
+BEGIN
+  IF g.transactiongroupid IS NULL THEN
+    RAISE EXCEPTION 'Оплата % не найдена', _transactiongroupid;
+  END IF;
+  IF g.retrieve_transactiongroupid IS NOT NULL OR EXISTS (SELECT 1 FROM bank.transaction_groups r WHERE r.retrieve_transactiongroupid = g.transactiongroupid) THEN
+    RAISE EXCEPTION 'Оплата % уже возвращена или сама является возвратом', _transactiongroupid;
+  END IF;
+  reg_id := registers.addpaymentregister(reg_date, 'Возврат оплаты: ' || coalesce(_note, ''),
+    (SELECT p.paymentwayid FROM registers.payment_registers p WHERE p.transactionregisterid = g.transactionregisterid), -1, 0, -1, 1)::bigint;
+  INSERT INTO bank.transaction_groups (transactionregisterid, accountid, scopeid, chargeperiod, date, date_fact, amount, fio, suit_id,
+    retrieve_transactiongroupid)
+  VALUES (reg_id, g.accountid, g.scopeid, g.chargeperiod, reg_date, reg_date, -g.amount, g.fio, g.suit_id, g.transactiongroupid)
+  RETURNING transactiongroupid INTO back_id;
+  WITH back AS (
+    INSERT INTO bank.transactions (transactiontypeid, accountid, serviceid, servicegroupid, transactionregisterid, transactiongroupid, scopeid, date, amount)
+    SELECT t.transactiontypeid, t.accountid, t.serviceid, t.servicegroupid, reg_id, back_id, t.scopeid, reg_date, -t.amount
+    FROM bank.transactions t WHERE t.transactiongroupid = g.transactiongroupid ORDER BY t.transactionid
+    RETURNING transactionid, serviceid, scopeid, amount)
+  INSERT INTO jurist.suit_payments (suit_id, payment_date, amount, transaction_id, scope_id, physicalperson_id)
+  SELECT p.suit_id, reg_date, -p.amount, b.transactionid, p.scope_id, p.physicalperson_id
+  FROM back b JOIN bank.transactions t ON t.transactiongroupid = g.transactiongroupid AND t.serviceid = b.serviceid AND t.scopeid = b.scopeid
+    JOIN jurist.suit_payments p ON p.transaction_id = t.transactionid;
+  IF _mode IN (1, 2) THEN
+    FOREACH item IN ARRAY p_new_items LOOP
+      PERFORM bank.book_payment(reg_id, account, coalesce((bank.account_number(account, sg)).servicegroupid, (bank.account_number(account, -1)).servicegroupid),
+        substring(item FROM 'payment_scope_id = ([^~]*)')::bigint, bank.parse_date(substring(item FROM 'payment_month = ([^~]*)')), reg_date,
+        replace(replace(trim(substring(item FROM 'payment_amount = ([^~]*)')), ' ', ''), ',', '.')::numeric,
+        coalesce(nullif(trim(substring(item FROM 'payment_suit_id = ([^~]*)')), ''), '-1')::bigint, -1);
+    END LOOP;
+  END IF;
+  PERFORM olap.debitstructurerebuildaccount(g.accountid);
+  RETURN true;
+END
+$$;
+
+-- Bank exports --------------------------------------------------------------------------------------------------
+
+-- The banks the accounts and their debts are exported to (BankObject: the short name tells the file's format).
+CREATE TABLE bank.banks (
+  bank_bic text PRIMARY KEY,
+  bank_name text NOT NULL,
+  bank_shorname text NOT NULL,
+  corr_account text NOT NULL DEFAULT '',
+  tax_number text NOT NULL DEFAULT '',
+  tax_reason_code text NOT NULL DEFAULT '',
+  legal_address text NOT NULL DEFAULT '',
+  physical_address text NOT NULL DEFAULT '',
+  post_address text NOT NULL DEFAULT ''
+);
+
+-- The bank account a service group is paid to at a bank.
+CREATE TABLE bank.servicegroup_bank_requisites (
+  servicegroup_bank_requisites_id bigserial PRIMARY KEY,
+  servicegroupid bigint NOT NULL REFERENCES settings.service_groups,
+  bank_bic text NOT NULL REFERENCES bank.banks,
+  tax_reason_code text NOT NULL DEFAULT '',
+  account_number text NOT NULL DEFAULT ''
+);
+
+CREATE FUNCTION bank.get_bankobject()
+RETURNS SETOF bank.banks LANGUAGE sql STABLE AS $$ SELECT * FROM bank.banks ORDER BY bank_shorname $$;
+
+-- The service groups paid to a bank, of a heat region (of every region for -1).
+CREATE FUNCTION bank.get_servicegroup_bank_requisites(_bank_bic text, _sourceid bigint)
+RETURNS SETOF bank.servicegroup_bank_requisites LANGUAGE sql STABLE AS $$
+  SELECT r.* FROM bank.servicegroup_bank_requisites r JOIN settings.service_groups g ON g.servicegroupid = r.servicegroupid
+  WHERE r.bank_bic = trim($1) AND ($2 = -1 OR g.sourceid = $2)
+  ORDER BY g.sourceid, r.servicegroupid
+$$;
+
+-- An account's address without the company and the region ("г. Энск, ул. Ленина, д. 5, кв. 12").
+CREATE FUNCTION bank.account_address(p_accountid bigint)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT array_to_string((string_to_array(a.addressobjectid, ','))[3:], ', ') FROM public.accounts a WHERE a.accountid = $1
+$$;
+
+-- The open accounts of a requisite's service group with what they owe per service at the start of a month: the debt
+-- at the end of the month before (without that month's charge unless asked), heating left out when the suppliers
+-- bill it.
+CREATE FUNCTION bank.export_debts(p_requisiteid bigint, p_month date, p_with_last_charge boolean, p_without_heating boolean)
+RETURNS TABLE (accountid bigint, fullnumber text, importednumber text, gkh_number text, fio text, address text,
+  serviceid bigint, sbcode text, service_name text, debt numeric)
+LANGUAGE sql STABLE AS $$
+  SELECT a.accountid, n.fullnumber, a.importednumber, coalesce(a.gkh_unified_account_number, ''), bank.account_fio(a.accountid),
+    bank.account_address(a.accountid), d.serviceid, coalesce(nullif(s.sbcode, ''), d.serviceid::text), coalesce(s.name, ''),
+    d.debt - CASE WHEN $3 THEN 0 ELSE d.charge END
+  FROM bank.servicegroup_bank_requisites r JOIN public.account_full_numbers n ON n.servicegroupid = r.servicegroupid
+    JOIN public.accounts a ON a.accountid = n.accountid AND a.closed IS NULL
+    JOIN bank.account_debt_structure(a.accountid, n.servicegroupid, (date_trunc('month', $2) - interval '1 month')::date) d
+      ON d.month = date_trunc('month', $2) - interval '1 month'
+    LEFT JOIN public.services s ON s.service_id = d.serviceid
+  WHERE r.servicegroup_bank_requisites_id = $1 AND NOT ($4 AND d.serviceid = 1)
+$$;
+
+-- Primbank: account (or its imported number); name; address; month; sum due.
+CREATE FUNCTION bank.get_primbank_export(_id bigint, _periodstart date, _addimportednumber boolean)
+RETURNS TABLE (account text, fio text, address text, period text, amount text) LANGUAGE sql STABLE AS $$
+  SELECT CASE WHEN $3 AND e.importednumber <> '' THEN e.importednumber ELSE e.fullnumber END, e.fio, e.address,
+    to_char($2, 'MM.YYYY'), to_char(greatest(sum(e.debt), 0), 'FM9999999990.00')
+  FROM bank.export_debts($1, $2, true, false) e
+  GROUP BY e.accountid, e.fullnumber, e.importednumber, e.fio, e.address ORDER BY e.fullnumber
+$$;
+
+-- Sberbank (2013): account (or its imported number); name; address; month (MMYYYY); sum due.
+CREATE FUNCTION bank.get_sberbank_export_201301(_id bigint, _periodstart date, _isincludelastcharge boolean, _addimportednumber boolean)
+RETURNS TABLE (account text, fio text, address text, period text, amount text) LANGUAGE sql STABLE AS $$
+  SELECT CASE WHEN $4 AND e.importednumber <> '' THEN e.importednumber ELSE e.fullnumber END, e.fio, e.address,
+    to_char($2, 'MMYYYY'), to_char(greatest(sum(e.debt), 0), 'FM9999999990.00')
+  FROM bank.export_debts($1, $2, $3, false) e
+  GROUP BY e.accountid, e.fullnumber, e.importednumber, e.fio, e.address ORDER BY e.fullnumber
+$$;
+
+-- ООО "РЦ": a line per account and service: account; name; address; month; service's code; service; sum due.
+CREATE FUNCTION bank.get_export_charge_2ooorc(_id bigint, _periodstart date, _isincludelastcharge boolean, _is_heating_by_suppliers boolean)
+RETURNS TABLE (account text, fio text, address text, period text, code text, service text, amount text) LANGUAGE sql STABLE AS $$
+  SELECT e.fullnumber, e.fio, e.address, to_char($2, 'MMYYYY'), e.sbcode, e.service_name, to_char(greatest(e.debt, 0), 'FM9999999990.00')
+  FROM bank.export_debts($1, $2, $3, $4) e ORDER BY e.fullnumber, e.serviceid
+$$;
+
+-- Sberbank (2018): account; name; address; month; sum due; the services as "code:name:sum" joined by "|".
+CREATE FUNCTION bank.get_sberbank_export_201802(_id bigint, _month date, _isincludelastcharge boolean, _is_heating_by_suppliers boolean)
+RETURNS TABLE (account text, fio text, address text, period text, amount text, services text) LANGUAGE sql STABLE AS $$
+  SELECT e.fullnumber, e.fio, e.address, to_char($2, 'MMYYYY'), to_char(greatest(sum(e.debt), 0), 'FM9999999990.00'),
+    string_agg(e.sbcode || ':' || e.service_name || ':' || to_char(greatest(e.debt, 0), 'FM9999999990.00'), '|' ORDER BY e.serviceid)
+  FROM bank.export_debts($1, $2, $3, $4) e
+  GROUP BY e.accountid, e.fullnumber, e.fio, e.address ORDER BY e.fullnumber
+$$;
+
+-- Sberbank with the unified account number (2020): that number first, then as in 2018.
+CREATE FUNCTION bank.get_sberbank_export_202011(_id bigint, _month date, _isincludelastcharge boolean, _is_heating_by_suppliers boolean)
+RETURNS TABLE (gkh_number text, account text, fio text, address text, period text, amount text, services text) LANGUAGE sql STABLE AS $$
+  SELECT e.gkh_number, e.fullnumber, e.fio, e.address, to_char($2, 'MMYYYY'), to_char(greatest(sum(e.debt), 0), 'FM9999999990.00'),
+    string_agg(e.sbcode || ':' || e.service_name || ':' || to_char(greatest(e.debt, 0), 'FM9999999990.00'), '|' ORDER BY e.serviceid)
+  FROM bank.export_debts($1, $2, $3, $4) e
+  GROUP BY e.accountid, e.gkh_number, e.fullnumber, e.fio, e.address ORDER BY e.fullnumber
+$$;
+
+-- VTB: account; name; address; month (MM.YYYY); sum due.
+CREATE FUNCTION bank.get_vtb_export_202010(_id bigint, _month date, _isincludelastcharge boolean)
+RETURNS TABLE (account text, fio text, address text, period text, amount text) LANGUAGE sql STABLE AS $$
+  SELECT e.fullnumber, e.fio, e.address, to_char($2, 'MM.YYYY'), to_char(greatest(sum(e.debt), 0), 'FM9999999990.00')
+  FROM bank.export_debts($1, $2, $3, false) e
+  GROUP BY e.accountid, e.fullnumber, e.fio, e.address ORDER BY e.fullnumber
+$$;
+
+-- The flat counters in use of a requisite's accounts with their last readings: account; name; address; counter's
+-- number; service's code; service; last reading; its date; a header line first when asked.
+CREATE FUNCTION bank.counters_export(p_requisiteid bigint, p_headers boolean)
+RETURNS TABLE (account text, fio text, address text, counter text, code text, service text, value text, date text)
+LANGUAGE sql STABLE AS $$
+  SELECT 'Лицевой счёт', 'ФИО', 'Адрес', 'Номер счётчика', 'Код услуги', 'Услуга', 'Показание', 'Дата показания' WHERE $2
+  UNION ALL
+  (SELECT n.fullnumber, bank.account_fio(a.accountid), bank.account_address(a.accountid), c.number,
+     coalesce(nullif(s.sbcode, ''), s.service_id::text), s.name, coalesce(rtrim(rtrim(r.value::text, '0'), '.'), ''),
+     coalesce(to_char(r.date, 'DD.MM.YYYY'), '')
+   FROM bank.servicegroup_bank_requisites q JOIN public.account_full_numbers n ON n.servicegroupid = q.servicegroupid
+     JOIN public.accounts a ON a.accountid = n.accountid AND a.closed IS NULL
+     JOIN public.counters c ON c.accountid = a.accountid AND current_date BETWEEN c.periodstartdate AND c.periodenddate
+     JOIN public.services s ON s.service_id = c.serviceid
+     LEFT JOIN LATERAL (SELECT r.value, r.date FROM public.counter_registrations r WHERE r.counterid = c.counterid
+                        ORDER BY r.date DESC, r.counterregistrationid DESC LIMIT 1) r ON true
+   WHERE q.servicegroup_bank_requisites_id = $1
+   ORDER BY n.fullnumber, c.serviceid, c.number)
+$$;
+
+CREATE FUNCTION bank.get_sberbank_ipu_export_202001(_id bigint)
+RETURNS TABLE (account text, fio text, address text, counter text, code text, service text, value text, date text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM bank.counters_export($1, false) $$;
+
+CREATE FUNCTION bank.get_sberbank_ipu_export_202005(_id bigint, _use_headers boolean)
+RETURNS TABLE (account text, fio text, address text, counter text, code text, service text, value text, date text)
+LANGUAGE sql STABLE AS $$ SELECT * FROM bank.counters_export($1, $2) $$;
+
+-- The capital repair fund: the open accounts with their total square; a header line first when asked.
+CREATE FUNCTION bank.get_capital_repair_fund_export(_use_headers boolean)
+RETURNS TABLE (account text, fio text, address text, square text) LANGUAGE sql STABLE AS $$
+  SELECT 'Лицевой счёт', 'ФИО', 'Адрес', 'Общая площадь' WHERE $1
+  UNION ALL
+  (SELECT n.fullnumber, bank.account_fio(a.accountid), bank.account_address(a.accountid),
+     coalesce((SELECT p.square::text FROM public.account_periods p WHERE p.accountid = a.accountid
+               AND current_date BETWEEN p.periodstartdate AND p.periodenddate ORDER BY p.periodstartdate DESC LIMIT 1), '')
+   FROM public.accounts a JOIN public.account_full_numbers n ON n.accountid = a.accountid
+   WHERE a.closed IS NULL ORDER BY n.fullnumber)
+$$;
