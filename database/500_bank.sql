@@ -117,6 +117,7 @@ CREATE TABLE bank.transactions (
   scopeid bigint NOT NULL REFERENCES bank.scopes,
   date date NOT NULL,
   amount numeric(14,2) NOT NULL,
+  social_payment_way_id bigint,
   version timestamp NOT NULL DEFAULT now()
 );
 CREATE INDEX ON bank.transactions (accountid, servicegroupid);
@@ -1115,4 +1116,533 @@ RETURNS TABLE (account text, fio text, address text, square text) LANGUAGE sql S
                AND current_date BETWEEN p.periodstartdate AND p.periodenddate ORDER BY p.periodstartdate DESC LIMIT 1), '')
    FROM public.accounts a JOIN public.account_full_numbers n ON n.accountid = a.accountid
    WHERE a.closed IS NULL ORDER BY n.fullnumber)
+$$;
+
+-- Recalculations booked by hand ------------------------------------------------------------------------------------
+
+-- The realization debt of an account's service (-1 every service) over a period's months, and what a scope holds
+-- of it by the recalculations booked here (the debt moved off the balance, written off as credit …).
+CREATE FUNCTION bank.period_debt(p_accountid bigint, p_servicegroupid bigint, p_serviceid bigint, p_start date, p_end date)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+  SELECT coalesce(sum(d.charge - d.payment), 0) FROM bank.account_debt_structure($1, $2, $5) d
+  WHERE ($3 = -1 OR d.serviceid = $3) AND d.month BETWEEN date_trunc('month', $4) AND $5
+$$;
+
+CREATE FUNCTION bank.scope_balance(p_accountid bigint, p_servicegroupid bigint, p_serviceid bigint, p_scopeid bigint)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+  SELECT coalesce(sum(t.amount), 0) FROM bank.transactions t
+  WHERE t.accountid = $1 AND t.servicegroupid = $2 AND ($3 = -1 OR t.serviceid = $3) AND t.scopeid = $4 AND t.transactiontypeid = 2
+$$;
+
+-- Whether the debt of an account's service over a period may be moved off the balance: '' when it covers the
+-- amount, else why not.
+CREATE FUNCTION bank.offbalance_writeoff_recalc_possible(_accountid bigint, _servicegroupid bigint, _serviceid bigint,
+  _periodstart date, _periodend date, _amount numeric)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT CASE WHEN abs($6) <= d THEN '' ELSE format('Долг за период с %s по %s (%s) меньше суммы списания %s',
+    to_char($4, 'DD.MM.YYYY'), to_char($5, 'DD.MM.YYYY'), d, abs($6)) END
+  FROM bank.period_debt($1, $2, $3, $4, $5) d
+$$;
+
+-- Whether an amount may come back to the balance from a scope (off-balance, credit write-off): '' when the
+-- scope holds it, else why not.
+CREATE FUNCTION bank.offbalance_return_possible(_accountid bigint, _servicegroupid bigint, _serviceid bigint, _month date,
+  _amount numeric, _scopeid bigint)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT CASE WHEN abs($5) <= b THEN '' ELSE format('На счёте «%s» по услуге %s %s, вернуть %s нельзя',
+    (SELECT s.name FROM bank.scopes s WHERE s.scopeid = $6), $3, b, abs($5)) END
+  FROM bank.scope_balance($1, $2, $3, $6) b
+$$;
+
+-- Brings a debt back from off the balance (a positive amount): the realization gets it, the off-balance scope gives
+-- it; '' when booked, else why not.
+CREATE FUNCTION bank.add_transaction_for_ob_recalculation(_transactiontypeid bigint, _accountid bigint, _serviceid bigint,
+  _servicegroupid bigint, _transactionregisterid bigint, _scopeid bigint, _date date, _amount numeric)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  message text := bank.offbalance_return_possible($2, $4, $3, $7, $8, 5);
+BEGIN
+  IF message <> '' THEN
+    RETURN message;
+  END IF;
+  PERFORM bank.addtransaction($1, $2, $3, $4, $5, -1, 1, $7, $8);
+  PERFORM bank.addtransaction($1, $2, $3, $4, $5, -1, 5, $7, -$8);
+  RETURN '';
+END
+$$;
+
+-- Moves a debt off the balance (a negative amount): the realization gives it, the off-balance scope gets it; '' when
+-- booked, else why not.
+CREATE FUNCTION bank.add_transaction_for_ob_return_recalculation(_transactiontypeid bigint, _accountid bigint, _serviceid bigint,
+  _servicegroupid bigint, _transactionregisterid bigint, _scopeid bigint, _date date, _amount numeric)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  message text := bank.offbalance_writeoff_recalc_possible($2, $4, $3, bank.start_of_debts($2, $4), $7, $8);
+BEGIN
+  IF message <> '' THEN
+    RETURN message;
+  END IF;
+  PERFORM bank.addtransaction($1, $2, $3, $4, $5, -1, 1, $7, $8);
+  PERFORM bank.addtransaction($1, $2, $3, $4, $5, -1, 5, $7, -$8);
+  RETURN '';
+END
+$$;
+
+CREATE FUNCTION bank.start_of_debts(p_accountid bigint, p_servicegroupid bigint)
+RETURNS date LANGUAGE sql STABLE AS $$
+  SELECT coalesce(min(c.month), current_date) FROM bank.account_charges($1, $2) c
+$$;
+
+-- The charges and recalculations of an account's services (all for an empty list) over a period, with each month's
+-- total.
+CREATE FUNCTION bank.get_charge_with_recalculation(_accountid bigint, _servicegroupid bigint, _serviceids bigint[],
+  _periodstart date, _periodend date)
+RETURNS TABLE (service_name text, target_month date, transactiontype_name text, period_start_date date, period_end_date date,
+  amount numeric, sum_month numeric, transaction_date date, transactionid bigint, quota_name text, square numeric, peoplenumber integer,
+  quota_quantity numeric, service_quantity numeric, rate_quantity numeric, transactionregisterid bigint,
+  transaction_register_number integer, transaction_register_note text)
+LANGUAGE sql STABLE AS $$
+  SELECT s.name, j.target_month, y.name, j.period_start_date, j.period_end_date, j.amount,
+    sum(j.amount) OVER (PARTITION BY date_trunc('month', j.transaction_date)), j.transaction_date, j.transaction_id, j.quota_name,
+    c.square::numeric, c.people_number, j.quota_quantity, j.service_quantity, j.rate_quantity, j.transaction_register_id, r.number, r.note
+  FROM bank.journal_rows j JOIN bank.transaction_types y ON y.id = j.transaction_type_id
+    LEFT JOIN public.services s ON s.service_id = j.service_id
+    LEFT JOIN calculations.charges c ON j.origin = 'c' AND c.transactionid = j.transaction_id
+    LEFT JOIN registers.transaction_registers r ON r.transactionregisterid = j.transaction_register_id
+  WHERE j.account_id = $1 AND j.service_group_id = $2 AND j.transaction_type_id IN (1, 2) AND j.scope_id = 1
+    AND (cardinality($3) IS NOT DISTINCT FROM 0 OR $3 IS NULL OR j.service_id = ANY ($3))
+    AND j.transaction_date BETWEEN date_trunc('month', $4) AND $5
+  ORDER BY j.transaction_date, s.name, j.target_month
+$$;
+
+-- The services an account is charged (its service periods, or charges).
+CREATE FUNCTION public.getservicesbyaccountid(_accountid bigint)
+RETURNS SETOF public.services LANGUAGE sql STABLE AS $$
+  SELECT s.* FROM public.services s
+  WHERE s.service_id IN (SELECT p.serviceid FROM public.account_service_periods p WHERE p.accountid = $1
+                         UNION SELECT c.serviceid FROM calculations.charges c WHERE c.accountid = $1)
+  ORDER BY s.name
+$$;
+
+-- Exchanges' references: 1C, subsidies, social payments -----------------------------------------------------------
+
+-- 1C's nomenclature items and what they stand for here (a service, a quota type, flats of houses of many flats
+-- only: 1, others: 0, all: -1), from the nomenclature file they came with.
+CREATE TABLE bank.service1c (
+  service1c_id bigserial PRIMARY KEY,
+  service1c_name text NOT NULL,
+  service1c_code text NOT NULL DEFAULT '',
+  service1c_unit text NOT NULL DEFAULT '',
+  service1c_vat text NOT NULL DEFAULT '',
+  service1c_group text NOT NULL DEFAULT '',
+  serviceid bigint,
+  quotatypeid bigint,
+  multiflat_filter integer NOT NULL DEFAULT -1,
+  filename text NOT NULL DEFAULT ''
+);
+
+-- 1C's organizations, subdivisions, partners and contracts and the company objects (boiler houses) they stand for.
+CREATE TABLE bank.companyobject1c (
+  companyobject1c_id bigserial PRIMARY KEY,
+  companyobjectid_list text[] NOT NULL DEFAULT '{}',
+  companyobjecttypeid bigint NOT NULL DEFAULT 4,
+  organization_name text NOT NULL DEFAULT '', organization_code text NOT NULL DEFAULT '',
+  subdivision_name text NOT NULL DEFAULT '', subdivision_code text NOT NULL DEFAULT '',
+  partner_name text NOT NULL DEFAULT '', partner_code text NOT NULL DEFAULT '',
+  contract_name text NOT NULL DEFAULT '', contract_code text NOT NULL DEFAULT '',
+  filename text NOT NULL DEFAULT ''
+);
+
+CREATE FUNCTION bank.get_service1c()
+RETURNS SETOF bank.service1c LANGUAGE sql STABLE AS $$ SELECT * FROM bank.service1c ORDER BY service1c_name, service1c_id $$;
+
+-- Adds (an id not above 0) or saves a 1C item's link; its id as text.
+CREATE FUNCTION bank.add_service1c(_id bigint, _name text, _code text, _unit text, _vat text, _group text, _serviceid bigint,
+  _quotatypeid bigint, _multiflat_filter integer, _filename text)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  new_id bigint := _id;
+BEGIN
+  IF _id > 0 THEN
+    UPDATE bank.service1c SET service1c_name = coalesce(_name, ''), service1c_code = coalesce(_code, ''), service1c_unit = coalesce(_unit, ''),
+      service1c_vat = coalesce(_vat, ''), service1c_group = coalesce(_group, ''), serviceid = nullif(_serviceid, -1),
+      quotatypeid = nullif(_quotatypeid, -1), multiflat_filter = _multiflat_filter, filename = coalesce(_filename, '')
+    WHERE service1c_id = _id;
+    IF FOUND THEN
+      RETURN _id::text;
+    END IF;
+  END IF;
+  INSERT INTO bank.service1c (service1c_name, service1c_code, service1c_unit, service1c_vat, service1c_group, serviceid, quotatypeid,
+    multiflat_filter, filename)
+  VALUES (coalesce(_name, ''), coalesce(_code, ''), coalesce(_unit, ''), coalesce(_vat, ''), coalesce(_group, ''), nullif(_serviceid, -1),
+    nullif(_quotatypeid, -1), _multiflat_filter, coalesce(_filename, ''))
+  RETURNING service1c_id INTO new_id;
+  RETURN new_id::text;
+END
+$$;
+
+CREATE FUNCTION bank.delete_service1c(_id bigint)
+RETURNS text LANGUAGE sql AS $$
+  DELETE FROM bank.service1c WHERE service1c_id = $1;
+  SELECT '';
+$$;
+
+CREATE FUNCTION bank.get_companyobject1c()
+RETURNS TABLE (companyobject1c_id bigint, organization_name text, organization_code text, subdivision_name text, subdivision_code text,
+  partner_name text, partner_code text, contract_name text, contract_code text, companyobjectid_list text, filename text)
+LANGUAGE sql STABLE AS $$
+  SELECT c.companyobject1c_id, c.organization_name, c.organization_code, c.subdivision_name, c.subdivision_code, c.partner_name,
+    c.partner_code, c.contract_name, c.contract_code, array_to_string(c.companyobjectid_list, ';'), c.filename
+  FROM bank.companyobject1c c ORDER BY c.organization_name, c.subdivision_name, c.companyobject1c_id
+$$;
+
+-- Adds (an id not above 0) or saves a 1C organization's link to company objects; its id as text.
+CREATE FUNCTION bank.add_companyobject1c(_id bigint, _company_list text[], _companyobjecttypeid bigint, _organization_name text,
+  _organization_code text, _subdivision_name text, _subdivision_code text, _partner_name text, _partner_code text,
+  _contract_name text, _contract_code text, _filename text)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  new_id bigint;
+BEGIN
+  UPDATE bank.companyobject1c SET companyobjectid_list = coalesce(_company_list, '{}'), companyobjecttypeid = _companyobjecttypeid,
+    organization_name = coalesce(_organization_name, ''), organization_code = coalesce(_organization_code, ''),
+    subdivision_name = coalesce(_subdivision_name, ''), subdivision_code = coalesce(_subdivision_code, ''),
+    partner_name = coalesce(_partner_name, ''), partner_code = coalesce(_partner_code, ''), contract_name = coalesce(_contract_name, ''),
+    contract_code = coalesce(_contract_code, ''), filename = coalesce(_filename, '')
+  WHERE companyobject1c_id = _id AND _id > 0
+  RETURNING companyobject1c_id INTO new_id;
+  IF new_id IS NULL THEN
+    INSERT INTO bank.companyobject1c (companyobjectid_list, companyobjecttypeid, organization_name, organization_code, subdivision_name,
+      subdivision_code, partner_name, partner_code, contract_name, contract_code, filename)
+    VALUES (coalesce(_company_list, '{}'), _companyobjecttypeid, coalesce(_organization_name, ''), coalesce(_organization_code, ''),
+      coalesce(_subdivision_name, ''), coalesce(_subdivision_code, ''), coalesce(_partner_name, ''), coalesce(_partner_code, ''),
+      coalesce(_contract_name, ''), coalesce(_contract_code, ''), coalesce(_filename, ''))
+    RETURNING companyobject1c_id INTO new_id;
+  END IF;
+  RETURN new_id::text;
+END
+$$;
+
+CREATE FUNCTION bank.delete_companyobject1c(_id bigint)
+RETURNS text LANGUAGE sql AS $$
+  DELETE FROM bank.companyobject1c WHERE companyobject1c_id = $1;
+  SELECT '';
+$$;
+
+-- The social services' names of the housing subsidies' files (ГКУ) and the services they stand for.
+CREATE TABLE bank.subsidy_services (
+  subsidy_service_id bigserial PRIMARY KEY,
+  service_name text NOT NULL UNIQUE,
+  serviceid bigint NOT NULL,
+  filename text NOT NULL DEFAULT '',
+  version timestamp NOT NULL DEFAULT now()
+);
+
+-- The rows of the social service's housing subsidy files: the recipient's account there (lchet) and address, the
+-- service and month, and the account here it is linked to.
+CREATE TABLE bank.subsidies (
+  subsidy_id bigserial PRIMARY KEY,
+  lchet text NOT NULL DEFAULT '',
+  place text NOT NULL DEFAULT '', street text NOT NULL DEFAULT '', house text NOT NULL DEFAULT '', corpus text NOT NULL DEFAULT '',
+  flat text NOT NULL DEFAULT '', room text NOT NULL DEFAULT '',
+  service_name text NOT NULL DEFAULT '',
+  serviceid bigint,
+  target_month date NOT NULL,
+  pku text NOT NULL DEFAULT '',
+  kodterotde text NOT NULL DEFAULT '',
+  accountid bigint REFERENCES public.accounts,
+  servicegroupid bigint,
+  rowindex integer NOT NULL DEFAULT 0,
+  filename text NOT NULL,
+  filedate date NOT NULL,
+  import_date date NOT NULL DEFAULT current_date,
+  version timestamp NOT NULL DEFAULT now()
+);
+
+CREATE FUNCTION bank.get_subsidy_services()
+RETURNS SETOF bank.subsidy_services LANGUAGE sql STABLE AS $$ SELECT * FROM bank.subsidy_services ORDER BY service_name $$;
+
+-- Links a file's service name to a service (a new link, or the link of that id); '' when saved.
+CREATE FUNCTION bank.add_subsidy_service(_id bigint, _service_name text, _serviceid bigint, _filename text)
+RETURNS text LANGUAGE plpgsql AS $$
+BEGIN
+  IF _serviceid IS NULL OR _serviceid <= 0 THEN
+    RETURN 'Не выбрана услуга';
+  END IF;
+  INSERT INTO bank.subsidy_services (service_name, serviceid, filename) VALUES (trim(_service_name), _serviceid, coalesce(_filename, ''))
+  ON CONFLICT (service_name) DO UPDATE SET serviceid = excluded.serviceid, filename = excluded.filename, version = now();
+  UPDATE bank.subsidies SET serviceid = _serviceid WHERE service_name = trim(_service_name);
+  RETURN '';
+END
+$$;
+
+CREATE FUNCTION bank.delete_subsidy_service(_id bigint)
+RETURNS text LANGUAGE sql AS $$
+  UPDATE bank.subsidies SET serviceid = NULL WHERE service_name = (SELECT s.service_name FROM bank.subsidy_services s WHERE s.subsidy_service_id = $1);
+  DELETE FROM bank.subsidy_services WHERE subsidy_service_id = $1;
+  SELECT '';
+$$;
+
+-- A subsidy row as Subsidy reads it (with its service link and the account it is linked to, -1 none).
+CREATE VIEW bank.subsidy_rows AS
+  SELECT s.subsidy_id, s.lchet, s.place, s.street, s.house, s.corpus, s.flat, s.room, s.service_name,
+    coalesce(l.subsidy_service_id, -1) AS subsidy_service_id, coalesce(s.serviceid, l.serviceid, -1) AS serviceid, s.target_month, s.pku,
+    s.kodterotde, coalesce(s.accountid, -1) AS accountid, coalesce(s.servicegroupid, -1) AS servicegroupid, s.rowindex, s.filename,
+    s.filedate, s.import_date, s.version
+  FROM bank.subsidies s LEFT JOIN bank.subsidy_services l ON l.service_name = s.service_name;
+
+-- The account a subsidy row is for: the account of the imported number given (lchet), else the one at the
+-- address given (street, house, flat), else none.
+CREATE FUNCTION bank.subsidy_account(p_lchet text, p_street text, p_house text, p_flat text)
+RETURNS bigint LANGUAGE sql STABLE AS $$
+  SELECT coalesce(
+    (SELECT a.accountid FROM public.accounts a WHERE a.importednumber = trim($1) AND trim($1) <> '' AND a.closed IS NULL ORDER BY a.accountid LIMIT 1),
+    (SELECT n.accountid FROM public.account_full_numbers n WHERE n.fullnumber = lpad(trim($1), 12, '0') AND trim($1) ~ '^\d+$' LIMIT 1),
+    (SELECT a.accountid FROM public.accounts a
+     WHERE a.closed IS NULL AND trim($2) <> '' AND a.addressobjectid ILIKE '%' || trim($2) || ',д. ' || trim($3) || ',кв. ' || trim($4)
+     ORDER BY a.accountid LIMIT 1))
+$$;
+
+-- Keeps a row of a subsidy file, linked to the account it names; returns it.
+CREATE FUNCTION bank.add_subsidy(_lchet text, _place text, _street text, _house text, _corpus text, _flat text, _room text, _month date,
+  _service_name text, _pku text, _kodterotde text, _serviceid bigint, _rowindex integer, _filename text, _filedate date)
+RETURNS SETOF bank.subsidy_rows LANGUAGE plpgsql AS $$
+DECLARE
+  new_id bigint;
+  account bigint := bank.subsidy_account(_lchet, _street, _house, _flat);
+BEGIN
+  INSERT INTO bank.subsidies (lchet, place, street, house, corpus, flat, room, target_month, service_name, pku, kodterotde, serviceid,
+    accountid, servicegroupid, rowindex, filename, filedate)
+  VALUES (coalesce(_lchet, ''), coalesce(_place, ''), coalesce(_street, ''), coalesce(_house, ''), coalesce(_corpus, ''), coalesce(_flat, ''),
+    coalesce(_room, ''), date_trunc('month', _month)::date, coalesce(trim(_service_name), ''), coalesce(_pku, ''), coalesce(_kodterotde, ''),
+    coalesce(nullif(_serviceid, -1), (SELECT l.serviceid FROM bank.subsidy_services l WHERE l.service_name = trim(_service_name))),
+    account, (bank.account_number(account, -1)).servicegroupid, _rowindex, _filename, _filedate)
+  RETURNING subsidy_id INTO new_id;
+  RETURN QUERY SELECT * FROM bank.subsidy_rows WHERE subsidy_id = new_id;
+END
+$$;
+
+-- Keeps the rows of a subsidy file given as the text of an array of its columns (ЛС, НП, УЛ, ДОМ, КОР, КВ, КОМ, ГКУ,
+-- DATEP, PKU, KODTEROTDE: each the list of that column's values), replacing what was kept of that file; returns
+-- them.
+CREATE FUNCTION bank.add_subsidy_list(_file_to_string text, _filename text, _filedate date)
+RETURNS SETOF bank.subsidy_rows LANGUAGE plpgsql AS $$
+DECLARE
+  c text[] := _file_to_string::text[];
+  i integer;
+BEGIN
+  DELETE FROM bank.subsidies WHERE filename = _filename;
+  FOR i IN 1 .. coalesce(array_length(c, 2), 0) LOOP
+    PERFORM bank.add_subsidy(c[1][i], c[2][i], c[3][i], c[4][i], c[5][i], c[6][i], c[7][i], bank.parse_date(c[9][i]), c[8][i],
+      c[10][i], c[11][i], -1, i - 1, _filename, _filedate);
+  END LOOP;
+  RETURN QUERY SELECT * FROM bank.subsidy_rows WHERE filename = _filename ORDER BY rowindex;
+END
+$$;
+
+CREATE FUNCTION bank.get_subsidy_by_file(_filename text)
+RETURNS SETOF bank.subsidy_rows LANGUAGE sql STABLE AS $$ SELECT * FROM bank.subsidy_rows WHERE filename = $1 ORDER BY rowindex $$;
+
+CREATE FUNCTION bank.get_subsidy_files()
+RETURNS TABLE (filename text, filedate date, countrow bigint, import_date date) LANGUAGE sql STABLE AS $$
+  SELECT s.filename, s.filedate, count(*), max(s.import_date) FROM bank.subsidies s GROUP BY s.filename, s.filedate ORDER BY s.filedate DESC, s.filename
+$$;
+
+CREATE FUNCTION bank.delete_subsidy_by_file(_filename text)
+RETURNS text LANGUAGE sql AS $$
+  DELETE FROM bank.subsidies WHERE filename = $1;
+  SELECT '';
+$$;
+
+-- Links a subsidy row to an account's number (-1: unlinks it); '' when saved.
+CREATE FUNCTION bank.update_subsidy(_id bigint, _accountid bigint, _servicegroupid bigint)
+RETURNS text LANGUAGE sql AS $$
+  UPDATE bank.subsidies SET accountid = nullif($2, -1), servicegroupid = CASE WHEN $2 > 0 THEN $3 END, version = now() WHERE subsidy_id = $1;
+  SELECT '';
+$$;
+
+-- The rows of a subsidy file with what the linked account was charged for their service and month: square,
+-- people, quota, charge and quantity with recalculations, rate; the month; linked or not (1/0); a note; the
+-- recipient's code; the months of debt on the day given; a restructuring contract (0); the office's code.
+CREATE FUNCTION bank.get_subsidy_4export(_filename text, _filedate date, _dateshear date)
+RETURNS TABLE (ls text, np text, ul text, dom text, kor text, kv text, kom text, gku text, pl numeric, kolp integer, norm numeric,
+  faktp numeric, faktper numeric, tarif numeric, datep date, prizn integer, prim text, pku text, mesd integer, restrdolg integer,
+  kodterotde text)
+LANGUAGE sql STABLE AS $$
+  SELECT s.lchet, s.place, s.street, s.house, s.corpus, s.flat, s.room, s.service_name,
+    coalesce(c.square, 0), coalesce(c.people, 0), coalesce(c.quota, 0), coalesce(c.amount, 0), coalesce(c.quantity, 0), coalesce(c.rate, 0),
+    s.target_month, CASE WHEN s.accountid IS NULL THEN 0 ELSE 1 END,
+    CASE WHEN s.accountid IS NULL THEN 'Лицевой счёт не найден' WHEN c.amount IS NULL THEN 'Нет начислений' ELSE '' END,
+    s.pku, coalesce((SELECT count(*)::integer FROM bank.account_debt_structure(s.accountid, s.servicegroupid, $3) d
+                     WHERE d.serviceid = s.serviceid AND d.debt > 0 AND d.month < date_trunc('month', $3)), 0), 0, s.kodterotde
+  FROM bank.subsidies s
+  LEFT JOIN LATERAL (SELECT max(x.square) AS square, max(x.people_number) AS people, max(x.quota_quantity) AS quota, sum(x.amount) AS amount,
+                       sum(x.service_quantity) AS quantity, max(x.rate) AS rate
+                     FROM calculations.charges x WHERE x.accountid = s.accountid AND x.serviceid = s.serviceid
+                       AND x.target_month = s.target_month HAVING count(*) > 0) c ON true
+  WHERE s.filename = $1 AND s.filedate = $2
+  ORDER BY s.rowindex
+$$;
+
+-- The social service's names of the services it pays subsidies for, and the services they stand for.
+CREATE TABLE bank.obtain_subsidy_service_links (
+  obtainsubsidyservicenameid bigserial PRIMARY KEY,
+  obtain_name text NOT NULL UNIQUE,
+  serviceid bigint NOT NULL
+);
+
+-- The rows of the social service's files of subsidies paid: per recipient (its account there), service and month
+-- the charge the subsidy is counted from and the subsidy, linked to an account here.
+CREATE TABLE bank.obtain_subsidies (
+  obtainsubsidyid bigserial PRIMARY KEY,
+  filename text NOT NULL,
+  periodstartdate date NOT NULL,
+  rowindex integer NOT NULL,
+  lchet text NOT NULL DEFAULT '',
+  obtain_name text NOT NULL DEFAULT '',
+  fio text NOT NULL DEFAULT '',
+  address text NOT NULL DEFAULT '',
+  basechargeforsubsidy numeric(14,2) NOT NULL DEFAULT 0,
+  subsidy numeric(14,2) NOT NULL DEFAULT 0,
+  subsidyrecalculation numeric(14,2) NOT NULL DEFAULT 0,
+  accountid bigint REFERENCES public.accounts,
+  sourceid bigint NOT NULL,
+  import_date timestamp NOT NULL DEFAULT now()
+);
+
+CREATE FUNCTION bank.getobtainsubsidyservicelink()
+RETURNS TABLE ("obtatinName" text, "service_Name" text, obtainsubsidyservicenameid bigint, serviceid bigint, groupid bigint)
+LANGUAGE sql STABLE AS $$
+  SELECT l.obtain_name, coalesce(s.name, ''), l.obtainsubsidyservicenameid, l.serviceid, 1::bigint
+  FROM bank.obtain_subsidy_service_links l LEFT JOIN public.services s ON s.service_id = l.serviceid ORDER BY l.obtain_name
+$$;
+
+-- Links a social service's name to a service (a new link for an id not above 0); returns the link's id.
+CREATE FUNCTION bank.addobtainsubsidyservicelink(_obtainserviceid bigint, _obtainservicename text, _serviceid bigint)
+RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+  new_id bigint;
+BEGIN
+  UPDATE bank.obtain_subsidy_service_links SET obtain_name = trim(_obtainservicename), serviceid = _serviceid
+  WHERE obtainsubsidyservicenameid = _obtainserviceid AND _obtainserviceid > 0 RETURNING obtainsubsidyservicenameid INTO new_id;
+  IF new_id IS NULL THEN
+    INSERT INTO bank.obtain_subsidy_service_links (obtain_name, serviceid) VALUES (trim(_obtainservicename), _serviceid)
+    ON CONFLICT (obtain_name) DO UPDATE SET serviceid = excluded.serviceid
+    RETURNING obtainsubsidyservicenameid INTO new_id;
+  END IF;
+  RETURN new_id;
+END
+$$;
+
+CREATE FUNCTION bank.deleteobtainsubsidyservicelink(_id bigint)
+RETURNS bigint LANGUAGE sql AS $$
+  DELETE FROM bank.obtain_subsidy_service_links WHERE obtainsubsidyservicenameid = $1 RETURNING obtainsubsidyservicenameid
+$$;
+
+-- The account a social service's recipient was linked to before: by its account there, name and address.
+CREATE FUNCTION bank.getobtainsubsidylinkold(_lchet text, _fio text, _address text, _limit integer)
+RETURNS TABLE ("accountId" bigint, lchet text, fio text, address text, periodstartdate date) LANGUAGE sql STABLE AS $$
+  SELECT o.accountid, o.lchet, o.fio, o.address, max(o.periodstartdate) FROM bank.obtain_subsidies o
+  WHERE o.accountid IS NOT NULL AND o.lchet = trim($1) AND lower(o.fio) = lower(trim($2)) AND lower(o.address) = lower(trim($3))
+  GROUP BY o.accountid, o.lchet, o.fio, o.address ORDER BY max(o.periodstartdate) DESC LIMIT $4
+$$;
+
+-- Keeps a row of a file of subsidies paid for a service and month, linked to the account given (else the one of the
+-- recipient's imported number); the first row of a line of the file replaces what was kept of it. Returns the row's
+-- id and account with what the account was charged for the service and month (quantity, sum by the rate, rate) and
+-- its debt: the sum, the part of it paid, the month it dates from and its months.
+CREATE FUNCTION bank.getobtainsubsidyservicedetail(_rowindex integer, _filename text, _periodstartdate date, _lchet text, _servicename text,
+  _fio text, _address text, _basechargeforsubsidy numeric, _subsidy numeric, _subsidyrecalculation numeric, _accountid integer,
+  _isfirst boolean, _sourceid bigint)
+RETURNS TABLE ("OBTAINSUBSIDYID2" bigint, accountid2 bigint, "ISUMDOLG" numeric, "IOPLDOLG" numeric, "IDATDOLG" date,
+  "ICOUNT_DOL" numeric, "FAKT_XX" numeric, "SUMTAR_XX" numeric, "TARIF_XX" numeric)
+LANGUAGE plpgsql AS $$
+DECLARE
+  account bigint := coalesce(nullif(greatest(_accountid, 0), 0), bank.subsidy_account(_lchet, '', '', ''));
+  sg bigint := (bank.account_number(account, -1)).servicegroupid;
+  service bigint := (SELECT l.serviceid FROM bank.obtain_subsidy_service_links l WHERE l.obtain_name = trim(_servicename));
+  v_month date := date_trunc('month', _periodstartdate)::date;
+  new_id bigint;
+BEGIN
+  IF _isfirst THEN
+    DELETE FROM bank.obtain_subsidies WHERE filename = _filename AND rowindex = _rowindex AND sourceid = _sourceid;
+  END IF;
+  INSERT INTO bank.obtain_subsidies (filename, periodstartdate, rowindex, lchet, obtain_name, fio, address, basechargeforsubsidy, subsidy,
+    subsidyrecalculation, accountid, sourceid)
+  VALUES (_filename, v_month, _rowindex, coalesce(trim(_lchet), ''), coalesce(trim(_servicename), ''), coalesce(trim(_fio), ''),
+    coalesce(trim(_address), ''), coalesce(_basechargeforsubsidy, 0), coalesce(_subsidy, 0), coalesce(_subsidyrecalculation, 0), account, _sourceid)
+  RETURNING obtainsubsidyid INTO new_id;
+  RETURN QUERY
+  SELECT new_id, coalesce(account, 0),
+    d.debt, d.paid, d.since, d.months,
+    c.quantity, c.amount, c.rate
+  FROM (SELECT sum(x.service_quantity)::numeric AS quantity, sum(x.amount)::numeric AS amount, max(x.rate)::numeric AS rate
+        FROM calculations.charges x WHERE x.accountid = account AND x.serviceid = service AND x.target_month = v_month) c,
+       (SELECT sum(s.debt) FILTER (WHERE s.month = v_month - interval '1 month') AS debt,
+               sum(s.payment) FILTER (WHERE s.month = v_month) AS paid,
+               min(s.month) FILTER (WHERE s.debt > 0) AS since,
+               count(DISTINCT s.month) FILTER (WHERE s.debt > 0 AND s.month < v_month)::numeric AS months
+        FROM bank.account_debt_structure(account, sg, v_month) s) d
+  WHERE account IS NOT NULL
+  UNION ALL
+  SELECT new_id, 0::bigint, NULL, NULL, NULL, NULL, NULL, NULL, NULL WHERE account IS NULL;
+END
+$$;
+
+CREATE FUNCTION bank.deleteobtainsubsidylink(_obtainsubsidyid bigint)
+RETURNS void LANGUAGE sql AS $$ UPDATE bank.obtain_subsidies SET accountid = NULL WHERE obtainsubsidyid = $1 $$;
+
+CREATE FUNCTION bank.deleteobtainsubsidymonth(_periodstartdate date, _filename text, _sourceid bigint)
+RETURNS void LANGUAGE sql AS $$
+  DELETE FROM bank.obtain_subsidies WHERE periodstartdate = date_trunc('month', $1) AND filename = $2 AND sourceid = $3
+$$;
+
+-- The files of subsidies paid kept, per month and heat region.
+CREATE FUNCTION bank.getsubsidyfilenames()
+RETURNS TABLE (filename text, "periodStartDate" date, "countRow" bigint, sourceid bigint) LANGUAGE sql STABLE AS $$
+  SELECT o.filename, o.periodstartdate, count(DISTINCT o.rowindex), o.sourceid FROM bank.obtain_subsidies o
+  GROUP BY o.filename, o.periodstartdate, o.sourceid ORDER BY o.periodstartdate DESC, o.filename
+$$;
+
+-- The files the social charges (a register of type 2, the way of social charges) or the social payments (type 3)
+-- were booked from: the register's note, month, accounts, id, date and region.
+CREATE FUNCTION bank.social_register_files(p_registertypeid bigint, p_paymentwayid bigint)
+RETURNS TABLE (filename text, "periodStartDate" date, "countRow" bigint, "transactionRegisterId" bigint, "transactionDate" date, sourceid bigint)
+LANGUAGE sql STABLE AS $$
+  SELECT r.note, date_trunc('month', r.date)::date,
+    (SELECT count(DISTINCT t.accountid) FROM bank.transactions t WHERE t.transactionregisterid = r.transactionregisterid),
+    r.transactionregisterid, r.date,
+    coalesce(r.sourceid, (bank.register_sourceids(r.transactionregisterid))[1], (SELECT min(h.sourceid) FROM settings.heat_regions h))
+  FROM registers.transaction_registers r JOIN registers.payment_registers p ON p.transactionregisterid = r.transactionregisterid
+  WHERE r.transactionregistertypeid = $1 AND p.paymentwayid = $2
+  ORDER BY r.date DESC, r.transactionregisterid DESC
+$$;
+
+CREATE FUNCTION bank.getsubsidychargefilenames()
+RETURNS TABLE (filename text, "periodStartDate" date, "countRow" bigint, "transactionRegisterId" bigint, "transactionDate" date, sourceid bigint)
+LANGUAGE sql STABLE AS $$ SELECT * FROM bank.social_register_files(2, 8) $$;
+
+CREATE FUNCTION bank.getsubsidypaymentfilenames()
+RETURNS TABLE (filename text, "periodStartDate" date, "countRow" bigint, "transactionRegisterId" bigint, "transactionDate" date, sourceid bigint)
+LANGUAGE sql STABLE AS $$ SELECT * FROM bank.social_register_files(3, 9) $$;
+
+-- Books the social charges of an account (the part of its heating and hot water the social service pays, of the
+-- month and as recalculations) into a register as benefits of the kind given; '' when booked, else why not.
+CREATE FUNCTION bank.add_payment_social_charge(_accountid bigint, _transactionregisterid bigint, _paymentwayid bigint, _date date,
+  _chargedate date, _amount1 numeric, _recalculatin1 numeric, _amount2 numeric, _recalculatin2 numeric)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  sg bigint := (bank.account_number(_accountid, -1)).servicegroupid;
+BEGIN
+  IF sg IS NULL THEN
+    RETURN format('Лицевой счёт %s не найден', _accountid);
+  END IF;
+  INSERT INTO bank.transactions (transactiontypeid, accountid, serviceid, servicegroupid, transactionregisterid, scopeid, date, amount,
+    social_payment_way_id)
+  SELECT 7, _accountid, v.serviceid, sg, _transactionregisterid, 3, v.date, v.amount, _paymentwayid
+  FROM (VALUES (1, date_trunc('month', _chargedate)::date, _amount1), (1, date_trunc('month', _date)::date, _recalculatin1),
+               (9, date_trunc('month', _chargedate)::date, _amount2), (9, date_trunc('month', _date)::date, _recalculatin2)) v(serviceid, date, amount)
+  WHERE v.amount <> 0;
+  RETURN '';
+END
 $$;
