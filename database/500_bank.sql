@@ -186,6 +186,9 @@ CREATE FUNCTION registers.save_payment_way(p_id bigint, p_name text, p_descripti
   p_is_import_ofd boolean, p_is_import_gis_gkh boolean)
 RETURNS text LANGUAGE plpgsql AS $$
 BEGIN
+  IF coalesce(trim(p_name), '') = '' THEN
+    RETURN 'Не заполнено наименование способа оплаты';
+  END IF;
   IF EXISTS (SELECT 1 FROM registers.payment_ways w WHERE lower(w.name) = lower(trim(p_name)) AND w.paymentwayid <> p_id) THEN
     RETURN format('Способ оплаты "%s" уже есть', trim(p_name));
   END IF;
@@ -1213,15 +1216,6 @@ LANGUAGE sql STABLE AS $$
     AND (cardinality($3) IS NOT DISTINCT FROM 0 OR $3 IS NULL OR j.service_id = ANY ($3))
     AND j.transaction_date BETWEEN date_trunc('month', $4) AND $5
   ORDER BY j.transaction_date, s.name, j.target_month
-$$;
-
--- The services an account is charged (its service periods, or charges).
-CREATE FUNCTION public.getservicesbyaccountid(_accountid bigint)
-RETURNS SETOF public.services LANGUAGE sql STABLE AS $$
-  SELECT s.* FROM public.services s
-  WHERE s.service_id IN (SELECT p.serviceid FROM public.account_service_periods p WHERE p.accountid = $1
-                         UNION SELECT c.serviceid FROM calculations.charges c WHERE c.accountid = $1)
-  ORDER BY s.name
 $$;
 
 -- Exchanges' references: 1C, subsidies, social payments -----------------------------------------------------------

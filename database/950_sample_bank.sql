@@ -68,3 +68,8 @@ INSERT INTO bank.servicegroup_bank_requisites (servicegroup_bank_requisites_id, 
   (2705, 1, '040507795', '250001001', '40702810900000000003'),
   (2706, 1, '040507001', '250001001', '40702810550000000001');
 SELECT setval(pg_get_serial_sequence('bank.servicegroup_bank_requisites', 'servicegroup_bank_requisites_id'), 2706);
+
+-- The payment gateway's address (its stand-in, which database/setup.sh starts on this machine).
+INSERT INTO settings.setting_types (settingid, nameshort, namefull, setting_description, settingtypeid, categoryid, sourceid, servicegroupid) VALUES
+  (2701, 'PaymentGatewayBaseUrl', 'Адрес платёжного шлюза', 'Сервис, передающий чеки оплат оператору фискальных данных', 'TEXT', 'BANK', 1, NULL);
+INSERT INTO settings.setting_values (valueid, settingid, valuedate, settingvalue) VALUES (2701, 2701, '2015-01-01', :'gateway');

@@ -16,10 +16,15 @@ if ! "$bin/pg_isready" -q -h localhost -p "$port"; then
   fi
   as_pg "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-p $port -k /tmp -c listen_addresses=localhost" start >/dev/null
 fi
+# The payment gateway's stand-in (stubs/PaymentGateway), which the setting PaymentGatewayBaseUrl points at.
+gateway_port=${PAYMENT_GATEWAY_PORT:-5480}
+if ! (exec 3<>"/dev/tcp/127.0.0.1/$gateway_port") 2>/dev/null; then
+  nohup python3 "$here/../stubs/PaymentGateway/gateway.py" --port "$gateway_port" >/dev/null 2>&1 &
+fi
 psql() { command psql -h localhost -p "$port" -U postgres -v ON_ERROR_STOP=1 -q "$@"; }
 psql -d postgres -c "DROP DATABASE IF EXISTS $db WITH (FORCE)" -c "CREATE DATABASE $db"
 for f in "$here"/*.sql; do
   [ -e "$f" ] || continue
-  PGOPTIONS='-c check_function_bodies=off' psql -d "$db" -v login="$login" -f "$f" >/dev/null
+  PGOPTIONS='-c check_function_bodies=off' psql -d "$db" -v login="$login" -v gateway="http://localhost:$gateway_port" -f "$f" >/dev/null
 done
 echo "database $db ready on localhost:$port"
