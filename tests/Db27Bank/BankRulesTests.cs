@@ -10,7 +10,7 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
 {
     /// <summary>
     /// The rules the payment screens rest on, through the bank service of the Банк menu on the sample data: account 1
-    /// (010000100001) owes for its heating and cold water at the end of May 2024; the sample registers dated up to the
+    /// (010000100001) owes for its cold water and sewage at the end of May 2024; the sample registers dated up to the
     /// last charge date (31.05.2024) are closed.
     /// </summary>
     public class BankRulesTests
@@ -31,15 +31,15 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
             var closed = BankScreens.Run(root =>
             {
                 IBankService bank = BankScreens.Bank(root);
-                PaymentDistribution debts = Split(bank, new long[] { 1, 3, 80 }, 1m);
-                Assert.Equal(new long[] { 1, 3 }, debts.Services.Select(service => service.Id));
+                PaymentDistribution debts = Split(bank, new long[] { 3, 50, 80 }, 1m);
+                Assert.Equal(new long[] { 3, 50 }, debts.Services.Select(service => service.Id));
                 decimal debt = debts.Services.Sum(service => debts.TotalBalances[service]);
                 decimal charge = debts.Services.Sum(service => debts.Charges[service]);
                 Assert.True(debts.Services.All(service => debts.TotalBalances[service] > 0 && debts.Charges[service] > 0));
 
                 foreach (decimal amount in new[] { Math.Round(debt / 3, 2), debt + 1000m })
                 {
-                    PaymentDistribution split = Split(bank, new long[] { 1, 3 }, amount);
+                    PaymentDistribution split = Split(bank, new long[] { 3, 50 }, amount);
                     Assert.Equal(amount, split.Services.Sum(service => split.Payments[service]));
                     foreach (Service service in split.Services)
                     {
@@ -96,8 +96,8 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
                 Assert.StartsWith("Проводка от 10.04.2024 относится к закрытому месяцу", bank.DeleteTransaction(2701));
                 Assert.ThrowsAny<Exception>(() => bank.addTransactionGroup(1, 2701, 1, new DateTime(2024, 3, 1), new DateTime(2024, 4, 10), 10m, new DateTime(2024, 4, 10)));
                 bank.DeletePaymentRegister(bank.GetPaymentRegister(2701));
-                Assert.Equal(5900m, bank.GetPaymentRegisterAmount(2701));
-                Assert.Equal(5900m, bank.GetAmountInTransaction(2701));
+                Assert.Equal(3200.29m, bank.GetPaymentRegisterAmount(2701));
+                Assert.Equal(3200.29m, bank.GetAmountInTransaction(2701));
             });
             Assert.Equal(new[] { "ВНИМАНИЕ!: P0001\nсодержание:\n" + refusal }, closed.Distinct());
         }

@@ -52,6 +52,19 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
         }
 
         /// <summary>
+        /// Opens Обмен › Обмен данными and clicks the label of the screen given there; gives the screen shown.
+        /// </summary>
+        public static T OpenExchange<T>(WorkItem root) where T : Control
+        {
+            Control exchange = Open<Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeView.ExchangeView>(root, "ExchangeWorkItemController");
+            Label label = Shell.ShellStartTests.Descendants(exchange).OfType<Label>()
+                .Single(control => control.Tag is string && ((string)control.Tag).StartsWith(typeof(T).Name + "|"));
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            return Assert.IsType<T>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
+        }
+
+        /// <summary>
         /// The bank service as the program joins it: the one of the Банк menu's work item.
         /// </summary>
         public static Solvotia.Prometheus.Infrastructure.Interface.Services.Common.IBankService Bank(WorkItem root)
