@@ -1640,3 +1640,63 @@ BEGIN
   RETURN '';
 END
 $$;
+
+-- Payments and suits (Payment2SuitLinkView through 005's SuitService) --------------------------------------------------
+
+-- The payments of an account's group in the scopes given (all for NULL), or the one transaction given: how much of
+-- each is counted against suits (the suits' ids) and how much is free.
+CREATE FUNCTION jurist.get_payments_list(_accountid bigint, _servicegroupid bigint, p_scopes bigint[], _transactionid bigint DEFAULT -1)
+RETURNS TABLE (transaction_id bigint, transaction_register_id bigint, transaction_type_id bigint, account_id bigint, service_id bigint,
+  transaction_group_id bigint, service_group_id bigint, payment_date date, payment_charge_date date, transaction_register_date date,
+  transaction_register_way text, transaction_register_comment text, service_name text, suit_ids text, payment_amount numeric,
+  transaction_group_amount numeric, used_amount numeric, free_amount numeric, physicalperson_id bigint, scopeid_id bigint)
+LANGUAGE sql STABLE AS $$
+  SELECT t.transactionid, t.transactionregisterid, t.transactiontypeid, t.accountid, t.serviceid, t.transactiongroupid, t.servicegroupid,
+    t.date, g.chargeperiod, r.date, coalesce(w.name, ''), r.note,
+    CASE t.scopeid WHEN 2 THEN 'Пеня' WHEN 4 THEN coalesce(o.ovt_name, '') ELSE coalesce(s.name, '') END,
+    coalesce((SELECT string_agg(DISTINCT p.suit_id::text, ', ') FROM jurist.suit_payments p WHERE p.transaction_id = t.transactionid), ''),
+    t.amount, g.amount, l.used, t.amount - l.used,
+    coalesce((SELECT max(p.physicalperson_id) FROM jurist.suit_payments p WHERE p.transaction_id = t.transactionid), -1), t.scopeid
+  FROM bank.transactions t JOIN bank.transaction_groups g ON g.transactiongroupid = t.transactiongroupid
+    JOIN registers.transaction_registers r ON r.transactionregisterid = t.transactionregisterid
+    LEFT JOIN registers.payment_registers pr ON pr.transactionregisterid = r.transactionregisterid
+    LEFT JOIN registers.payment_ways w ON w.paymentwayid = pr.paymentwayid
+    LEFT JOIN public.services s ON s.service_id = t.serviceid
+    LEFT JOIN jurist.overhead_types o ON o.ovt_id = t.serviceid
+    CROSS JOIN LATERAL (SELECT coalesce(sum(p.amount), 0) AS used FROM jurist.suit_payments p WHERE p.transaction_id = t.transactionid) l
+  WHERE t.transactiontypeid = 3 AND CASE WHEN $4 > 0 THEN t.transactionid = $4
+    ELSE t.accountid = $1 AND t.servicegroupid = $2 AND ($3 IS NULL OR t.scopeid = ANY ($3)) END
+  ORDER BY t.date DESC, t.transactionid
+$$;
+
+-- Counts a payment's transaction (the part given, or what is free of it) against a suit by the payer given.
+CREATE FUNCTION jurist.link_transaction_to_suit(_suitid bigint, _transactionid bigint, _scopeid bigint, part_amount numeric,
+  _physicalpersonid bigint)
+RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+  t bank.transactions := (SELECT t FROM bank.transactions t WHERE t.transactionid = _transactionid);
+  free numeric := t.amount - coalesce((SELECT sum(p.amount) FROM jurist.suit_payments p WHERE p.transaction_id = _transactionid), 0);
+BEGIN
+  IF t.transactionid IS NULL THEN
+    RAISE EXCEPTION 'Платёж % не найден', _transactionid;
+  END IF;
+  IF coalesce(part_amount, free) <= 0 OR coalesce(part_amount, free) > free THEN
+    RAISE EXCEPTION 'Свободный остаток платежа % (%) меньше привязываемой суммы %', _transactionid, free, coalesce(part_amount, free);
+  END IF;
+  INSERT INTO jurist.suit_payments (suit_id, payment_date, amount, transaction_id, scope_id, physicalperson_id)
+  VALUES (_suitid, t.date, coalesce(part_amount, free), _transactionid, coalesce(_scopeid, t.scopeid), nullif(_physicalpersonid, -1));
+END
+$$;
+
+CREATE FUNCTION jurist.delete_transaction_link(_transactionid bigint, _scopeid bigint)
+RETURNS void LANGUAGE sql AS $$ DELETE FROM jurist.suit_payments WHERE transaction_id = $1 AND scope_id = $2 $$;
+
+-- What was counted against a suit: of its debt ("debt"), penalty ("penalty"), court costs ("duty", of an overhead type
+-- when given) or of all ("").
+CREATE FUNCTION jurist.get_linked_transactions_amount(_suitid bigint, _text text, _id bigint)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+  SELECT coalesce(sum(p.amount), 0) FROM jurist.suit_payments p LEFT JOIN bank.transactions t ON t.transactionid = p.transaction_id
+  WHERE p.suit_id = $1 AND p.scope_id = ANY (CASE $2 WHEN 'debt' THEN ARRAY[1::bigint] WHEN 'penalty' THEN ARRAY[2::bigint]
+                                                   WHEN 'duty' THEN ARRAY[4::bigint] ELSE ARRAY[1, 2, 3, 4, 5, 6]::bigint[] END)
+    AND ($3 <= 0 OR t.serviceid = $3)
+$$;
