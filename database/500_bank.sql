@@ -672,7 +672,8 @@ $$;
 -- The payment gateway ---------------------------------------------------------------------------------------------
 
 -- The receipts of a register for the payment gateway (its caller gives the register's id): one row per
--- transaction, with the payment's total, its gateway state and the account number it is paid under.
+-- transaction, with the payment's total, its gateway state, the account number it is paid under and the e-mail of
+-- the account's tenant.
 CREATE FUNCTION bank.get_transaction_by_transactiongroupid(_transactiongroupid bigint)
 RETURNS TABLE (transactiongroupid bigint, group_amount numeric, payment_ofd_uuid uuid, payment_ofd_import_result_status text,
   payment_ofd_import_result_message text, fullnumber text, service_name_4ofd text, service_amount_4ofd numeric, serviceid bigint,
@@ -681,7 +682,9 @@ LANGUAGE sql STABLE AS $$
   SELECT g.transactiongroupid, g.amount, g.payment_ofd_uuid, coalesce(g.payment_ofd_import_result_status, ''),
     coalesce(g.payment_ofd_import_result_message, ''), n.fullnumber,
     CASE WHEN t.scopeid = 2 THEN 'Пеня' WHEN t.scopeid = 4 THEN coalesce(o.ovt_name, 'Судебные расходы') ELSE coalesce(s.name, 'Услуга ' || t.serviceid) END,
-    t.amount, t.serviceid, NULL::text
+    t.amount, t.serviceid,
+    (SELECT nullif(p.email, '') FROM public.flat_lodgers l JOIN public.physical_persons p ON p.physicalpersonid = l.physicalpersonid
+     WHERE l.accountid = g.accountid ORDER BY l.period_end IS NOT NULL, l.period_start DESC LIMIT 1)
   FROM bank.transaction_groups g JOIN bank.transactions t ON t.transactiongroupid = g.transactiongroupid
     CROSS JOIN LATERAL bank.account_number(g.accountid, t.servicegroupid) n
     LEFT JOIN public.services s ON s.service_id = t.serviceid

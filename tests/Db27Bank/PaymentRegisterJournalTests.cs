@@ -64,10 +64,13 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
                 var journal = OpenJournal(root);
                 BankScreens.Handle(journal, "buttonNew_Click");
                 var editor = Assert.IsType<PaymentRegisterView>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
-                BankScreens.Set(editor, "dtRegisterDate", new DateTime(2024, 6, 20));
+                BankScreens.Set(editor, "dtRegisterDate", new DateTime(2024, 5, 20));
                 BankScreens.Set(editor, "cbRegisterPaymentWay", "Касса");
                 BankScreens.Set(editor, "tbRegisterNote", "Касса, 20 июня");
                 BankScreens.Set(editor, "numRegisterPlanAmount", 3000m);
+                BankScreens.Handle(editor, "btnSavePaymentRegister_Click");
+                Assert.True(BankScreens.Field<PaymentRegister>(editor, "_paymentRegister").IsNew);
+                BankScreens.Set(editor, "dtRegisterDate", new DateTime(2024, 6, 20));
                 BankScreens.Handle(editor, "btnSavePaymentRegister_Click");
                 var register = BankScreens.Field<PaymentRegister>(editor, "_paymentRegister");
                 Assert.True(register.Id > 0);
@@ -95,13 +98,25 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
                 BankScreens.Handle(editor, "btnCheckOfd_Click");
                 Assert.Equal(new[] { "Success", "Success" }, bank.GetPaymentGroups(register.Id).Select(group => group.GroupUuidResultStatus));
 
-                // The journal deletes an open register with its payments.
-                bank.DeletePaymentRegister(bank.GetPaymentRegister(register.Id));
+                // The journal deletes an open register with its payments, and keeps a closed one.
+                journal.FillPaymentRegisters();
+                var list = BankScreens.Field<ListView>(journal, "lvPaymentRegisters");
+                foreach (long id in new[] { register.Id, 2701 })
+                {
+                    list.SelectedItems.Clear();
+                    list.Items.Cast<ListViewItem>().Single(item => ((PaymentRegister)item.Tag).Id == id).Selected = true;
+                    BankScreens.Handle(journal, "buttonDelete_Click");
+                }
                 Assert.True(bank.GetPaymentRegister(register.Id).IsNew);
                 Assert.Empty(bank.GetPaymentGroups(register.Id));
-            });
-            Assert.Equal(new[] { "Сохранение завершено: Сохранение реестра оплат завершено.", "Информация: Импорт платежей в ОФД завершён.",
-                "Информация: Обновление статусов ОФД выполнено." }, closed);
+                Assert.Equal(new[] { "1", "2", "3" }, Rows(journal).Select(row => row[0]));
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "Сохранение прервано: Сохранение реестра оплат прервано. \r\nДата реестра оплат должна быть внутри периода '"
+                + new DateTime(2024, 5, 31).ToShortDateString() + "' - '" + new DateTime(2024, 7, 31).ToShortDateString() + "' (даты последнего начисления - 2 следующих месяца)",
+                "Сохранение завершено: Сохранение реестра оплат завершено.", "Информация: Импорт платежей в ОФД завершён.",
+                "Информация: Обновление статусов ОФД выполнено.", "Удалить?: Вы уверены, что хотите удалить ?", "Удаление завершено: Удаление реестра(ов) оплат завершено.",
+                "Удалить?: Вы уверены, что хотите удалить ?", "Внимание: Реестры оплат со следующими номерами не могут быть удалены ввиду того, что их дата меньше даты последнего начисления '"
+                + new DateTime(2024, 5, 31).ToShortDateString() + "':\n\r\n\r№ 1" }, closed);
         }
     }
 }
