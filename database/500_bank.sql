@@ -606,40 +606,42 @@ BEGIN
 END
 $$;
 
--- Deletes a payment with its transactions; '' when deleted, else why not (its register is closed, or it was
--- returned: the return goes first).
+-- Why a payment may not be deleted (its register is closed, or it was returned: the return goes first), or NULL.
+CREATE FUNCTION bank.payment_delete_refusal(p_transactiongroupid bigint)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT coalesce(bank.register_closed_message(g.transactionregisterid),
+    (SELECT format('Оплата %s возвращена, сначала удалите её возврат', $1) FROM bank.transaction_groups r
+     WHERE r.retrieve_transactiongroupid = $1 LIMIT 1))
+  FROM bank.transaction_groups g WHERE g.transactiongroupid = $1
+$$;
+
+-- Deletes a payment with its transactions; '' when deleted, else why not.
 CREATE FUNCTION bank.deletetransactionbytransactiongroupid(p_transactiongroupid bigint)
 RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
-  g bank.transaction_groups := (SELECT g FROM bank.transaction_groups g WHERE g.transactiongroupid = $1);
-  message text := bank.register_closed_message(g.transactionregisterid);
+  message text := bank.payment_delete_refusal($1);
+  account bigint := (SELECT g.accountid FROM bank.transaction_groups g WHERE g.transactiongroupid = $1);
 BEGIN
   IF message IS NOT NULL THEN
     RETURN message;
   END IF;
-  IF EXISTS (SELECT 1 FROM bank.transaction_groups r WHERE r.retrieve_transactiongroupid = $1) THEN
-    RETURN format('Оплата %s возвращена, сначала удалите её возврат', $1);
-  END IF;
   DELETE FROM bank.transaction_groups WHERE transactiongroupid = $1;
-  PERFORM olap.debitstructurerebuildaccount(g.accountid);
+  PERFORM olap.debitstructurerebuildaccount(account);
   RETURN '';
 END
 $$;
 
--- Deletes every payment and transaction of a register; '' when deleted, else why not.
+-- Deletes every payment and transaction of a register; '' when deleted, else why not (as for each payment).
 CREATE FUNCTION bank.deletetransactionbytransactionregisterid(_transactionregisterid bigint)
 RETURNS text LANGUAGE plpgsql AS $$
 DECLARE
-  message text := bank.register_closed_message($1);
-  accounts bigint[] := ARRAY(SELECT DISTINCT t.accountid FROM bank.transactions t WHERE t.transactionregisterid = $1
+  message text := coalesce(bank.register_closed_message($1), (SELECT min(bank.payment_delete_refusal(g.transactiongroupid))
+    FROM bank.transaction_groups g WHERE g.transactionregisterid = $1));
+  accounts bigint[] := ARRAY(SELECT t.accountid FROM bank.transactions t WHERE t.transactionregisterid = $1
                              UNION SELECT g.accountid FROM bank.transaction_groups g WHERE g.transactionregisterid = $1);
 BEGIN
   IF message IS NOT NULL THEN
     RETURN message;
-  END IF;
-  IF EXISTS (SELECT 1 FROM bank.transaction_groups r JOIN bank.transaction_groups g ON g.transactiongroupid = r.retrieve_transactiongroupid
-             WHERE g.transactionregisterid = $1 AND r.transactionregisterid <> $1) THEN
-    RETURN 'Оплаты реестра возвращены, сначала удалите их возвраты';
   END IF;
   DELETE FROM bank.transactions WHERE transactionregisterid = $1;
   DELETE FROM bank.transaction_groups WHERE transactionregisterid = $1;
