@@ -21,7 +21,9 @@ namespace Solvotia.Prometheus.Tests.Part001Core
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
                 {
                     Closed.Add(dialog.Text);
-                    Texts.Add(Convert.ToString(dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog)));
+                    var text = Convert.ToString(dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog));
+                    Texts.Add(text);
+                    Messages.Add(dialog.Text + ": " + text);
                     if (Answer != DialogResult.None && dialog.Text != "Ошибка")
                         dialog.DialogResult = Answer;
                     else
@@ -37,6 +39,11 @@ namespace Solvotia.Prometheus.Tests.Part001Core
         /// The texts of the message boxes, in the same order.
         /// </summary>
         public List<string> Texts { get; } = new List<string>();
+
+        /// <summary>
+        /// The message boxes closed, each as "title: message".
+        /// </summary>
+        public List<string> Messages { get; } = new List<string>();
 
         /// <summary>
         /// The answer given to a box other than an error's (Yes to a question) instead of closing it.
