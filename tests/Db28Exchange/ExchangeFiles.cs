@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Solvotia.Prometheus.Infrastructure.Library.Utility.DBFViewer.DBFTools;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Part001Core;
+
+namespace Solvotia.Prometheus.Tests.Db28Exchange
+{
+    /// <summary>
+    /// The files of the exchanges: a folder of the test's own, the social office's dBASE files written into it, and the
+    /// file dialog a screen opens answered as a user types a file's path into it and clicks its button.
+    /// </summary>
+    internal sealed class ExchangeFiles : IDisposable
+    {
+        public ExchangeFiles()
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "prometheus-exchange-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+        }
+
+        public string Folder { get; private set; }
+
+        public string PathOf(string name)
+        {
+            return Path.Combine(Folder, name);
+        }
+
+        /// <summary>
+        /// Writes a dBASE file of the columns given ("NAME" text, "NAME:N" a number with two decimals) and rows.
+        /// </summary>
+        public string Dbf(string name, string[] columns, params object[][] rows)
+        {
+            var table = new DataTable();
+            var info = new List<DbfColumnInformation>();
+            foreach (string column in columns)
+            {
+                bool number = column.EndsWith(":N");
+                string columnName = number ? column.Substring(0, column.Length - 2) : column;
+                table.Columns.Add(columnName, number ? typeof(decimal) : typeof(string));
+                info.Add(new DbfColumnInformation { Name = columnName, Type = number ? typeof(decimal) : typeof(string), Size = (byte)(number ? 12 : 40), DecimalCount = (byte)(number ? 2 : 0) });
+            }
+            foreach (object[] row in rows)
+                table.Rows.Add(row);
+            string path = PathOf(name);
+            DBFile.Save(path, table, new DbfInformation(info));
+            return path;
+        }
+
+        /// <summary>
+        /// Runs the step (a click that opens a file dialog) and answers the dialog: the path typed as its file name
+        /// (none: the folder it shows) and its button clicked. The world's closer of message boxes waits meanwhile.
+        /// </summary>
+        public static void Choose(ScreenWorld world, string path, Action step)
+        {
+            var closer = (Timer)typeof(DialogCloser).GetField("_timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(world.Dialogs);
+            closer.Stop();
+            EventHandler answer = null;
+            answer = (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.GetType().FullName.Contains("CommonDialog"));
+                if (dialog == null)
+                    return;
+                Application.Idle -= answer;
+                closer.Start();
+                List<Control> controls = Shell.ShellStartTests.Descendants(dialog).ToList();
+                Label label = controls.OfType<Label>().FirstOrDefault(control => control.Text == "File name:");
+                if (path != null && label != null)
+                    controls.OfType<ComboBox>().Where(control => control.GetType() == typeof(ComboBox)).OrderBy(control => Math.Abs(control.Top - label.Top)).First().Text = path;
+                controls.OfType<Button>().First(button => button.Text == "Open" || button.Text == "Save" || button.Text == "OK").PerformClick();
+            };
+            Application.Idle += answer;
+            try
+            {
+                step();
+            }
+            finally
+            {
+                Application.Idle -= answer;
+                closer.Start();
+            }
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(Folder, true);
+        }
+    }
+}
