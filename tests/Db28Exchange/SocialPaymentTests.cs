@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db28Exchange
+{
+    /// <summary>
+    /// Обмен › Обмен данными › Загрузка оплаченых соцвыплат (SZP): the social office's payments of a month read into the
+    /// database, a row of an unknown number linked to the account its name finds, the rows booked as social payments.
+    /// </summary>
+    public class SocialPaymentTests
+    {
+        internal static readonly string[] Columns = { "LS", "FAM", "IM", "OT", "OTOPL:N", "GVS:N", "VSEGO:N" };
+
+        [Fact]
+        public void AFileOfTheMonthIsReadLinkedAndBookedAsSocialPayments()
+        {
+            using (var files = new ExchangeFiles())
+            {
+                string file = files.Dbf("SZP035062024.DBF", Columns,
+                    new object[] { "010000100001", "Сидоров", "Пётр", "Иванович", 450.5m, 0m, 450.5m },
+                    new object[] { "019999900001", "Кузнецов", "Олег", "Сергеевич", 300m, 0m, 300m });
+                var dialogs = ScreenWorld.Run(world =>
+                {
+                    Control screen = world.OpenFrom(world.Open("ExchangeWorkItemController", "ExchangeView"), "labelExchangeSocialPayment");
+                    ExchangeFiles.Choose(world, file, () => ScreenWorld.Click(screen, "btnLoadNSocPaymentFile"));
+
+                    Assert.Equal("Лицевые счета. Всего: 2; Связанно: 1, Несвязанно: 1", ScreenWorld.Find<Label>(screen, "labelRelationCount").Text);
+                    var rows = ScreenWorld.Find<ListView>(screen, "lvPPayments");
+                    Assert.True(rows.Items[1].Selected);
+                    Assert.Equal(2L, ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").AccountFullNumber.AccountId);
+                    ScreenWorld.Click(screen, "btnBondLchetWithAccount");
+                    ScreenWorld.Click(screen, "btnNextError");
+                    ScreenWorld.Click(screen, "btnSavePayments");
+
+                    long register = Convert.ToInt64(world.Scalar("SELECT transactionregisterid FROM registers.transaction_registers WHERE note = 'SZP035062024.DBF' AND date = '2024-06-25'"));
+                    Assert.Equal("1:3:450.50;2:3:300.00", world.Scalar(
+                        "SELECT string_agg(accountid || ':' || scopeid || ':' || s, ';' ORDER BY accountid) FROM (SELECT accountid, scopeid, sum(amount) AS s " +
+                        "FROM bank.transactions WHERE transactionregisterid = @p0 AND transactiontypeid = 3 GROUP BY 1, 2) t", register));
+                    Assert.Equal("1,2", world.Scalar("SELECT string_agg(accountid::text, ',' ORDER BY rowindex) FROM bank.obtain_subsidy_payments WHERE filename = 'SZP035062024.DBF'"));
+
+                    world.Scalar("DELETE FROM registers.transaction_registers WHERE transactionregisterid = @p0", register);
+                    world.Scalar("DELETE FROM bank.obtain_subsidy_payments WHERE filename = 'SZP035062024.DBF'");
+                });
+            }
+        }
+    }
+}
