@@ -7,8 +7,8 @@
 CREATE SCHEMA IF NOT EXISTS bank;
 CREATE SCHEMA IF NOT EXISTS exchange;
 
--- The parts of an account's address as the social office's files give them: the town, the street, the house with its
--- building ("д. 5/2": house 5, building 2) and the flat, without their short names.
+-- The parts of an account's address as the social office's files give them: the town, the street, the house and its
+-- building ("д. 5/2": house 5, building 2) and the flat, these without their marks.
 CREATE FUNCTION bank.address_parts(p_address text)
 RETURNS TABLE (place text, street text, house text, corpus text, flat text) LANGUAGE sql IMMUTABLE AS $$
   SELECT p[3], coalesce(p[n - 2], ''), split_part(regexp_replace(coalesce(p[n - 1], ''), '^д\. ?', ''), '/', 1),
@@ -364,11 +364,11 @@ RETURNS TABLE (accountid bigint, servicegroupid bigint) LANGUAGE sql STABLE AS $
     FROM public.accounts a JOIN public.account_full_numbers n ON n.accountid = a.accountid AND n.sourceid = $1
       JOIN public.flat_lodgers l ON l.accountid = a.accountid AND l.period_end IS NULL
       JOIN public.physical_persons p ON p.physicalpersonid = l.physicalpersonid AND upper(p.surname) = upper(trim($4))
+      CROSS JOIN LATERAL bank.address_parts(a.addressobjectid) ap
     WHERE a.closed IS NULL AND trim($3) <> ''
       AND ((n.fullnumber = lpad(regexp_replace(trim($3), '\D', '', 'g'), 12, '0') AND regexp_replace(trim($3), '\D', '', 'g') <> '')
            OR a.importednumber = trim($3)
-           OR (upper(p.name) = upper(trim($5)) AND upper(p.middlename) = upper(trim($6))
-               AND (bank.address_parts(a.addressobjectid)).house = trim($7) AND (bank.address_parts(a.addressobjectid)).flat = trim($8)))) x
+           OR (upper(p.name) = upper(trim($5)) AND upper(p.middlename) = upper(trim($6)) AND ap.house = trim($7) AND ap.flat = trim($8)))) x
   ORDER BY x.o, x.m DESC NULLS LAST, x.accountid LIMIT 1
 $$;
 

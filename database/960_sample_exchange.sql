@@ -27,3 +27,21 @@ INSERT INTO bank.transactions (transactionid, transactiontypeid, accountid, serv
   (2801, 7, 1, 1, 1, 2801, 3, '2024-02-01', 420.00, 2801), (2802, 7, 2, 1, 1, 2801, 3, '2024-02-01', 380.00, 2801);
 SELECT setval('registers.transaction_registers_transactionregisterid_seq', (SELECT max(transactionregisterid) FROM registers.transaction_registers));
 SELECT setval('bank.transactions_transactionid_seq', (SELECT max(transactionid) FROM bank.transactions));
+
+-- The social office's names of the services it pays for (500's links, which the teachers' exchange reads too).
+INSERT INTO bank.obtain_subsidy_service_links (obtainsubsidyservicenameid, obtain_name, serviceid) VALUES
+  (2801, 'Отопление', 1), (2802, 'Горячее водоснабжение', 9);
+SELECT setval('bank.obtain_subsidy_service_links_obtainsubsidyservicenameid_seq',
+  (SELECT max(obtainsubsidyservicenameid) FROM bank.obtain_subsidy_service_links));
+
+-- The teachers' file of April 2024: two rows linked to accounts 1 and 2, one not yet linked.
+INSERT INTO bank.osznteachertoaccountidlink (osznteacherid, sourceid, monthdate, filename, lchet, famil, imja, otch, nasp, ylic, dom, kw,
+  first_obtain_service_name, second_obtain_service_name, first_obtain_service_social_payment, second_obtain_service_social_payment,
+  accountid, servicegroupid) VALUES
+  (2801, 1, '2024-04-01', 'pedagogi_042024.dbf', '010000100001', 'Сидоров', 'Пётр', 'Иванович', 'г. Энск', 'ул. Ленина', '5', '12',
+   'Отопление', 'Горячее водоснабжение', 250.00, 80.00, 1, 1),
+  (2802, 1, '2024-04-01', 'pedagogi_042024.dbf', 'Т-0002', 'Кузнецов', 'Олег', 'Сергеевич', 'г. Энск', 'ул. Мира', '17', '3',
+   'Отопление', '', 200.00, 0, 2, 1),
+  (2803, 1, '2024-04-01', 'pedagogi_042024.dbf', 'Т-0003', 'Петрова', 'Мария', 'Андреевна', 'г. Энск', 'ул. Мира', '17', '40',
+   'Отопление', '', 150.00, 0, NULL, NULL);
+SELECT setval('bank.osznteachertoaccountidlink_osznteacherid_seq', (SELECT max(osznteacherid) FROM bank.osznteachertoaccountidlink));

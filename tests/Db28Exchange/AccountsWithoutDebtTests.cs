@@ -29,7 +29,7 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
         {
             using (var files = new ExchangeFiles())
             {
-                ScreenWorld.Run(world =>
+                var dialogs = ScreenWorld.Run(world =>
                 {
                     Control screen = world.OpenFrom(world.Open("ExchangeWorkItemController", "ExchangeView"), "labelDebtServicedAccountsList");
                     string[] row = Rows(screen, new DateTime(2024, 3, 1)).Single();
@@ -41,6 +41,7 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                     folder.SelectedPath = files.Folder;
                     ExchangeFiles.Choose(world, null, () => ScreenWorld.Click(screen, "btnSaveDbf"));
                 });
+                Assert.DoesNotContain("Ошибка", dialogs.Closed);
                 DataTable file = DBFile.Load(files.PathOf("SZT25_032024.DBF"));
                 Assert.Equal("LCHET,FAMIL,IMJA,OTCH,NASP,YLIC,DOM,KORP,KW,PLOSH,DATA", string.Join(",", file.Columns.Cast<DataColumn>().Select(column => column.ColumnName.ToUpper())));
                 Assert.Equal(new object[] { "010000100001", "Сидоров", "Пётр", "Иванович", "г. Энск", "ул. Ленина", "5", "", "12", 56m, new DateTime(2024, 3, 20) },
@@ -51,7 +52,7 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
         [Fact]
         public void ARecipientWhosePaymentsOfTheMonthCoverHisDebtIsListedAsPaid()
         {
-            ScreenWorld.Run(world =>
+            var dialogs = ScreenWorld.Run(world =>
             {
                 world.Scalar("INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, number, date, note) VALUES (2890, 1, 2890, '2024-06-10', 'долг')");
                 world.Scalar("INSERT INTO bank.transaction_groups (transactiongroupid, transactionregisterid, accountid, scopeid, chargeperiod, date, amount) VALUES (2890, 2890, 2, 1, '2024-05-01', '2024-06-10', 30000)");
@@ -70,6 +71,7 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                     world.Scalar("DELETE FROM registers.transaction_registers WHERE transactionregisterid = 2890");
                 }
             });
+            Assert.DoesNotContain("Ошибка", dialogs.Closed);
         }
     }
 }

@@ -83,6 +83,7 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                     world.Scalar("DELETE FROM bank.obtain_subsidy_charges WHERE filename = 'SZN035062024.DBF'");
                     world.Scalar("DELETE FROM public.social_payment_ways WHERE name = 'Выплата почтой'");
                 });
+                Assert.DoesNotContain("Ошибка", dialogs.Closed);
                 Assert.Contains("Сохранение завершено успешно.", dialogs.Closed);
             }
         }

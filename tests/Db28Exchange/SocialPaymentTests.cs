@@ -45,6 +45,7 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                     world.Scalar("DELETE FROM registers.transaction_registers WHERE transactionregisterid = @p0", register);
                     world.Scalar("DELETE FROM bank.obtain_subsidy_payments WHERE filename = 'SZP035062024.DBF'");
                 });
+                Assert.DoesNotContain("Ошибка", dialogs.Closed);
             }
         }
     }
