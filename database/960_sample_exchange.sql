@@ -45,3 +45,10 @@ INSERT INTO bank.osznteachertoaccountidlink (osznteacherid, sourceid, monthdate,
   (2803, 1, '2024-04-01', 'pedagogi_042024.dbf', 'Т-0003', 'Петрова', 'Мария', 'Андреевна', 'г. Энск', 'ул. Мира', '17', '40',
    'Отопление', '', 150.00, 0, NULL, NULL);
 SELECT setval('bank.osznteachertoaccountidlink_osznteacherid_seq', (SELECT max(osznteacherid) FROM bank.osznteachertoaccountidlink));
+
+-- A bank's file of autopays read in May 2024 for June: accounts 1 (paid by it on 20.05.2024) and 2 (not yet paid).
+INSERT INTO exchange.autopays (autopay_id, filename, rowindex, lchet, target_month, attachment_date, next_payment_date, payment_date, amount,
+  accountid, servicegroupid, import_date) VALUES
+  (2801, 'autopay_052024.xlsx', 2, '010000100001', '2024-06-01', '2024-01-15', '2024-06-20', '2024-05-20', 3595.90, 1, 1, '2024-05-25 10:00'),
+  (2802, 'autopay_052024.xlsx', 3, '010000200001', '2024-06-01', '2024-05-10', '2024-06-20', '9998-12-01', 0, 2, 1, '2024-05-25 10:00');
+SELECT setval('exchange.autopays_autopay_id_seq', (SELECT max(autopay_id) FROM exchange.autopays));
