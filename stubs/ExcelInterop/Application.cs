@@ -107,8 +107,9 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null, object Password = null, object WriteResPassword = null, object IgnoreReadOnlyRecommended = null, object Origin = null, object Delimiter = null, object Editable = null, object Notify = null, object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
         {
+            // From the file's bytes, so that a workbook named .xls (of the .xlsx format) opens too.
             string path = Path.GetFullPath(Filename);
-            return Register(new Workbook(application, new XLWorkbook(path), path));
+            return Register(new Workbook(application, new XLWorkbook(new MemoryStream(File.ReadAllBytes(path))), path));
         }
 
         private Workbook Register(Workbook workbook)
@@ -171,11 +172,12 @@ namespace Microsoft.Office.Interop.Excel
             application.ActiveWorkbook = this;
         }
 
-        /// <summary>Writes the workbook as an .xlsx file under the given name.</summary>
+        /// <summary>Writes the workbook as an .xlsx file under the given name, whatever its extension.</summary>
         public void SaveAs(object Filename = null, object FileFormat = null, object Password = null, object WriteResPassword = null, object ReadOnlyRecommended = null, object CreateBackup = null, XlSaveAsAccessMode AccessMode = XlSaveAsAccessMode.xlNoChange, object ConflictResolution = null, object AddToMru = null, object TextCodepage = null, object TextVisualLayout = null, object Local = null)
         {
             string path = Filename is string ? System.IO.Path.GetFullPath((string)Filename) : FullName;
-            Book.SaveAs(path);
+            using (FileStream stream = File.Create(path))
+                Book.SaveAs(stream);
             FullName = path;
         }
 

@@ -62,7 +62,6 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services {
             // stay alive after Quit.
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            GC.WaitForFullGCComplete();
         }
 
         /// <summary>

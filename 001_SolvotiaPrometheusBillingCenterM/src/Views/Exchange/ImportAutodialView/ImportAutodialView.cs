@@ -209,7 +209,6 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAutodialV
                 // Forces collection of remaining runtime wrappers so the Excel process can exit.
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                GC.WaitForFullGCComplete();
             }
 
             // Shown after cleanup so the message box does not keep Excel open while the user reads
