@@ -31,7 +31,8 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
         }
 
         /// <summary>
-        /// Writes a dBASE file of the columns given ("NAME" text, "NAME:N" a number with two decimals) and rows.
+        /// Writes a dBASE file of the columns given ("NAME" text, "NAME:N" a number with two decimals, "NAME:D" a date) and
+        /// rows.
         /// </summary>
         public string Dbf(string name, string[] columns, params object[][] rows)
         {
@@ -39,10 +40,10 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
             var info = new List<DbfColumnInformation>();
             foreach (string column in columns)
             {
-                bool number = column.EndsWith(":N");
-                string columnName = number ? column.Substring(0, column.Length - 2) : column;
-                table.Columns.Add(columnName, number ? typeof(decimal) : typeof(string));
-                info.Add(new DbfColumnInformation { Name = columnName, Type = number ? typeof(decimal) : typeof(string), Size = (byte)(number ? 12 : 40), DecimalCount = (byte)(number ? 2 : 0) });
+                string[] parts = column.Split(':');
+                Type type = parts.Length == 1 ? typeof(string) : parts[1] == "N" ? typeof(decimal) : typeof(DateTime);
+                table.Columns.Add(parts[0], type);
+                info.Add(new DbfColumnInformation { Name = parts[0], Type = type, Size = (byte)(type == typeof(string) ? 40 : 12), DecimalCount = (byte)(type == typeof(decimal) ? 2 : 0) });
             }
             foreach (object[] row in rows)
                 table.Rows.Add(row);
