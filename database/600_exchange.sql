@@ -173,15 +173,16 @@ RETURNS TABLE (accountid bigint, heating numeric, hot_water numeric) LANGUAGE sq
 $$;
 
 -- The verification of a booked SZN file (Сверка данных с СЗ): each row with what the file gives for heating and hot
--- water (the month's and the recalculations) and what was booked for its account.
+-- water (the month's and the recalculations) and what was booked for its account; as text, the cells the screen's
+-- workbook takes.
 CREATE FUNCTION bank.obtainsubsidycharge_oszn_verification(_filename text, _filedate character)
-RETURNS TABLE ("Строка" integer, "Лицевой СЗ" text, "ФИО" text, "Адрес" text, "Лицевой счёт" text, "Отопление в файле" numeric,
-  "Отопление проведено" numeric, "ГВС в файле" numeric, "ГВС проведено" numeric, "Расхождение" numeric)
+RETURNS TABLE ("Строка" text, "Лицевой СЗ" text, "ФИО" text, "Адрес" text, "Лицевой счёт" text, "Отопление в файле" text,
+  "Отопление проведено" text, "ГВС в файле" text, "ГВС проведено" text, "Расхождение" text)
 LANGUAGE sql STABLE AS $$
-  SELECT c.rowindex + 1, c.ls, concat_ws(' ', c.fio1, c.fio2, c.fio3), concat_ws(', ', c.ul, c.ltype, c.d, c.k),
-    coalesce((bank.account_number(c.accountid, -1)).fullnumber, 'не связан'), c.lbvs1 + c.rezh2, coalesce(b.heating, 0),
-    c.lbvs2 + c.rdod1, coalesce(b.hot_water, 0),
-    c.lbvs1 + c.rezh2 + c.lbvs2 + c.rdod1 - coalesce(b.heating, 0) - coalesce(b.hot_water, 0)
+  SELECT (c.rowindex + 1)::text, c.ls, concat_ws(' ', c.fio1, c.fio2, c.fio3), concat_ws(', ', c.ul, c.ltype, c.d, c.k),
+    coalesce((bank.account_number(c.accountid, -1)).fullnumber, 'не связан'), (c.lbvs1 + c.rezh2)::text, coalesce(b.heating, 0)::text,
+    (c.lbvs2 + c.rdod1)::text, coalesce(b.hot_water, 0)::text,
+    (c.lbvs1 + c.rezh2 + c.lbvs2 + c.rdod1 - coalesce(b.heating, 0) - coalesce(b.hot_water, 0))::text
   FROM bank.obtain_subsidy_charges c
     LEFT JOIN bank.social_booked($1, bank.parse_date($2), 7) b ON b.accountid = c.accountid
       AND c.rowindex = (SELECT min(x.rowindex) FROM bank.obtain_subsidy_charges x
@@ -254,12 +255,12 @@ $$;
 -- The verification of a booked SZP file: each row with what the file gives and what was booked for its account as
 -- social payments (type 3, scope 3) from the file.
 CREATE FUNCTION bank.obtainsubsidypayment_oszn_verification(_filename text, _filedate character)
-RETURNS TABLE ("Строка" integer, "Лицевой СЗ" text, "ФИО" text, "Лицевой счёт" text, "Отопление в файле" numeric,
-  "ГВС в файле" numeric, "Всего в файле" numeric, "Проведено" numeric, "Расхождение" numeric)
+RETURNS TABLE ("Строка" text, "Лицевой СЗ" text, "ФИО" text, "Лицевой счёт" text, "Отопление в файле" text, "ГВС в файле" text,
+  "Всего в файле" text, "Проведено" text, "Расхождение" text)
 LANGUAGE sql STABLE AS $$
-  SELECT p.rowindex + 1, p.lchet, concat_ws(' ', p.surname, p.name, p.middlename),
-    coalesce((bank.account_number(p.accountid, -1)).fullnumber, 'не связан'), p.otopl, p.gvs, p.vsego,
-    coalesce(b.heating, 0) + coalesce(b.hot_water, 0), p.vsego - coalesce(b.heating, 0) - coalesce(b.hot_water, 0)
+  SELECT (p.rowindex + 1)::text, p.lchet, concat_ws(' ', p.surname, p.name, p.middlename),
+    coalesce((bank.account_number(p.accountid, -1)).fullnumber, 'не связан'), p.otopl::text, p.gvs::text, p.vsego::text,
+    (coalesce(b.heating, 0) + coalesce(b.hot_water, 0))::text, (p.vsego - coalesce(b.heating, 0) - coalesce(b.hot_water, 0))::text
   FROM bank.obtain_subsidy_payments p
     LEFT JOIN bank.social_booked($1, bank.parse_date($2), 3) b ON b.accountid = p.accountid
       AND p.rowindex = (SELECT min(x.rowindex) FROM bank.obtain_subsidy_payments x
@@ -271,12 +272,12 @@ $$;
 -- The verification of a file of subsidies paid (500's bank.obtain_subsidies): each row with what its account was
 -- charged for the service and month.
 CREATE FUNCTION bank.obtainsubsidy_oszn_verification(_filename text, _filedate character)
-RETURNS TABLE ("Строка" integer, "Лицевой СЗ" text, "ФИО" text, "Адрес" text, "Услуга" text, "Лицевой счёт" text,
-  "Начисление для субсидии" numeric, "Субсидия" numeric, "Начислено" numeric, "Расхождение" numeric)
+RETURNS TABLE ("Строка" text, "Лицевой СЗ" text, "ФИО" text, "Адрес" text, "Услуга" text, "Лицевой счёт" text,
+  "Начисление для субсидии" text, "Субсидия" text, "Начислено" text, "Расхождение" text)
 LANGUAGE sql STABLE AS $$
-  SELECT o.rowindex + 1, o.lchet, o.fio, o.address, o.obtain_name,
-    coalesce((bank.account_number(o.accountid, -1)).fullnumber, 'не связан'), o.basechargeforsubsidy, o.subsidy,
-    coalesce(c.amount, 0), o.basechargeforsubsidy - coalesce(c.amount, 0)
+  SELECT (o.rowindex + 1)::text, o.lchet, o.fio, o.address, o.obtain_name,
+    coalesce((bank.account_number(o.accountid, -1)).fullnumber, 'не связан'), o.basechargeforsubsidy::text, o.subsidy::text,
+    coalesce(c.amount, 0)::text, (o.basechargeforsubsidy - coalesce(c.amount, 0))::text
   FROM bank.obtain_subsidies o
     LEFT JOIN bank.obtain_subsidy_service_links l ON l.obtain_name = o.obtain_name
     LEFT JOIN LATERAL (SELECT sum(x.amount) AS amount FROM calculations.charges x

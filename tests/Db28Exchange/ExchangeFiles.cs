@@ -31,19 +31,20 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
         }
 
         /// <summary>
-        /// Writes a dBASE file of the columns given ("NAME" text, "NAME:N" a number with two decimals, "NAME:D" a date) and
-        /// rows.
+        /// Writes a dBASE file of the columns given ("NAME" text as wide as its longest value, "NAME:N" a number with two
+        /// decimals, "NAME:D" a date) and rows.
         /// </summary>
         public string Dbf(string name, string[] columns, params object[][] rows)
         {
             var table = new DataTable();
             var info = new List<DbfColumnInformation>();
-            foreach (string column in columns)
+            for (int i = 0; i < columns.Length; i++)
             {
-                string[] parts = column.Split(':');
+                string[] parts = columns[i].Split(':');
                 Type type = parts.Length == 1 ? typeof(string) : parts[1] == "N" ? typeof(decimal) : typeof(DateTime);
                 table.Columns.Add(parts[0], type);
-                info.Add(new DbfColumnInformation { Name = parts[0], Type = type, Size = (byte)(type == typeof(string) ? 40 : 12), DecimalCount = (byte)(type == typeof(decimal) ? 2 : 0) });
+                int width = type == typeof(string) ? Math.Max(1, rows.Max(row => Convert.ToString(row[i]).Length)) : 12;
+                info.Add(new DbfColumnInformation { Name = parts[0], Type = type, Size = (byte)width, DecimalCount = (byte)(type == typeof(decimal) ? 2 : 0) });
             }
             foreach (object[] row in rows)
                 table.Rows.Add(row);
@@ -54,7 +55,8 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
 
         /// <summary>
         /// Runs the step (a click that opens a file dialog) and answers the dialog: the path typed as its file name
-        /// (none: the folder it shows) and its button clicked. The world's closer of message boxes waits meanwhile.
+        /// (none: the folder it shows) and its button clicked. Until then the world's closer of message boxes does not
+        /// tick by itself, so that it does not close the file dialog; the boxes before it are closed by its tick.
         /// </summary>
         public static void Choose(ScreenWorld world, string path, Action step)
         {
@@ -63,9 +65,14 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
             EventHandler answer = null;
             answer = (sender, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.GetType().FullName.Contains("CommonDialog"));
+                List<Form> modal = Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList();
+                Form dialog = modal.FirstOrDefault(form => form.GetType().FullName.Contains("CommonDialog"));
                 if (dialog == null)
+                {
+                    if (modal.Count > 0)
+                        typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(closer, new object[] { EventArgs.Empty });
                     return;
+                }
                 Application.Idle -= answer;
                 closer.Start();
                 List<Control> controls = Shell.ShellStartTests.Descendants(dialog).ToList();
