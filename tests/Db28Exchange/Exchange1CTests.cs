@@ -1,9 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using ClosedXML.Excel;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
@@ -21,23 +19,11 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
         {
             using (var files = new ExchangeFiles())
             {
-                string file = files.PathOf("nomenklatura.xls");
-                using (var book = new XLWorkbook())
-                {
-                    IXLWorksheet sheet = book.AddWorksheet("Номенклатура");
-                    sheet.Cell(1, 1).SetValue("Номенклатура на 01.06.2024");
-                    string[][] rows =
-                    {
-                        new[] { "Код", "Наименование", "Базовая единица измерения", "Ставка НДС", "Группа" },
-                        new[] { "00-0001", "Теплоэнергия (население)", "Гкал", "20%", "Услуги" },
-                        new[] { "00-0002", "Холодная вода (население)", "м3", "20%", "Услуги" }
-                    };
-                    for (int row = 0; row < rows.Length; row++)
-                        for (int column = 0; column < rows[row].Length; column++)
-                            sheet.Cell(row + 2, column + 1).SetValue(rows[row][column]);
-                    using (FileStream stream = File.Create(file))
-                        book.SaveAs(stream);
-                }
+                string file = files.Workbook("nomenklatura.xls",
+                    new[] { "Номенклатура на 01.06.2024" },
+                    new[] { "Код", "Наименование", "Базовая единица измерения", "Ставка НДС", "Группа" },
+                    new[] { "00-0001", "Теплоэнергия (население)", "Гкал", "20%", "Услуги" },
+                    new[] { "00-0002", "Холодная вода (население)", "м3", "20%", "Услуги" });
                 var dialogs = ScreenWorld.Run(world =>
                 {
                     Control screen = world.Open("ExchangeWorkItemController", "Exchange1CView");

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ClosedXML.Excel;
 using Solvotia.Prometheus.Infrastructure.Library.Utility.DBFViewer.DBFTools;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Solvotia.Prometheus.Tests.Part001Core;
@@ -50,6 +51,24 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                 table.Rows.Add(row);
             string path = PathOf(name);
             DBFile.Save(path, table, new DbfInformation(info));
+            return path;
+        }
+
+        /// <summary>
+        /// Writes a workbook of one sheet of the rows given, from its first row (of the .xlsx format whatever the name).
+        /// </summary>
+        public string Workbook(string name, params string[][] rows)
+        {
+            string path = PathOf(name);
+            using (var book = new XLWorkbook())
+            {
+                IXLWorksheet sheet = book.AddWorksheet("Лист1");
+                for (int row = 0; row < rows.Length; row++)
+                    for (int column = 0; column < rows[row].Length; column++)
+                        sheet.Cell(row + 1, column + 1).SetValue(rows[row][column]);
+                using (FileStream stream = File.Create(path))
+                    book.SaveAs(stream);
+            }
             return path;
         }
 

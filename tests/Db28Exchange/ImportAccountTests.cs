@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using ClosedXML.Excel;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
 
@@ -24,23 +23,12 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
         {
             using (var files = new ExchangeFiles())
             {
-                string file = files.PathOf("autopay_062024.xlsx");
-                using (var book = new XLWorkbook())
-                {
-                    IXLWorksheet sheet = book.AddWorksheet("Автоплатежи");
-                    sheet.Cell(1, 1).Value = "Наименование организации";
-                    string[][] rows =
-                    {
-                        new[] { "Банк", "2024-02-01", "010000100001", "", "2024-07-20", "", "", "2024-06-20", "3100.50" },
-                        new[] { "Банк", "2024-06-03", "019999900001", "", "2024-07-20", "", "", "", "" },
-                        new[] { "Банк", "2024-03-11", "010000200001", "", "2024-07-20", "", "2024-06-15", "", "" },
-                        new[] { "Итого", "", "", "", "", "", "", "", "" }
-                    };
-                    for (int row = 0; row < rows.Length; row++)
-                        for (int column = 0; column < rows[row].Length; column++)
-                            sheet.Cell(row + 2, column + 1).Value = rows[row][column];
-                    book.SaveAs(file);
-                }
+                string file = files.Workbook("autopay_062024.xlsx",
+                    new[] { "Наименование организации" },
+                    new[] { "Банк", "2024-02-01", "010000100001", "", "2024-07-20", "", "", "2024-06-20", "3100.50" },
+                    new[] { "Банк", "2024-06-03", "019999900001", "", "2024-07-20", "", "", "", "" },
+                    new[] { "Банк", "2024-03-11", "010000200001", "", "2024-07-20", "", "2024-06-15", "", "" },
+                    new[] { "Итого", "", "", "", "", "", "", "", "" });
                 var dialogs = ScreenWorld.Run(world =>
                 {
                     world.Dialogs.Answer = DialogResult.Yes;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
@@ -18,25 +17,12 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
     {
         private static string Calls(ExchangeFiles files, string name)
         {
-            string path = files.PathOf(name);
-            using (var book = new XLWorkbook())
-            {
-                IXLWorksheet sheet = book.AddWorksheet("Лист1");
-                string[][] rows =
-                {
-                    new[] { "Результаты автодозвона за 10.06.2024" },
-                    new[] { "PHONE", "SUMM", "DATE_O", "RESULT" },
-                    new[] { "+7 914 000-00-01", "25282.74", "10.06.2024 10:15", "Не дозвон" },
-                    new[] { "89149999999", "1200.00", "10.06.2024 10:20", "Не дозвон" },
-                    new[] { "89140000001", "25282.74", "11.06.2024 09:00", "Успешно" }
-                };
-                for (int row = 0; row < rows.Length; row++)
-                    for (int column = 0; column < rows[row].Length; column++)
-                        sheet.Cell(row + 1, column + 1).SetValue(rows[row][column]);
-                using (FileStream stream = File.Create(path))
-                    book.SaveAs(stream);
-            }
-            return path;
+            return files.Workbook(name,
+                new[] { "Результаты автодозвона за 10.06.2024" },
+                new[] { "PHONE", "SUMM", "DATE_O", "RESULT" },
+                new[] { "+7 914 000-00-01", "25282.74", "10.06.2024 10:15", "Не дозвон" },
+                new[] { "89149999999", "1200.00", "10.06.2024 10:20", "Не дозвон" },
+                new[] { "89140000001", "25282.74", "11.06.2024 09:00", "Успешно" });
         }
 
         [Fact]

@@ -1,7 +1,10 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
@@ -78,6 +81,12 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                         "FROM bank.transactions WHERE transactionregisterid = @p0 AND transactiontypeid = 7 GROUP BY 1, 2) t", register));
                     Assert.Equal(2L, world.Scalar("SELECT count(*) FROM bank.transactions WHERE transactionregisterid = @p0 AND social_payment_way_id = 2801 AND accountid = 1", register));
                     Assert.Equal("1,2,2", world.Scalar("SELECT string_agg(accountid::text, ',' ORDER BY rowindex) FROM bank.obtain_subsidy_charges WHERE filename = 'SZN035062024.DBF'"));
+
+                    // The verification of the file booked: each row's heating against what its account got (on its first row).
+                    DataTable verification = ((PrometheusView)screen).WorkItem.Services.Get<IBankService>()
+                        .OSZNFileVerificationGetData("obtainsubsidycharge_oszn_verification", "SZN035062024.DBF", new DateTime(2024, 6, 1).ToString());
+                    Assert.Equal(new[] { "1|010000100001|450.50|450.50|0.00", "2|010000200001|300.00|700.00|-400.00", "3|010000200001|400.00|0|400.00" },
+                        verification.Rows.Cast<DataRow>().Select(row => string.Join("|", row[0], row[4], row[5], row[6], row[9])));
 
                     world.Scalar("DELETE FROM registers.transaction_registers WHERE transactionregisterid = @p0", register);
                     world.Scalar("DELETE FROM bank.obtain_subsidy_charges WHERE filename = 'SZN035062024.DBF'");

@@ -1,6 +1,9 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Solvotia.Prometheus.Infrastructure.Interface;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
@@ -41,6 +44,10 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                         "SELECT string_agg(accountid || ':' || scopeid || ':' || s, ';' ORDER BY accountid) FROM (SELECT accountid, scopeid, sum(amount) AS s " +
                         "FROM bank.transactions WHERE transactionregisterid = @p0 AND transactiontypeid = 3 GROUP BY 1, 2) t", register));
                     Assert.Equal("1,2", world.Scalar("SELECT string_agg(accountid::text, ',' ORDER BY rowindex) FROM bank.obtain_subsidy_payments WHERE filename = 'SZP035062024.DBF'"));
+                    DataTable verification = ((PrometheusView)screen).WorkItem.Services.Get<IBankService>()
+                        .OSZNFileVerificationGetData("obtainsubsidypayment_oszn_verification", "SZP035062024.DBF", new DateTime(2024, 6, 1).ToString());
+                    Assert.Equal(new[] { "010000100001|450.50|450.50|0.00", "010000200001|300.00|300.00|0.00" },
+                        verification.Rows.Cast<DataRow>().Select(row => string.Join("|", row[3], row[6], row[7], row[8])));
 
                     world.Scalar("DELETE FROM registers.transaction_registers WHERE transactionregisterid = @p0", register);
                     world.Scalar("DELETE FROM bank.obtain_subsidy_payments WHERE filename = 'SZP035062024.DBF'");
