@@ -4,24 +4,72 @@
 -- Parameters are named as the calling code names its NpgsqlParameters.
 CREATE SCHEMA IF NOT EXISTS jurist;
 
--- A suit for an account's debt: its case number, the account and its address, and the amounts claimed.
+-- A suit for an account's debt: its case number, the account and its address, and the amounts claimed (the
+-- current ones; first_* as the suit was made), with the lawyers' work on it (800_jurist.sql): the service group
+-- and the months of the debt, the type (a suit statement or a writ statement), the state, the court's sector.
 CREATE TABLE jurist.suits (
   suit_id bigserial PRIMARY KEY,
-  suit_number text NOT NULL,
+  suit_number text NOT NULL DEFAULT '',
   account_id bigint NOT NULL,
   account_number text NOT NULL,
   address text NOT NULL DEFAULT '',
   suit_debt numeric(14,2) NOT NULL DEFAULT 0,
   suit_penalty numeric(14,2) NOT NULL DEFAULT 0,
-  suit_duty numeric(14,2) NOT NULL DEFAULT 0
+  suit_duty numeric(14,2) NOT NULL DEFAULT 0,
+  servicegroupid bigint NOT NULL,
+  period_start date NOT NULL,                           -- the first day of the debt's first month
+  period_end date NOT NULL,                             -- the last day of its last month
+  debt_month_count integer NOT NULL DEFAULT 0,
+  heating_debt numeric(14,2) NOT NULL DEFAULT 0,
+  hot_water_debt numeric(14,2) NOT NULL DEFAULT 0,
+  first_debt numeric(14,2) NOT NULL DEFAULT 0,
+  first_penalty numeric(14,2) NOT NULL DEFAULT 0,
+  first_duty numeric(14,2) NOT NULL DEFAULT 0,
+  first_period_start date NOT NULL,
+  first_period_end date NOT NULL,
+  suit_type text NOT NULL DEFAULT 'suit statement' CHECK (suit_type IN ('suit statement', 'writ statement')),
+  suit_state_id bigint NOT NULL DEFAULT 1,              -- jurist.suit_states (800)
+  is_old boolean NOT NULL DEFAULT false,                -- a suit made before the program (its payments counted by hand)
+  start_paid_amount numeric(14,2),                      -- of an old suit: what was paid of the debt before
+  start_paid_penalty numeric(14,2),                     -- and of the penalty
+  scan_payments_from_date date NOT NULL DEFAULT current_date,
+  numerator integer NOT NULL DEFAULT 1,                 -- the share of the account's debt claimed
+  denominator integer NOT NULL DEFAULT 1,
+  court_department_id bigint,                           -- jurist.judicial_sectors (800)
+  from_writ_statement bigint REFERENCES jurist.suits,   -- the writ statement a suit statement was made from
+  defendants_is_assigned boolean NOT NULL DEFAULT false,
+  declarative_template bigint,                          -- the statement's templates (jurist.module_setting_values)
+  petitionary_template bigint,
+  attach_template bigint,
+  comments text NOT NULL DEFAULT '',
+  drop_comment text NOT NULL DEFAULT '',
+  created_date date NOT NULL DEFAULT current_date,
+  created_by text NOT NULL DEFAULT session_user,
+  modified_time timestamp NOT NULL DEFAULT localtimestamp,
+  modified_by text NOT NULL DEFAULT session_user
 );
 
--- The people a suit is brought against.
+-- The people a suit is brought against: a person (040's physical_persons) with the share of the flat owned and the
+-- periods of owning and living there, bound to a writ of execution when one names them.
 CREATE TABLE jurist.suit_defendants (
   defendant_id bigserial PRIMARY KEY,
   suit_id bigint NOT NULL REFERENCES jurist.suits ON DELETE CASCADE,
   fio text NOT NULL,
-  birthday date
+  birthday date,
+  physicalperson_id bigint REFERENCES public.physical_persons,
+  writ_id bigint,                                       -- jurist.execution_writs (800)
+  is_owner boolean NOT NULL DEFAULT false,
+  owner_begin date, owner_end date,
+  registration_begin date, registration_end date,
+  registration_address text NOT NULL DEFAULT '',
+  passport text NOT NULL DEFAULT '',
+  birth_place text NOT NULL DEFAULT '',
+  numerator_property integer NOT NULL DEFAULT 1,
+  denominator_property integer NOT NULL DEFAULT 1,
+  guardianships bigint[] NOT NULL DEFAULT '{}',         -- the persons who represent the defendant
+  is_manual boolean NOT NULL DEFAULT false,
+  modification_time timestamp NOT NULL DEFAULT localtimestamp,
+  modifier text NOT NULL DEFAULT session_user
 );
 
 -- The enforcement proceedings (ИП) that bailiffs opened on a suit's writ, by their number.
@@ -31,12 +79,15 @@ CREATE TABLE jurist.enforcement_proceedings (
   proceeding_number text NOT NULL
 );
 
--- What was paid off a suit.
+-- What was paid off a suit: a payment's transaction (bank.transactions, 500) of a scope linked to it, or a sum.
 CREATE TABLE jurist.suit_payments (
   payment_id bigserial PRIMARY KEY,
   suit_id bigint NOT NULL REFERENCES jurist.suits ON DELETE CASCADE,
   payment_date date NOT NULL,
-  amount numeric(14,2) NOT NULL
+  amount numeric(14,2) NOT NULL,
+  transaction_id bigint,
+  scope_id bigint NOT NULL DEFAULT 1,
+  physicalperson_id bigint
 );
 
 -- What is still owed on a suit: the amounts claimed less the payments.
@@ -120,10 +171,15 @@ BEGIN
 END
 $$;
 
-INSERT INTO jurist.suits (suit_number, account_id, account_number, address, suit_debt, suit_penalty, suit_duty) VALUES
-  ('2-1045/2023', 1, '010000100001', 'г. Энск, ул. Ленина, д. 5, кв. 12', 48250.30, 3120.45, 1740.00),
-  ('2-2210/2023', 2, '010000200001', 'г. Энск, ул. Мира, д. 17, кв. 3', 15600.00, 0, 624.00),
-  ('2-0388/2024', 1, '010000100001', 'г. Энск, ул. Ленина, д. 5, кв. 12', 9800.00, 410.20, 400.00);
+INSERT INTO jurist.suits (suit_number, account_id, account_number, address, suit_debt, suit_penalty, suit_duty, servicegroupid,
+    period_start, period_end, debt_month_count, first_debt, first_penalty, first_duty, first_period_start, first_period_end,
+    is_old, created_date) VALUES
+  ('2-1045/2023', 1, '010000100001', 'г. Энск, ул. Ленина, д. 5, кв. 12', 48250.30, 3120.45, 1740.00, 1,
+    '2020-01-01', '2022-12-31', 36, 48250.30, 3120.45, 1740.00, '2020-01-01', '2022-12-31', true, '2023-02-01'),
+  ('2-2210/2023', 2, '010000200001', 'г. Энск, ул. Мира, д. 17, кв. 3', 15600.00, 0, 624.00, 1,
+    '2021-01-01', '2022-12-31', 24, 15600.00, 0, 624.00, '2021-01-01', '2022-12-31', true, '2023-03-01'),
+  ('2-0388/2024', 1, '010000100001', 'г. Энск, ул. Ленина, д. 5, кв. 12', 9800.00, 410.20, 400.00, 1,
+    '2023-01-01', '2023-06-30', 6, 9800.00, 410.20, 400.00, '2023-01-01', '2023-06-30', true, '2023-09-01');
 INSERT INTO jurist.suit_defendants (suit_id, fio, birthday) VALUES
   (1, 'Сидоров Пётр Иванович', '1975-04-18'),
   (1, 'Сидорова Анна Викторовна', '1978-11-02'),
