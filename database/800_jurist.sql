@@ -19,34 +19,33 @@ CREATE TABLE jurist.suit_states (
   description_writ text NOT NULL DEFAULT '',
   from_ex_writ boolean NOT NULL DEFAULT false,
   state_date_title text NOT NULL DEFAULT '',
-  state_link_title text NOT NULL DEFAULT '',
-  for_return_prior boolean NOT NULL DEFAULT false
+  state_link_title text NOT NULL DEFAULT ''
 );
 INSERT INTO jurist.suit_states VALUES
-  (1, 'created', 'Создан', 'Создан', false, '', '', false),
-  (2, 'documents ready', 'Документы готовы', 'Документы готовы', false, '', '', true),
-  (3, 'check documents', 'Проверка документов', 'Проверка документов', false, '', '', true),
-  (4, 'returned for revision', 'Возвращено на доработку', 'Возвращено на доработку', false, '', '', true),
-  (5, 'state tax paid', 'Госпошлина оплачена', 'Госпошлина оплачена', false, 'Дата оплаты', '', true),
-  (6, 'documents in court', 'Документы в суде', 'Заявление в суде', false, 'Дата подачи', '', true),
-  (7, 'refuse accept statement', 'Отказ в принятии заявления', 'Отказ в принятии заявления', false, 'Дата определения', '', true),
-  (8, 'obtained court decision', 'Получено решение суда', 'Получен судебный приказ', false, '', '', true),
-  (9, 'appeal against court decision', 'Обжалование судебного акта', 'Обжалование судебного приказа', false, 'Дата жалобы', 'Кем обжаловано', true),
-  (10, 'determination abolish the writ', 'Определение об отмене приказа', 'Определение об отмене приказа', false, 'Дата определения', '', true),
-  (11, 'suit denied', 'В иске отказано', 'В выдаче приказа отказано', false, 'Дата решения', '', true),
-  (12, 'obtained writ of execution', 'Получен исполнительный лист', 'Получен исполнительный лист', true, 'Дата получения', '', true),
-  (13, 'submitted to executive', 'Передано исполнителю', 'Передано исполнителю', true, 'Дата передачи', 'Исполнитель', true),
-  (14, 'executory process open', 'Возбуждено исполнительное производство', 'Возбуждено исполнительное производство', true, 'Дата возбуждения', '', true),
-  (15, 'passed on hold', 'Сдано на удержание', 'Сдано на удержание', true, 'Дата передачи', 'Кому передано', true),
-  (16, 'ending executive', 'Оконченное исполнительное производство', 'Оконченное исполнительное производство', true, 'Дата окончания', '', true),
-  (17, 'return without performing', 'Возврат без исполнения', 'Возврат без исполнения', true, 'Дата возврата', '', true),
-  (18, 'terminate of proceed', 'Прекращение производства иска', 'Прекращение производства', false, 'Дата определения', '', true),
-  (19, 'debt written off', 'Долг списан', 'Долг списан', false, 'Дата списания', 'Основание списания', true),
-  (20, 'claim paid', 'Требования удовлетворены', 'Требования удовлетворены', false, '', '', true),
-  (21, 'prepare to withdrawal', 'Подготовка к передаче в архив', 'Подготовка к передаче в архив', false, '', '', true),
-  (22, 'documents to withdrawal', 'Документы в архив', 'Документы в архив', false, 'Дата передачи', '', true),
-  (23, 'completed', 'Завершено', 'Завершено', false, '', '', true),
-  (99, 'deleted', 'Запись удалена', 'Запись удалена', false, '', '', false);
+  (1, 'created', 'Создан', 'Создан', false, '', ''),
+  (2, 'documents ready', 'Документы готовы', 'Документы готовы', false, '', ''),
+  (3, 'check documents', 'Проверка документов', 'Проверка документов', false, '', ''),
+  (4, 'returned for revision', 'Возвращено на доработку', 'Возвращено на доработку', false, '', ''),
+  (5, 'state tax paid', 'Госпошлина оплачена', 'Госпошлина оплачена', false, 'Дата оплаты', ''),
+  (6, 'documents in court', 'Документы в суде', 'Заявление в суде', false, 'Дата подачи', ''),
+  (7, 'refuse accept statement', 'Отказ в принятии заявления', 'Отказ в принятии заявления', false, 'Дата определения', ''),
+  (8, 'suit denied', 'В иске отказано', 'В выдаче приказа отказано', false, 'Дата решения', ''),
+  (9, 'appeal against court decision', 'Обжалование судебного акта', 'Обжалование судебного приказа', false, 'Дата жалобы', 'Кем обжаловано'),
+  (10, 'obtained court decision', 'Получено решение суда', 'Получен судебный приказ', false, '', ''),
+  (11, 'determination abolish the writ', 'Определение об отмене приказа', 'Определение об отмене приказа', false, 'Дата определения', ''),
+  (12, 'terminate of proceed', 'Прекращение производства иска', 'Прекращение производства', false, 'Дата определения', ''),
+  (13, 'obtained writ of execution', 'Получен исполнительный лист', 'Получен исполнительный лист', true, 'Дата получения', ''),
+  (14, 'executory process open', 'Возбуждено исполнительное производство', 'Возбуждено исполнительное производство', true, 'Дата возбуждения', ''),
+  (15, 'submitted to executive', 'Передано исполнителю', 'Передано исполнителю', true, 'Дата передачи', 'Исполнитель'),
+  (16, 'passed on hold', 'Сдано на удержание', 'Сдано на удержание', true, 'Дата передачи', 'Кому передано'),
+  (17, 'return without performing', 'Возврат без исполнения', 'Возврат без исполнения', true, 'Дата возврата', ''),
+  (18, 'ending executive', 'Оконченное исполнительное производство', 'Оконченное исполнительное производство', true, 'Дата окончания', ''),
+  (19, 'debt written off', 'Долг списан', 'Долг списан', false, 'Дата списания', 'Основание списания'),
+  (20, 'claim paid', 'Требования удовлетворены', 'Требования удовлетворены', false, '', ''),
+  (21, 'prepare to withdrawal', 'Подготовка к передаче в архив', 'Подготовка к передаче в архив', false, '', ''),
+  (22, 'documents to withdrawal', 'Документы в архив', 'Документы в архив', false, 'Дата передачи', ''),
+  (23, 'completed', 'Завершено', 'Завершено', false, '', ''),
+  (99, 'deleted', 'Запись удалена', 'Запись удалена', false, '', '');
 
 -- The moves between states a suit (of a type) or a writ may make.
 CREATE TABLE jurist.suit_state_moves (
@@ -58,12 +57,14 @@ CREATE TABLE jurist.suit_state_moves (
 INSERT INTO jurist.suit_state_moves (from_state_id, to_state_id, suit_type)
 SELECT f, t, k FROM (VALUES
   (1, 2, 'all'), (1, 3, 'all'), (2, 3, 'all'), (2, 5, 'all'), (3, 4, 'all'), (3, 5, 'all'), (4, 2, 'all'), (4, 3, 'all'),
-  (5, 6, 'all'), (6, 7, 'all'), (6, 8, 'all'), (6, 11, 'all'), (6, 18, 'all'), (7, 2, 'all'),
-  (8, 9, 'all'), (8, 10, 'writ statement'), (8, 12, 'suit statement'), (8, 13, 'writ statement'), (8, 15, 'writ statement'),
-  (8, 19, 'all'), (8, 20, 'all'), (9, 8, 'all'), (9, 11, 'all'), (10, 21, 'all'), (11, 21, 'all'), (18, 21, 'all'),
-  (19, 21, 'all'), (20, 21, 'all'), (21, 22, 'all'), (22, 23, 'all'),
-  (12, 13, 'writ'), (12, 15, 'writ'), (13, 14, 'writ'), (13, 17, 'writ'), (14, 16, 'writ'), (14, 17, 'writ'),
-  (15, 16, 'writ'), (15, 17, 'writ'), (16, 20, 'writ'), (17, 13, 'writ'), (17, 15, 'writ'), (16, 19, 'writ')) m(f, t, k);
+  (5, 6, 'all'), (6, 7, 'all'), (6, 8, 'all'), (6, 10, 'all'), (6, 12, 'all'), (7, 2, 'all'), (8, 9, 'all'), (8, 21, 'all'),
+  (9, 10, 'all'), (9, 8, 'all'), (10, 9, 'all'), (10, 11, 'writ statement'), (10, 13, 'suit statement'), (10, 15, 'writ statement'),
+  (10, 16, 'writ statement'), (10, 19, 'all'), (10, 20, 'all'), (11, 21, 'all'), (12, 21, 'all'), (15, 14, 'writ statement'),
+  (15, 17, 'writ statement'), (14, 18, 'writ statement'), (14, 17, 'writ statement'), (16, 18, 'writ statement'), (16, 17, 'writ statement'),
+  (17, 15, 'writ statement'), (17, 16, 'writ statement'), (18, 20, 'all'), (18, 19, 'all'), (19, 21, 'all'), (20, 21, 'all'),
+  (21, 22, 'all'), (22, 23, 'all'),
+  (13, 15, 'writ'), (13, 16, 'writ'), (15, 14, 'writ'), (15, 17, 'writ'), (14, 18, 'writ'), (14, 17, 'writ'), (16, 18, 'writ'),
+  (16, 17, 'writ'), (17, 15, 'writ'), (17, 16, 'writ'), (18, 20, 'writ'), (18, 19, 'writ')) m(f, t, k);
 
 -- Court decisions, kinds of recovery, grounds of write-offs, who appealed (the state histories' values).
 CREATE TABLE jurist.court_decision_types (decision_type_id bigint PRIMARY KEY, decision_title text NOT NULL,
@@ -130,7 +131,7 @@ ALTER TABLE jurist.suits ADD FOREIGN KEY (suit_state_id) REFERENCES jurist.suit_
 CREATE TABLE jurist.execution_writs (
   writ_id bigserial PRIMARY KEY,
   suit_id bigint NOT NULL REFERENCES jurist.suits ON DELETE CASCADE,
-  writ_state_id bigint NOT NULL DEFAULT 12 REFERENCES jurist.suit_states,
+  writ_state_id bigint NOT NULL DEFAULT 13 REFERENCES jurist.suit_states,
   writ_date_receipt date NOT NULL,
   writ_full_number text NOT NULL DEFAULT '',
   writ_begin_debt date NOT NULL,
@@ -240,8 +241,8 @@ CREATE TABLE jurist.substitution_logs (
   drop_physicalperson_id bigint NOT NULL,
   dropped_person jsonb NOT NULL,
   table_name text NOT NULL,                             -- the table whose row was moved ('' for the person itself)
-  key_column text NOT NULL DEFAULT '',
-  person_column text NOT NULL DEFAULT '',
+  person_column text NOT NULL DEFAULT '',               -- its column that named the person
+  rec_key jsonb,                                        -- the row's key (its primary key's columns, else the row)
   rec_id bigint NOT NULL DEFAULT -1,
   rec_description text NOT NULL DEFAULT ''
 );
@@ -957,3 +958,1217 @@ $$;
 
 CREATE FUNCTION jurist.drop_debt_list(_sourceid bigint)
 RETURNS void LANGUAGE sql AS $$ DELETE FROM jurist.debt_list WHERE sourceid = $1 $$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- Making and changing suits
+
+-- A suit's state is that of its last entry in the history not removed (of the suit, not of a writ); a writ's, that of
+-- its own last entry.
+CREATE FUNCTION jurist.refresh_suit_state(p_suit_id bigint)
+RETURNS void LANGUAGE sql AS $$
+  UPDATE jurist.suits s SET suit_state_id = coalesce((SELECT h.suit_state_id FROM jurist.suit_histories h
+      WHERE h.suit_id = s.suit_id AND h.writ_id IS NULL AND NOT h.removed ORDER BY h.history_id DESC LIMIT 1), 1),
+    modified_time = localtimestamp, modified_by = session_user
+  WHERE s.suit_id = $1;
+  UPDATE jurist.execution_writs w SET writ_state_id = coalesce((SELECT h.suit_state_id FROM jurist.suit_histories h
+      WHERE h.writ_id = w.writ_id AND NOT h.removed ORDER BY h.history_id DESC LIMIT 1), 13)
+  WHERE w.suit_id = $1;
+$$;
+
+-- Makes a suit of an account's group over the months given (SuitCreateOptions): the debt (all of it, its heating and
+-- hot water parts), the share claimed, what was paid of the debt and the penalty before (an old suit's), the penalty,
+-- the state, the type, the day it is made (today unless p_use_create_date), who makes it, the comment, the overheads
+-- claimed ("id = <overhead type>~ ovt_cost_value = …~ ovt_cost_paid = …": their sum is the duty) and the statement's
+-- templates; the history gets its first state. Returns the suit's id.
+CREATE FUNCTION jurist.create_suit(_accountid bigint, _servicegroupid bigint, _start date, _end date, _count_month integer, debt numeric[],
+  _numerator integer, _denominator integer, _paid numeric, _penalty numeric, _paid_penalty numeric, _suit_state_id bigint, _suit_type text,
+  _create_date date, _use_create_date boolean, _user text, _note text, p_overheads_str text[], _declarative bigint, _petitionary bigint,
+  _attach bigint)
+RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint;
+  v_duty numeric;
+  v_made date := CASE WHEN _use_create_date AND _create_date > '1900-01-01' THEN _create_date ELSE current_date END;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM public.accounts a WHERE a.accountid = _accountid) THEN
+    RAISE EXCEPTION 'Лицевой счёт % не найден', _accountid;
+  END IF;
+  IF _start IS NULL OR _end IS NULL OR _start > _end THEN
+    RAISE EXCEPTION 'Период задолженности указан неверно: с % по %', to_char(_start, 'DD.MM.YYYY'), to_char(_end, 'DD.MM.YYYY');
+  END IF;
+  IF coalesce(_numerator, 0) <= 0 OR coalesce(_denominator, 0) <= 0 OR _numerator > _denominator THEN
+    RAISE EXCEPTION 'Доля задолженности %/% указана неверно', _numerator, _denominator;
+  END IF;
+  v_duty := coalesce((SELECT sum(jurist.parsed_number(jurist.parsed(o, 'ovt_cost_value'))) FROM unnest(p_overheads_str) o), 0);
+  INSERT INTO jurist.suits (account_id, account_number, address, suit_debt, suit_penalty, suit_duty, servicegroupid, period_start, period_end,
+    debt_month_count, heating_debt, hot_water_debt, first_debt, first_penalty, first_duty, first_period_start, first_period_end, suit_type,
+    suit_state_id, start_paid_amount, start_paid_penalty, scan_payments_from_date, numerator, denominator, declarative_template,
+    petitionary_template, attach_template, comments, created_date, created_by, modified_by)
+  VALUES (_accountid, coalesce((SELECT n.fullnumber FROM public.account_full_numbers n WHERE n.accountid = _accountid
+                                AND n.servicegroupid = _servicegroupid LIMIT 1), ''),
+    jurist.account_address(_accountid), coalesce(debt[1], 0), coalesce(_penalty, 0), v_duty, _servicegroupid,
+    date_trunc('month', _start)::date, (date_trunc('month', _end) + interval '1 month - 1 day')::date, coalesce(_count_month, 0),
+    coalesce(debt[2], 0), coalesce(debt[3], 0), coalesce(debt[1], 0), coalesce(_penalty, 0), v_duty, date_trunc('month', _start)::date,
+    (date_trunc('month', _end) + interval '1 month - 1 day')::date, coalesce(nullif(_suit_type, ''), 'suit statement'),
+    coalesce(nullif(_suit_state_id, -1), 1), nullif(_paid, 0), nullif(_paid_penalty, 0), v_made, _numerator, _denominator,
+    nullif(_declarative, -1), nullif(_petitionary, -1), nullif(_attach, -1), coalesce(_note, ''), v_made,
+    coalesce(nullif(_user, ''), session_user), coalesce(nullif(_user, ''), session_user))
+  RETURNING suit_id INTO v_id;
+  INSERT INTO jurist.suit_overheads (sovc_suit_id, sovc_ovt_id, sovc_amount, sovc_paid)
+  SELECT v_id, jurist.parsed(o, 'id')::bigint, sum(coalesce(jurist.parsed_number(jurist.parsed(o, 'ovt_cost_value')), 0)),
+    sum(coalesce(jurist.parsed_number(jurist.parsed(o, 'ovt_cost_paid')), 0))
+  FROM unnest(p_overheads_str) o GROUP BY 2;
+  INSERT INTO jurist.suit_histories (suit_id, suit_state_id, state_change_date, is_automaticaly, event_user)
+  VALUES (v_id, coalesce(nullif(_suit_state_id, -1), 1), v_made, true, coalesce(nullif(_user, ''), session_user));
+  RETURN v_id;
+END
+$$;
+
+-- Sets a suit's defendants (mode 0) or binds those given of a suit to its writ (mode 1): the persons, their shares and
+-- the persons representing each ("~" between ids). The other data of each come from the account on the suit's last day.
+CREATE FUNCTION jurist.apply_suit_defendants(_suitid bigint, p_physicalpersonids bigint[], p_numerator_property integer[],
+  p_denominator_property integer[], p_guardianships text[], _writid bigint, _mode integer)
+RETURNS boolean LANGUAGE plpgsql AS $$
+DECLARE
+  s jurist.suits := (SELECT s FROM jurist.suits s WHERE s.suit_id = _suitid);
+BEGIN
+  IF s.suit_id IS NULL THEN
+    RAISE EXCEPTION 'Иск % не найден', _suitid;
+  END IF;
+  IF _mode = 1 THEN
+    IF NOT EXISTS (SELECT 1 FROM jurist.execution_writs w WHERE w.writ_id = _writid AND w.suit_id = _suitid) THEN
+      RAISE EXCEPTION 'Исполнительный лист % не найден по иску %', _writid, _suitid;
+    END IF;
+    UPDATE jurist.suit_defendants SET writ_id = NULL WHERE suit_id = _suitid AND writ_id = _writid;
+    UPDATE jurist.suit_defendants d SET writ_id = _writid, modification_time = localtimestamp, modifier = session_user
+    WHERE d.suit_id = _suitid AND d.physicalperson_id = ANY (p_physicalpersonids);
+    RETURN true;
+  END IF;
+  DELETE FROM jurist.suit_defendants WHERE suit_id = _suitid;
+  INSERT INTO jurist.suit_defendants (suit_id, fio, birthday, physicalperson_id, is_owner, owner_begin, owner_end, registration_begin,
+    registration_end, registration_address, passport, birth_place, numerator_property, denominator_property, guardianships)
+  SELECT _suitid, d.fio, p.birthday, d.physicalperson_id, d.is_owner, d.owner_begin, d.owner_end, d.registration_begin, d.registration_end,
+    d.registration_address, d.passport, d.birth_place, coalesce(x.num, d.numerator_property), coalesce(x.den, d.denominator_property),
+    coalesce((SELECT array_agg(g::bigint) FROM unnest(string_to_array(nullif(x.guards, ''), '~')) g WHERE g ~ '^\d+$'), '{}')
+  FROM unnest(p_physicalpersonids, p_numerator_property, p_denominator_property, p_guardianships) WITH ORDINALITY AS x(id, num, den, guards, n)
+    JOIN public.physical_persons p ON p.physicalpersonid = x.id
+    CROSS JOIN LATERAL jurist.account_defendant(s.account_id, x.id, s.period_end, true) d
+  ORDER BY x.n;
+  UPDATE jurist.suits SET defendants_is_assigned = EXISTS (SELECT 1 FROM jurist.suit_defendants d WHERE d.suit_id = _suitid),
+    modified_time = localtimestamp, modified_by = session_user
+  WHERE suit_id = _suitid;
+  RETURN true;
+END
+$$;
+
+-- A suit's defendants; without any set, those of the account on the suit's last day (defendant id -1).
+CREATE FUNCTION jurist.get_suit_defendants(_suitid bigint)
+RETURNS SETOF jurist.defendant LANGUAGE sql STABLE AS $$
+  SELECT d.defendant_id, d.suit_id, coalesce(d.writ_id, -1), coalesce(d.physicalperson_id, -1), d.fio, d.birth_place,
+    coalesce((SELECT p.working_place FROM public.physical_persons p WHERE p.physicalpersonid = d.physicalperson_id), ''), d.is_owner,
+    d.owner_begin, d.owner_end, d.registration_begin, d.registration_end, d.registration_address, d.passport, d.numerator_property::bigint,
+    d.denominator_property::bigint, d.guardianships, d.is_manual, d.modification_time, d.modifier
+  FROM jurist.suit_defendants d WHERE d.suit_id = $1
+  UNION ALL
+  SELECT -1, s.suit_id, -1, a.physicalperson_id, a.fio, a.birth_place, a.working_place, a.is_owner, a.owner_begin, a.owner_end,
+    a.registration_begin, a.registration_end, a.registration_address, a.passport, a.numerator_property, a.denominator_property,
+    a.guardianships, a.is_manual, a.defendant_modification_time, a.defendant_modifier
+  FROM jurist.suits s CROSS JOIN LATERAL jurist.account_defendants(s.account_id, s.period_end, true, false) a
+  WHERE s.suit_id = $1 AND NOT EXISTS (SELECT 1 FROM jurist.suit_defendants d WHERE d.suit_id = $1)
+  ORDER BY 1 = -1, 1
+$$;
+
+-- Deletes a suit made by mistake (before its duty is paid): it is kept, in the state "deleted", with the reason.
+CREATE FUNCTION jurist.delete_suit(_suitid bigint, _comment text)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM jurist.suits s WHERE s.suit_id = _suitid) THEN
+    RAISE EXCEPTION 'Иск % не найден', _suitid;
+  END IF;
+  INSERT INTO jurist.suit_histories (suit_id, suit_state_id, state_change_date, comment)
+  VALUES (_suitid, 99, current_date, coalesce(_comment, ''));
+  UPDATE jurist.suits SET drop_comment = coalesce(_comment, '') WHERE suit_id = _suitid;
+  PERFORM jurist.refresh_suit_state(_suitid);
+END
+$$;
+
+-- Drops suits from the database with all they hold, unless a payment or a write-off document names one of them.
+CREATE FUNCTION jurist.delete_suits(p_id_suits bigint[], _comment text)
+RETURNS TABLE (ok boolean, error_text text) LANGUAGE plpgsql AS $$
+DECLARE
+  v_bound text := (SELECT string_agg(DISTINCT x.suit_id::text, ', ') FROM (
+    SELECT p.suit_id FROM jurist.suit_payments p WHERE p.suit_id = ANY (p_id_suits)
+    UNION SELECT l.sdocument_suit_id FROM jurist.writeoff_document_suit_link l WHERE l.sdocument_suit_id = ANY (p_id_suits)) x);
+BEGIN
+  IF v_bound IS NOT NULL THEN
+    RETURN QUERY SELECT false, 'По искам ' || v_bound || ' есть оплаты или документы списания: иски не удалены';
+    RETURN;
+  END IF;
+  UPDATE jurist.suits SET from_writ_statement = NULL WHERE from_writ_statement = ANY (p_id_suits);
+  DELETE FROM jurist.suits WHERE suit_id = ANY (p_id_suits);
+  RETURN QUERY SELECT true, ''::text;
+END
+$$;
+
+-- Marks a suit as one made before the program (its payments are not looked for).
+CREATE FUNCTION jurist.set_suit_as_old(_suitid bigint)
+RETURNS void LANGUAGE sql AS $$
+  UPDATE jurist.suits SET is_old = true, modified_time = localtimestamp, modified_by = session_user WHERE suit_id = $1
+$$;
+
+-- Sets a suit's attribute by the name the screens give it: "COMMENT", "number case court", "judicial sector" (a sector's
+-- id, -1 none), "declarative template", "petitionary template", "attach template" (a template's id).
+CREATE FUNCTION jurist.update_suit_attribute_value(_suitid bigint, _name text, _value text)
+RETURNS boolean LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := CASE WHEN trim(coalesce(_value, '')) ~ '^-?\d+$' THEN nullif(trim(_value)::bigint, -1) END;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM jurist.suits s WHERE s.suit_id = _suitid) THEN
+    RAISE EXCEPTION 'Иск % не найден', _suitid;
+  END IF;
+  CASE lower(trim(_name))
+    WHEN 'comment' THEN UPDATE jurist.suits SET comments = coalesce(_value, '') WHERE suit_id = _suitid;
+    WHEN 'number case court' THEN UPDATE jurist.suits SET suit_number = trim(coalesce(_value, '')) WHERE suit_id = _suitid;
+    WHEN 'judicial sector' THEN
+      IF v_id IS NOT NULL AND NOT EXISTS (SELECT 1 FROM jurist.judicial_sectors j WHERE j.js_id = v_id) THEN
+        RAISE EXCEPTION 'Судебный участок % не найден', _value;
+      END IF;
+      UPDATE jurist.suits SET court_department_id = v_id WHERE suit_id = _suitid;
+    WHEN 'declarative template' THEN UPDATE jurist.suits SET declarative_template = v_id WHERE suit_id = _suitid;
+    WHEN 'petitionary template' THEN UPDATE jurist.suits SET petitionary_template = v_id WHERE suit_id = _suitid;
+    WHEN 'attach template' THEN UPDATE jurist.suits SET attach_template = v_id WHERE suit_id = _suitid;
+    ELSE RAISE EXCEPTION 'Неизвестный атрибут иска: %', _name;
+  END CASE;
+  UPDATE jurist.suits SET modified_time = localtimestamp, modified_by = session_user WHERE suit_id = _suitid;
+  RETURN true;
+END
+$$;
+
+-- Puts a suit statement in the place of a court order's statement that the court refused or abolished: from its first
+-- month to the month given, with the debt, the penalty and the duty of those months today and its defendants; the
+-- statement is deleted ("replaced"). Returns the new suit's id.
+CREATE FUNCTION jurist.create_suit_by_writ_statement(_suitid bigint, _date date)
+RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+  s jurist.suits := (SELECT s FROM jurist.suits s WHERE s.suit_id = _suitid);
+  v_end date := (date_trunc('month', _date) + interval '1 month - 1 day')::date;
+  v_debt numeric[];
+  v_penalty numeric;
+  v_duty numeric;
+  v_id bigint;
+BEGIN
+  IF s.suit_id IS NULL OR s.suit_type <> 'writ statement' THEN
+    RAISE EXCEPTION 'Заявление о вынесении судебного приказа % не найдено', _suitid;
+  END IF;
+  IF s.suit_state_id NOT IN (7, 8, 11) THEN
+    RAISE EXCEPTION 'Исковое заявление составляется лишь после отказа в приказе или его отмены';
+  END IF;
+  IF v_end < s.period_start THEN
+    RAISE EXCEPTION 'Конец периода % раньше его начала %', to_char(v_end, 'DD.MM.YYYY'), to_char(s.period_start, 'DD.MM.YYYY');
+  END IF;
+  SELECT ARRAY[coalesce(sum(d.debt), 0), coalesce(sum(d.heating_debt), 0), coalesce(sum(d.hot_water_debt), 0)] INTO v_debt
+  FROM jurist.get_account_debt_balance_by_date(s.account_id, s.servicegroupid, s.period_start, v_end, current_date, s.numerator, s.denominator) d;
+  v_penalty := jurist.get_penalty_for_period(s.account_id, s.servicegroupid, s.period_start, v_end, s.numerator, s.denominator, current_date);
+  v_duty := jurist.get_duty('suit statement', v_debt[1], v_penalty, current_date);
+  v_id := jurist.create_suit(s.account_id, s.servicegroupid, s.period_start, v_end,
+    ((extract(year FROM age(date_trunc('month', v_end), date_trunc('month', s.period_start))) * 12
+      + extract(month FROM age(date_trunc('month', v_end), date_trunc('month', s.period_start))))::integer + 1),
+    v_debt, s.numerator, s.denominator, 0, v_penalty, 0, 1, 'suit statement', current_date, true, session_user, s.comments,
+    ARRAY[format('id = %s~ ovt_cost_value = %s~ ovt_cost_paid = 0', coalesce((SELECT o.sovc_ovt_id FROM jurist.suit_overheads o
+      WHERE o.sovc_suit_id = _suitid ORDER BY o.sovc_amount DESC LIMIT 1), 14), v_duty)],
+    s.declarative_template, s.petitionary_template, s.attach_template);
+  UPDATE jurist.suits SET from_writ_statement = _suitid, court_department_id = s.court_department_id WHERE suit_id = v_id;
+  INSERT INTO jurist.suit_defendants (suit_id, fio, birthday, physicalperson_id, is_owner, owner_begin, owner_end, registration_begin,
+    registration_end, registration_address, passport, birth_place, numerator_property, denominator_property, guardianships, is_manual)
+  SELECT v_id, d.fio, d.birthday, d.physicalperson_id, d.is_owner, d.owner_begin, d.owner_end, d.registration_begin, d.registration_end,
+    d.registration_address, d.passport, d.birth_place, d.numerator_property, d.denominator_property, d.guardianships, d.is_manual
+  FROM jurist.suit_defendants d WHERE d.suit_id = _suitid AND d.writ_id IS NULL ORDER BY d.defendant_id;
+  UPDATE jurist.suits SET defendants_is_assigned = s.defendants_is_assigned WHERE suit_id = v_id;
+  INSERT INTO jurist.suit_histories (suit_id, suit_state_id, state_change_date, comment, is_automaticaly)
+  VALUES (_suitid, 99, current_date, format('Заменено исковым заявлением %s', v_id), true);
+  PERFORM jurist.refresh_suit_state(_suitid);
+  RETURN v_id;
+END
+$$;
+
+-- Takes back a suit statement made in the place of a court order's statement while it has not gone past the court: the
+-- suit is dropped (its history with it) and the statement comes back in its state before. Returns the statement's id.
+CREATE FUNCTION jurist.return_writ_by_suit_statement(_suitid bigint)
+RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+  s jurist.suits := (SELECT s FROM jurist.suits s WHERE s.suit_id = _suitid);
+BEGIN
+  IF s.from_writ_statement IS NULL THEN
+    RAISE EXCEPTION 'Иск % составлен не по заявлению о вынесении судебного приказа', _suitid;
+  END IF;
+  IF s.suit_state_id NOT IN (1, 2, 3, 4, 5, 6, 7) THEN
+    RAISE EXCEPTION 'Иск % уже рассмотрен судом: приказ не возвращается', _suitid;
+  END IF;
+  IF EXISTS (SELECT 1 FROM jurist.suit_payments p WHERE p.suit_id = _suitid) THEN
+    RAISE EXCEPTION 'По иску % есть оплаты: приказ не возвращается', _suitid;
+  END IF;
+  DELETE FROM jurist.suits WHERE suit_id = _suitid;
+  DELETE FROM jurist.suit_histories h WHERE h.suit_id = s.from_writ_statement AND h.suit_state_id = 99 AND h.is_automaticaly
+    AND h.comment = format('Заменено исковым заявлением %s', _suitid);
+  PERFORM jurist.refresh_suit_state(s.from_writ_statement);
+  RETURN s.from_writ_statement;
+END
+$$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- States, histories, court decisions, writs
+
+CREATE FUNCTION jurist.get_suit_states(_from_writ_only boolean DEFAULT false)
+RETURNS SETOF jurist.suit_states LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.suit_states WHERE NOT $1 OR from_ex_writ ORDER BY suit_state_id
+$$;
+
+-- The states a suit may move to from its state now (those of its type); of a writ, those of writs.
+CREATE FUNCTION jurist.get_suit_next_states(_suitid bigint, _enforcementid bigint DEFAULT -1)
+RETURNS SETOF jurist.suit_states LANGUAGE sql STABLE AS $$
+  SELECT st.* FROM jurist.suits s JOIN jurist.suit_state_moves m ON m.from_state_id = s.suit_state_id AND m.suit_type IN ('all', s.suit_type)
+    JOIN jurist.suit_states st ON st.suit_state_id = m.to_state_id
+  WHERE s.suit_id = $1
+  ORDER BY st.suit_state_id
+$$;
+
+CREATE FUNCTION jurist.get_writ_next_states(_writid bigint)
+RETURNS SETOF jurist.suit_states LANGUAGE sql STABLE AS $$
+  SELECT st.* FROM jurist.execution_writs w JOIN jurist.suit_state_moves m ON m.from_state_id = w.writ_state_id AND m.suit_type = 'writ'
+    JOIN jurist.suit_states st ON st.suit_state_id = m.to_state_id
+  WHERE w.writ_id = $1
+  ORDER BY st.suit_state_id
+$$;
+
+-- An entry of a suit's history as the program reads it (SuitHistory).
+CREATE TYPE jurist.history_row AS (history_id bigint, history_suit_id bigint, history_writ_id bigint, history_suit_state_id bigint,
+  history_suit_state_caption text, history_type text, history_event_date timestamp, history_event_user text,
+  history_state_change_date date, history_comment text, history_value_caption text, history_value_id bigint, history_value_text text,
+  history_value_date_caption text, history_value_date date, history_is_automaticaly boolean, history_removed boolean,
+  history_date_removed date, history_user_removed text, proceeding_debt numeric, proceeding_penalty numeric, proceeding_duty numeric);
+
+CREATE FUNCTION jurist.history_rows(p_history_ids bigint[])
+RETURNS SETOF jurist.history_row LANGUAGE sql STABLE AS $$
+  SELECT h.history_id, h.suit_id, coalesce(h.writ_id, -1), h.suit_state_id,
+    CASE WHEN s.suit_type = 'writ statement' AND h.writ_id IS NULL THEN st.description_writ ELSE st.description END, h.history_type,
+    h.event_date, h.event_user, h.state_change_date, h.comment, st.state_link_title, h.value_id, h.value_text, st.state_date_title,
+    h.value_date, h.is_automaticaly, h.removed, h.date_removed, h.user_removed, 0::numeric, 0::numeric, 0::numeric
+  FROM jurist.suit_histories h JOIN jurist.suits s ON s.suit_id = h.suit_id JOIN jurist.suit_states st ON st.suit_state_id = h.suit_state_id
+  WHERE h.history_id = ANY ($1)
+  ORDER BY h.history_id
+$$;
+
+-- A suit's history (its own entries), a writ's.
+CREATE FUNCTION jurist.get_suit_histories(_suitid bigint)
+RETURNS SETOF jurist.history_row LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.history_rows(ARRAY(SELECT h.history_id FROM jurist.suit_histories h WHERE h.suit_id = $1 AND h.writ_id IS NULL))
+$$;
+
+CREATE FUNCTION jurist.get_writ_histories(_writid bigint)
+RETURNS SETOF jurist.history_row LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.history_rows(ARRAY(SELECT h.history_id FROM jurist.suit_histories h WHERE h.writ_id = $1))
+$$;
+
+-- Adds (history_id -1) or changes an entry of a suit's or a writ's history from the text the program builds
+-- (SuitHistory.parsing_string: the state, the day of it, the value of the state's list, the date it names, removed,
+-- the comment), with the document it rests on; the suit (the writ) takes the state of its last entry not removed. The
+-- value's text comes from the state's list (who appealed, the ground of a write-off, the kind of recovery).
+CREATE FUNCTION jurist.apply_suit_history(_text text, _give_access boolean, _automaticaly boolean, _document_period_id bigint DEFAULT NULL)
+RETURNS SETOF jurist.history_row LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := jurist.parsed(_text, 'history_id')::bigint;
+  v_suit bigint := jurist.parsed(_text, 'history_suit_id')::bigint;
+  v_writ bigint := nullif(nullif(jurist.parsed(_text, 'history_writ_id'), '')::bigint, -1);
+  v_state bigint := jurist.parsed(_text, 'history_suit_state_id')::bigint;
+  v_date date := coalesce(jurist.parsed_date(jurist.parsed(_text, 'history_state_change_date')), current_date);
+  v_value bigint := coalesce(nullif(jurist.parsed(_text, 'history_value_id'), '')::bigint, -1);
+  v_value_date date := coalesce(jurist.parsed_date(jurist.parsed(_text, 'history_value_date')), '1900-01-01');
+  v_removed boolean := lower(coalesce(jurist.parsed(_text, 'history_removed'), 'false')) = 'true';
+  v_comment text := coalesce(substr(_text, strpos(_text, 'history_comment =') + length('history_comment =')), '');
+  v_text text;
+  h jurist.suit_histories;
+BEGIN
+  v_comment := CASE WHEN strpos(_text, 'history_comment =') > 0 THEN trim(v_comment) ELSE '' END;
+  IF NOT EXISTS (SELECT 1 FROM jurist.suits s WHERE s.suit_id = v_suit) THEN
+    RAISE EXCEPTION 'Иск % не найден', v_suit;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM jurist.suit_states st WHERE st.suit_state_id = v_state) THEN
+    RAISE EXCEPTION 'Состояние % не найдено', v_state;
+  END IF;
+  v_text := coalesce(CASE (SELECT st.str_id FROM jurist.suit_states st WHERE st.suit_state_id = v_state)
+    WHEN 'appeal against court decision' THEN (SELECT t.appeal_against_title FROM jurist.appeal_against_types t WHERE t.appeal_against_type_id = v_value)
+    WHEN 'debt written off' THEN (SELECT t.debt_written_off_title FROM jurist.debt_written_off_types t WHERE t.debt_written_off_type_id = v_value)
+    WHEN 'submitted to executive' THEN (SELECT t.title FROM jurist.sanction_types t WHERE t.handbookrecordid = v_value)
+    WHEN 'passed on hold' THEN (SELECT t.title FROM jurist.sanction_types t WHERE t.handbookrecordid = v_value) END, '');
+  IF v_id IS NULL OR v_id <= 0 THEN
+    INSERT INTO jurist.suit_histories (suit_id, writ_id, suit_state_id, state_change_date, value_id, value_text, value_date, comment,
+      is_automaticaly, document_period_id)
+    VALUES (v_suit, v_writ, v_state, v_date, v_value, v_text, v_value_date, v_comment, coalesce(_automaticaly, false),
+      nullif(_document_period_id, -1))
+    RETURNING * INTO h;
+  ELSE
+    UPDATE jurist.suit_histories SET suit_state_id = v_state, state_change_date = v_date, value_id = v_value, value_text = v_text,
+      value_date = v_value_date, comment = v_comment,
+      date_removed = CASE WHEN v_removed AND NOT removed THEN current_date WHEN NOT v_removed THEN NULL ELSE date_removed END,
+      user_removed = CASE WHEN v_removed AND NOT removed THEN session_user WHEN NOT v_removed THEN '' ELSE user_removed END,
+      removed = v_removed
+    WHERE history_id = v_id AND suit_id = v_suit
+    RETURNING * INTO h;
+    IF h.history_id IS NULL THEN
+      RAISE EXCEPTION 'Запись % истории иска % не найдена', v_id, v_suit;
+    END IF;
+  END IF;
+  IF v_state = 99 AND NOT v_removed THEN
+    UPDATE jurist.suits SET drop_comment = v_comment WHERE suit_id = v_suit;
+  END IF;
+  PERFORM jurist.refresh_suit_state(v_suit);
+  RETURN QUERY SELECT * FROM jurist.history_rows(ARRAY[h.history_id]);
+END
+$$;
+
+CREATE FUNCTION jurist.get_court_decision_types()
+RETURNS SETOF jurist.court_decision_types LANGUAGE sql STABLE AS $$ SELECT * FROM jurist.court_decision_types ORDER BY 1 $$;
+CREATE FUNCTION jurist.get_punishment_types()
+RETURNS SETOF jurist.punishment_types LANGUAGE sql STABLE AS $$ SELECT * FROM jurist.punishment_types ORDER BY 1 $$;
+CREATE FUNCTION jurist.get_debt_written_off_types()
+RETURNS SETOF jurist.debt_written_off_types LANGUAGE sql STABLE AS $$ SELECT * FROM jurist.debt_written_off_types ORDER BY 1 $$;
+CREATE FUNCTION jurist.get_appeal_against_types()
+RETURNS SETOF jurist.appeal_against_types LANGUAGE sql STABLE AS $$ SELECT * FROM jurist.appeal_against_types ORDER BY 1 $$;
+
+-- The statuses of the bailiffs' exchange (those still in work only, when asked).
+CREATE FUNCTION jurist.enforcement_proceedings_ed_exchange_status_get(_work_only boolean DEFAULT false)
+RETURNS SETOF jurist.ed_exchange_statuses LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.ed_exchange_statuses WHERE NOT $1 OR is_work ORDER BY sort_index
+$$;
+
+-- A court decision as the program reads it (SuitCourtDecision).
+CREATE TYPE jurist.decision_row AS (decision_id bigint, decision_suit_id bigint, decision_date_change timestamp, decision_date_court date,
+  decision_date_receipt date, decision_type_id bigint, decision_punishment_type_id bigint, decision_debt numeric, decision_duty numeric,
+  decision_penalty numeric, decision_begin_month date, decision_end_month date, decision_number_case_court text, decision_comments text,
+  decision_removed boolean, decision_date_removed date, decision_user_removed text, decision_modifier text,
+  decision_modification_time timestamp);
+
+-- A decision by its id; with p_current, the id is a suit's and its decision now (the last not removed) is given.
+CREATE FUNCTION jurist.get_suit_court_decision(_id bigint, _current boolean DEFAULT false)
+RETURNS SETOF jurist.decision_row LANGUAGE sql STABLE AS $$
+  SELECT d.decision_id, d.suit_id, d.decision_date_change, d.decision_date_court, d.decision_date_receipt, d.decision_type_id,
+    coalesce(d.punishment_type_id, -1), d.decision_debt, d.decision_duty, d.decision_penalty, d.decision_begin_month, d.decision_end_month,
+    d.decision_number_case_court, d.decision_comments, d.decision_removed, d.decision_date_removed, d.decision_user_removed,
+    d.decision_modifier, d.decision_date_change
+  FROM jurist.suit_court_decisions d
+  WHERE CASE WHEN $2 THEN d.decision_id = (SELECT max(c.decision_id) FROM jurist.suit_court_decisions c WHERE c.suit_id = $1
+                                           AND NOT c.decision_removed)
+             ELSE d.decision_id = $1 END
+$$;
+
+-- What a suit claims now: its current decision's award over the decision's months, else what it was made with.
+CREATE FUNCTION jurist.refresh_suit_claim(p_suit_id bigint)
+RETURNS void LANGUAGE sql AS $$
+  UPDATE jurist.suits s SET suit_debt = coalesce(d.decision_debt, s.first_debt), suit_penalty = coalesce(d.decision_penalty, s.first_penalty),
+    suit_duty = coalesce(d.decision_duty, s.first_duty), period_start = coalesce(d.decision_begin_month, s.first_period_start),
+    period_end = coalesce(d.decision_end_month, s.first_period_end),
+    suit_number = coalesce(nullif(d.decision_number_case_court, ''), s.suit_number)
+  FROM (SELECT NULL) x LEFT JOIN LATERAL (SELECT * FROM jurist.suit_court_decisions c WHERE c.suit_id = $1 AND NOT c.decision_removed
+                                          ORDER BY c.decision_id DESC LIMIT 1) d ON true
+  WHERE s.suit_id = $1
+$$;
+
+-- Adds (decision_id -1) or changes a suit's court decision from the text the program builds (SuitCourtDecision.
+-- parsing_string); its entry "obtained court decision" goes into the suit's history (removed with it), and the suit
+-- claims what the decision awards. Returns the decision's id.
+CREATE FUNCTION jurist.apply_suit_court_decision(_text text)
+RETURNS bigint LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := jurist.parsed(_text, 'decision_id')::bigint;
+  v_suit bigint := jurist.parsed(_text, 'decision_suit_id')::bigint;
+  v_court date := jurist.parsed_date(jurist.parsed(_text, 'decision_date_court'));
+  v_receipt date := jurist.parsed_date(jurist.parsed(_text, 'decision_date_receipt'));
+  v_type bigint := jurist.parsed(_text, 'decision_type_id')::bigint;
+  v_punishment bigint := nullif(nullif(jurist.parsed(_text, 'decision_punishment_type_id'), '')::bigint, -1);
+  v_begin date := date_trunc('month', jurist.parsed_date(jurist.parsed(_text, 'decision_begin_month')))::date;
+  v_end date := (date_trunc('month', jurist.parsed_date(jurist.parsed(_text, 'decision_end_month'))) + interval '1 month - 1 day')::date;
+  v_removed boolean := lower(coalesce(jurist.parsed(_text, 'decision_removed'), 'false')) = 'true';
+  v_comments text := CASE WHEN strpos(_text, 'decision_comments =') > 0
+                          THEN trim(substr(_text, strpos(_text, 'decision_comments =') + length('decision_comments ='))) ELSE '' END;
+  v_number text := coalesce(substring(_text FROM 'decision_number_case_court = (.*)~ decision_comments ='), '');
+  v_history bigint;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM jurist.suits s WHERE s.suit_id = v_suit) THEN
+    RAISE EXCEPTION 'Иск % не найден', v_suit;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM jurist.court_decision_types t WHERE t.decision_type_id = v_type) THEN
+    RAISE EXCEPTION 'Не указано решение суда';
+  END IF;
+  IF v_court IS NULL OR v_court >= '9998-01-01' THEN
+    RAISE EXCEPTION 'Не указана дата решения суда';
+  END IF;
+  IF v_begin IS NULL OR v_end IS NULL OR v_begin > v_end OR v_end >= '9998-01-01' THEN
+    RAISE EXCEPTION 'Период решения суда указан неверно';
+  END IF;
+  IF v_id IS NULL OR v_id <= 0 THEN
+    INSERT INTO jurist.suit_histories (suit_id, suit_state_id, history_type, state_change_date, comment)
+    VALUES (v_suit, 10, 'court_decision', coalesce(v_receipt, v_court), v_comments) RETURNING history_id INTO v_history;
+    INSERT INTO jurist.suit_court_decisions (suit_id, history_id, decision_date_court, decision_date_receipt, decision_type_id,
+      punishment_type_id, decision_debt, decision_duty, decision_penalty, decision_begin_month, decision_end_month,
+      decision_number_case_court, decision_comments)
+    VALUES (v_suit, v_history, v_court, coalesce(v_receipt, v_court), v_type, v_punishment,
+      coalesce(jurist.parsed_number(jurist.parsed(_text, 'decision_debt')), 0), coalesce(jurist.parsed_number(jurist.parsed(_text, 'decision_duty')), 0),
+      coalesce(jurist.parsed_number(jurist.parsed(_text, 'decision_penalty')), 0), v_begin, v_end, trim(v_number), v_comments)
+    RETURNING decision_id INTO v_id;
+  ELSE
+    UPDATE jurist.suit_court_decisions SET decision_date_court = v_court, decision_date_receipt = coalesce(v_receipt, v_court),
+      decision_type_id = v_type, punishment_type_id = v_punishment,
+      decision_debt = coalesce(jurist.parsed_number(jurist.parsed(_text, 'decision_debt')), 0),
+      decision_duty = coalesce(jurist.parsed_number(jurist.parsed(_text, 'decision_duty')), 0),
+      decision_penalty = coalesce(jurist.parsed_number(jurist.parsed(_text, 'decision_penalty')), 0),
+      decision_begin_month = v_begin, decision_end_month = v_end, decision_number_case_court = trim(v_number), decision_comments = v_comments,
+      decision_date_removed = CASE WHEN v_removed AND NOT decision_removed THEN current_date WHEN v_removed THEN decision_date_removed END,
+      decision_user_removed = CASE WHEN v_removed THEN session_user ELSE '' END, decision_removed = v_removed,
+      decision_date_change = localtimestamp, decision_modifier = session_user
+    WHERE decision_id = v_id AND suit_id = v_suit
+    RETURNING history_id INTO v_history;
+    IF NOT FOUND THEN
+      RAISE EXCEPTION 'Решение суда % по иску % не найдено', v_id, v_suit;
+    END IF;
+    UPDATE jurist.suit_histories SET removed = v_removed, date_removed = CASE WHEN v_removed THEN current_date END,
+      user_removed = CASE WHEN v_removed THEN session_user ELSE '' END, state_change_date = coalesce(v_receipt, v_court)
+    WHERE history_id = v_history;
+  END IF;
+  PERFORM jurist.refresh_suit_claim(v_suit);
+  PERFORM jurist.refresh_suit_state(v_suit);
+  RETURN v_id;
+END
+$$;
+
+-- A writ of execution as the program reads it (WritOfExecutory): what it orders and what is left of it (the suit's
+-- payments count against its writs in the order they came).
+CREATE TYPE jurist.writ_row AS (writ_id bigint, suit_id bigint, writ_state_id bigint, writ_state_caption text, writ_date_receipt date,
+  writ_full_number text, writ_begin_debt date, writ_end_debt date, writ_debt numeric, writ_duty numeric, writ_penalty numeric,
+  writ_debt_balance numeric, writ_duty_balance numeric, writ_penalty_balance numeric, writ_comments text, writ_modifier text,
+  writ_modification_time timestamp, document_period_id bigint);
+
+CREATE FUNCTION jurist.writ_rows(p_suit_id bigint, p_all boolean)
+RETURNS SETOF jurist.writ_row LANGUAGE sql STABLE AS $$
+  WITH w AS (
+    SELECT w.*, sum(w.writ_debt) OVER o - w.writ_debt AS debt_before, sum(w.writ_duty) OVER o - w.writ_duty AS duty_before,
+      sum(w.writ_penalty) OVER o - w.writ_penalty AS penalty_before
+    FROM jurist.execution_writs w WHERE w.suit_id = $1 AND ($2 OR w.writ_state_id <> 99)
+    WINDOW o AS (ORDER BY w.writ_date_receipt, w.writ_id))
+  SELECT w.writ_id, w.suit_id, w.writ_state_id, st.description, w.writ_date_receipt, w.writ_full_number, w.writ_begin_debt, w.writ_end_debt,
+    w.writ_debt, w.writ_duty, w.writ_penalty, w.writ_debt - least(greatest(jurist.suit_paid($1, 1) - w.debt_before, 0), w.writ_debt),
+    w.writ_duty - least(greatest(jurist.suit_paid($1, 4) - w.duty_before, 0), w.writ_duty),
+    w.writ_penalty - least(greatest(jurist.suit_paid($1, 2) - w.penalty_before, 0), w.writ_penalty),
+    w.writ_comments, w.writ_modifier, w.writ_modification_time, coalesce(w.document_period_id, -1)
+  FROM w JOIN jurist.suit_states st ON st.suit_state_id = w.writ_state_id
+  ORDER BY w.writ_date_receipt, w.writ_id
+$$;
+
+-- A suit's writs (those not deleted, all of them when asked).
+CREATE FUNCTION jurist.get_suit_execution_writs(_suitid bigint, _all boolean DEFAULT false)
+RETURNS SETOF jurist.writ_row LANGUAGE sql STABLE AS $$ SELECT * FROM jurist.writ_rows($1, $2) $$;
+
+-- Adds (writ_id -1) or changes a suit's writ from the text the program builds (WritOfExecutory.parsing_string).
+CREATE FUNCTION jurist.apply_writ_of_execution(_text text, _give_access boolean, _automaticaly boolean)
+RETURNS SETOF jurist.writ_row LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := jurist.parsed(_text, 'writ_id')::bigint;
+  v_suit bigint := jurist.parsed(_text, 'suit_id')::bigint;
+  v_begin date := jurist.parsed_date(jurist.parsed(_text, 'writ_begin_debt'));
+  v_end date := jurist.parsed_date(jurist.parsed(_text, 'writ_end_debt'));
+  v_number text := coalesce(substring(_text FROM 'writ_full_number = (.*)~ writ_comments ='), '');
+  v_comments text := CASE WHEN strpos(_text, 'writ_comments =') > 0
+                          THEN trim(substr(_text, strpos(_text, 'writ_comments =') + length('writ_comments ='))) ELSE '' END;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM jurist.suits s WHERE s.suit_id = v_suit AND s.suit_type = 'suit statement') THEN
+    RAISE EXCEPTION 'Исковое заявление % не найдено', v_suit;
+  END IF;
+  IF trim(v_number) IN ('', 'Новый') THEN
+    RAISE EXCEPTION 'Не указан номер исполнительного листа';
+  END IF;
+  IF v_begin IS NULL OR v_end IS NULL OR v_begin > v_end OR v_end >= '3001-01-01' THEN
+    RAISE EXCEPTION 'Период исполнительного листа указан неверно';
+  END IF;
+  IF v_id IS NULL OR v_id <= 0 THEN
+    INSERT INTO jurist.execution_writs (suit_id, writ_state_id, writ_date_receipt, writ_full_number, writ_begin_debt, writ_end_debt, writ_debt,
+      writ_duty, writ_penalty, writ_comments)
+    VALUES (v_suit, coalesce(nullif(nullif(jurist.parsed(_text, 'writ_state_id'), '')::bigint, -1), 13),
+      coalesce(jurist.parsed_date(jurist.parsed(_text, 'writ_date_receipt')), current_date), trim(v_number), v_begin, v_end,
+      coalesce(jurist.parsed_number(jurist.parsed(_text, 'writ_debt')), 0), coalesce(jurist.parsed_number(jurist.parsed(_text, 'writ_duty')), 0),
+      coalesce(jurist.parsed_number(jurist.parsed(_text, 'writ_penalty')), 0), v_comments)
+    RETURNING writ_id INTO v_id;
+  ELSE
+    UPDATE jurist.execution_writs SET writ_date_receipt = coalesce(jurist.parsed_date(jurist.parsed(_text, 'writ_date_receipt')), writ_date_receipt),
+      writ_full_number = trim(v_number), writ_begin_debt = v_begin, writ_end_debt = v_end,
+      writ_debt = coalesce(jurist.parsed_number(jurist.parsed(_text, 'writ_debt')), 0), writ_duty = coalesce(jurist.parsed_number(jurist.parsed(_text, 'writ_duty')), 0),
+      writ_penalty = coalesce(jurist.parsed_number(jurist.parsed(_text, 'writ_penalty')), 0), writ_comments = v_comments,
+      writ_modifier = session_user, writ_modification_time = localtimestamp
+    WHERE writ_id = v_id AND suit_id = v_suit;
+    IF NOT FOUND THEN
+      RAISE EXCEPTION 'Исполнительный лист % по иску % не найден', v_id, v_suit;
+    END IF;
+  END IF;
+  RETURN QUERY SELECT * FROM jurist.writ_rows(v_suit, true) w WHERE w.writ_id = v_id;
+END
+$$;
+
+-- Drops a suit's writ (all of them for -1) with its history; dropping all takes back the suit's "obtained writ of
+-- execution". Refused while a write-off document names the writ.
+CREATE FUNCTION jurist.drop_writ(_suitid bigint, _writid bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+BEGIN
+  IF EXISTS (SELECT 1 FROM jurist.writeoff_document_suit_link l JOIN jurist.execution_writs w ON w.writ_id = l.sdocument_writ_id
+             WHERE w.suit_id = _suitid AND (_writid <= 0 OR w.writ_id = _writid)) THEN
+    RAISE EXCEPTION 'Исполнительный лист указан в документе списания: он не удаляется';
+  END IF;
+  DELETE FROM jurist.execution_writs WHERE suit_id = _suitid AND (_writid <= 0 OR writ_id = _writid);
+  IF _writid <= 0 THEN
+    DELETE FROM jurist.suit_histories WHERE suit_id = _suitid AND writ_id IS NULL AND suit_state_id = 13;
+  END IF;
+  PERFORM jurist.refresh_suit_state(_suitid);
+  RETURN true;
+END
+$$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- Courts: judges, judicial sectors and the addresses each serves
+
+-- The judges (one, when its id is given).
+CREATE FUNCTION jurist.get_judges(_judgeid bigint DEFAULT -1)
+RETURNS SETOF jurist.judges LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.judges WHERE $1 <= 0 OR judge_id = $1 ORDER BY judge_name, judge_id
+$$;
+
+-- Adds (id -1) or renames a judge.
+CREATE FUNCTION jurist.judge_apply(_judgeid bigint, _name text)
+RETURNS SETOF jurist.judges LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := _judgeid;
+BEGIN
+  IF trim(coalesce(_name, '')) = '' THEN
+    RAISE EXCEPTION 'Не указано имя судьи';
+  END IF;
+  IF v_id > 0 THEN
+    UPDATE jurist.judges SET judge_name = trim(_name) WHERE judge_id = v_id;
+    IF NOT FOUND THEN
+      RAISE EXCEPTION 'Судья % не найден', v_id;
+    END IF;
+  ELSE
+    INSERT INTO jurist.judges (judge_name) VALUES (trim(_name)) RETURNING judge_id INTO v_id;
+  END IF;
+  RETURN QUERY SELECT * FROM jurist.judges WHERE judge_id = v_id;
+END
+$$;
+
+-- The judicial sectors of a kind (-1 any), or the one given.
+CREATE FUNCTION jurist.judicial_sector_get(_typeid bigint, _sectorid bigint)
+RETURNS SETOF jurist.judicial_sectors LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.judicial_sectors WHERE ($1 <= 0 OR js_type_id = $1) AND ($2 <= 0 OR js_id = $2) ORDER BY js_description, js_id
+$$;
+
+-- Adds (id -1) or changes a judicial sector.
+CREATE FUNCTION jurist.judicial_sector_apply(_id bigint, _description text, _postal_address text, _appeal text, _typeid bigint,
+  _judgeid bigint, _office_room text, _email text, _statement_signer text, _debt_signer text, _sity text, _receipt text, _phone text)
+RETURNS SETOF jurist.judicial_sectors LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := _id;
+BEGIN
+  IF trim(coalesce(_description, '')) = '' THEN
+    RAISE EXCEPTION 'Не указано наименование судебного участка';
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM jurist.judicial_sector_type t WHERE t.jst_id = _typeid) THEN
+    RAISE EXCEPTION 'Не указан вид суда';
+  END IF;
+  IF v_id <= 0 THEN
+    INSERT INTO jurist.judicial_sectors (js_description, js_type_id) VALUES (trim(_description), _typeid) RETURNING js_id INTO v_id;
+  END IF;
+  UPDATE jurist.judicial_sectors SET js_description = trim(_description), js_postal_address = coalesce(_postal_address, ''),
+    js_appeal = coalesce(_appeal, ''), js_type_id = _typeid, js_judge_id = nullif(_judgeid, -1), js_office_room = coalesce(_office_room, ''),
+    js_email = coalesce(_email, ''), js_statement_signer = coalesce(_statement_signer, ''), js_debt_signer = coalesce(_debt_signer, ''),
+    js_sity = coalesce(_sity, ''), js_receipt = coalesce(_receipt, ''), js_phone = coalesce(_phone, '')
+  WHERE js_id = v_id;
+  IF NOT FOUND THEN
+    RAISE EXCEPTION 'Судебный участок % не найден', v_id;
+  END IF;
+  RETURN QUERY SELECT * FROM jurist.judicial_sectors WHERE js_id = v_id;
+END
+$$;
+
+-- Drops a judicial sector that no suit names.
+CREATE FUNCTION jurist.judicial_sector_drop(_id bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+BEGIN
+  IF EXISTS (SELECT 1 FROM jurist.suits s WHERE s.court_department_id = _id) THEN
+    RAISE EXCEPTION 'Судебный участок указан в исках: он не удаляется';
+  END IF;
+  DELETE FROM jurist.judicial_sectors WHERE js_id = _id;
+  RETURN FOUND;
+END
+$$;
+
+-- The addresses a sector serves (or the link given).
+CREATE FUNCTION jurist.judicial_sector_address_link_get(_sectorid bigint, _linkid bigint DEFAULT -1)
+RETURNS SETOF jurist.judicial_sector_address_links LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.judicial_sector_address_links WHERE addrlink_js_id = $1 AND ($2 <= 0 OR addrlink_id = $2)
+  ORDER BY addrlink_addressobjectid
+$$;
+
+CREATE FUNCTION jurist.judicial_sector_address_link_apply(_id bigint, _address text, _sectorid bigint)
+RETURNS SETOF jurist.judicial_sector_address_links LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := _id;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM public.address_objects a WHERE a.addressobjectid = _address) THEN
+    RAISE EXCEPTION 'Адрес % не найден', _address;
+  END IF;
+  IF v_id > 0 THEN
+    UPDATE jurist.judicial_sector_address_links SET addrlink_addressobjectid = _address, addrlink_js_id = _sectorid WHERE addrlink_id = v_id;
+  ELSE
+    INSERT INTO jurist.judicial_sector_address_links (addrlink_addressobjectid, addrlink_js_id) VALUES (_address, _sectorid)
+    RETURNING addrlink_id INTO v_id;
+  END IF;
+  RETURN QUERY SELECT * FROM jurist.judicial_sector_address_links WHERE addrlink_id = v_id;
+END
+$$;
+
+CREATE FUNCTION jurist.judicial_sector_address_link_drop(_id bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+BEGIN
+  DELETE FROM jurist.judicial_sector_address_links WHERE addrlink_id = _id;
+  RETURN FOUND;
+END
+$$;
+
+-- The sectors (of a kind) that serve an account's address: linked to it or to an address above it, the nearest first.
+CREATE FUNCTION jurist.judicial_sector_get_by_account(_accountid bigint, _typeid bigint DEFAULT -1)
+RETURNS SETOF jurist.judicial_sectors LANGUAGE sql STABLE AS $$
+  SELECT j.* FROM public.accounts a JOIN jurist.judicial_sector_address_links l
+      ON a.addressobjectid = l.addrlink_addressobjectid OR a.addressobjectid LIKE l.addrlink_addressobjectid || ',%'
+    JOIN jurist.judicial_sectors j ON j.js_id = l.addrlink_js_id
+  WHERE a.accountid = $1 AND ($2 <= 0 OR j.js_type_id = $2)
+  ORDER BY length(l.addrlink_addressobjectid) DESC, j.js_id
+$$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- Reservations (карантин): an account's debt kept from suits
+
+CREATE TYPE jurist.reservation_row AS (reservation_id bigint, reservation_change_user text, reservation_event_date timestamp,
+  reservation_account_id bigint, reservation_servicegroup_id bigint, reservation_address text, reservation_fio text,
+  reservation_chet_number text, reservation_begin date, reservation_end date, reservation_begin_balance numeric,
+  reservation_curr_balance numeric, reservation_reason text);
+
+CREATE FUNCTION jurist.reservation_rows(p_ids bigint[])
+RETURNS SETOF jurist.reservation_row LANGUAGE sql STABLE AS $$
+  SELECT r.reservation_id, r.reservation_change_user, r.reservation_event_date, r.reservation_account_id, r.reservation_servicegroup_id,
+    jurist.account_address(r.reservation_account_id), jurist.account_fio(r.reservation_account_id),
+    jurist.account_number(r.reservation_account_id, r.reservation_servicegroup_id), r.reservation_begin, r.reservation_end,
+    r.reservation_begin_balance,
+    (SELECT coalesce(sum(d.debt), 0) FROM jurist.account_debt_months(r.reservation_account_id, r.reservation_servicegroup_id, current_date) d),
+    r.reservation_reason
+  FROM jurist.reservations_to_court r WHERE r.reservation_id = ANY ($1)
+  ORDER BY jurist.account_address(r.reservation_account_id), r.reservation_begin
+$$;
+
+-- The reservations as the filter says ("address = …~ status = 0 all|1 in force|2 ended~ closed = 0 all|1 closed
+-- accounts|2 open ones~ accountid = … (-1 any)~ heatregionid = …").
+CREATE FUNCTION jurist.reservations_get_all(_filter text)
+RETURNS SETOF jurist.reservation_row LANGUAGE sql STABLE AS $$
+  WITH f AS (SELECT coalesce(jurist.parsed($1, 'address'), '') AS address, coalesce(jurist.parsed($1, 'status'), '0') AS status,
+               coalesce(jurist.parsed($1, 'closed'), '0') AS closed, coalesce(nullif(jurist.parsed($1, 'accountid'), ''), '-1')::bigint AS account,
+               coalesce(nullif(jurist.parsed($1, 'heatregionid'), ''), '-1')::bigint AS source)
+  SELECT * FROM jurist.reservation_rows(ARRAY(
+    SELECT r.reservation_id FROM jurist.reservations_to_court r JOIN public.accounts a ON a.accountid = r.reservation_account_id CROSS JOIN f
+    WHERE (f.address = '' OR a.addressobjectid = f.address OR a.addressobjectid LIKE f.address || ',%')
+      AND (f.account <= 0 OR a.accountid = f.account)
+      AND (f.source <= 0 OR EXISTS (SELECT 1 FROM public.account_full_numbers n WHERE n.accountid = a.accountid
+                                     AND n.servicegroupid = r.reservation_servicegroup_id AND n.sourceid = f.source))
+      AND CASE f.status WHEN '1' THEN current_date BETWEEN r.reservation_begin AND r.reservation_end
+                        WHEN '2' THEN r.reservation_end < current_date ELSE true END
+      AND CASE f.closed WHEN '1' THEN a.closed IS NOT NULL WHEN '2' THEN a.closed IS NULL ELSE true END))
+$$;
+
+-- Adds (id -1) or changes a reservation from the text the program builds (ReservationToCourt.parsing_string), in the
+-- account's group of the heat region given; a new one keeps the account's debt of that day.
+CREATE FUNCTION jurist.reservation_apply(_text text, _sourceid bigint)
+RETURNS SETOF jurist.reservation_row LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := jurist.parsed(_text, 'reservation_id')::bigint;
+  v_account bigint := jurist.parsed(_text, 'reservation_account_id')::bigint;
+  v_begin date := jurist.parsed_date(jurist.parsed(_text, 'reservation_begin'));
+  v_end date := coalesce(jurist.parsed_date(jurist.parsed(_text, 'reservation_end')), '3001-01-01');
+  v_reason text := CASE WHEN strpos(_text, 'reservation_reason =') > 0
+                        THEN trim(substr(_text, strpos(_text, 'reservation_reason =') + length('reservation_reason ='))) ELSE '' END;
+  v_group bigint := (SELECT n.servicegroupid FROM public.account_full_numbers n WHERE n.accountid = v_account AND n.sourceid = _sourceid
+                     ORDER BY n.servicegroupid LIMIT 1);
+BEGIN
+  IF v_group IS NULL THEN
+    RAISE EXCEPTION 'Лицевой счёт % не найден в тепловом районе %', v_account, _sourceid;
+  END IF;
+  IF v_begin IS NULL OR v_begin > v_end THEN
+    RAISE EXCEPTION 'Период карантина указан неверно';
+  END IF;
+  IF v_id IS NULL OR v_id <= 0 THEN
+    INSERT INTO jurist.reservations_to_court (reservation_account_id, reservation_servicegroup_id, reservation_begin, reservation_end,
+      reservation_begin_balance, reservation_reason)
+    VALUES (v_account, v_group, v_begin, v_end,
+      (SELECT coalesce(sum(d.debt), 0) FROM jurist.account_debt_months(v_account, v_group, current_date) d), v_reason)
+    RETURNING reservation_id INTO v_id;
+  ELSE
+    UPDATE jurist.reservations_to_court SET reservation_begin = v_begin, reservation_end = v_end, reservation_reason = v_reason,
+      reservation_change_user = session_user, reservation_event_date = localtimestamp
+    WHERE reservation_id = v_id;
+    IF NOT FOUND THEN
+      RAISE EXCEPTION 'Карантин % не найден', v_id;
+    END IF;
+  END IF;
+  RETURN QUERY SELECT * FROM jurist.reservation_rows(ARRAY[v_id]);
+END
+$$;
+
+CREATE FUNCTION jurist.reservation_drop(_id bigint)
+RETURNS void LANGUAGE sql AS $$ DELETE FROM jurist.reservations_to_court WHERE reservation_id = $1 $$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- Persons: the search of the person screens, the joins of two records of one person
+
+-- The persons a search of the person panels finds: the condition the program builds (PhysicalPersonSearchParameter.
+-- GetConditionStr, over the columns of public.physical_persons; dates in the day-month-year order); none without one.
+CREATE FUNCTION jurist.get_physicalpersons(p_condition_string text)
+RETURNS SETOF public.physical_persons LANGUAGE plpgsql STABLE SET datestyle = 'ISO, DMY' AS $$
+BEGIN
+  IF trim(coalesce(p_condition_string, '')) = '' THEN
+    RETURN;
+  END IF;
+  RETURN QUERY EXECUTE 'SELECT * FROM public.physical_persons WHERE ' || p_condition_string
+    || ' ORDER BY surname, name, middlename, birthday, physicalpersonid';
+END
+$$;
+
+-- The other records of the same person: the same full name (ё as е, any case) and birthday (or one of them unknown).
+CREATE FUNCTION jurist.find_similiar_physicalpersons(_physicalpersonid bigint)
+RETURNS SETOF public.physical_persons LANGUAGE sql STABLE AS $$
+  SELECT o.* FROM public.physical_persons p JOIN public.physical_persons o ON o.physicalpersonid <> p.physicalpersonid
+    AND translate(lower(concat_ws(' ', o.surname, o.name, o.middlename)), 'ё', 'е') = translate(lower(concat_ws(' ', p.surname, p.name, p.middlename)), 'ё', 'е')
+    AND (o.birthday IS NULL OR p.birthday IS NULL OR o.birthday = p.birthday)
+  WHERE p.physicalpersonid = $1
+  ORDER BY o.physicalpersonid
+$$;
+
+-- The columns that name a person: the foreign keys to public.physical_persons (but the joins' own) and the suits'
+-- payments'.
+CREATE FUNCTION jurist.person_columns()
+RETURNS TABLE (table_name regclass, column_name text) LANGUAGE sql STABLE AS $$
+  SELECT c.conrelid::regclass, a.attname::text FROM pg_constraint c
+    JOIN pg_attribute a ON a.attrelid = c.conrelid AND a.attnum = c.conkey[1]
+  WHERE c.contype = 'f' AND c.confrelid = 'public.physical_persons'::regclass AND c.conrelid <> 'jurist.substitutions'::regclass
+  UNION
+  SELECT 'jurist.suit_payments'::regclass, 'physicalperson_id'
+$$;
+
+CREATE FUNCTION jurist.person_column_title(p_table regclass)
+RETURNS text LANGUAGE sql IMMUTABLE AS $$
+  SELECT CASE $1::text WHEN 'flat_lodgers' THEN 'Ответственный квартиросъёмщик' WHEN 'registrations' THEN 'Регистрация'
+    WHEN 'apartment_owners' THEN 'Собственник' WHEN 'physicalperson_guardianship' THEN 'Опека'
+    WHEN 'physicalperson_history' THEN 'Прежние ФИО' WHEN 'jurist.suit_defendants' THEN 'Ответчик по иску'
+    WHEN 'jurist.suit_payments' THEN 'Оплата по иску' ELSE $1::text END
+$$;
+
+-- Joins records of one person into the one kept: every row that names one of them names the kept person from now on,
+-- and the record is deleted; the join keeps what it moved (and the record) so that it can be undone.
+CREATE FUNCTION jurist.combine_physicalpersons(_physicalpersonid bigint, p_physicalpersonids bigint[])
+RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+  v_substitution bigint;
+  v_from bigint;
+  v_person jsonb;
+  c record;
+  v_key text;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM public.physical_persons p WHERE p.physicalpersonid = _physicalpersonid) THEN
+    RAISE EXCEPTION 'Физлицо % не найдено', _physicalpersonid;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM unnest(p_physicalpersonids) x WHERE x <> _physicalpersonid) THEN
+    RAISE EXCEPTION 'Не указаны записи физлица, которые объединяются';
+  END IF;
+  INSERT INTO jurist.substitutions (physicalperson_id) VALUES (_physicalpersonid) RETURNING substitution_id INTO v_substitution;
+  FOR v_from IN SELECT DISTINCT x FROM unnest(p_physicalpersonids) x WHERE x <> _physicalpersonid LOOP
+    v_person := (SELECT to_jsonb(p) FROM public.physical_persons p WHERE p.physicalpersonid = v_from);
+    IF v_person IS NULL THEN
+      RAISE EXCEPTION 'Физлицо % не найдено', v_from;
+    END IF;
+    INSERT INTO jurist.substitution_logs (substitution_id, drop_physicalperson_id, dropped_person, table_name, rec_description)
+    VALUES (v_substitution, v_from, v_person, '', 'Запись физлица');
+    FOR c IN SELECT * FROM jurist.person_columns() LOOP
+      v_key := coalesce((SELECT string_agg(format('%L, t.%I', a.attname, a.attname), ', ') FROM pg_index i
+        JOIN pg_attribute a ON a.attrelid = i.indrelid AND a.attnum = ANY (i.indkey) WHERE i.indrelid = c.table_name AND i.indisprimary), '');
+      EXECUTE format('WITH m AS (UPDATE %s t SET %I = $1 WHERE t.%I = $2 RETURNING t.*) '
+          'INSERT INTO jurist.substitution_logs (substitution_id, drop_physicalperson_id, dropped_person, table_name, person_column, '
+          'rec_key, rec_id, rec_description) '
+          'SELECT $3, $2, $4, %L, %L, %s, coalesce((to_jsonb(t) ->> %L)::bigint, -1), %s FROM m t',
+        c.table_name, c.column_name, c.column_name, c.table_name::text, c.column_name,
+        CASE WHEN v_key = '' THEN format('to_jsonb(t) - %L', c.column_name) ELSE 'jsonb_build_object(' || v_key || ')' END,
+        (SELECT a.attname FROM pg_index i JOIN pg_attribute a ON a.attrelid = i.indrelid AND a.attnum = i.indkey[0]
+         WHERE i.indrelid = c.table_name AND i.indisprimary AND i.indnatts = 1),
+        'coalesce(''лицевой счёт '' || coalesce(to_jsonb(t) ->> ''accountid'', to_jsonb(t) ->> ''own_account_id''), '
+          '''иск '' || (to_jsonb(t) ->> ''suit_id''), '''')')
+      USING _physicalpersonid, v_from, v_substitution, v_person;
+    END LOOP;
+    UPDATE jurist.substitutions SET physicalperson_id = _physicalpersonid WHERE physicalperson_id = v_from;
+    DELETE FROM public.physical_persons WHERE physicalpersonid = v_from;
+  END LOOP;
+END
+$$;
+
+-- Undoes a join for one person joined in: the record comes back and the rows moved from it name it again.
+CREATE FUNCTION jurist.uncombine_physicalperson(_substitutionid bigint, _physicalpersonid bigint)
+RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+  v_kept bigint := (SELECT s.physicalperson_id FROM jurist.substitutions s WHERE s.substitution_id = _substitutionid);
+  x jurist.substitution_logs;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM jurist.substitution_logs l WHERE l.substitution_id = _substitutionid AND l.drop_physicalperson_id = _physicalpersonid) THEN
+    RAISE EXCEPTION 'Запись физлица % не объединялась (объединение %)', _physicalpersonid, _substitutionid;
+  END IF;
+  INSERT INTO public.physical_persons
+  SELECT (jsonb_populate_record(NULL::public.physical_persons, l.dropped_person)).* FROM jurist.substitution_logs l
+  WHERE l.substitution_id = _substitutionid AND l.drop_physicalperson_id = _physicalpersonid AND l.table_name = '';
+  FOR x IN SELECT * FROM jurist.substitution_logs l WHERE l.substitution_id = _substitutionid AND l.drop_physicalperson_id = _physicalpersonid
+           AND l.table_name <> '' LOOP
+    EXECUTE format('UPDATE %s t SET %I = $1 WHERE t.%I = $2 AND to_jsonb(t) @> $3', x.table_name, x.person_column, x.person_column)
+    USING _physicalpersonid, v_kept, x.rec_key;
+  END LOOP;
+  DELETE FROM jurist.substitution_logs WHERE substitution_id = _substitutionid AND drop_physicalperson_id = _physicalpersonid;
+  DELETE FROM jurist.substitutions s WHERE s.substitution_id = _substitutionid
+    AND NOT EXISTS (SELECT 1 FROM jurist.substitution_logs l WHERE l.substitution_id = _substitutionid);
+END
+$$;
+
+-- The joins into a person, one row per thing moved (Substitution, PhysicalpersonSubstitution, SubstitutionLog).
+CREATE FUNCTION jurist.get_substitution_by_physicalperson(_physicalpersonid bigint)
+RETURNS TABLE (substitution_id bigint, physicalperson_id bigint, event_user text, event_date timestamp, drop_physicalperson_id bigint,
+  physicalperson text, substitution_log_id bigint, substitution_rec_id bigint, substitution_rec_description text,
+  substitution_type_description text, substitution_route text)
+LANGUAGE sql STABLE AS $$
+  SELECT s.substitution_id, s.physicalperson_id, s.event_user, s.event_date, l.drop_physicalperson_id,
+    concat_ws(' ', l.dropped_person ->> 'surname', nullif(l.dropped_person ->> 'name', ''), nullif(l.dropped_person ->> 'middlename', ''))
+      || coalesce(' (' || to_char((l.dropped_person ->> 'birthday')::date, 'DD.MM.YYYY') || ')', ''),
+    l.substitution_log_id, l.rec_id, l.rec_description, CASE WHEN l.table_name = '' THEN 'Физлицо' ELSE jurist.person_column_title(l.table_name::regclass) END,
+    format('%s -> %s', l.drop_physicalperson_id, s.physicalperson_id)
+  FROM jurist.substitutions s JOIN jurist.substitution_logs l ON l.substitution_id = s.substitution_id
+  WHERE s.physicalperson_id = $1
+  ORDER BY s.substitution_id, l.drop_physicalperson_id, l.substitution_log_id
+$$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- The suits' registry's address panel, the evidence request, the payments linked to a suit
+
+-- The address objects the registry's address panel offers at a level (1 towns of the heat region, 2 the streets of
+-- the town given, 3 the houses of the street, 4 the flats of the house).
+CREATE FUNCTION jurist.address_get_address_objects(_sourceid bigint, _level bigint, _parent text, _reference text)
+RETURNS TABLE (address_object_id text, description text, short_name text) LANGUAGE sql STABLE AS $$
+  SELECT a.addressobjectid, a.part_address, coalesce(t.shortname, '')
+  FROM public.address_objects a LEFT JOIN public.address_object_types t ON t.addressobjecttypeid = a.type
+  WHERE CASE $2 WHEN 1 THEN a.level = 3 AND ($1 <= 0 OR a.sourceid = $1 OR EXISTS (SELECT 1 FROM public.address_objects p
+                              WHERE p.sourceid = $1 AND a.addressobjectid LIKE p.addressobjectid || ',%'))
+                WHEN 2 THEN a.level IN (4, 5) AND a.addressobjectid LIKE $3 || ',%'
+                ELSE a.parentid = $3 AND coalesce($3, '') <> '' END
+  ORDER BY length(a.part_address), a.part_address
+$$;
+
+-- An address (the id pasted into the panel) split as the panel shows it: its town, street, house and flat as
+-- {id, name, short name}, its depth (1 to 4) and its heat region.
+CREATE FUNCTION jurist.address_read_address_string(_reference text)
+RETURNS TABLE (address_object_id text, _level integer, heat_region_id bigint, heat_region_name text, sity text[], street text[],
+  house text[], flat text[])
+LANGUAGE sql STABLE AS $$
+  WITH p AS (SELECT a.*, coalesce(t.shortname, '') AS short, t.addressobjecttypeid FROM public.address_objects x
+               JOIN public.address_objects a ON x.addressobjectid = a.addressobjectid OR x.addressobjectid LIKE a.addressobjectid || ',%'
+               LEFT JOIN public.address_object_types t ON t.addressobjecttypeid = a.type
+             WHERE x.addressobjectid = trim($1)),
+  o AS (SELECT p.*, CASE WHEN p.level = 3 THEN 1 WHEN p.level IN (4, 5) THEN 2
+                         WHEN p.level = 6 AND NOT EXISTS (SELECT 1 FROM p q WHERE q.level = 6 AND p.addressobjectid LIKE q.addressobjectid || ',%') THEN 3
+                         WHEN p.level = 6 THEN 4 END AS k FROM p)
+  SELECT trim($1), (SELECT max(o.k) FROM o)::integer, h.sourceid, h.heatregion_name,
+    (SELECT ARRAY[o.addressobjectid, o.part_address, o.short] FROM o WHERE o.k = 1 ORDER BY o.level DESC LIMIT 1),
+    (SELECT ARRAY[o.addressobjectid, o.part_address, o.short] FROM o WHERE o.k = 2 ORDER BY o.level DESC LIMIT 1),
+    (SELECT ARRAY[o.addressobjectid, o.part_address, o.short] FROM o WHERE o.k = 3),
+    (SELECT ARRAY[o.addressobjectid, o.part_address, o.short] FROM o WHERE o.k = 4)
+  FROM (SELECT max(p.sourceid) AS sourceid FROM p) s JOIN settings.heat_regions h ON h.sourceid = s.sourceid
+  WHERE EXISTS (SELECT 1 FROM p)
+$$;
+
+-- What a suit statement asks the court to obtain: the readings of the account's own counters (300) over the
+-- months of the debt, one row per counter.
+CREATE FUNCTION jurist.get_request_taking_evidence_text(_accountid bigint, _servicegroupid bigint, _begin date, _end date)
+RETURNS TABLE (counter_id bigint, service_name text, counter_name text, counter_number text, first_date date, first_value numeric,
+  last_date date, last_value numeric, request_text text)
+LANGUAGE sql STABLE AS $$
+  SELECT c.counterid, s.name, c.name, c.number, f.date, f.value, l.date, l.value,
+    format('сведения о показаниях прибора учёта %s № %s (%s) за период с %s по %s', c.name, c.number, lower(s.name),
+      to_char($3, 'DD.MM.YYYY'), to_char($4, 'DD.MM.YYYY'))
+  FROM public.counters c JOIN public.services s ON s.service_id = c.serviceid
+    LEFT JOIN LATERAL (SELECT r.date, r.value FROM public.counter_registrations r WHERE r.counterid = c.counterid AND r.date BETWEEN $3 AND $4
+                       ORDER BY r.date LIMIT 1) f ON true
+    LEFT JOIN LATERAL (SELECT r.date, r.value FROM public.counter_registrations r WHERE r.counterid = c.counterid AND r.date BETWEEN $3 AND $4
+                       ORDER BY r.date DESC LIMIT 1) l ON true
+  WHERE c.accountid = $1 AND c.periodstartdate <= $4 AND c.periodenddate >= $3
+  ORDER BY s.service_id, c.counterid
+$$;
+
+-- The payments linked to a suit (070's suit_payments of 500's transactions), by payment and scope: the register,
+-- the scope, what of it the suit got and the whole payment, the month paid for, the payer, the way, the defendant who
+-- paid it, the links' ids.
+CREATE FUNCTION jurist.get_suit_transaction_groups(_suitid bigint)
+RETURNS TABLE (register_number integer, register_date date, scope_name text, linked_amount numeric, total_amount numeric, register_type text,
+  charge_period date, fio text, payment_way text, he_took text, suit_transactions bigint[])
+LANGUAGE sql STABLE AS $$
+  SELECT coalesce(r.number, 0), coalesce(r.date, min(p.payment_date)), coalesce(sc.name, ''), sum(p.amount),
+    coalesce(g.amount, sum(p.amount)), coalesce(rt.name, ''), coalesce(g.chargeperiod, date_trunc('month', min(p.payment_date))::date),
+    coalesce(g.fio, ''), coalesce(w.name, ''), coalesce(jurist.person_fio(max(p.physicalperson_id)), ''), array_agg(p.payment_id ORDER BY p.payment_id)
+  FROM jurist.suit_payments p LEFT JOIN bank.transactions t ON t.transactionid = p.transaction_id
+    LEFT JOIN bank.transaction_groups g ON g.transactiongroupid = t.transactiongroupid
+    LEFT JOIN registers.transaction_registers r ON r.transactionregisterid = g.transactionregisterid
+    LEFT JOIN registers.transaction_register_types rt ON rt.transactionregistertypeid = r.transactionregistertypeid
+    LEFT JOIN registers.payment_registers pr ON pr.transactionregisterid = r.transactionregisterid
+    LEFT JOIN registers.payment_ways w ON w.paymentwayid = pr.paymentwayid
+    LEFT JOIN bank.scopes sc ON sc.scopeid = p.scope_id
+  WHERE p.suit_id = $1
+  GROUP BY g.transactiongroupid, p.scope_id, r.number, r.date, sc.name, g.amount, rt.name, g.chargeperiod, g.fio, w.name,
+    CASE WHEN g.transactiongroupid IS NULL THEN p.payment_id END
+  ORDER BY 2, 1
+$$;
+
+-- Names the defendant who paid the links given (of the scope named).
+CREATE FUNCTION jurist.update_suit_transaction_groups(_scope_name text, _physicalpersonid bigint, p_suit_transactions_ids bigint[])
+RETURNS void LANGUAGE sql AS $$
+  UPDATE jurist.suit_payments p SET physicalperson_id = nullif($2, -1)
+  WHERE p.payment_id = ANY ($3) AND (coalesce($1, '') = '' OR p.scope_id = (SELECT s.scopeid FROM bank.scopes s WHERE s.name = $1))
+$$;
+
+-- Unlinks payments from a suit (the links given, of the scope named).
+CREATE FUNCTION jurist.delete_suit_transaction_groups(_scope_name text, p_suit_transactions_ids bigint[])
+RETURNS void LANGUAGE sql AS $$
+  DELETE FROM jurist.suit_payments p
+  WHERE p.payment_id = ANY ($2) AND (coalesce($1, '') = '' OR p.scope_id = (SELECT s.scopeid FROM bank.scopes s WHERE s.name = $1))
+$$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- Write-offs: the debts a write-off document (110's contract.document_periods of a write-off kind) covers, the order
+-- that writes them off (a document too), the write-off itself (500's payments of scope 6)
+
+-- Whether a suit (a writ of it, when given) is in a document that was written off.
+CREATE FUNCTION jurist.this_document_is_did_writeoff(_suitid bigint, _writid bigint)
+RETURNS boolean LANGUAGE sql STABLE AS $$
+  SELECT EXISTS (SELECT 1 FROM jurist.writeoff_document_suit_link l JOIN contract.document_periods d ON d.document_period_id = l.sdocument_document_period_id
+                 WHERE l.sdocument_suit_id = $1 AND ($2 <= 0 OR l.sdocument_writ_id = $2)
+                   AND (d.is_did_writeoff OR EXISTS (SELECT 1 FROM jurist.writeoff_document_order_links o JOIN contract.document_periods r
+                          ON r.document_period_id = o.order_document_period_id WHERE o.document_period_id = d.document_period_id AND r.is_did_writeoff)))
+$$;
+
+-- Puts the debts of the accounts given (their numbers) over a period, the amounts given, into a write-off document,
+-- with the suits (and their writs) of those accounts that claim months of it; '' when done, else why not.
+CREATE FUNCTION jurist.save_writeoff_document_debt_links(_documentid bigint, _start date, _end date, p_fullnumbers text[], p_amounts numeric[])
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  v_missing text;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM contract.document_periods d JOIN contract.document_types t ON t.document_type_id = d.document_type_id
+                 WHERE d.document_period_id = _documentid AND t.is_writeoff) THEN
+    RETURN format('Документ списания %s не найден', _documentid);
+  END IF;
+  IF coalesce(cardinality(p_fullnumbers), 0) <> coalesce(cardinality(p_amounts), 0) THEN
+    RETURN 'Число лицевых счетов не совпадает с числом сумм';
+  END IF;
+  SELECT string_agg(x.n, ', ') INTO v_missing FROM unnest(p_fullnumbers) x(n)
+  WHERE NOT EXISTS (SELECT 1 FROM public.account_full_numbers n WHERE n.fullnumber = regexp_replace(x.n, '\D', '', 'g'));
+  IF v_missing IS NOT NULL THEN
+    RETURN 'Не найдены лицевые счета: ' || v_missing;
+  END IF;
+  WITH l AS (
+    INSERT INTO jurist.writeoff_document_debt_links (document_period_id, accountid, servicegroupid, period_start, period_end, amount)
+    SELECT _documentid, n.accountid, n.servicegroupid, date_trunc('month', _start)::date, _end, x.amount
+    FROM unnest(p_fullnumbers, p_amounts) x(n, amount) JOIN public.account_full_numbers n ON n.fullnumber = regexp_replace(x.n, '\D', '', 'g')
+    WHERE x.amount <> 0
+    RETURNING *)
+  INSERT INTO jurist.writeoff_document_suit_link (sdocument_document_period_id, sdocument_suit_id, sdocument_writ_id, sdocument_debt_link_id)
+  SELECT _documentid, s.suit_id, w.writ_id, l.wddl_id
+  FROM l JOIN jurist.suits s ON s.account_id = l.accountid AND s.servicegroupid = l.servicegroupid AND s.suit_state_id <> 99
+      AND s.period_start <= l.period_end AND s.period_end >= l.period_start
+    LEFT JOIN jurist.execution_writs w ON w.suit_id = s.suit_id AND w.writ_state_id <> 99;
+  RETURN '';
+END
+$$;
+
+-- Takes debts out of write-off documents (not yet written off); '' when done.
+CREATE FUNCTION jurist.delete_writeoff_document_debt_links(p_ids bigint[])
+RETURNS text LANGUAGE plpgsql AS $$
+BEGIN
+  IF EXISTS (SELECT 1 FROM jurist.writeoff_document_debt_links l WHERE l.wddl_id = ANY (p_ids) AND l.transactionregisterid IS NOT NULL) THEN
+    RETURN 'Задолженность уже списана: записи не удаляются';
+  END IF;
+  DELETE FROM jurist.writeoff_document_debt_links WHERE wddl_id = ANY (p_ids);
+  RETURN '';
+END
+$$;
+
+-- Puts a write-off document under an order (id -1 a new link); '' when done.
+CREATE FUNCTION jurist.save_writeoff_document_order_link(_id bigint, _documentid bigint, _orderid bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM contract.document_periods d WHERE d.document_period_id = _orderid AND d.document_type_id = 5) THEN
+    RETURN format('Приказ о списании %s не найден', _orderid);
+  END IF;
+  IF (SELECT d.is_did_writeoff FROM contract.document_periods d WHERE d.document_period_id = _orderid) THEN
+    RETURN 'По приказу задолженность уже списана';
+  END IF;
+  IF _id > 0 THEN
+    UPDATE jurist.writeoff_document_order_links SET document_period_id = _documentid, order_document_period_id = _orderid WHERE wdol_id = _id;
+  ELSE
+    INSERT INTO jurist.writeoff_document_order_links (document_period_id, order_document_period_id) VALUES (_documentid, _orderid)
+    ON CONFLICT DO NOTHING;
+  END IF;
+  RETURN '';
+END
+$$;
+
+CREATE FUNCTION jurist.delete_writeoff_document_order_link(_id bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+BEGIN
+  IF EXISTS (SELECT 1 FROM jurist.writeoff_document_order_links o JOIN contract.document_periods d ON d.document_period_id = o.order_document_period_id
+             WHERE o.wdol_id = _id AND d.is_did_writeoff) THEN
+    RETURN 'По приказу задолженность уже списана: связь не удаляется';
+  END IF;
+  DELETE FROM jurist.writeoff_document_order_links WHERE wdol_id = _id;
+  RETURN CASE WHEN FOUND THEN '' ELSE format('Связь %s не найдена', _id) END;
+END
+$$;
+
+-- The write-off documents of a kind (-1 every write-off kind) dated in a period, with the order each is under.
+CREATE FUNCTION jurist.get_writeoff_documents_by_filters(_typeid bigint, _start date, _end date)
+RETURNS TABLE (writeoff_document_id bigint, writeoff_document_type text, writeoff_document_date date, writeoff_document_number text,
+  writeoff_document_name text, writeoff_document_current_debtsum numeric, writeoff_document_debtsum_to_print numeric,
+  writeoff_document_state text, writeoff_document_order_link_id bigint, writeoff_order_id bigint, writeoff_order_number text,
+  writeoff_order_date date, writeoff_order_amount numeric, is_did_writeoff boolean)
+LANGUAGE sql STABLE AS $$
+  SELECT d.document_period_id, t.document_type_name, d.document_date, d.document_number, d.document_name,
+    coalesce((SELECT sum(m.debt) FROM jurist.writeoff_document_debt_links l
+              CROSS JOIN LATERAL jurist.account_debt_months(l.accountid, l.servicegroupid, current_date) m
+              WHERE l.document_period_id = d.document_period_id AND m.month BETWEEN l.period_start AND l.period_end), 0),
+    coalesce((SELECT sum(l.amount) FROM jurist.writeoff_document_debt_links l WHERE l.document_period_id = d.document_period_id), 0),
+    CASE WHEN coalesce(r.is_did_writeoff, d.is_did_writeoff) THEN 'Списано' WHEN d.is_approved THEN 'Утверждён' ELSE 'Формируется' END,
+    coalesce(o.wdol_id, -1), coalesce(r.document_period_id, -1), coalesce(r.document_number, ''), r.document_date, r.document_amount,
+    coalesce(r.is_did_writeoff, d.is_did_writeoff)
+  FROM contract.document_periods d JOIN contract.document_types t ON t.document_type_id = d.document_type_id AND t.is_writeoff
+    LEFT JOIN jurist.writeoff_document_order_links o ON o.document_period_id = d.document_period_id
+    LEFT JOIN contract.document_periods r ON r.document_period_id = o.order_document_period_id
+  WHERE ($1 <= 0 OR d.document_type_id = $1) AND d.document_type_id <> 5 AND d.document_date BETWEEN $2 AND $3
+  ORDER BY d.document_date, d.document_period_id
+$$;
+
+-- Writes off the debts of the documents under an order: each debt not yet written off, as far as the account still
+-- owes it for the months, is paid by a write-off (scope 6) in a register of its own; the order is marked written off.
+-- A row per debt (error_text '' when done; else the reason, in the first row).
+CREATE FUNCTION jurist.add_debt_writeoff(_orderid bigint)
+RETURNS TABLE (writeoff_document_id bigint, writeoff_document_name text, fullnumber text, periodstart date, periodend date,
+  writeoff_debtsum numeric, ds_debt numeric, result text, is_correct_result boolean, error_text text)
+LANGUAGE plpgsql AS $$
+DECLARE
+  o contract.document_periods := (SELECT d FROM contract.document_periods d WHERE d.document_period_id = _orderid);
+  v_way bigint;
+  v_register bigint;
+  l record;
+  v_debt numeric;
+  v_amount numeric;
+BEGIN
+  IF o.document_period_id IS NULL OR o.document_type_id <> 5 THEN
+    RETURN QUERY SELECT -1::bigint, ''::text, ''::text, NULL::date, NULL::date, 0::numeric, 0::numeric, ''::text, false,
+      format('Приказ о списании %s не найден', _orderid);
+    RETURN;
+  END IF;
+  IF o.is_did_writeoff THEN
+    RETURN QUERY SELECT -1::bigint, ''::text, ''::text, NULL::date, NULL::date, 0::numeric, 0::numeric, ''::text, false,
+      'По приказу задолженность уже списана'::text;
+    RETURN;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM jurist.writeoff_document_order_links x JOIN jurist.writeoff_document_debt_links d ON d.document_period_id = x.document_period_id
+                 WHERE x.order_document_period_id = _orderid) THEN
+    RETURN QUERY SELECT -1::bigint, ''::text, ''::text, NULL::date, NULL::date, 0::numeric, 0::numeric, ''::text, false,
+      'В документах приказа нет задолженности для списания'::text;
+    RETURN;
+  END IF;
+  v_way := (SELECT w.paymentwayid FROM registers.payment_ways w WHERE w.name = 'Списание задолженности');
+  IF v_way IS NULL THEN
+    INSERT INTO registers.payment_ways (name, description, iseditable) VALUES ('Списание задолженности', 'Списание по приказам юристов', false)
+    RETURNING paymentwayid INTO v_way;
+  END IF;
+  v_register := registers.addpaymentregister(coalesce(o.document_date, current_date),
+    format('Списание по приказу № %s от %s', o.document_number, to_char(o.document_date, 'DD.MM.YYYY')), v_way, -1, 0, 0, 1)::bigint;
+  FOR l IN SELECT d.*, doc.document_name, n.fullnumber AS number FROM jurist.writeoff_document_order_links x
+             JOIN jurist.writeoff_document_debt_links d ON d.document_period_id = x.document_period_id
+             JOIN contract.document_periods doc ON doc.document_period_id = d.document_period_id
+             JOIN public.account_full_numbers n ON n.accountid = d.accountid AND n.servicegroupid = d.servicegroupid
+           WHERE x.order_document_period_id = _orderid AND d.transactionregisterid IS NULL
+           ORDER BY d.document_period_id, d.wddl_id LOOP
+    v_debt := (SELECT coalesce(sum(m.debt), 0) FROM jurist.account_debt_months(l.accountid, l.servicegroupid, current_date) m
+               WHERE m.month BETWEEN l.period_start AND l.period_end);
+    v_amount := least(l.amount, v_debt);
+    IF v_amount > 0 THEN
+      PERFORM bank.book_payment(v_register, l.accountid, l.servicegroupid, 6, date_trunc('month', l.period_end)::date,
+        coalesce(o.document_date, current_date), v_amount,
+        coalesce((SELECT s.sdocument_suit_id FROM jurist.writeoff_document_suit_link s WHERE s.sdocument_debt_link_id = l.wddl_id LIMIT 1), -1), -1);
+    END IF;
+    UPDATE jurist.writeoff_document_debt_links SET transactionregisterid = v_register WHERE wddl_id = l.wddl_id;
+    RETURN QUERY SELECT l.document_period_id, l.document_name, to_char(l.number::bigint, 'FM00-0000-0000-00'), l.period_start, l.period_end,
+      v_amount, v_debt, CASE WHEN v_amount = l.amount THEN 'Списано' WHEN v_amount > 0 THEN 'Списано частично: долг меньше суммы списания'
+                             ELSE 'Не списано: долга за период нет' END, v_amount = l.amount, ''::text;
+  END LOOP;
+  UPDATE contract.document_periods SET is_did_writeoff = true
+  WHERE document_period_id = _orderid
+     OR document_period_id IN (SELECT x.document_period_id FROM jurist.writeoff_document_order_links x WHERE x.order_document_period_id = _orderid);
+END
+$$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- Enforcement proceedings (070's table, 810 extends it): the history of a proceeding's states
+
+CREATE TABLE jurist.enforcement_proceeding_histories (
+  eph_id bigserial PRIMARY KEY,
+  eph_ep_id bigint NOT NULL REFERENCES jurist.enforcement_proceedings ON DELETE CASCADE,
+  eph_state_id bigint NOT NULL REFERENCES jurist.suit_states,
+  eph_change_date date NOT NULL,
+  eph_removed boolean NOT NULL DEFAULT false,
+  eph_user_removed text NOT NULL DEFAULT '',
+  eph_date_removed date,
+  eph_event_date timestamp NOT NULL DEFAULT localtimestamp,
+  eph_event_user text NOT NULL DEFAULT session_user
+);
+
+-- A proceeding's history as SuitHistory rows.
+CREATE FUNCTION jurist.enforcement_history_get(_proceedingid bigint)
+RETURNS SETOF jurist.history_row LANGUAGE sql STABLE AS $$
+  SELECT h.eph_id, e.suit_id, -1::bigint, h.eph_state_id, st.description, 'enforcement_history'::text, h.eph_event_date, h.eph_event_user,
+    h.eph_change_date, ''::text, ''::text, -1::bigint, ''::text, ''::text, '1900-01-01'::date, false, h.eph_removed, h.eph_date_removed,
+    h.eph_user_removed, 0::numeric, 0::numeric, 0::numeric
+  FROM jurist.enforcement_proceeding_histories h JOIN jurist.enforcement_proceedings e ON e.proceeding_id = h.eph_ep_id
+    JOIN jurist.suit_states st ON st.suit_state_id = h.eph_state_id
+  WHERE h.eph_ep_id = $1
+  ORDER BY h.eph_id
+$$;
+
+-- Takes a proceeding back to its state before: its last entry is removed and the proceeding gets the state of the
+-- entry before it; false when it has no earlier state.
+CREATE FUNCTION jurist.enforcement_set_previous_state(_proceedingid bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+DECLARE
+  v_last bigint := (SELECT max(h.eph_id) FROM jurist.enforcement_proceeding_histories h WHERE h.eph_ep_id = _proceedingid AND NOT h.eph_removed);
+  v_prior bigint := (SELECT h.eph_state_id FROM jurist.enforcement_proceeding_histories h WHERE h.eph_ep_id = _proceedingid AND NOT h.eph_removed
+                     AND h.eph_id < v_last ORDER BY h.eph_id DESC LIMIT 1);
+BEGIN
+  IF v_prior IS NULL THEN
+    RETURN false;
+  END IF;
+  UPDATE jurist.enforcement_proceeding_histories SET eph_removed = true, eph_user_removed = session_user, eph_date_removed = current_date
+  WHERE eph_id = v_last;
+  UPDATE jurist.enforcement_proceedings SET proceeding_state_id = v_prior WHERE proceeding_id = _proceedingid;
+  RETURN true;
+END
+$$;
