@@ -888,11 +888,12 @@ RETURNS numeric LANGUAGE sql STABLE AS $$
 $$;
 
 -- The state duty of a claim of debt and penalty on a date (jurist.state_duty_scale), rounded to roubles; a court order
--- ('writ statement') pays its share of it.
+-- ('writ statement') pays its share of it; nothing is claimed, nothing is paid.
 CREATE FUNCTION jurist.get_duty(_suit_type text, _debt numeric, _penalty numeric, _date date)
 RETURNS numeric LANGUAGE sql STABLE AS $$
-  SELECT round(least(greatest(d.base + (x.price - d.amount_from) * d.percent / 100, d.min_duty), coalesce(d.max_duty, 'Infinity'))
-               * CASE WHEN $1 = 'writ statement' THEN d.writ_percent / 100 ELSE 1 END, 0)
+  SELECT CASE WHEN x.price = 0 THEN 0 ELSE
+    round(least(greatest(d.base + (x.price - d.amount_from) * d.percent / 100, d.min_duty), coalesce(d.max_duty, 'Infinity'))
+          * CASE WHEN $1 = 'writ statement' THEN d.writ_percent / 100 ELSE 1 END, 0) END
   FROM (SELECT greatest(coalesce($2, 0) + coalesce($3, 0), 0) AS price) x
     CROSS JOIN LATERAL (SELECT * FROM jurist.state_duty_scale d
                         WHERE d.date_begin = (SELECT max(b.date_begin) FROM jurist.state_duty_scale b WHERE b.date_begin <= $4)
@@ -2170,5 +2171,334 @@ BEGIN
   WHERE eph_id = v_last;
   UPDATE jurist.enforcement_proceedings SET proceeding_state_id = v_prior WHERE proceeding_id = _proceedingid;
   RETURN true;
+END
+$$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- The lawyers' module settings (SuitService.8/.9: JuristEditorSettingsView, PleaSettings): categories of values by
+-- heat region, the kinds of values, the sub-categories a value belongs to and the templates a text may use
+
+-- The kinds of values (JuristSettingValue.Parce reads msv_type: "string", "integer", "decimal[10.2]",
+-- "double_value[<left>-<right>]" …).
+CREATE TABLE jurist.module_setting_value_types (msvt_type text PRIMARY KEY, msvt_type_caption text NOT NULL);
+INSERT INTO jurist.module_setting_value_types VALUES ('string', 'Строка'), ('multiline_text', 'Многострочный текст'),
+  ('integer', 'Целое число'), ('boolean', 'Да/Нет'), ('decimal[10.2]', 'Сумма'), ('date[dd.MM.yyyy]', 'Дата'),
+  ('double_value[string-string]', 'Два значения'), ('double_value[date[dd.MM.yyyy]-date[dd.MM.yyyy]]', 'Период');
+
+-- What a value is for: PleaSettings and the panels look values up by it.
+CREATE TABLE jurist.module_setting_subcategories (mssc_id text PRIMARY KEY, mssc_description text NOT NULL,
+  mssc_slave_description text NOT NULL DEFAULT '', mssc_use_template boolean NOT NULL DEFAULT false);
+INSERT INTO jurist.module_setting_subcategories VALUES
+  ('company', 'Взыскатель', '', false), ('company_slave', 'Взыскатель (правопреемник)', '', false),
+  ('company_full', 'Полное наименование взыскателя', 'Правопреемник', false), ('company_str', 'Адрес взыскателя по умолчанию', '', false),
+  ('company_to', 'Поставщик услуг', '', false), ('address', 'Адрес поставщика', '', false),
+  ('address_slave', 'Почтовый адрес взыскателя', 'Юридический адрес взыскателя', false), ('contact', 'Телефон, факс', 'Электронная почта', false),
+  ('inn_kpp', 'ИНН', 'КПП', false), ('suit_signer', 'Подписывает заявления', '', false), ('signer_multi', 'Подписывает расчёты', '', false),
+  ('attach_suit', 'Приложения к исковому заявлению', '', false), ('attach_writ', 'Приложения к заявлению о приказе', '', false),
+  ('writ_max', 'Наибольшая цена заявления о приказе', '', false), ('penalty_lock', 'Мораторий на пени', 'по', false),
+  ('court_order_lock', 'Запрет изменения решения суда', '', false),
+  ('declarative_suit', 'Заявление: исковое', 'Наименование шаблона', true), ('declarative_writ', 'Заявление: о приказе', 'Наименование шаблона', true),
+  ('petitionary_suit', 'Ходатайство: к иску', 'Наименование шаблона', true), ('petitionary_writ', 'Ходатайство: к приказу', 'Наименование шаблона', true),
+  ('attach_suit_template', 'Приложение: к иску', 'Наименование шаблона', true), ('attach_writ_template', 'Приложение: к приказу', 'Наименование шаблона', true),
+  ('header', 'Шапка судебного приказа', '', true), ('petitionary', 'Просительная часть приказа', '', true),
+  ('pleading', 'Описательная часть приказа', '', true), ('enforcement_petitionary', 'Заявление о возбуждении производства', '', true);
+
+-- The words a text of a sub-category may hold, which the statements fill in.
+CREATE TABLE jurist.module_setting_subcategory_templates (msst_str_id text PRIMARY KEY,
+  msst_mssc_id text NOT NULL REFERENCES jurist.module_setting_subcategories, msst_description text NOT NULL);
+INSERT INTO jurist.module_setting_subcategory_templates VALUES
+  ('[ФИОДолжника]', 'header', 'ФИО должника'), ('[АдресДолжника]', 'header', 'Адрес должника'), ('[Взыскатель]', 'header', 'Взыскатель'),
+  ('[СуммаДолга]', 'petitionary', 'Сумма долга'), ('[СуммаПени]', 'petitionary', 'Сумма пени'), ('[Госпошлина]', 'petitionary', 'Госпошлина'),
+  ('[ПериодДолга]', 'pleading', 'Период задолженности'), ('[ЛицевойСчёт]', 'pleading', 'Лицевой счёт'),
+  ('[НомерДела]', 'enforcement_petitionary', 'Номер дела'), ('[НомерИсполнительногоЛиста]', 'enforcement_petitionary', 'Номер листа'),
+  ('[СПДНаименованиеСудебногоУчасткаРП]', 'header', 'Судебный участок (р. п.)'),
+  ('[СПДНаименованиеГоловногоПредприятияРП]', 'header', 'Предприятие (р. п.)'), ('[СПДАдресСудебногоУчастка]', 'header', 'Адрес участка'),
+  ('[СПДВремяПриемаГраждан]', 'header', 'Время приёма граждан'), ('[СПДФИОСудьи]', 'header', 'ФИО судьи');
+
+-- The categories of settings; those with a panel of their own (msc_use_panel) open it from the settings' menu.
+CREATE TABLE jurist.module_setting_categories (
+  msc_id bigserial PRIMARY KEY,
+  msc_str_id text NOT NULL UNIQUE,
+  msc_sort_index integer NOT NULL DEFAULT 0,
+  msc_caption text NOT NULL,
+  msc_description text NOT NULL DEFAULT '',
+  msc_use_panel boolean NOT NULL DEFAULT false,
+  msc_is_hidden boolean NOT NULL DEFAULT false
+);
+INSERT INTO jurist.module_setting_categories (msc_str_id, msc_sort_index, msc_caption, msc_description, msc_use_panel) VALUES
+  ('AllStatementGeneration', 1, 'Реквизиты заявлений', 'Взыскатель, поставщик, подписи и приложения заявлений', false),
+  ('OtherParameters', 2, 'Прочие параметры', 'Мораторий на пени, запреты', false),
+  ('StatementTemplates', 3, 'Шаблоны заявлений', 'Шаблоны заявлений, ходатайств и приложений', false),
+  ('CourtOrderTemplate', 4, 'Шаблон судебного приказа', 'Тексты судебного приказа', true),
+  ('EnforcementProceedingStatements', 5, 'Заявления о возбуждении ИП', 'Тексты заявлений о возбуждении производства', true),
+  ('OverheadCosts', 6, 'Накладные расходы', 'Виды накладных расходов и их стоимость', true);
+
+-- A setting's value in a heat region; a sub-category with many values (msv_is_many) has a default one.
+CREATE TABLE jurist.module_setting_values (
+  msv_id bigserial PRIMARY KEY,
+  msv_msc_id bigint NOT NULL REFERENCES jurist.module_setting_categories ON DELETE CASCADE,
+  msv_source_id bigint NOT NULL REFERENCES settings.heat_regions,
+  msv_is_default boolean NOT NULL DEFAULT true,
+  msv_is_many boolean NOT NULL DEFAULT false,
+  msv_sub_category text NOT NULL REFERENCES jurist.module_setting_subcategories,
+  msv_title text NOT NULL DEFAULT '',
+  msv_value text NOT NULL DEFAULT '',
+  msv_slave_value text NOT NULL DEFAULT '',
+  msv_type text NOT NULL DEFAULT 'string' REFERENCES jurist.module_setting_value_types,
+  msv_description text NOT NULL DEFAULT ''
+);
+
+CREATE FUNCTION jurist.module_setting_value_types_get()
+RETURNS SETOF jurist.module_setting_value_types LANGUAGE sql STABLE AS $$ SELECT * FROM jurist.module_setting_value_types ORDER BY 1 $$;
+CREATE FUNCTION jurist.module_setting_subcategories_get()
+RETURNS SETOF jurist.module_setting_subcategories LANGUAGE sql STABLE AS $$ SELECT * FROM jurist.module_setting_subcategories ORDER BY 1 $$;
+
+-- The template words of a sub-category; or, given "~" between them, those words themselves.
+CREATE FUNCTION jurist.module_setting_subcategory_templates_get(_subcategory text)
+RETURNS SETOF jurist.module_setting_subcategory_templates LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.module_setting_subcategory_templates t
+  WHERE CASE WHEN strpos($1, '~') > 0 THEN t.msst_str_id = ANY (string_to_array($1, '~')) ELSE t.msst_mssc_id = $1 END
+  ORDER BY t.msst_description
+$$;
+
+-- The categories (the hidden ones too, for a developer).
+CREATE FUNCTION jurist.module_setting_categories_get(_with_hidden boolean DEFAULT false)
+RETURNS SETOF jurist.module_setting_categories LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.module_setting_categories WHERE $1 OR NOT msc_is_hidden ORDER BY msc_sort_index, msc_id
+$$;
+
+CREATE FUNCTION jurist.module_setting_category_apply(_id bigint, _str_id text, _sort integer, _caption text, _description text,
+  _use_panel boolean, _is_hidden boolean)
+RETURNS SETOF jurist.module_setting_categories LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := _id;
+BEGIN
+  IF trim(coalesce(_str_id, '')) = '' OR trim(coalesce(_caption, '')) = '' THEN
+    RAISE EXCEPTION 'Не указан идентификатор или заголовок категории';
+  END IF;
+  IF v_id > 0 THEN
+    UPDATE jurist.module_setting_categories SET msc_str_id = trim(_str_id), msc_sort_index = coalesce(_sort, 0), msc_caption = trim(_caption),
+      msc_description = coalesce(_description, ''), msc_use_panel = coalesce(_use_panel, false), msc_is_hidden = coalesce(_is_hidden, false)
+    WHERE msc_id = v_id;
+    IF NOT FOUND THEN
+      RAISE EXCEPTION 'Категория настроек % не найдена', v_id;
+    END IF;
+  ELSE
+    INSERT INTO jurist.module_setting_categories (msc_str_id, msc_sort_index, msc_caption, msc_description, msc_use_panel, msc_is_hidden)
+    VALUES (trim(_str_id), coalesce(_sort, 0), trim(_caption), coalesce(_description, ''), coalesce(_use_panel, false), coalesce(_is_hidden, false))
+    RETURNING msc_id INTO v_id;
+  END IF;
+  RETURN QUERY SELECT * FROM jurist.module_setting_categories WHERE msc_id = v_id;
+END
+$$;
+
+CREATE FUNCTION jurist.module_setting_category_drop(_id bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+BEGIN
+  DELETE FROM jurist.module_setting_categories WHERE msc_id = _id;
+  RETURN FOUND;
+END
+$$;
+
+-- A category's values in a heat region (of a sub-category, when given: then, with p_default_only, of a sub-category
+-- with many values only its default one).
+CREATE FUNCTION jurist.module_setting_values_get(_categoryid bigint, _sourceid bigint, _subcategory text DEFAULT NULL,
+  _default_only boolean DEFAULT false)
+RETURNS SETOF jurist.module_setting_values LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.module_setting_values v
+  WHERE v.msv_msc_id = $1 AND v.msv_source_id = $2 AND ($3 IS NULL OR v.msv_sub_category = $3)
+    AND (NOT coalesce($4, false) OR NOT v.msv_is_many OR v.msv_is_default)
+  ORDER BY v.msv_sub_category, v.msv_is_default DESC, v.msv_id
+$$;
+
+-- A category's values (by its name) in a heat region.
+CREATE FUNCTION jurist.module_values_get(_sourceid bigint, _category text)
+RETURNS SETOF jurist.module_setting_values LANGUAGE sql STABLE AS $$
+  SELECT v.* FROM jurist.module_setting_values v JOIN jurist.module_setting_categories c ON c.msc_id = v.msv_msc_id
+  WHERE c.msc_str_id = $2 AND v.msv_source_id = $1
+  ORDER BY v.msv_sub_category, v.msv_is_default DESC, v.msv_id
+$$;
+
+-- The statements' templates of a heat region for a kind of statement ('suit statement', 'writ statement'): the
+-- declarative, petitionary and attached parts (the defaults first); the same for a claim of a share of the debt.
+CREATE FUNCTION jurist.module_setting_value_templates_get(_sourceid bigint, _is_part boolean, _suit_type text)
+RETURNS SETOF jurist.module_setting_values LANGUAGE sql STABLE AS $$
+  SELECT v.* FROM jurist.module_setting_values v JOIN jurist.module_setting_categories c ON c.msc_id = v.msv_msc_id
+  WHERE c.msc_str_id = 'StatementTemplates' AND v.msv_source_id = $1
+    AND v.msv_sub_category IN (SELECT k || CASE WHEN $3 = 'writ statement' THEN '_writ' ELSE '_suit' END || CASE WHEN k = 'attach' THEN '_template' ELSE '' END
+                               FROM unnest(ARRAY['declarative', 'petitionary', 'attach']) k)
+  ORDER BY v.msv_sub_category, v.msv_is_default DESC, v.msv_id
+$$;
+
+-- Adds (id -1) or changes a setting's value; a new default of a sub-category with many values takes the default from
+-- the one before.
+CREATE FUNCTION jurist.module_setting_value_apply(_id bigint, _categoryid bigint, _type text, _sourceid bigint, _is_default boolean,
+  _is_many boolean, _subcategory text, _title text, _value text, _description text, _slave_value text)
+RETURNS SETOF jurist.module_setting_values LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := _id;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM jurist.module_setting_subcategories s WHERE s.mssc_id = _subcategory) THEN
+    RAISE EXCEPTION 'Не указана подкатегория значения';
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM jurist.module_setting_value_types t WHERE t.msvt_type = _type) THEN
+    RAISE EXCEPTION 'Не указан тип значения';
+  END IF;
+  IF _is_default AND _is_many THEN
+    UPDATE jurist.module_setting_values SET msv_is_default = false
+    WHERE msv_msc_id = _categoryid AND msv_source_id = _sourceid AND msv_sub_category = _subcategory AND msv_id <> v_id;
+  END IF;
+  IF v_id > 0 THEN
+    UPDATE jurist.module_setting_values SET msv_msc_id = _categoryid, msv_type = _type, msv_source_id = _sourceid, msv_is_default = _is_default,
+      msv_is_many = _is_many, msv_sub_category = _subcategory, msv_title = coalesce(_title, ''), msv_value = coalesce(_value, ''),
+      msv_description = coalesce(_description, ''), msv_slave_value = coalesce(_slave_value, '')
+    WHERE msv_id = v_id;
+    IF NOT FOUND THEN
+      RAISE EXCEPTION 'Значение настройки % не найдено', v_id;
+    END IF;
+  ELSE
+    INSERT INTO jurist.module_setting_values (msv_msc_id, msv_type, msv_source_id, msv_is_default, msv_is_many, msv_sub_category, msv_title,
+      msv_value, msv_description, msv_slave_value)
+    VALUES (_categoryid, _type, _sourceid, _is_default, _is_many, _subcategory, coalesce(_title, ''), coalesce(_value, ''),
+      coalesce(_description, ''), coalesce(_slave_value, ''))
+    RETURNING msv_id INTO v_id;
+  END IF;
+  RETURN QUERY SELECT * FROM jurist.module_setting_values WHERE msv_id = v_id;
+END
+$$;
+
+CREATE FUNCTION jurist.module_setting_value_drop(_id bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+BEGIN
+  IF EXISTS (SELECT 1 FROM jurist.suits s WHERE $1 IN (s.declarative_template, s.petitionary_template, s.attach_template)) THEN
+    RAISE EXCEPTION 'Шаблон указан в исках: он не удаляется';
+  END IF;
+  DELETE FROM jurist.module_setting_values WHERE msv_id = _id;
+  RETURN FOUND;
+END
+$$;
+
+------------------------------------------------------------------------------------------------------------------------
+-- Overheads (SuitService.11): the kinds (500's jurist.overhead_types; the system one is the state duty) and their
+-- costs in force from a date, by heat region (-1 all) and kind of statement ('all' both)
+
+CREATE TABLE jurist.overhead_costs (
+  ovc_id bigserial PRIMARY KEY,
+  ovc_ovt_id bigint NOT NULL,                           -- 500's jurist.overhead_types
+  ovc_heatregion_id bigint NOT NULL DEFAULT -1,
+  ovc_suit_type text NOT NULL DEFAULT 'all' CHECK (ovc_suit_type IN ('all', 'suit statement', 'writ statement')),
+  ovc_suit_percent numeric(6,2) NOT NULL DEFAULT 0,     -- a percent of a suit statement's price added to the cost
+  ovc_writ_percent numeric(6,2) NOT NULL DEFAULT 0,     -- and of a court order's
+  ovc_date_begin date NOT NULL,
+  ovc_value numeric(14,2) NOT NULL DEFAULT 0
+);
+
+-- The cost of an overhead for a claim (the price: debt and penalty) of a kind of statement in a heat region on a date:
+-- the state duty's by its scale; another's by its cost in force then (the region's own before the common one).
+CREATE FUNCTION jurist.overhead_cost(p_ovt_id bigint, p_sourceid bigint, p_suit_type text, p_date date, p_price numeric)
+RETURNS numeric LANGUAGE sql STABLE AS $$
+  SELECT CASE WHEN t.ovt_is_system THEN jurist.get_duty($3, $5, 0, $4)
+    ELSE coalesce((SELECT c.ovc_value + $5 * CASE WHEN $3 = 'writ statement' THEN c.ovc_writ_percent ELSE c.ovc_suit_percent END / 100
+                   FROM jurist.overhead_costs c
+                   WHERE c.ovc_ovt_id = $1 AND c.ovc_heatregion_id IN ($2, -1) AND c.ovc_suit_type IN ($3, 'all') AND c.ovc_date_begin <= $4
+                   ORDER BY c.ovc_heatregion_id = $2 DESC, c.ovc_suit_type = $3 DESC, c.ovc_date_begin DESC LIMIT 1), t.ovt_cost_value) END
+  FROM jurist.overhead_types t WHERE t.ovt_id = $1
+$$;
+
+-- The kinds of overheads with their costs for a claim (OverheadType).
+CREATE FUNCTION jurist.overhead_types_get(_sourceid bigint, _suit_type text, _date date, _debt numeric)
+RETURNS TABLE (ovt_id bigint, ovt_name text, ovt_out_string text, ovt_description text, ovt_cost_value numeric, ovt_cost_paid numeric,
+  ovt_is_system boolean)
+LANGUAGE sql STABLE AS $$
+  SELECT t.ovt_id, t.ovt_name, t.ovt_out_string, t.ovt_description, coalesce(jurist.overhead_cost(t.ovt_id, $1, $2, $3, $4), 0),
+    0::numeric, t.ovt_is_system
+  FROM jurist.overhead_types t ORDER BY t.ovt_is_system DESC, t.ovt_id
+$$;
+
+CREATE FUNCTION jurist.overhead_type_apply(_id bigint, _name text, _out_string text, _description text, _is_system boolean)
+RETURNS TABLE (ovt_id bigint, ovt_name text, ovt_out_string text, ovt_description text, ovt_cost_value numeric, ovt_cost_paid numeric,
+  ovt_is_system boolean)
+LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := _id;
+BEGIN
+  IF trim(coalesce(_name, '')) = '' THEN
+    RAISE EXCEPTION 'Не указано наименование вида накладных расходов';
+  END IF;
+  IF v_id > 0 THEN
+    UPDATE jurist.overhead_types t SET ovt_name = trim(_name), ovt_out_string = coalesce(_out_string, ''), ovt_description = coalesce(_description, '')
+    WHERE t.ovt_id = v_id;
+    IF NOT FOUND THEN
+      RAISE EXCEPTION 'Вид накладных расходов % не найден', v_id;
+    END IF;
+  ELSE
+    INSERT INTO jurist.overhead_types (ovt_id, ovt_name, ovt_out_string, ovt_description, ovt_is_system)
+    VALUES ((SELECT coalesce(max(t.ovt_id), 0) + 1 FROM jurist.overhead_types t), trim(_name), coalesce(_out_string, ''),
+      coalesce(_description, ''), false)
+    RETURNING jurist.overhead_types.ovt_id INTO v_id;
+  END IF;
+  RETURN QUERY SELECT t.ovt_id, t.ovt_name, t.ovt_out_string, t.ovt_description, t.ovt_cost_value, 0::numeric, t.ovt_is_system
+  FROM jurist.overhead_types t WHERE t.ovt_id = v_id;
+END
+$$;
+
+-- Drops a kind of overheads that no suit claims (never the state duty).
+CREATE FUNCTION jurist.overhead_type_drop(_id bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+BEGIN
+  IF (SELECT t.ovt_is_system FROM jurist.overhead_types t WHERE t.ovt_id = _id) THEN
+    RAISE EXCEPTION 'Государственная пошлина не удаляется';
+  END IF;
+  IF EXISTS (SELECT 1 FROM jurist.suit_overheads o WHERE o.sovc_ovt_id = _id) THEN
+    RAISE EXCEPTION 'Вид накладных расходов указан в исках: он не удаляется';
+  END IF;
+  DELETE FROM jurist.overhead_costs WHERE ovc_ovt_id = _id;
+  DELETE FROM jurist.overhead_types WHERE ovt_id = _id;
+  RETURN FOUND;
+END
+$$;
+
+-- The costs of a kind (those in force on the date in the region and kind of statement; all of them for 'all' and -1).
+CREATE FUNCTION jurist.overhead_costs_get(_ovt_id bigint, _date date, _sourceid bigint, _suit_type text)
+RETURNS SETOF jurist.overhead_costs LANGUAGE sql STABLE AS $$
+  SELECT * FROM jurist.overhead_costs c
+  WHERE c.ovc_ovt_id = $1 AND ($3 = -1 OR c.ovc_heatregion_id IN ($3, -1)) AND ($4 = 'all' OR c.ovc_suit_type IN ($4, 'all'))
+    AND ($3 = -1 AND $4 = 'all' OR c.ovc_date_begin <= $2)
+  ORDER BY c.ovc_heatregion_id, c.ovc_suit_type, c.ovc_date_begin
+$$;
+
+CREATE FUNCTION jurist.overhead_cost_apply(_id bigint, _ovt_id bigint, _sourceid bigint, _suit_type text, _suit_percent numeric,
+  _writ_percent numeric, _date date, _value numeric)
+RETURNS SETOF jurist.overhead_costs LANGUAGE plpgsql AS $$
+DECLARE
+  v_id bigint := _id;
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM jurist.overhead_types t WHERE t.ovt_id = _ovt_id) THEN
+    RAISE EXCEPTION 'Вид накладных расходов % не найден', _ovt_id;
+  END IF;
+  IF coalesce(_value, 0) < 0 OR coalesce(_suit_percent, 0) < 0 OR coalesce(_writ_percent, 0) < 0 THEN
+    RAISE EXCEPTION 'Стоимость не может быть меньше нуля';
+  END IF;
+  IF v_id > 0 THEN
+    UPDATE jurist.overhead_costs SET ovc_ovt_id = _ovt_id, ovc_heatregion_id = _sourceid, ovc_suit_type = _suit_type, ovc_suit_percent = _suit_percent,
+      ovc_writ_percent = _writ_percent, ovc_date_begin = _date, ovc_value = _value
+    WHERE ovc_id = v_id;
+    IF NOT FOUND THEN
+      RAISE EXCEPTION 'Стоимость % не найдена', v_id;
+    END IF;
+  ELSE
+    INSERT INTO jurist.overhead_costs (ovc_ovt_id, ovc_heatregion_id, ovc_suit_type, ovc_suit_percent, ovc_writ_percent, ovc_date_begin, ovc_value)
+    VALUES (_ovt_id, _sourceid, _suit_type, coalesce(_suit_percent, 0), coalesce(_writ_percent, 0), _date, coalesce(_value, 0))
+    RETURNING ovc_id INTO v_id;
+  END IF;
+  RETURN QUERY SELECT * FROM jurist.overhead_costs WHERE ovc_id = v_id;
+END
+$$;
+
+CREATE FUNCTION jurist.overhead_cost_drop(_id bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+BEGIN
+  DELETE FROM jurist.overhead_costs WHERE ovc_id = _id;
+  RETURN FOUND;
 END
 $$;
