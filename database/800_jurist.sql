@@ -61,7 +61,8 @@ SELECT f, t, k FROM (VALUES
   (9, 10, 'all'), (9, 8, 'all'), (10, 9, 'all'), (10, 11, 'writ statement'), (10, 13, 'suit statement'), (10, 15, 'writ statement'),
   (10, 16, 'writ statement'), (10, 19, 'all'), (10, 20, 'all'), (11, 21, 'all'), (12, 21, 'all'), (15, 14, 'writ statement'),
   (15, 17, 'writ statement'), (14, 18, 'writ statement'), (14, 17, 'writ statement'), (16, 18, 'writ statement'), (16, 17, 'writ statement'),
-  (17, 15, 'writ statement'), (17, 16, 'writ statement'), (18, 20, 'all'), (18, 19, 'all'), (19, 21, 'all'), (20, 21, 'all'),
+  (17, 15, 'writ statement'), (17, 16, 'writ statement'), (13, 19, 'suit statement'), (13, 20, 'suit statement'),
+  (13, 21, 'suit statement'), (18, 20, 'all'), (18, 19, 'all'), (19, 21, 'all'), (20, 21, 'all'),
   (21, 22, 'all'), (22, 23, 'all'),
   (13, 15, 'writ'), (13, 16, 'writ'), (15, 14, 'writ'), (15, 17, 'writ'), (14, 18, 'writ'), (14, 17, 'writ'), (16, 18, 'writ'),
   (16, 17, 'writ'), (17, 15, 'writ'), (17, 16, 'writ'), (18, 20, 'writ'), (18, 19, 'writ')) m(f, t, k);
@@ -513,7 +514,7 @@ $$;
 CREATE FUNCTION jurist.suit_fio(p_suit_id bigint)
 RETURNS text LANGUAGE sql STABLE AS $$
   SELECT coalesce((SELECT string_agg(d.fio, ', ' ORDER BY d.is_owner DESC, d.defendant_id) FROM jurist.suit_defendants d
-                   WHERE d.suit_id = $1 AND d.writ_id IS NULL), jurist.account_fio(s.account_id))
+                   WHERE d.suit_id = $1), jurist.account_fio(s.account_id))
   FROM jurist.suits s WHERE s.suit_id = $1
 $$;
 
@@ -1183,7 +1184,7 @@ BEGIN
     registration_end, registration_address, passport, birth_place, numerator_property, denominator_property, guardianships, is_manual)
   SELECT v_id, d.fio, d.birthday, d.physicalperson_id, d.is_owner, d.owner_begin, d.owner_end, d.registration_begin, d.registration_end,
     d.registration_address, d.passport, d.birth_place, d.numerator_property, d.denominator_property, d.guardianships, d.is_manual
-  FROM jurist.suit_defendants d WHERE d.suit_id = _suitid AND d.writ_id IS NULL ORDER BY d.defendant_id;
+  FROM jurist.suit_defendants d WHERE d.suit_id = _suitid ORDER BY d.defendant_id;
   UPDATE jurist.suits SET defendants_is_assigned = s.defendants_is_assigned WHERE suit_id = v_id;
   INSERT INTO jurist.suit_histories (suit_id, suit_state_id, state_change_date, comment, is_automaticaly)
   VALUES (_suitid, 99, current_date, format('Заменено исковым заявлением %s', v_id), true);
