@@ -2399,7 +2399,7 @@ CREATE TABLE jurist.overhead_costs (
 CREATE FUNCTION jurist.overhead_cost(p_ovt_id bigint, p_sourceid bigint, p_suit_type text, p_date date, p_price numeric)
 RETURNS numeric LANGUAGE sql STABLE AS $$
   SELECT CASE WHEN t.ovt_is_system THEN jurist.get_duty($3, $5, 0, $4)
-    ELSE coalesce((SELECT c.ovc_value + $5 * CASE WHEN $3 = 'writ statement' THEN c.ovc_writ_percent ELSE c.ovc_suit_percent END / 100
+    ELSE coalesce((SELECT round(c.ovc_value + $5 * CASE WHEN $3 = 'writ statement' THEN c.ovc_writ_percent ELSE c.ovc_suit_percent END / 100, 2)
                    FROM jurist.overhead_costs c
                    WHERE c.ovc_ovt_id = $1 AND c.ovc_heatregion_id IN ($2, -1) AND c.ovc_suit_type IN ($3, 'all') AND c.ovc_date_begin <= $4
                    ORDER BY c.ovc_heatregion_id = $2 DESC, c.ovc_suit_type = $3 DESC, c.ovc_date_begin DESC LIMIT 1), t.ovt_cost_value) END
