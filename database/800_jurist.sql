@@ -1066,18 +1066,17 @@ $$;
 -- A suit's defendants; without any set, those of the account on the suit's last day (defendant id -1).
 CREATE FUNCTION jurist.get_suit_defendants(_suitid bigint)
 RETURNS SETOF jurist.defendant LANGUAGE sql STABLE AS $$
-  SELECT d.defendant_id, d.suit_id, coalesce(d.writ_id, -1), coalesce(d.physicalperson_id, -1), d.fio, d.birth_place,
+  (SELECT d.defendant_id, d.suit_id, coalesce(d.writ_id, -1), coalesce(d.physicalperson_id, -1), d.fio, d.birth_place,
     coalesce((SELECT p.working_place FROM public.physical_persons p WHERE p.physicalpersonid = d.physicalperson_id), ''), d.is_owner,
     d.owner_begin, d.owner_end, d.registration_begin, d.registration_end, d.registration_address, d.passport, d.numerator_property::bigint,
     d.denominator_property::bigint, d.guardianships, d.is_manual, d.modification_time, d.modifier
-  FROM jurist.suit_defendants d WHERE d.suit_id = $1
+  FROM jurist.suit_defendants d WHERE d.suit_id = $1 ORDER BY d.defendant_id)
   UNION ALL
   SELECT -1, s.suit_id, -1, a.physicalperson_id, a.fio, a.birth_place, a.working_place, a.is_owner, a.owner_begin, a.owner_end,
     a.registration_begin, a.registration_end, a.registration_address, a.passport, a.numerator_property, a.denominator_property,
     a.guardianships, a.is_manual, a.defendant_modification_time, a.defendant_modifier
   FROM jurist.suits s CROSS JOIN LATERAL jurist.account_defendants(s.account_id, s.period_end, true, false) a
   WHERE s.suit_id = $1 AND NOT EXISTS (SELECT 1 FROM jurist.suit_defendants d WHERE d.suit_id = $1)
-  ORDER BY 1 = -1, 1
 $$;
 
 -- Deletes a suit made by mistake (before its duty is paid): it is kept, in the state "deleted", with the reason.

@@ -58,7 +58,9 @@ UPDATE jurist.suits SET court_department_id = 3201, suit_type = 'writ statement'
 UPDATE jurist.suits SET court_department_id = 3201 WHERE suit_id = 3;
 UPDATE jurist.suit_defendants SET physicalperson_id = 1, is_owner = true, numerator_property = 1, denominator_property = 2
 WHERE fio = 'Сидоров Пётр Иванович';
-UPDATE jurist.suit_defendants SET is_owner = true, numerator_property = 1, denominator_property = 2 WHERE fio = 'Сидорова Анна Викторовна';
+INSERT INTO public.physical_persons (physicalpersonid, surname, name, middlename, birthday) VALUES (3202, 'Сидорова', 'Анна', 'Викторовна', '1978-11-02');
+UPDATE jurist.suit_defendants SET physicalperson_id = 3202, is_owner = true, numerator_property = 1, denominator_property = 2
+WHERE fio = 'Сидорова Анна Викторовна';
 UPDATE jurist.suits SET defendants_is_assigned = true;
 INSERT INTO jurist.suit_overheads (sovc_suit_id, sovc_ovt_id, sovc_amount) SELECT s.suit_id, 14, s.suit_duty FROM jurist.suits s;
 INSERT INTO jurist.suit_histories (suit_id, suit_state_id, state_change_date, value_date, comment, is_automaticaly) VALUES

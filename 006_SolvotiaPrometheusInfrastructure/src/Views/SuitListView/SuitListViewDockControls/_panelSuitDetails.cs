@@ -87,6 +87,8 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewD
             // PropertyGrid has no public splitter setting, so its private gridView field and its
             // GetLabelWidth and MoveSplitterTo members are reached by reflection.
             FieldInfo field = type.GetField("gridView", BindingFlags.NonPublic | BindingFlags.Instance);
+            // Mono's PropertyGrid has no such field: its splitter stays where it is.
+            if (field == null) return;
             object gridViewControl = field.GetValue(pgSuit);
             Type ControlType = gridViewControl.GetType();
             int curSpliterPosition = (int)ControlType.InvokeMember("GetLabelWidth", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, gridViewControl, null);
