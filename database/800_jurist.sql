@@ -746,7 +746,8 @@ CREATE TYPE jurist.debtor_row AS (accountid bigint, account_formatted text, addr
   overdue_waste numeric, overdue_no_waste numeric, tekschy numeric, is_closed boolean, in_debt_list boolean, flat_comment text,
   free_month_count integer);
 
--- An account's debt of a group on a date: all of it and its months; what no suit claims ("empty"); what was imported
+-- An account's debt of a group on a date: all of it and its months; what no suit claims, but the current ("empty",
+-- free_month_count its months); what was imported
 -- (the months before the program's start); current, overdue and dead, worked by suits or not (with p_include_dead
 -- the dead debt counts as overdue); the balance of all charges and payments; the last month its suits claim.
 CREATE FUNCTION jurist.debtor_row(p_accountid bigint, p_servicegroupid bigint, p_date date, p_include_dead boolean DEFAULT false)
@@ -754,7 +755,7 @@ RETURNS jurist.debtor_row LANGUAGE sql STABLE AS $$
   WITH m AS (SELECT d.*, d.is_dead AND NOT $4 AS dead FROM jurist.debt_months($1, $2, $3) d)
   SELECT a.accountid, jurist.account_number(a.accountid, $2), jurist.account_address(a.accountid), jurist.account_fio(a.accountid),
     (SELECT count(*)::integer FROM m), (SELECT coalesce(sum(m.debt), 0) FROM m WHERE m.month < version.get_start_prometheus()),
-    (SELECT coalesce(sum(m.debt), 0) FROM m WHERE m.suit_id IS NULL), (SELECT coalesce(sum(m.debt), 0) FROM m),
+    (SELECT coalesce(sum(m.debt), 0) FROM m WHERE m.suit_id IS NULL AND NOT m.is_current), (SELECT coalesce(sum(m.debt), 0) FROM m),
     coalesce((SELECT min(m.month) FROM m), date_trunc('month', $3)::date),
     coalesce((SELECT (max(m.month) + interval '1 month - 1 day')::date FROM m), (date_trunc('month', $3) + interval '1 month - 1 day')::date),
     $2, coalesce((SELECT g.name FROM settings.service_groups g WHERE g.servicegroupid = $2), ''),
@@ -769,7 +770,7 @@ RETURNS jurist.debtor_row LANGUAGE sql STABLE AS $$
     (SELECT coalesce(sum(m.debt), 0) FROM m WHERE m.is_current),
     a.closed IS NOT NULL, EXISTS (SELECT 1 FROM jurist.debt_list l JOIN public.account_full_numbers n ON n.sourceid = l.sourceid
       AND n.accountid = l.accountid AND n.servicegroupid = $2 WHERE l.accountid = $1),
-    a.time_comment, (SELECT count(*)::integer FROM m WHERE m.suit_id IS NULL)
+    a.time_comment, (SELECT count(*)::integer FROM m WHERE m.suit_id IS NULL AND NOT m.is_current)
   FROM public.accounts a WHERE a.accountid = $1
 $$;
 
@@ -981,7 +982,8 @@ $$;
 -- hot water parts), the share claimed, what was paid of the debt and the penalty before (an old suit's), the penalty,
 -- the state, the type, the day it is made (today unless p_use_create_date), who makes it, the comment, the overheads
 -- claimed ("id = <overhead type>~ ovt_cost_value = …~ ovt_cost_paid = …": their sum is the duty) and the statement's
--- templates; the history gets its first state. Returns the suit's id.
+-- templates; the history gets its first state. The court is the nearest sector that serves the account's address: a
+-- magistrate's for a court order or a claim of up to 50 000 roubles, else a district court. Returns the suit's id.
 CREATE FUNCTION jurist.create_suit(_accountid bigint, _servicegroupid bigint, _start date, _end date, _count_month integer, debt numeric[],
   _numerator integer, _denominator integer, _paid numeric, _penalty numeric, _paid_penalty numeric, _suit_state_id bigint, _suit_type text,
   _create_date date, _use_create_date boolean, _user text, _note text, p_overheads_str text[], _declarative bigint, _petitionary bigint,
@@ -1016,6 +1018,12 @@ BEGIN
     nullif(_declarative, -1), nullif(_petitionary, -1), nullif(_attach, -1), coalesce(_note, ''), v_made,
     coalesce(nullif(_user, ''), session_user), coalesce(nullif(_user, ''), session_user))
   RETURNING suit_id INTO v_id;
+  UPDATE jurist.suits s SET court_department_id = (SELECT j.js_id FROM jurist.judicial_sector_get_by_account(_accountid) WITH ORDINALITY j
+      JOIN jurist.judicial_sector_type t ON t.jst_id = j.js_type_id
+    ORDER BY CASE WHEN s.suit_type = 'writ statement' OR s.suit_debt + s.suit_penalty <= 50000 THEN t.jst_is_peace ELSE t.jst_is_district END DESC,
+      j.ordinality
+    LIMIT 1)
+  WHERE s.suit_id = v_id;
   INSERT INTO jurist.suit_overheads (sovc_suit_id, sovc_ovt_id, sovc_amount, sovc_paid)
   SELECT v_id, jurist.parsed(o, 'id')::bigint, sum(coalesce(jurist.parsed_number(jurist.parsed(o, 'ovt_cost_value')), 0)),
     sum(coalesce(jurist.parsed_number(jurist.parsed(o, 'ovt_cost_paid')), 0))

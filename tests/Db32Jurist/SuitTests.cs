@@ -29,7 +29,7 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 var list = ScreenWorld.Find<ObjectListView>(registry, "dlvSuits");
                 Assert.Equal(new[] { "3 Документы готовы 9800.00", "2 Передано исполнителю 13600.00", "1 Получен исполнительный лист 38250.30" },
                     list.Objects.Cast<Suit>().Select(s => s.SuitId + " " + s.SuitState + " " + s.Balance.ToString(CultureInfo.InvariantCulture)));
-                ScreenWorld.Find<TextBox>(registry, "textBoxSuitFilterData").Text = "кузнецов";
+                ScreenWorld.Find<TextBox>(registry, "textBoxSuitFilterData").Text = "2-2210";
                 ScreenWorld.Find<RadioButton>(registry, "rbiDisabled").Checked = true;
                 ScreenWorld.Click(registry, "btnSearch");
                 Assert.Equal(new[] { 2L }, list.Objects.Cast<Suit>().Select(s => s.SuitId));
