@@ -114,5 +114,49 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 Assert.Equal(new[] { suit }, suits.GetWorkingSuitsByAccountId(DebtorWorld.Account, 1, true).Select(s => s.suit_id));
             }
         }
+
+        [Fact]
+        public void ACourtDecisionSetsWhatTheSuitClaimsItsWritAndStatesFollowAndRemovingItGivesTheClaimBack()
+        {
+            using (new DebtorWorld())
+            {
+                SuitService suits = NewSuitService();
+                long suit = suits.CreateSuit(new SuitCreateOptions
+                {
+                    suit = new Suit { AccountId = DebtorWorld.Account, ServiceGroupId = 1, PaymentPeriodStart = new DateTime(2023, 8, 1), PaymentPeriodEnd = new DateTime(2024, 4, 30),
+                                      DebtMonthCount = 9, DebtSum = 13500, Penalty = 900, SuitStateId = 1 },
+                    suit_type = Suit.SuitTypeSuitStatement, suit_create_user = "lawyer", numerator = 1, denominator = 1
+                });
+                Func<string> claim = () => { Suit s = suits.GetSuit(suit); return string.Join(" ", s.DebtSum, s.Penalty, s.PaymentPeriodEnd.ToString("yyyy-MM-dd"), s.NumberCaseCourt, s.SuitState); };
+                foreach (string state in new[] { "documents ready", "state tax paid", "documents in court" })
+                    suits.ApplySuitHistory(new SuitHistory { history_suit_id = suit, history_suit_state_id = suits.GetSuitsStates().Single(st => st.str_id == state).suit_state_id });
+                Assert.Equal(new[] { "obtained court decision", "suit denied", "refuse accept statement", "terminate of proceed" }.OrderBy(s => s),
+                    suits.GetSuitNextStates(suit).Select(st => st.str_id).OrderBy(s => s));
+
+                long decision = suits.ApplyCourtDecision(new SuitCourtDecision
+                {
+                    decision_suit_id = suit, decision_date_court = new DateTime(2024, 9, 2), decision_date_receipt = new DateTime(2024, 9, 12), decision_type_id = 2,
+                    decision_punishment_type_id = 1, decision_debt = 12000.5m, decision_duty = 580, decision_penalty = 300, decision_begin_month = new DateTime(2023, 8, 1),
+                    decision_end_month = new DateTime(2024, 3, 1), decision_number_case_court = "2-512/2024"
+                }.parsing_string);
+                Assert.Equal("12000.50 300.00 2024-03-31 2-512/2024 Получено решение суда", claim());
+                Assert.Equal("Удовлетворить частично", suits.GetCourtOnSuitInfo(suit).court_decision);
+
+                var writ = new WritOfExecutory { suit_id = suit, writ_full_number = "ФС № 045678", writ_begin_debt = new DateTime(2023, 8, 1), writ_end_debt = new DateTime(2024, 3, 31),
+                                                 writ_debt = 12000.5m, writ_duty = 580, writ_penalty = 300, writ_date_receipt = new DateTime(2024, 10, 1) };
+                writ.writ_histories.Add(new SuitHistory { history_suit_id = suit, history_suit_state_id = suits.GetSuitsStates(true).Single(st => st.str_id == "obtained writ of execution").suit_state_id });
+                WritOfExecutory saved = suits.ApplyWritOfExecutory(writ);
+                Assert.Equal("ФС № 045678 Получен исполнительный лист 12000.50", string.Join(" ", saved.writ_full_number, saved.writ_state_caption, saved.writ_debt_balance));
+                Assert.True(suits.DropWrit(suit, saved.writ_id));
+                Assert.Empty(suits.GetSuitExecutionWrits(suit, true));
+
+                SuitCourtDecision current = suits.GetSuitCourtDecision(suit, true);
+                Assert.Equal(decision, current.decision_id);
+                current.decision_removed = true;
+                suits.ApplyCourtDecision(current.parsing_string);
+                Assert.Equal("13500.00 900.00 2024-04-30 2-512/2024 Документы в суде", claim());
+                Assert.Null(suits.GetSuitCourtDecision(suit, true));
+            }
+        }
     }
 }
