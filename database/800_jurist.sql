@@ -352,6 +352,18 @@ RETURNS text LANGUAGE sql STABLE AS $$
     WHERE n.accountid = $1 AND ($2 = -1 OR n.servicegroupid = $2) ORDER BY n.servicegroupid LIMIT 1), '')
 $$;
 
+-- Deletes the row of a table by its key; whether it was there.
+CREATE FUNCTION jurist.drop_row(p_table regclass, p_key text, p_id bigint)
+RETURNS boolean LANGUAGE plpgsql AS $$
+DECLARE
+  n integer;
+BEGIN
+  EXECUTE format('DELETE FROM %s WHERE %I = $1', p_table, p_key) USING p_id;
+  GET DIAGNOSTICS n = ROW_COUNT;
+  RETURN n > 0;
+END
+$$;
+
 ------------------------------------------------------------------------------------------------------------------------
 -- Debts
 
@@ -1609,8 +1621,7 @@ BEGIN
   IF EXISTS (SELECT 1 FROM jurist.suits s WHERE s.court_department_id = _id) THEN
     RAISE EXCEPTION 'Судебный участок указан в исках: он не удаляется';
   END IF;
-  DELETE FROM jurist.judicial_sectors WHERE js_id = _id;
-  RETURN FOUND;
+  RETURN jurist.drop_row('jurist.judicial_sectors', 'js_id', _id);
 END
 $$;
 
@@ -1640,12 +1651,7 @@ END
 $$;
 
 CREATE FUNCTION jurist.judicial_sector_address_link_drop(_id bigint)
-RETURNS boolean LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM jurist.judicial_sector_address_links WHERE addrlink_id = _id;
-  RETURN FOUND;
-END
-$$;
+RETURNS boolean LANGUAGE sql AS $$ SELECT jurist.drop_row('jurist.judicial_sector_address_links', 'addrlink_id', $1) $$;
 
 -- The sectors (of a kind) that serve an account's address: linked to it or to an address above it, the nearest first.
 CREATE FUNCTION jurist.judicial_sector_get_by_account(_accountid bigint, _typeid bigint DEFAULT -1)
@@ -2301,12 +2307,7 @@ END
 $$;
 
 CREATE FUNCTION jurist.module_setting_category_drop(_id bigint)
-RETURNS boolean LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM jurist.module_setting_categories WHERE msc_id = _id;
-  RETURN FOUND;
-END
-$$;
+RETURNS boolean LANGUAGE sql AS $$ SELECT jurist.drop_row('jurist.module_setting_categories', 'msc_id', $1) $$;
 
 -- A category's values in a heat region (of a sub-category, when given: then, with p_default_only, of a sub-category
 -- with many values only its default one).
@@ -2381,8 +2382,7 @@ BEGIN
   IF EXISTS (SELECT 1 FROM jurist.suits s WHERE $1 IN (s.declarative_template, s.petitionary_template, s.attach_template)) THEN
     RAISE EXCEPTION 'Шаблон указан в исках: он не удаляется';
   END IF;
-  DELETE FROM jurist.module_setting_values WHERE msv_id = _id;
-  RETURN FOUND;
+  RETURN jurist.drop_row('jurist.module_setting_values', 'msv_id', _id);
 END
 $$;
 
@@ -2461,8 +2461,7 @@ BEGIN
     RAISE EXCEPTION 'Вид накладных расходов указан в исках: он не удаляется';
   END IF;
   DELETE FROM jurist.overhead_costs WHERE ovc_ovt_id = _id;
-  DELETE FROM jurist.overhead_types WHERE ovt_id = _id;
-  RETURN FOUND;
+  RETURN jurist.drop_row('jurist.overhead_types', 'ovt_id', _id);
 END
 $$;
 
@@ -2504,9 +2503,4 @@ END
 $$;
 
 CREATE FUNCTION jurist.overhead_cost_drop(_id bigint)
-RETURNS boolean LANGUAGE plpgsql AS $$
-BEGIN
-  DELETE FROM jurist.overhead_costs WHERE ovc_id = _id;
-  RETURN FOUND;
-END
-$$;
+RETURNS boolean LANGUAGE sql AS $$ SELECT jurist.drop_row('jurist.overhead_costs', 'ovc_id', $1) $$;
