@@ -3,7 +3,7 @@
 -- defendants, court decisions and writs, the debtors' list, the judicial sectors, the reservations, the joins of
 -- persons, the write-off links. The suits, defendants, enforcement proceedings and suit payments are 070's tables.
 -- An account's debt is its charges (400) less its payments (500, scopes 1, 3, 6), the payments paying the oldest
--- months first; the penalty is 090's. Parameters are named as the calling code names its NpgsqlParameters.
+-- months first; the penalty is 090's. A function takes its arguments by position, in the order its callers add them.
 CREATE SCHEMA IF NOT EXISTS jurist;
 
 ------------------------------------------------------------------------------------------------------------------------
@@ -1244,13 +1244,25 @@ RETURNS SETOF jurist.suit_states LANGUAGE sql STABLE AS $$
   SELECT * FROM jurist.suit_states WHERE NOT $1 OR from_ex_writ ORDER BY suit_state_id
 $$;
 
--- The states a suit may move to from its state now (those of its type); of a writ, those of writs.
+-- The states a suit may move to from its state now (those of its type); of an enforcement proceeding of it (810's
+-- proceeding_state_id), given, and of a writ, those of writs.
 CREATE FUNCTION jurist.get_suit_next_states(_suitid bigint, _enforcementid bigint DEFAULT -1)
-RETURNS SETOF jurist.suit_states LANGUAGE sql STABLE AS $$
-  SELECT st.* FROM jurist.suits s JOIN jurist.suit_state_moves m ON m.from_state_id = s.suit_state_id AND m.suit_type IN ('all', s.suit_type)
+RETURNS SETOF jurist.suit_states LANGUAGE plpgsql STABLE AS $$
+BEGIN
+  IF _enforcementid > 0 THEN
+    RETURN QUERY SELECT st.* FROM jurist.enforcement_proceedings e
+      JOIN jurist.suit_state_moves m ON m.from_state_id = e.proceeding_state_id AND m.suit_type = 'writ'
+      JOIN jurist.suit_states st ON st.suit_state_id = m.to_state_id
+    WHERE e.proceeding_id = _enforcementid AND e.suit_id = _suitid
+    ORDER BY st.suit_state_id;
+    RETURN;
+  END IF;
+  RETURN QUERY SELECT st.* FROM jurist.suits s JOIN jurist.suit_state_moves m ON m.from_state_id = s.suit_state_id
+      AND m.suit_type IN ('all', s.suit_type)
     JOIN jurist.suit_states st ON st.suit_state_id = m.to_state_id
-  WHERE s.suit_id = $1
-  ORDER BY st.suit_state_id
+  WHERE s.suit_id = _suitid
+  ORDER BY st.suit_state_id;
+END
 $$;
 
 CREATE FUNCTION jurist.get_writ_next_states(_writid bigint)
