@@ -1291,15 +1291,34 @@ RETURNS SETOF jurist.history_row LANGUAGE sql STABLE AS $$
   ORDER BY h.history_id
 $$;
 
--- A suit's history (its own entries), a writ's.
+-- The enforcement proceedings (070's, 810 extends them) of a suit's own court order (p_writ_id NULL) or of a writ, as
+-- history entries of the type 'enforcement_proceeding' (history_id the proceeding's id), which SuitService replaces by
+-- the proceedings themselves.
+CREATE FUNCTION jurist.proceeding_history_rows(p_suit_id bigint, p_writ_id bigint)
+RETURNS SETOF jurist.history_row LANGUAGE sql STABLE AS $$
+  SELECT e.proceeding_id, e.suit_id, coalesce(e.proceeding_writ_id, -1), e.proceeding_state_id,
+    CASE WHEN e.proceeding_writ_id IS NULL THEN st.description_writ ELSE st.description END, 'enforcement_proceeding'::text,
+    e.proceeding_event_date, e.proceeding_event_user, e.proceeding_date_change, e.proceeding_comment, 'Исполнитель:'::text,
+    e.proceeding_performer_id, ''::text, 'Фактическая дата передачи:'::text, e.proceeding_date_transfer, false, e.proceeding_removed,
+    e.proceeding_date_removed, e.proceeding_user_removed, e.proceeding_debt, e.proceeding_penalty, e.proceeding_duty
+  FROM jurist.enforcement_proceedings e JOIN jurist.suit_states st ON st.suit_state_id = e.proceeding_state_id
+  WHERE CASE WHEN $2 IS NULL THEN e.suit_id = $1 AND e.proceeding_writ_id IS NULL ELSE e.proceeding_writ_id = $2 END
+  ORDER BY e.proceeding_id
+$$;
+
+-- A suit's history (its own entries and the proceedings of its court order), a writ's (with its proceedings).
 CREATE FUNCTION jurist.get_suit_histories(_suitid bigint)
 RETURNS SETOF jurist.history_row LANGUAGE sql STABLE AS $$
   SELECT * FROM jurist.history_rows(ARRAY(SELECT h.history_id FROM jurist.suit_histories h WHERE h.suit_id = $1 AND h.writ_id IS NULL))
+  UNION ALL
+  SELECT * FROM jurist.proceeding_history_rows($1, NULL)
 $$;
 
 CREATE FUNCTION jurist.get_writ_histories(_writid bigint)
 RETURNS SETOF jurist.history_row LANGUAGE sql STABLE AS $$
   SELECT * FROM jurist.history_rows(ARRAY(SELECT h.history_id FROM jurist.suit_histories h WHERE h.writ_id = $1))
+  UNION ALL
+  SELECT * FROM jurist.proceeding_history_rows(-1, $1)
 $$;
 
 -- Adds (history_id -1) or changes an entry of a suit's or a writ's history from the text the program builds

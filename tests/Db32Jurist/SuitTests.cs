@@ -48,7 +48,7 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 Assert.Equal("Дело № 2-1045/2023, решение - Удовлетворить полностью", branch("tnCourtDecision")[0]);
                 Assert.EndsWith(" - ФС № 012345678", branch("tnWwritOfExecution")[0]);
                 Assert.Equal(new[] { "Создан", "Госпошлина оплачена", "Документы в суде", "Получено решение суда", "Получен исполнительный лист" },
-                    branch("tnSuitHistory").Select(text => text.Substring(text.IndexOf(" - ") + 3)));
+                    branch("tnSuitHistory").Select(text => text.Substring(text.IndexOf(" - ") + 3)).Take(5));
                 Assert.Equal(new[] { "38,250.30", "1,740.00", "3,120.45" }, new[] { "tbSuitDebtBalance", "tbSuitDutyBalance", "tbSuitPenaltyBalance" }
                     .Select(name => ScreenWorld.Find<TextBox>(suit, name).Text));
 
