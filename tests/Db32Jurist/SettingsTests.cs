@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
@@ -9,7 +10,8 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
 {
     /// <summary>
     /// Юрист › Настройки модуля «Юрист» on the sample settings: the menu of the panels, the general panel's categories of
-    /// the heat region with their values, a value changed and saved.
+    /// the heat region with their values, a value changed and saved; the overhead costs' panel with its types and rates,
+    /// a type left without its text refused, a rate added and deleted.
     /// </summary>
     public class SettingsTests
     {
@@ -37,6 +39,49 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 world.Scalar("UPDATE jurist.module_setting_values SET msv_value = 'ООО «Энская теплосеть»' WHERE msv_sub_category = 'company'");
             });
             Assert.Empty(dialogs.Closed);
+        }
+    
+        [Fact]
+        public void TheOverheadCostsListTheirTypesAndRatesAndARateIsAddedAndDeletedButATypeWithoutItsTextIsRefused()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = world.Open("SuitWorkItemController", "JuristEditorSettingsView");
+                screen.Controls.Find("pnSettingsMenu", true).Single().Controls.OfType<RadioButton>().Single(button => button.Text == "Накладные расходы").Checked = true;
+                Application.DoEvents();
+                var catalog = ScreenWorld.Find<ObjectListView>(screen, "olvCatalog");
+                Assert.Equal(new[] { "Госпошлина", "Почтовые расходы", "Выписка из ЕГРН" },
+                    catalog.Objects.Cast<OverheadType>().Select(type => type.ovt_name));
+                catalog.SelectObject(catalog.Objects.Cast<OverheadType>().Single(type => type.ovt_id == 15));
+                Application.DoEvents();
+                var rates = ScreenWorld.Find<ObjectListView>(screen, "olvCostValues");
+                Assert.Equal(new[] { "all 120.00" }, rates.Objects.Cast<OverheadCosts>().Select(rate => rate.ovc_suit_type + " " + rate.ovc_value.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+
+                ScreenWorld.Find<TextBox>(screen, "tbOutString").Text = "";
+                ScreenWorld.Click(screen, "btSaveCost");
+                Assert.Equal("почтовые расходы", world.Scalar("SELECT ovt_out_string FROM jurist.overhead_types WHERE ovt_id = 15"));
+                ScreenWorld.Click(screen, "btReturnCost");
+                Assert.Equal("почтовые расходы", ScreenWorld.Find<TextBox>(screen, "tbOutString").Text);
+
+                ScreenWorld.Click(screen, "btNewValue");
+                ScreenWorld.Find<ComboBox>(screen, "cbHeatRegionZone").SelectedIndex = 0;
+                ScreenWorld.Find<RadioButton>(screen, "rbSuitTypeWrit").Checked = true;
+                ((dynamic)screen.Controls.Find("neWritPart", true).Single()).Value = 50m;
+                ScreenWorld.Find<DateTimePicker>(screen, "dtpBegin").Value = new DateTime(2024, 1, 1);
+                ((dynamic)screen.Controls.Find("neCostValue", true).Single()).Value = 95.5m;
+                ScreenWorld.Click(screen, "btSaveValue");
+                Assert.Equal("-1 writ statement 0.00 50.00 2024-01-01 95.50", world.Scalar(
+                    "SELECT concat_ws(' ', ovc_heatregion_id, ovc_suit_type, ovc_suit_percent, ovc_writ_percent, ovc_date_begin, ovc_value) FROM jurist.overhead_costs WHERE ovc_ovt_id = 15 AND ovc_value = 95.5"));
+                Assert.Equal(2, rates.Objects.Cast<OverheadCosts>().Count());
+                rates.SelectObject(rates.Objects.Cast<OverheadCosts>().Single(rate => rate.ovc_value == 95.5m));
+                Application.DoEvents();
+                ScreenWorld.Click(screen, "btDropValue");
+                Assert.Equal(0L, world.Scalar("SELECT count(*) FROM jurist.overhead_costs WHERE ovc_ovt_id = 15 AND ovc_value = 95.5"));
+                Assert.Single(rates.Objects.Cast<OverheadCosts>());
+            });
+            Assert.Equal(new[] { "Ошибка данных", "Выполнено", "Информация" }, dialogs.Closed);
+            Assert.Equal(new[] { "Обнаружены ошибки:" + Environment.NewLine + "- не указан шаблон строки в заявлении на взыскание задолженности",
+                "Значение сохранено!", "Удаление завершено." }, dialogs.Texts);
         }
     }
 }
