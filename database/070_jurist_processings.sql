@@ -24,11 +24,27 @@ CREATE TABLE jurist.suit_defendants (
   birthday date
 );
 
--- The enforcement proceedings (ИП) that bailiffs opened on a suit's writ, by their number.
+-- The enforcement proceedings (ИП) that bailiffs opened on a suit's writ, by their number, with the lawyers' work on
+-- them (810_jurist.sql): the writ (800's jurist.execution_writs; NULL for the suit's own court order), the state,
+-- who recovers (500's jurist.sanction_types) and the amounts handed over for recovery.
 CREATE TABLE jurist.enforcement_proceedings (
   proceeding_id bigserial PRIMARY KEY,
   suit_id bigint NOT NULL REFERENCES jurist.suits ON DELETE CASCADE,
-  proceeding_number text NOT NULL
+  proceeding_number text NOT NULL DEFAULT '',
+  proceeding_writ_id bigint,
+  proceeding_state_id bigint NOT NULL DEFAULT 13,       -- 800's jurist.suit_states of a writ (12..17)
+  proceeding_performer_id bigint NOT NULL DEFAULT -1,
+  proceeding_date_change date NOT NULL DEFAULT current_date,     -- the date of the state
+  proceeding_date_transfer date NOT NULL DEFAULT current_date,   -- the day the document was handed over
+  proceeding_debt numeric(14,2) NOT NULL DEFAULT 0,
+  proceeding_penalty numeric(14,2) NOT NULL DEFAULT 0,
+  proceeding_duty numeric(14,2) NOT NULL DEFAULT 0,
+  proceeding_comment text NOT NULL DEFAULT '',
+  proceeding_removed boolean NOT NULL DEFAULT false,
+  proceeding_date_removed date,
+  proceeding_user_removed text NOT NULL DEFAULT '',
+  proceeding_event_date timestamp NOT NULL DEFAULT localtimestamp,
+  proceeding_event_user text NOT NULL DEFAULT session_user
 );
 
 -- What was paid off a suit.
