@@ -32,7 +32,7 @@ CREATE TABLE jurist.enforcement_proceedings (
   suit_id bigint NOT NULL REFERENCES jurist.suits ON DELETE CASCADE,
   proceeding_number text NOT NULL DEFAULT '',
   proceeding_writ_id bigint,
-  proceeding_state_id bigint NOT NULL DEFAULT 13,       -- 800's jurist.suit_states of a writ (12..17)
+  proceeding_state_id bigint,                           -- 800's jurist.suit_states (a writ's), NULL not set yet
   proceeding_performer_id bigint NOT NULL DEFAULT -1,
   proceeding_date_change date NOT NULL DEFAULT current_date,     -- the date of the state
   proceeding_date_transfer date NOT NULL DEFAULT current_date,   -- the day the document was handed over

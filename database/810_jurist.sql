@@ -28,6 +28,12 @@ RETURNS TABLE (debt numeric, penalty numeric, duty numeric) LANGUAGE sql STABLE 
   WHERE s.suit_id = $1
 $$;
 
+-- The ids of suit states by their str_id (800's jurist.suit_states).
+CREATE FUNCTION jurist.state_ids(VARIADIC p_str_ids text[])
+RETURNS bigint[] LANGUAGE sql STABLE AS $$
+  SELECT coalesce(array_agg(st.suit_state_id), '{}') FROM jurist.suit_states st WHERE st.str_id = ANY ($1)
+$$;
+
 -- The state of a court document: a writ's own, else the suit's.
 CREATE FUNCTION jurist.document_state(p_suit_id bigint, p_writ_id bigint)
 RETURNS bigint LANGUAGE sql STABLE AS $$
@@ -144,20 +150,20 @@ $$;
 -- for one performer (a sanction type) of a heat region, printed as statements and handed over. A register moves
 -- through the statuses of its performer's kind: the bailiffs' (type 8) Сформирован, Передан исполнителю, Открыто
 -- исполнительное производство; the others' Сформирован, Передан на удержание. Handing the documents over opens an
--- enforcement proceeding of each (state 13 to the bailiffs, 15 on hold elsewhere, 14 once the bailiffs opened it).
+-- enforcement proceeding of each (submitted to the bailiffs, or passed on hold elsewhere; the bailiffs' opened).
 
 CREATE TABLE jurist.enforcement_proceedings_register_statuses (
   status_id bigint PRIMARY KEY,
   status_description text NOT NULL,
   ossp_prior bigint, ossp_next bigint,                  -- its neighbours for the bailiffs (NULL: not theirs; -1 none)
   other_prior bigint, other_next bigint,                -- and for the other performers
-  proceeding_state_id bigint                            -- the state the register's documents get (800's suit_states)
+  proceeding_state text                                  -- the state the register's documents get (800's suit_states.str_id)
 );
 INSERT INTO jurist.enforcement_proceedings_register_statuses VALUES
   (1, 'Сформирован', -1, 2, -1, 4, NULL),
-  (2, 'Передан исполнителю', 1, 3, NULL, NULL, 13),
-  (3, 'Открыто исполнительное производство', 2, -1, NULL, NULL, 14),
-  (4, 'Передан на удержание', NULL, NULL, 1, -1, 15);
+  (2, 'Передан исполнителю', 1, 3, NULL, NULL, 'submitted to executive'),
+  (3, 'Открыто исполнительное производство', 2, -1, NULL, NULL, 'executory process open'),
+  (4, 'Передан на удержание', NULL, NULL, 1, -1, 'passed on hold');
 
 CREATE TABLE jurist.enforcement_proceedings_registers (
   epr_id bigserial PRIMARY KEY,
@@ -313,7 +319,8 @@ BEGIN
         coalesce((SELECT e.proceeding_id FROM jurist.enforcement_proceedings e WHERE e.proceeding_id = lk.link_proceeding_id
                   AND NOT e.proceeding_removed), -1),
         p_date, coalesce(reg.epr_transfer_date, p_date), lk.link_suit_id, coalesce(lk.link_writ_id, -1),
-        (SELECT proceeding_state_id FROM jurist.enforcement_proceedings_register_statuses WHERE status_id = new_status),
+        (SELECT st.suit_state_id FROM jurist.enforcement_proceedings_register_statuses r JOIN jurist.suit_states st
+         ON st.str_id = r.proceeding_state WHERE r.status_id = new_status),
         reg.epr_type_id, coalesce(lk.link_debt, b.debt), coalesce(lk.link_penalty, b.penalty), coalesce(lk.link_duty, b.duty),
         'Реестр № ' || p_id, false,
         ARRAY[coalesce((SELECT d.defendant_id FROM jurist.suit_defendants d WHERE d.suit_id = lk.link_suit_id
@@ -839,7 +846,7 @@ LANGUAGE sql STABLE AS $$
   JOIN jurist.suits s ON s.suit_id = e.suit_id
   LEFT JOIN jurist.execution_writs w ON w.writ_id = e.proceeding_writ_id
   CROSS JOIN LATERAL jurist.document_balance(s.suit_id, e.proceeding_writ_id) b
-  WHERE NOT e.proceeding_removed AND e.proceeding_performer_id = 8 AND e.proceeding_state_id IN (13, 14)
+  WHERE NOT e.proceeding_removed AND e.proceeding_performer_id = 8 AND e.proceeding_state_id = ANY (jurist.state_ids('submitted to executive', 'executory process open'))
     AND s.suit_state_id <> 99
     AND ($2 <= 0 OR (SELECT g.sourceid FROM settings.service_groups g WHERE g.servicegroupid = s.servicegroupid) = $2)
     AND NOT EXISTS (SELECT 1 FROM jurist.edv_data d WHERE d.edv_md5 = $1 AND d.suit_id = s.suit_id
@@ -976,7 +983,8 @@ LANGUAGE sql STABLE AS $$
          WHERE NOT e.proceeding_removed AND NOT h.eph_removed AND h.eph_change_date BETWEEN b.m0 AND b.m1),
   st AS (SELECT s.suit_id, x.state_id, x.state_date FROM s, b, LATERAL jurist.suit_state_on(s.suit_id, b.m1) x)
   SELECT '02-05', s.suit_id, NULL::bigint, h.state_change_date, NULL::date, NULL::date, NULL::date, s.suit_debt, s.suit_penalty, s.suit_duty
-  FROM s JOIN jurist.suit_histories h ON h.suit_id = s.suit_id AND h.writ_id IS NULL AND NOT h.removed AND h.suit_state_id = 6, b
+  FROM s JOIN jurist.suit_histories h ON h.suit_id = s.suit_id AND h.writ_id IS NULL AND NOT h.removed
+    AND h.suit_state_id = ANY (jurist.state_ids('documents in court')), b
   WHERE h.state_change_date BETWEEN b.m0 AND b.m1
   UNION ALL
   SELECT CASE WHEN d.in_our_favor THEN '06-09' WHEN jurist.suit_balance(s.suit_id, 1) <= 0 THEN '10-13' ELSE '14-17' END,
@@ -988,21 +996,21 @@ LANGUAGE sql STABLE AS $$
   UNION ALL
   SELECT CASE WHEN ph.performer_id = 8 THEN '22-25' ELSE '18-21' END, ph.suit_id, ph.proceeding_writ_id, ph.date_transfer,
     NULL, NULL, NULL, ph.debt, ph.penalty, ph.duty
-  FROM ph JOIN s ON s.suit_id = ph.suit_id WHERE ph.state_id IN (13, 15)
+  FROM ph JOIN s ON s.suit_id = ph.suit_id WHERE ph.state_id = ANY (jurist.state_ids('submitted to executive', 'passed on hold'))
     AND NOT EXISTS (SELECT 1 FROM jurist.enforcement_proceeding_histories h2 WHERE h2.eph_ep_id = ph.proceeding_id
-                    AND NOT h2.eph_removed AND h2.eph_state_id IN (13, 15) AND h2.eph_id < ph.history_id)
+                    AND NOT h2.eph_removed AND h2.eph_state_id = ANY (jurist.state_ids('submitted to executive', 'passed on hold')) AND h2.eph_id < ph.history_id)
   UNION ALL
   SELECT '26-28', ph.suit_id, ph.proceeding_writ_id, NULL, NULL, NULL, ph.date_change, ph.debt, 0, ph.duty
-  FROM ph JOIN s ON s.suit_id = ph.suit_id WHERE ph.state_id = 17
+  FROM ph JOIN s ON s.suit_id = ph.suit_id WHERE ph.state_id = ANY (jurist.state_ids('return without performing'))
   UNION ALL
   SELECT '29-31', s.suit_id, NULL, NULL, NULL, NULL, NULL,
     sum(sp.amount) FILTER (WHERE sp.scope_id = 1), sum(sp.amount) FILTER (WHERE sp.scope_id = 2), sum(sp.amount) FILTER (WHERE sp.scope_id = 4)
   FROM s JOIN jurist.suit_payments sp ON sp.suit_id = s.suit_id, b WHERE sp.payment_date BETWEEN b.m0 AND b.m1
   GROUP BY s.suit_id
   UNION ALL
-  SELECT CASE st.state_id WHEN 6 THEN '32-35' ELSE '36-39' END, s.suit_id, NULL, st.state_date, NULL, NULL, NULL,
+  SELECT CASE WHEN st.state_id = ANY (jurist.state_ids('documents in court')) THEN '32-35' ELSE '36-39' END, s.suit_id, NULL, st.state_date, NULL, NULL, NULL,
     s.suit_debt, s.suit_penalty, s.suit_duty
-  FROM s JOIN st ON st.suit_id = s.suit_id WHERE st.state_id IN (6, 11)
+  FROM s JOIN st ON st.suit_id = s.suit_id WHERE st.state_id = ANY (jurist.state_ids('documents in court', 'suit denied'))
   UNION ALL
   SELECT '40-43', s.suit_id, NULL, NULL, d.decision_date_court, d.decision_date_receipt, NULL, d.decision_debt, d.decision_penalty, d.decision_duty
   FROM s JOIN d ON d.suit_id = s.suit_id AND d.in_our_favor, b
@@ -1019,10 +1027,11 @@ LANGUAGE sql STABLE AS $$
   WHERE s.suit_state_id <> 99 AND bl.debt + bl.penalty + bl.duty > 0
     AND NOT EXISTS (SELECT 1 FROM p WHERE p.suit_id = s.suit_id AND p.proceeding_writ_id IS NOT DISTINCT FROM w.writ_id)
   UNION ALL
-  SELECT CASE WHEN p.state_id = 17 THEN '56-58' WHEN p.performer_id = 8 THEN '52-55' ELSE '48-51' END, p.suit_id,
-    p.proceeding_writ_id, p.date_transfer, NULL, NULL, CASE WHEN p.state_id = 17 THEN p.date_change END, p.debt,
-    CASE WHEN p.state_id = 17 THEN 0 ELSE p.penalty END, p.duty
-  FROM p JOIN s ON s.suit_id = p.suit_id WHERE p.state_id IN (13, 14, 15, 17)
+  SELECT CASE WHEN p.returned THEN '56-58' WHEN p.performer_id = 8 THEN '52-55' ELSE '48-51' END, p.suit_id,
+    p.proceeding_writ_id, p.date_transfer, NULL, NULL, CASE WHEN p.returned THEN p.date_change END, p.debt,
+    CASE WHEN p.returned THEN 0 ELSE p.penalty END, p.duty
+  FROM (SELECT p.*, p.state_id = ANY (jurist.state_ids('return without performing')) AS returned FROM p) p JOIN s ON s.suit_id = p.suit_id
+  WHERE p.state_id = ANY (jurist.state_ids('submitted to executive', 'executory process open', 'passed on hold', 'return without performing'))
 $$;
 
 -- Отчёт по исковой работе: the counts and amounts of each group of columns (col_NN, see jurist.suit_work_rows) of a
@@ -1187,7 +1196,7 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- Acts of impossible recovery: the court documents the performers returned without performing (an enforcement
--- proceeding in state 17, not removed) at an address, with the amount handed over or, p_use_curr_balance, what is left
+-- proceeding returned without performing, not removed) at an address, with the amount handed over or, p_use_curr_balance, what is left
 -- now; of the returns made in the months given when they are given (the subsidies' register).
 CREATE FUNCTION jurist.return_without_performing_rows(p_address text, p_use_curr_balance boolean, p_start date, p_end date)
 RETURNS TABLE (suit_id bigint, suit_number text, doc_type text, doc_number text, account_number text, address text,
@@ -1206,7 +1215,7 @@ LANGUAGE sql STABLE AS $$
   LEFT JOIN jurist.execution_writs w ON w.writ_id = e.proceeding_writ_id
   LEFT JOIN jurist.sanction_types t ON t.handbookrecordid = e.proceeding_performer_id
   CROSS JOIN LATERAL jurist.document_balance(s.suit_id, e.proceeding_writ_id) b
-  WHERE NOT e.proceeding_removed AND e.proceeding_state_id = 17 AND s.suit_state_id <> 99
+  WHERE NOT e.proceeding_removed AND e.proceeding_state_id = ANY (jurist.state_ids('return without performing')) AND s.suit_state_id <> 99
     AND jurist.in_address(a.addressobjectid, $1)
     AND ($3 IS NULL OR e.proceeding_date_change BETWEEN $3 AND (date_trunc('month', $4) + interval '1 month - 1 day')::date)
   ORDER BY a.addressobjectid, s.suit_id, e.proceeding_id
@@ -1229,8 +1238,12 @@ CREATE TABLE jurist.suit_state_delays (
   suit_state_id bigint PRIMARY KEY REFERENCES jurist.suit_states,
   delay_days integer NOT NULL
 );
-INSERT INTO jurist.suit_state_delays VALUES (1, 10), (2, 5), (3, 5), (4, 10), (5, 5), (6, 90), (8, 30), (9, 60), (10, 30),
-  (12, 10), (17, 180), (21, 30);
+INSERT INTO jurist.suit_state_delays
+SELECT st.suit_state_id, d.days FROM jurist.suit_states st JOIN (VALUES ('created', 10), ('documents ready', 5),
+  ('check documents', 5), ('returned for revision', 10), ('state tax paid', 5), ('documents in court', 90),
+  ('obtained court decision', 30), ('appeal against court decision', 60), ('determination abolish the writ', 30),
+  ('obtained writ of execution', 10), ('return without performing', 180), ('prepare to withdrawal', 30)) d(str_id, days)
+  ON d.str_id = st.str_id;
 
 -- The time a suit (not deleted) has been in its state on a day (the day of its last history entry, else made).
 CREATE FUNCTION jurist.suit_state_ages(p_date date)
@@ -1310,7 +1323,7 @@ LANGUAGE sql STABLE AS $$
               AND t.scopeid = 5 AND date_trunc('month', t.date) = m.month), 0),
     m.is_current, m.is_dead, m.suit_id,
     EXISTS (SELECT 1 FROM jurist.suits s WHERE s.suit_id = m.suit_id AND NOT s.is_old
-            AND s.suit_state_id IN (6, 8, 9, 10, 12, 13, 14, 15, 16, 17, 18))
+            AND s.suit_state_id = ANY (jurist.state_ids('documents in court', 'obtained court decision', 'appeal against court decision', 'determination abolish the writ', 'obtained writ of execution', 'submitted to executive', 'executory process open', 'passed on hold', 'ending executive', 'return without performing', 'terminate of proceed')))
   FROM jurist.get_filtered_debtors($1) d, f,
     LATERAL jurist.debt_months(d.accountid, d.servicegroupid,
       jurist.debts_date((SELECT g.sourceid FROM settings.service_groups g WHERE g.servicegroupid = d.servicegroupid))) m
@@ -1535,7 +1548,7 @@ RETURNS text LANGUAGE sql STABLE AS $$
   WITH o AS (
     SELECT s.*, EXISTS (SELECT 1 FROM jurist.suit_defendants d WHERE d.suit_id = s.suit_id AND d.physicalperson_id = $4) AS same_person
     FROM jurist.suits s
-    WHERE s.account_id = $1 AND s.suit_state_id NOT IN (11, 99) AND s.period_start <= $3 AND s.period_end >= date_trunc('month', $2))
+    WHERE s.account_id = $1 AND NOT s.suit_state_id = ANY (jurist.state_ids('suit denied', 'deleted')) AND s.period_start <= $3 AND s.period_end >= date_trunc('month', $2))
   SELECT coalesce(
     CASE WHEN coalesce($5, 0) <= 0 OR coalesce($6, 0) <= 0 OR $5 > $6 THEN 'Доля собственности указана не верно' END,
     (SELECT format('Период пересекается с делом № %s (ИД %s) за %s - %s', coalesce(nullif(o.suit_number, ''), '-'), o.suit_id,
@@ -1633,12 +1646,11 @@ LANGUAGE sql STABLE AS $$
     FROM jurist.suit_payments sp LEFT JOIN bank.transactions t ON t.transactionid = sp.transaction_id
     WHERE sp.scope_id = 4 AND sp.suit_id IN (SELECT o.suit_id FROM o) GROUP BY sp.suit_id),
   r AS (
-    SELECT o.*, o.sovc_paid + least(greatest(coalesce(p.paid, 0) - (o.upto - (o.sovc_amount - o.sovc_paid)), 0), o.sovc_amount - o.sovc_paid) AS paid,
+    SELECT o.*, o.suit_state_id = ANY (jurist.state_ids('suit denied', 'debt written off')) AS lost, o.sovc_paid + least(greatest(coalesce(p.paid, 0) - (o.upto - (o.sovc_amount - o.sovc_paid)), 0), o.sovc_amount - o.sovc_paid) AS paid,
       p.groups, p.registers, p.persons
     FROM o LEFT JOIN p ON p.suit_id = o.suit_id)
   SELECT r.account_id, r.suit_id, r.sovc_ovt_id, sum(r.sovc_amount), sum(r.sovc_amount), sum(r.paid),
-    sum(CASE WHEN r.suit_state_id IN (11, 19) THEN r.sovc_amount - r.paid ELSE 0 END),
-    sum(CASE WHEN r.suit_state_id IN (11, 19) THEN 0 ELSE r.sovc_amount - r.paid END),
+    sum(CASE WHEN r.lost THEN r.sovc_amount - r.paid ELSE 0 END), sum(CASE WHEN r.lost THEN 0 ELSE r.sovc_amount - r.paid END),
     array_agg(r.sovc_id ORDER BY r.sovc_id), coalesce(min(r.groups), '{}'), coalesce(min(r.registers), '{}'), coalesce(min(r.persons), '{}')
   FROM r GROUP BY r.account_id, r.suit_id, r.sovc_ovt_id
   ORDER BY r.suit_id, r.sovc_ovt_id
