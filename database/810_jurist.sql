@@ -13,6 +13,14 @@ INSERT INTO jurist.sanction_types (handbookrecordid, title, exportable) VALUES (
   (8, 'Конкретный перечень судебных приставов', false)
 ON CONFLICT (handbookrecordid) DO NOTHING;
 
+-- The statements' texts an enforcement register is printed with (module settings of the category
+-- EnforcementProceedingStatements, EnforcementProceedingsRegisterView): besides 800's header and petitionary, who signs
+-- and whom it is addressed to.
+INSERT INTO jurist.module_setting_subcategories (mssc_id, mssc_description, mssc_slave_description, mssc_use_template) VALUES
+  ('signer', 'Подписывает заявление о возбуждении производства', '', false),
+  ('performer', 'Исполнитель (адресат заявления)', '', false)
+ON CONFLICT (mssc_id) DO NOTHING;
+
 ------------------------------------------------------------------------------------------------------------------------
 -- Helpers
 
@@ -235,13 +243,14 @@ CREATE VIEW jurist.enforcement_proceedings_registers_view AS
     r.epr_transfer_date
   FROM jurist.enforcement_proceedings_registers r;
 
--- The registers of a heat region in a status (-1 any) made over the days given, or the one of p_id.
+-- The registers of a heat region in a status (-1 any) made over the days given, or the one of p_id (while in the status
+-- given: a register the screen holds that has moved on is no longer the one it shows).
 CREATE FUNCTION jurist.enforcement_proceedings_registers_get(p_source_id bigint, p_status_id bigint, p_begin date,
   p_end date, p_id bigint)
 RETURNS SETOF jurist.enforcement_proceedings_registers_view LANGUAGE sql STABLE AS $$
   SELECT * FROM jurist.enforcement_proceedings_registers_view r
-  WHERE CASE WHEN $5 > 0 THEN r.epr_id = $5
-             ELSE r.epr_source_id = $1 AND ($2 <= 0 OR r.epr_status_id = $2) AND r.epr_date::date BETWEEN $3 AND $4 END
+  WHERE ($2 <= 0 OR r.epr_status_id = $2)
+    AND CASE WHEN $5 > 0 THEN r.epr_id = $5 ELSE r.epr_source_id = $1 AND r.epr_date::date BETWEEN $3 AND $4 END
   ORDER BY r.epr_id
 $$;
 
@@ -293,7 +302,7 @@ CREATE FUNCTION jurist.enforcement_proceedings_register_fix(p_id bigint, p_date 
 RETURNS SETOF jurist.enforcement_proceedings_registers_view LANGUAGE plpgsql AS $$
 DECLARE
   reg jurist.enforcement_proceedings_registers;
-  st record;
+  cur record;
   new_status bigint;
   lk record;
   b record;
@@ -303,10 +312,10 @@ BEGIN
   IF NOT FOUND THEN
     RAISE EXCEPTION 'Реестр % не найден', p_id;
   END IF;
-  SELECT * INTO st FROM jurist.enforcement_proceedings_register_status_get(reg.epr_status_id, reg.epr_type_id, false);
-  new_status := CASE WHEN p_forward THEN st.next_status_id ELSE st.prior_status_id END;
+  SELECT * INTO cur FROM jurist.enforcement_proceedings_register_status_get(reg.epr_status_id, reg.epr_type_id, false);
+  new_status := CASE WHEN p_forward THEN cur.next_status_id ELSE cur.prior_status_id END;
   IF coalesce(new_status, -1) <= 0 THEN
-    RAISE EXCEPTION 'Реестр в состоянии «%»: % состояния нет', st.status_description,
+    RAISE EXCEPTION 'Реестр в состоянии «%»: % состояния нет', cur.status_description,
       CASE WHEN p_forward THEN 'следующего' ELSE 'предыдущего' END;
   END IF;
   IF p_forward AND NOT EXISTS (SELECT 1 FROM jurist.enforcement_proceedings_register_links WHERE link_register_id = p_id) THEN
@@ -482,7 +491,7 @@ $$;
 
 -- The statements of a register (p_parameters: the register, a suit and a writ of it or -1 for all, the texts chosen
 -- for the header, the petition, the signer and the performer), one row a document. p_fix: the print is kept (the
--- balances and texts printed) and the register is handed over on p_date_transfer.
+-- balances and texts printed) and a register in its first status is handed over on p_date_transfer.
 CREATE FUNCTION jurist.enforcement_proceedings_register_report(p_parameters bigint[], p_fix boolean, p_date_transfer date)
 RETURNS TABLE (epr_id bigint, epr_date date, epr_type text, epr_outgoing_number text, epr_outgoing_date date,
   date_transfer date, row_number integer, suit_id bigint, writ_id bigint, doc_type text, court_number text,
@@ -505,7 +514,9 @@ BEGIN
     INSERT INTO jurist.enforcement_proceedings_register_print_values (epr_id, msv_id)
     SELECT DISTINCT reg_id, x FROM unnest(p_parameters[4:7]) x WHERE x > 0;
     UPDATE jurist.enforcement_proceedings_registers r SET epr_transfer_date = p_date_transfer WHERE r.epr_id = reg_id;
-    PERFORM jurist.enforcement_proceedings_register_fix(reg_id, p_date_transfer, true);
+    IF (SELECT r.epr_status_id FROM jurist.enforcement_proceedings_registers r WHERE r.epr_id = reg_id) = 1 THEN
+      PERFORM jurist.enforcement_proceedings_register_fix(reg_id, p_date_transfer, true);
+    END IF;
   END IF;
   RETURN QUERY
   SELECT r.epr_id, r.epr_date::date, t.title, r.epr_outgoing_number, r.epr_outgoing_date, coalesce(r.epr_transfer_date, p_date_transfer),

@@ -112,3 +112,15 @@ SELECT setval('jurist.judicial_sectors_js_id_seq', (SELECT max(js_id) FROM juris
 SELECT setval('jurist.judicial_sector_address_links_addrlink_id_seq', (SELECT max(addrlink_id) FROM jurist.judicial_sector_address_links));
 SELECT setval('jurist.writeoff_document_debt_links_wddl_id_seq', (SELECT max(wddl_id) FROM jurist.writeoff_document_debt_links));
 SELECT setval('jurist.writeoff_document_order_links_wdol_id_seq', (SELECT max(wdol_id) FROM jurist.writeoff_document_order_links));
+
+-- The statements' texts of the enforcement registers of the heat region.
+INSERT INTO jurist.module_setting_values (msv_id, msv_msc_id, msv_source_id, msv_is_default, msv_sub_category, msv_title, msv_value) VALUES
+  (3301, (SELECT msc_id FROM jurist.module_setting_categories WHERE msc_str_id = 'EnforcementProceedingStatements'), 1, true,
+    'header', 'Шапка заявления', 'Начальнику ОСП по Энскому району УФССП России по Приморскому краю'),
+  (3302, (SELECT msc_id FROM jurist.module_setting_categories WHERE msc_str_id = 'EnforcementProceedingStatements'), 1, true,
+    'petitionary', 'Просительная часть', 'Прошу возбудить исполнительное производство и взыскать задолженность в пользу взыскателя.'),
+  (3303, (SELECT msc_id FROM jurist.module_setting_categories WHERE msc_str_id = 'EnforcementProceedingStatements'), 1, true,
+    'signer', 'Подписывает', 'Начальник юридического отдела Соколова Е. В.'),
+  (3304, (SELECT msc_id FROM jurist.module_setting_categories WHERE msc_str_id = 'EnforcementProceedingStatements'), 1, true,
+    'performer', 'Исполнитель', 'ОСП по Энскому району');
+SELECT setval('jurist.module_setting_values_msv_id_seq', (SELECT max(msv_id) FROM jurist.module_setting_values));
