@@ -1376,14 +1376,16 @@ LANGUAGE sql STABLE AS $$
   ORDER BY 1
 $$;
 
--- Debt with regard to the suit work (DebtByLawsuitInfoView): each account's debt of the period (report_version 0: the
--- dead months, for a write-off register; 1: the overdue ones, to take to court), what was taken off the balance, what
--- suits in court work claim, and what is left to write off or to claim (repayment); the accounts with something left.
+-- Debt with regard to the suit work (DebtByLawsuitInfoView, whose filter counts no months): of each owing account of the
+-- filter, its debt of the period (report_version 0: the dead months, for a write-off register; 1: the overdue ones, to
+-- take to court), what was taken off the balance, what suits in court work claim, and what is left to write off or to
+-- claim (repayment); the accounts with something left.
 CREATE FUNCTION jurist.debt_by_lawsuit_info_report(p_filter_str varchar)
 RETURNS TABLE (lchet text, address text, fio text, period_start date, period_end date, debt numeric, offbalance numeric,
   in_court numeric, repayment numeric)
 LANGUAGE sql STABLE AS $$
-  WITH m AS (SELECT * FROM jurist.filtered_debt_months($1)
+  WITH m AS (SELECT * FROM jurist.filtered_debt_months('use_filter_from_to = True; monthes_cnt = 0; monthes_cnt_to = 100000; min_debt = 0; '
+                                                     || $1)
              WHERE CASE coalesce(jurist.parsed($1, 'report_version'), '0') WHEN '1' THEN NOT is_dead AND NOT is_current ELSE is_dead END
                AND debt > 0)
   SELECT jurist.account_number(m.accountid, m.servicegroupid), jurist.account_address(m.accountid), jurist.account_fio(m.accountid),

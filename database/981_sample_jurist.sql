@@ -11,15 +11,15 @@ INSERT INTO jurist.judicial_sector_address_links (addrlink_id, addrlink_addresso
 VALUES (3301, 'Компания-пример,Приморский край,г. Энск', 3301);
 
 -- 3301: a court order for account 2's debt of 12.2023-02.2024, at the bailiffs since May; 3302: a suit statement for
--- account 1's debt of 12.2023-03.2024, its writ received in June; 3303: a court order for account 2's debt of
+-- account 1's debt of 12.2023-02.2024, its writ received in June (March is claimed by no suit); 3303: a court order for account 2's debt of
 -- 03-04.2024 the bailiffs returned without performing; 3304: account 1's suit for 04-05.2024, in court.
 INSERT INTO jurist.suits (suit_id, suit_number, account_id, account_number, address, suit_debt, suit_penalty, suit_duty,
     servicegroupid, period_start, period_end, debt_month_count, first_debt, first_penalty, first_duty, first_period_start,
     first_period_end, suit_type, suit_state_id, court_department_id, created_date, scan_payments_from_date) VALUES
   (3301, '2-3301/2024', 2, '010000200001', 'г. Энск, ул. Мира, д. 17, кв. 3', 14954.53, 120.50, 400.00, 1,
     '2023-12-01', '2024-02-29', 3, 14954.53, 120.50, 400.00, '2023-12-01', '2024-02-29', 'writ statement', (jurist.state_ids('executory process open'))[1], 3301, '2024-03-05', '2024-03-05'),
-  (3302, '2-3302/2024', 1, '010000100001', 'г. Энск, ул. Ленина, д. 5, кв. 12', 21477.26, 250.00, 844.00, 1,
-    '2023-12-01', '2024-03-31', 4, 21477.26, 250.00, 844.00, '2023-12-01', '2024-03-31', 'suit statement', (jurist.state_ids('obtained writ of execution'))[1], 3301, '2024-04-03', '2024-04-03'),
+  (3302, '2-3302/2024', 1, '010000100001', 'г. Энск, ул. Ленина, д. 5, кв. 12', 16007.90, 250.00, 844.00, 1,
+    '2023-12-01', '2024-02-29', 3, 16007.90, 250.00, 844.00, '2023-12-01', '2024-02-29', 'suit statement', (jurist.state_ids('obtained writ of execution'))[1], 3301, '2024-04-03', '2024-04-03'),
   (3303, '2-3303/2024', 2, '010000200001', 'г. Энск, ул. Мира, д. 17, кв. 3', 9915.46, 0, 400.00, 1,
     '2024-03-01', '2024-04-30', 2, 9915.46, 0, 400.00, '2024-03-01', '2024-04-30', 'writ statement', (jurist.state_ids('return without performing'))[1], 3301, '2024-05-06', '2024-05-06'),
   (3304, '2-3304/2024', 1, '010000100001', 'г. Энск, ул. Ленина, д. 5, кв. 12', 8836.46, 0, 400.00, 1,
@@ -41,11 +41,11 @@ SELECT h.suit_id, (jurist.state_ids(h.state))[1], h.day::date, h.value_id FROM (
 INSERT INTO jurist.suit_court_decisions (suit_id, decision_date_court, decision_date_receipt, decision_type_id, decision_debt,
     decision_duty, decision_penalty, decision_begin_month, decision_end_month, decision_number_case_court) VALUES
   (3301, '2024-04-02', '2024-04-08', 1, 14954.53, 400.00, 120.50, '2023-12-01', '2024-02-01', '2-3301/2024'),
-  (3302, '2024-05-14', '2024-05-20', 1, 21477.26, 844.00, 250.00, '2023-12-01', '2024-03-01', '2-3302/2024'),
+  (3302, '2024-05-14', '2024-05-20', 1, 16007.90, 844.00, 250.00, '2023-12-01', '2024-02-01', '2-3302/2024'),
   (3303, '2024-05-13', '2024-05-14', 1, 9915.46, 400.00, 0, '2024-03-01', '2024-04-01', '2-3303/2024');
 INSERT INTO jurist.execution_writs (writ_id, suit_id, writ_state_id, writ_date_receipt, writ_full_number, writ_begin_debt,
     writ_end_debt, writ_debt, writ_duty, writ_penalty)
-VALUES (3301, 3302, (jurist.state_ids('obtained writ of execution'))[1], '2024-06-03', 'ФС № 033010001', '2023-12-01', '2024-03-31', 21477.26, 844.00, 250.00);
+VALUES (3301, 3302, (jurist.state_ids('obtained writ of execution'))[1], '2024-06-03', 'ФС № 033010001', '2023-12-01', '2024-02-29', 16007.90, 844.00, 250.00);
 UPDATE jurist.suit_defendants SET writ_id = 3301 WHERE defendant_id = 3302;
 
 -- The court orders handed to the bailiffs: 3301 opened in May, 3303 returned without performing.

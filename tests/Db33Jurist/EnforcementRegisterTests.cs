@@ -31,12 +31,12 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
                 JuristScreens.Handle(screen, "dlvRegisters_SelectedIndexChanged");
                 JuristScreens.Handle(screen, "btShowLinkedItems_Click");
                 var document = JuristScreens.Field<ObjectListView>(screen, "dlvContent").Objects.Cast<EnforcementProceedingDocument>().Single();
-                Assert.Equal(new object[] { "ФС № 033010001", "Исполнительный лист", 21477.26m, "Сидоров Пётр Иванович" },
+                Assert.Equal(new object[] { "ФС № 033010001", "Исполнительный лист", 16007.90m, "Сидоров Пётр Иванович" },
                     new object[] { document.doc_number, document.doc_type, document.debt_balance, document.defendant.GetFIO() });
 
                 world.Dialogs.Answer = DialogResult.Yes;
                 JuristScreens.Handle(screen, "btPrint_Click");
-                Assert.Equal("21477.26 4", world.Scalar("SELECT l.link_debt || ' ' || (SELECT count(*) FROM jurist.enforcement_proceedings_register_print_values v " +
+                Assert.Equal("16007.90 4", world.Scalar("SELECT l.link_debt || ' ' || (SELECT count(*) FROM jurist.enforcement_proceedings_register_print_values v " +
                     "WHERE v.epr_id = 1) FROM jurist.enforcement_proceedings_register_links l WHERE l.link_register_id = 1"));
                 world.Dialogs.Answer = DialogResult.None;
                 Assert.Equal("Передан исполнителю", world.Scalar("SELECT s.status_description FROM jurist.enforcement_proceedings_registers r " +
@@ -45,7 +45,7 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
                 status.SelectedIndex = status.FindString("Передан исполнителю");
                 JuristScreens.Wait();
                 Assert.Equal(new[] { 1L }, registers.Objects.Cast<EnforcementProceedingsRegister>().Select(item => item.epr_id));
-                Assert.Equal("Передано исполнителю 8 21477.26", world.Scalar("SELECT st.description || ' ' || e.proceeding_performer_id || ' ' || " +
+                Assert.Equal("Передано исполнителю 8 16007.90", world.Scalar("SELECT st.description || ' ' || e.proceeding_performer_id || ' ' || " +
                     "e.proceeding_debt FROM jurist.enforcement_proceedings e JOIN jurist.suit_states st ON st.suit_state_id = e.proceeding_state_id " +
                     "WHERE e.proceeding_writ_id = 3301 AND NOT e.proceeding_removed"));
 

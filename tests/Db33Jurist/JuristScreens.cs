@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -61,12 +62,21 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
         }
 
         /// <summary>
-        /// The lawyers' work item's service of the type (the one the screens take).
+        /// The work item of the Юрист menu's screens.
+        /// </summary>
+        public static WorkItem Lawyers(ScreenWorld world)
+        {
+            return world.RootWorkItem.WorkItems.Cast<KeyValuePair<string, WorkItem>>()
+                        .SelectMany(module => module.Value.WorkItems.Cast<KeyValuePair<string, WorkItem>>())
+                        .Single(controller => controller.Value.Items.Get("DebtorsView") != null).Value;
+        }
+
+        /// <summary>
+        /// The lawyers' service of the type (the one the screens take).
         /// </summary>
         public static T Service<T>(ScreenWorld world)
         {
-            return world.RootWorkItem.WorkItems.Cast<System.Collections.Generic.KeyValuePair<string, WorkItem>>()
-                        .Select(module => module.Value.Services.Get<T>()).First(service => service != null);
+            return Lawyers(world).Services.Get<T>();
         }
     }
 }
