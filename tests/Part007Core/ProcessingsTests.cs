@@ -11,7 +11,7 @@ namespace Solvotia.Prometheus.Tests.Part007Core
 {
     /// <summary>
     /// The lawyers' two processings of the bailiffs' debtor lists, through 005's SuitService on the sample suits of
-    /// database/070_jurist_processings.sql (the database of database/setup.sh).
+    /// database/070_jurist_processings.sql, the accounts' other suits of 981_sample_jurist.sql counted in their debt.
     /// </summary>
     public class ProcessingsTests
     {
@@ -39,9 +39,9 @@ namespace Solvotia.Prometheus.Tests.Part007Core
 
             Assert.True(ok);
             Assert.Equal(list[0] + ";Долг по делу;Долг по лицевому;Лицевой счёт", result[0]);
-            Assert.Equal(list[1] + ";43110.75;53720.95;010000100001", result[1]);
-            Assert.Equal(list[2] + ";14224.00;14224.00;010000200001", result[2]);
-            Assert.Equal(list[3] + ";43110.75;53720.95;010000100001", result[3]);
+            Assert.Equal(list[1] + ";43110.75;80059.31;010000100001", result[1]);
+            Assert.Equal(list[2] + ";14224.00;38114.49;010000200001", result[2]);
+            Assert.Equal(list[3] + ";43110.75;80059.31;010000100001", result[3]);
             Assert.Equal(list[4] + ";;;", result[4]);
 
             string[] again = NewSuitService().ShowCurrentDebtOfDebtorsList(result, out ok);
