@@ -1098,60 +1098,24 @@ LANGUAGE sql STABLE AS $$
   ORDER BY s.address, r.suit_id
 $$;
 
-CREATE FUNCTION jurist.suit_work_report_details_00(p_group text, p_month text, p_sourceid bigint, p_filter text)
-RETURNS TABLE (suit_id bigint, suit_address text, suit_fio text, deleted boolean, is_old boolean, filing_date date,
-  debt numeric, penalty numeric, duty numeric)
-LANGUAGE sql STABLE AS $$
-  SELECT d.suit_id, d.suit_address, d.suit_fio, d.deleted, d.is_old, d.filing_date, d.debt, d.penalty, d.duty
-  FROM jurist.suit_work_details('02-05', $2, $3, $4) d
-$$;
-
-CREATE FUNCTION jurist.suit_work_report_details_01(p_group text, p_month text, p_sourceid bigint, p_filter text)
-RETURNS TABLE (suit_id bigint, suit_address text, suit_fio text, deleted boolean, is_old boolean, decision_date date,
-  receipt_date date, debt numeric, penalty numeric, duty numeric)
-LANGUAGE sql STABLE AS $$
-  SELECT d.suit_id, d.suit_address, d.suit_fio, d.deleted, d.is_old, d.decision_date, d.receipt_date, d.debt, d.penalty, d.duty
-  FROM jurist.suit_work_details($1, $2, $3, $4) d
-$$;
-
-CREATE FUNCTION jurist.suit_work_report_details_02(p_group text, p_month text, p_sourceid bigint, p_filter text)
-RETURNS TABLE (suit_id bigint, suit_address text, suit_fio text, deleted boolean, is_old boolean, filing_date date,
-  debt numeric, penalty numeric, duty numeric)
-LANGUAGE sql STABLE AS $$
-  SELECT d.suit_id, d.suit_address, d.suit_fio, d.deleted, d.is_old, d.filing_date, d.debt, d.penalty, d.duty
-  FROM jurist.suit_work_details($1, $2, $3, $4) d
-$$;
-
-CREATE FUNCTION jurist.suit_work_report_details_02_01(p_group text, p_month text, p_sourceid bigint, p_filter text)
-RETURNS TABLE (suit_id bigint, suit_address text, suit_fio text, deleted boolean, is_old boolean, return_date date,
-  debt numeric, duty numeric)
-LANGUAGE sql STABLE AS $$
-  SELECT d.suit_id, d.suit_address, d.suit_fio, d.deleted, d.is_old, d.return_date, d.debt, d.duty
-  FROM jurist.suit_work_details($1, $2, $3, $4) d
-$$;
-
-CREATE FUNCTION jurist.suit_work_report_details_02_02(p_group text, p_month text, p_sourceid bigint, p_filter text)
-RETURNS TABLE (suit_id bigint, suit_address text, suit_fio text, deleted boolean, is_old boolean, debt numeric,
-  penalty numeric, duty numeric)
-LANGUAGE sql STABLE AS $$
-  SELECT d.suit_id, d.suit_address, d.suit_fio, d.deleted, d.is_old, d.debt, d.penalty, d.duty
-  FROM jurist.suit_work_details($1, $2, $3, $4) d
-$$;
-
-CREATE FUNCTION jurist.suit_work_report_details_03(p_group text, p_month text, p_sourceid bigint, p_filter text)
-RETURNS TABLE (suit_id bigint, suit_address text, suit_fio text, deleted boolean, is_old boolean, filing_date date,
-  debt numeric, penalty numeric, duty numeric)
-LANGUAGE sql STABLE AS $$
-  SELECT d.suit_id, d.suit_address, d.suit_fio, d.deleted, d.is_old, d.filing_date, d.debt, d.penalty, d.duty
-  FROM jurist.suit_work_details($1, $2, $3, $4) d
-$$;
-
-CREATE FUNCTION jurist.suit_work_report_details_04(p_group text, p_month text, p_sourceid bigint, p_filter text)
-RETURNS TABLE (suit_id bigint, suit_address text, suit_fio text, deleted boolean, is_old boolean, debt numeric,
-  penalty numeric, duty numeric)
-LANGUAGE sql STABLE AS $$
-  SELECT d.suit_id, d.suit_address, d.suit_fio, d.deleted, d.is_old, d.debt, d.penalty, d.duty
-  FROM jurist.suit_work_details($1, $2, $3, $4) d
+-- The detail functions of the report's groups, each with the columns its panel shows (SuitWorkReport.cs): _00
+-- "02-05" whatever the group given, _01 "06-09" … "14-17", _02 "18-21" and "22-25", _02_01 "26-28", _02_02 "29-31",
+-- _03 "32-35" and "36-39", _04 "40-43" … "56-58".
+DO $$
+DECLARE
+  f record;
+BEGIN
+  FOR f IN SELECT * FROM (VALUES ('00', 'filing_date', true, '''02-05'''), ('01', 'decision_date, receipt_date', true, '$1'),
+      ('02', 'filing_date', true, '$1'), ('02_01', 'return_date', false, '$1'), ('02_02', '', true, '$1'), ('03', 'filing_date', true, '$1'),
+      ('04', '', true, '$1')) x(suffix, dates, penalty, grp) LOOP
+    EXECUTE format('CREATE FUNCTION jurist.suit_work_report_details_%s(p_group text, p_month text, p_sourceid bigint, p_filter text) '
+      'RETURNS TABLE (suit_id bigint, suit_address text, suit_fio text, deleted boolean, is_old boolean%s, debt numeric%s, duty numeric) '
+      'LANGUAGE sql STABLE AS %L', f.suffix, coalesce(regexp_replace(', ' || nullif(f.dates, ''), '_date', '_date date', 'g'), ''),
+      CASE WHEN f.penalty THEN ', penalty numeric' ELSE '' END,
+      format('SELECT suit_id, suit_address, suit_fio, deleted, is_old%s, debt%s, duty FROM jurist.suit_work_details(%s, $2, $3, $4)',
+        coalesce(', ' || nullif(f.dates, ''), ''), CASE WHEN f.penalty THEN ', penalty' ELSE '' END, f.grp));
+  END LOOP;
+END
 $$;
 
 -- The payments counted against suits over the days given, of the suits in the states given (none: all): a row a
