@@ -105,7 +105,12 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
                     + (decimal)Row(total, "debt_kind", "Просроченная вне работы")["amount"]);
                 Assert.Equal(2, analysis.GetDebtWorAnalysisReport(filter, false).Tables[0].Rows.Count);
 
-                var lawsuits = JuristScreens.Field<DebtByLawsuitInfoViewPresenter>(JuristScreens.Open<DebtByLawsuitInfoView>(world), "_presenter");
+                var byLawsuits = JuristScreens.Open<DebtByLawsuitInfoView>(world);
+                JuristScreens.Field<DateTimePicker>(byLawsuits, "dtpMonthFrom").Value = new DateTime(2024, 5, 1);
+                JuristScreens.Field<DateTimePicker>(byLawsuits, "dtpMonthTo").Value = new DateTime(2024, 1, 1);
+                JuristScreens.Handle(byLawsuits, "btnApplyFilter_Click");
+                Assert.Contains("Период указан не верно!", world.Dialogs.Texts);
+                var lawsuits = JuristScreens.Field<DebtByLawsuitInfoViewPresenter>(byLawsuits, "_presenter");
                 DataTable toCourt = lawsuits.GetDebtByLawsuitInfoReport(new DebtorFilter { SourceId = 1, AccountStates = 0, StartMonth = new DateTime(2023, 12, 1), FinalMonth = new DateTime(2024, 5, 31), ReportVersion = 1 });
                 Assert.Equal(new object[] { "01-0000-1000-01", 5469.36m }, new[] { toCourt.Rows.Cast<DataRow>().Single()["lchet"], toCourt.Rows[0]["repayment"] });
             });
