@@ -668,16 +668,24 @@ LANGUAGE sql STABLE AS $$
   ORDER BY 2, 3
 $$;
 
--- The heat region's bill settings (category BILL) in force on the date, of the region and of its service groups.
-CREATE FUNCTION reports.getbill_setting_source(_periodstart date, _sourceid bigint)
-RETURNS TABLE (settingid bigint, servicegroupid bigint, nameshort text, namefull text, settingvalue text, valuedate date)
-LANGUAGE sql STABLE AS $$
-  SELECT t.settingid, t.servicegroupid, t.nameshort, t.namefull, v.settingvalue, v.valuedate
-  FROM settings.setting_types t
-    JOIN LATERAL (SELECT x.settingvalue, x.valuedate FROM settings.setting_values x WHERE x.settingid = t.settingid AND x.valuedate <= $1
+-- The value of the heat region's bill setting (category BILL) in force on the date whose short name is the column's, the
+-- case and underscores aside (bill_details: BillDetails), the region's own before a service group's.
+CREATE FUNCTION reports.bill_setting(p_sourceid bigint, p_column text, p_date date)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT v.settingvalue FROM settings.setting_types t
+    JOIN LATERAL (SELECT x.settingvalue FROM settings.setting_values x WHERE x.settingid = t.settingid AND x.valuedate <= $3
       ORDER BY x.valuedate DESC LIMIT 1) v ON true
-  WHERE t.categoryid = 'BILL' AND t.sourceid = $2
-  ORDER BY t.nameshort, t.servicegroupid NULLS FIRST
+  WHERE t.categoryid = 'BILL' AND t.sourceid = $1 AND lower(replace(t.nameshort, '_', '')) = replace($2, '_', '')
+  ORDER BY t.servicegroupid NULLS FIRST LIMIT 1
+$$;
+
+-- The heat region's bill settings in force on the date, one row, a column a setting (null where none is set): the
+-- supplier's branch, its details, the region's full name (DebtorInventoryView's title reads these), the bill's message.
+CREATE FUNCTION reports.getbill_setting_source(_periodstart date, _sourceid bigint)
+RETURNS TABLE (bill_provider_filial text, bill_details text, bill_heatregion_full_name text, bill_message text)
+LANGUAGE sql STABLE AS $$
+  SELECT reports.bill_setting($2, 'bill_provider_filial', $1), reports.bill_setting($2, 'bill_details', $1),
+    reports.bill_setting($2, 'bill_heatregion_full_name', $1), reports.bill_setting($2, 'bill_message', $1)
 $$;
 
 -- The houses of the bills' accounts that have no rate of the service (the base of the hot water grouped) on a day of

@@ -1,9 +1,9 @@
 -- Sample data of the billing reports (700_reports.sql) for a try: an account of its own at ул. Мира, д. 17, кв. 7,
 -- open from 01.12.2023 to 31.05.2024 (so the open month and the exports of open accounts leave it out), whose heating
 -- is paid by instalments over 12 months (quota type 3) from April 2024 (the heating reports of instalments, the quota
--- type changes), charged December 2023 to May 2024, paid in advance by post in December and recalculated by hand in
--- May (the registers of recalculations, the bill's recalculations); its radio point of May is billed apart (a one-off
--- service).
+-- type changes), charged December 2023 to May 2024, paid for the whole of it in advance by post in December (so it is
+-- no debtor) and recalculated by hand in May (the registers of recalculations, the bill's recalculations); its radio
+-- point of May is billed apart (a one-off service).
 INSERT INTO public.physical_persons (physicalpersonid, surname, name, middlename, birthday) VALUES
   (2901, 'Ершова', 'Нина', 'Павловна', '1958-03-14');
 SELECT setval('public.physical_persons_physicalpersonid_seq', (SELECT max(physicalpersonid) FROM public.physical_persons));
@@ -50,16 +50,16 @@ FROM generate_series(1, 6) n, LATERAL (SELECT (DATE '2023-11-01' + n * interval 
 INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, number, date, note, sourceid) VALUES
   (2901, 1, 2901, '2023-12-25', 'Почта, оплаты 25.12.2023', NULL),
   (2902, 2, 2902, '2024-05-20', 'Перерасчёт по заявлению: перебои ХВС в марте', 1);
-INSERT INTO registers.payment_registers (transactionregisterid, paymentwayid, amountexpected) VALUES (2901, 3, 5000.00);
+INSERT INTO registers.payment_registers (transactionregisterid, paymentwayid, amountexpected) VALUES (2901, 3, 16267.95);
 INSERT INTO registers.recalculation_register_details (transactionregisterid, recalculationtypeid, recalculationreasonid,
   periodstartdate, periodenddate, accountid, serviceid) VALUES (2902, 9, 5, '2024-03-01', '2024-03-31', 2901, 3);
 SELECT setval('registers.transaction_registers_transactionregisterid_seq', (SELECT max(transactionregisterid) FROM registers.transaction_registers));
 INSERT INTO bank.transaction_groups (transactiongroupid, transactionregisterid, accountid, scopeid, chargeperiod, date, date_fact, amount, fio) VALUES
-  (2901, 2901, 2901, 1, '2023-12-01', '2023-12-25', '2023-12-22', 5000.00, 'Ершова Нина Павловна');
+  (2901, 2901, 2901, 1, '2023-12-01', '2023-12-25', '2023-12-22', 16267.95, 'Ершова Нина Павловна');
 SELECT setval('bank.transaction_groups_transactiongroupid_seq', (SELECT max(transactiongroupid) FROM bank.transaction_groups));
 INSERT INTO bank.transactions (transactionid, transactiontypeid, accountid, serviceid, servicegroupid, transactionregisterid,
   transactiongroupid, scopeid, date, amount) VALUES
-  (2901, 3, 2901, 1, 1, 2901, 2901, 1, '2023-12-25', 4500.00),
-  (2902, 3, 2901, 3, 1, 2901, 2901, 1, '2023-12-25', 500.00),
+  (2901, 3, 2901, 1, 1, 2901, 2901, 1, '2023-12-25', 15040.43),
+  (2902, 3, 2901, 3, 1, 2901, 2901, 1, '2023-12-25', 1227.52),
   (2903, 2, 2901, 3, 1, 2902, NULL, 1, '2024-05-20', -73.83);
 SELECT setval('bank.transactions_transactionid_seq', (SELECT max(transactionid) FROM bank.transactions));

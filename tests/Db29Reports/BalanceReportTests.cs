@@ -38,9 +38,9 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Группа адресов'\r\n" }, dialogs.Texts);
             // Cold water of accounts 2 and 2901: charged 180.80 + 343.52 and 221.48 * 2, recalculated by hand, paid in
-            // May for March.
+            // April.
             DataRow cold = shown.Rows.Cast<DataRow>().Single(row => (string)row["service_name"] == "Холодное водоснабжение");
-            Assert.Equal(new object[] { 2L, 2109.69m, 967.28m, -73.83m, 226.00m, 2777.14m },
+            Assert.Equal(new object[] { 2L, 1382.17m, 967.28m, -73.83m, 226.00m, 2049.62m },
                 ReportScreens.Row(cold, "accounts_count", "opening_balance", "charge", "recalculation", "total_payment", "closing_balance"));
             foreach (DataRow row in shown.Rows)
                 Assert.Equal((decimal)row["closing_balance"], (decimal)row["opening_balance"] + (decimal)row["total_charge"] - (decimal)row["total_payment"]);
@@ -64,13 +64,13 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             // Month, opening balance, total charged, total paid, closing balance of each month and the totals' line.
             Assert.Equal(new[]
             {
-                "2023-12 0.00 2817.62 5000.00 -2182.38", "2024-01 -2182.38 2980.76 0.00 798.38", "2024-02 798.38 2980.76 0.00 3779.14",
-                "2024-03 3779.14 2980.76 0.00 6759.90", "2024-04 6759.90 2290.94 0.00 9050.84", "2024-05 9050.84 2217.11 0.00 11267.95",
-                "  16267.95 5000.00 "
+                "2023-12 0.00 2817.62 16267.95 -13450.33", "2024-01 -13450.33 2980.76 0.00 -10469.57", "2024-02 -10469.57 2980.76 0.00 -7488.81",
+                "2024-03 -7488.81 2980.76 0.00 -4508.05", "2024-04 -4508.05 2290.94 0.00 -2217.11", "2024-05 -2217.11 2217.11 0.00 0.00",
+                "  16267.95 16267.95 "
             }, statement.Items.Cast<ListViewItem>().Select(item => string.Join(" ", (item.Text == "" ? "" : DateTime.Parse(item.Text).ToString("yyyy-MM")),
                 item.SubItems[3].Text, item.SubItems[7].Text, item.SubItems[11].Text, item.SubItems[13].Text)));
             // The debt left of each month as the payments for it leave it (the advance of December is for December).
-            Assert.Equal(new[] { "12.2023 -2182.38", "01.2024 2980.76", "02.2024 2980.76", "03.2024 2980.76", "04.2024 2290.94", "05.2024 2217.11", " 11267.95" },
+            Assert.Equal(new[] { "12.2023 -13450.33", "01.2024 2980.76", "02.2024 2980.76", "03.2024 2980.76", "04.2024 2290.94", "05.2024 2217.11", " 0.00" },
                 structure.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[4].Text));
         }
         [Fact]
@@ -89,8 +89,8 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             Assert.Empty(dialogs.Closed);
             Assert.Equal(new[]
             {
-                "Отопление 2024-04 6401.51 2069.46 0 0 8470.97", "Отопление 2024-05 8470.97 2069.46 0 0 10540.43",
-                "Холодное водоснабжение 2024-04 358.39 221.48 0 0 579.87", "Холодное водоснабжение 2024-05 579.87 221.48 -73.83 0 727.52"
+                "Отопление 2024-04 -4138.92 2069.46 0 0 -2069.46", "Отопление 2024-05 -2069.46 2069.46 0 0 0.00",
+                "Холодное водоснабжение 2024-04 -369.13 221.48 0 0 -147.65", "Холодное водоснабжение 2024-05 -147.65 221.48 -73.83 0 0.00"
             }, shown.Rows.Cast<DataRow>().Select(row => string.Join(" ", row["service_name"], ((DateTime)row["month"]).ToString("yyyy-MM"),
                 row["opening_balance"], row["charge"], row["recalculation"], row["payment"], row["closing_balance"])));
         }

@@ -14,8 +14,9 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
 {
     /// <summary>
     /// The debtors' reports (Отчеты › Отчёты по Дебиторской задолженности) and notices (Отчеты › Предупреждения) of the
-    /// sample town: accounts 1 and 2 charged 12.2023-05.2024 (940) and paid 10.04, 15.05 and 05.06.2024 (950), account
-    /// 2901 charged 12.2023-05.2024 and paid 5000 in advance on 25.12.2023 (970).
+    /// sample town: accounts 1 and 2 charged 12.2023-05.2024 (940) and paid 10.04, 15.05 and 05.06.2024 (950), account 2
+    /// also 1500 against its suit on 10.06.2024 (981), account 2901 charged 12.2023-05.2024 and paid for it all in advance
+    /// on 25.12.2023 (970).
     /// </summary>
     public class DebtorReportTests
     {
@@ -51,16 +52,14 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             });
             Assert.Empty(dialogs.Closed);
             // The charges of 12.2023-04.2024 (May's is the last charge, left out) less all paid by 30.06: account 1 paid
-            // December's 3826.84 and part of January's, 2 nothing of 5084.27 (December's), 2901 December's and part of
-            // January's.
+            // December's 3826.84 and part of January's, 2 part of December's 5084.27; 2901 paid all in advance.
             Assert.Equal(new[]
             {
                 new object[] { "010000100001", 21686.84m, 4, new DateTime(2024, 1, 1) },
-                new object[] { "010000200001", 22505.27m, 5, new DateTime(2023, 12, 1) },
-                new object[] { "010290100001", 9050.84m, 4, new DateTime(2024, 1, 1) }
+                new object[] { "010000200001", 21005.27m, 5, new DateTime(2023, 12, 1) }
             }, accounts.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "fullnumber", "debt", "debt_months", "first_debt_month")));
             Assert.Equal(new[] { "010000200001" }, longer.Rows.Cast<DataRow>().Select(row => (string)row["fullnumber"]));
-            Assert.Equal(new[] { "Задолженность, переданная коллекторам", "Не указан", "Реструктуризированная задолженность" },
+            Assert.Equal(new[] { "Задолженность, переданная коллекторам", "Реструктуризированная задолженность" },
                 types.Rows.Cast<DataRow>().Select(row => (string)row["debittype"]));
         }
 
@@ -89,12 +88,12 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 kinds = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
             });
             Assert.Empty(dialogs.Closed);
-            // What is left on 30.06 of each month's charges of accounts 1, 2 and 2901 (December's: 2719.55 of account 2's).
-            Assert.Equal(new[] { 2719.55m, 11541.30m, 13085.02m, 13430.45m, 12466.63m, 8920.29m }, months.Rows.Cast<DataRow>().Select(row => (decimal)row["debt"]));
+            // What is left on 30.06 of each month's charges of accounts 1 and 2 (December's: 1219.55 of account 2's).
+            Assert.Equal(new[] { 1219.55m, 10742.92m, 10104.26m, 10449.69m, 10175.69m, 6703.18m }, months.Rows.Cast<DataRow>().Select(row => (decimal)row["debt"]));
             // Account 2's tenant works as a fitter: its debt of five months.
-            Assert.Equal(new object[] { "Кузнецов Олег Сергеевич", "1017", "010000200001", 22505.27m, 5 },
+            Assert.Equal(new object[] { "Кузнецов Олег Сергеевич", "1017", "010000200001", 21005.27m, 5 },
                 ReportScreens.Row(employees.Rows.Cast<DataRow>().Single(), "employee", "clock_number", "fullnumber", "debt", "debt_months"));
-            Assert.Equal(new object[] { "Энский район", 3L, 57438.36m, 8920.29m, 1000.00m, 65358.65m },
+            Assert.Equal(new object[] { "Энский район", 3L, 46170.41m, 8920.29m, 1000.00m, 54090.70m },
                 ReportScreens.Row(kinds.Rows.Cast<DataRow>().Single(), "group_name", "accounts_count", "opening_balance", "charge", "payment", "closing_balance"));
         }
 
@@ -112,7 +111,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 notices = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewerWarning"), "DeptWarnings");
             });
             Assert.Empty(dialogs.Closed);
-            Assert.Equal(new object[] { "010000200001", "Долг 22505.27 руб. за 5 мес. по 04.2024, последняя оплата 05.06.2024" },
+            Assert.Equal(new object[] { "010000200001", "Долг 21005.27 руб. за 5 мес. по 04.2024, последняя оплата 10.06.2024" },
                 ReportScreens.Row(notices.Rows.Cast<DataRow>().Single(), "fullnumber", "warning_header"));
         }
     }

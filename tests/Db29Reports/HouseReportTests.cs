@@ -46,8 +46,8 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             // Account 1 at ул. Ленина, accounts 2 and 2901 at ул. Мира (61.50 and 44 m2, 44.20 and 30 living).
             Assert.Equal(new[] { new object[] { "г. Энск, ул. Ленина", 1L, 56.00m, 39.40m }, new object[] { "г. Энск, ул. Мира", 2L, 105.50m, 74.20m } },
                 streets.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "group_name", "accounts_count", "square", "heated_square")));
-            // 2901's heating over twelve months since April: 0.0165 Gcal/m2 of 44 m2 at 2850.50.
-            Assert.Equal(new object[] { "010290100001", "Отопление равномерно (12 месяцев)", 0.726000m, 2069.46m, 8470.97m, 0m, 10540.43m },
+            // 2901's heating over twelve months since April: 0.0165 Gcal/m2 of 44 m2 at 2850.50, of its advance.
+            Assert.Equal(new object[] { "010290100001", "Отопление равномерно (12 месяцев)", 0.726000m, 2069.46m, -2069.46m, 0m, 0.00m },
                 ReportScreens.Row(instalments.Rows.Cast<DataRow>().Single(), "fullnumber", "quota_name", "volume", "charge", "opening_balance",
                     "payment", "closing_balance"));
         }
@@ -70,7 +70,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Услуга'\r\n" }, dialogs.Texts);
             // Heating of accounts 1, 2 and 2901 at the boiler's houses ул. Ленина, д. 5 and ул. Мира, д. 17.
-            Assert.Equal(new object[] { "Котельная №1", 3L, 161.50m, 5577.23m, 0m, 49938.89m },
+            Assert.Equal(new object[] { "Котельная №1", 3L, 161.50m, 5577.23m, 0m, 39398.46m },
                 ReportScreens.Row(shown.Rows.Cast<DataRow>().Single(row => (string)row["service_name"] == "Отопление"), "boiler", "accounts_count",
                     "square", "charge", "payment", "closing_balance"));
         }
