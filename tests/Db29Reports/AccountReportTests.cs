@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using FastReport.Preview;
 using Microsoft.Reporting.WinForms;
@@ -64,10 +66,12 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
         }
 
         [Fact]
-        public void TheAccountsWhoseKindOfPaymentChangedAndTheSocialOfficesNewAccountsAreListed()
+        public void TheAccountsWhoseKindOfPaymentChangedAreListedAndTheSocialOfficesNewAccountsWrittenToItsFile()
         {
             DataTable changed = null;
             ListView sza = null;
+            string folder = Path.Combine(Path.GetTempPath(), "sza-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
             var dialogs = ScreenWorld.Run(world =>
             {
                 var screen = ReportScreens.Open(world, "ExportQuotaTypeChangesView");
@@ -82,8 +86,13 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 ScreenWorld.Find<DateTimePicker>(screen, "dtMonthAccountCreate").Value = new DateTime(2014, 12, 1);
                 ScreenWorld.Click(screen, "btnCreate");
                 sza = ScreenWorld.Find<ListView>(screen, "lvSZA");
+                ScreenWorld.Find<TextBox>(screen, "tbExportPath").Text = folder;
+                ScreenWorld.Click(screen, "btnSaveSza");
             });
-            Assert.Empty(dialogs.Closed);
+            Assert.Equal(new[] { "Экспорт файла SZA завершен." }, dialogs.Texts);
+            // The file of the new accounts of 12.2014 (branch 01) holds account 1's line.
+            Assert.Contains("010000100001", Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(folder, "SZA01122014onlyNew.DBF"))));
+            Directory.Delete(folder, true);
             // 2901 pays for its heating over the year since April.
             Assert.Equal(new object[] { "010290100001", "Норматив", "Отопление равномерно (12 месяцев)" },
                 ReportScreens.Row(changed.Rows.Cast<DataRow>().Single(), "fullnumber", "quota_type_before", "quota_type_after"));
