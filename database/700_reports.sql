@@ -313,14 +313,16 @@ $$;
 -- over the period: the debt at the month's start, charged, recalculated, written off, paid (by the payer, by the
 -- social office into the realization, as social payments), the benefits, the debt at its end, the penalty charged and
 -- paid, the off-balance debt when shown; with the tenant, the square and the people at the period's end.
+CREATE TYPE reports.inquiry_row AS ("monthYear" date, fullnumber text, serviceid bigint, service_name text,
+  mb_openingbalance numeric, mb_charge numeric, mb_recalculation numeric, credit_writeoff numeric, totalcharge numeric,
+  mb_payment numeric, mb_subsidy_payment numeric, mb_socialpayment numeric, totalpayment numeric, mb_benefit numeric,
+  mb_closingbalance numeric, penalty numeric, penalty_payment numeric, offopeningbalance numeric, offdebit numeric,
+  offcredit numeric, offclosingbalance numeric, fio text, account_importednumber text, square numeric,
+  account_registration integer);
+
 CREATE FUNCTION reports.get_inquiry_charge_payment_byaccount(_accountfullnumbers text[], _show_offbalance boolean,
   _combine_hot_water boolean, _periodstart date, _periodend date, _serviceid bigint[])
-RETURNS TABLE ("monthYear" date, fullnumber text, serviceid bigint, service_name text, mb_openingbalance numeric,
-  mb_charge numeric, mb_recalculation numeric, credit_writeoff numeric, totalcharge numeric, mb_payment numeric,
-  mb_subsidy_payment numeric, mb_socialpayment numeric, totalpayment numeric, mb_benefit numeric, mb_closingbalance numeric,
-  penalty numeric, penalty_payment numeric, offopeningbalance numeric, offdebit numeric, offcredit numeric,
-  offclosingbalance numeric, fio text, account_importednumber text, square numeric, account_registration integer)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.inquiry_row LANGUAGE sql STABLE AS $$
   SELECT b.month, b.fullnumber, b.serviceid, reports.service_name(b.serviceid), b.opening, b.charge, b.recalculation,
     b.credit_writeoff, b.charge + b.recalculation + b.credit_writeoff, b.payment, b.subsidy_payment, b.social_payment,
     b.payment + b.subsidy_payment + b.social_payment, b.benefit, b.closing, b.penalty, b.penalty_payment,
@@ -336,13 +338,8 @@ $$;
 -- The same a month, the services summed.
 CREATE FUNCTION reports.get_inquiry_charge_payment_byaccount_bymonth(_accountfullnumbers text[], _show_offbalance boolean,
   _combine_hot_water boolean, _periodstart date, _periodend date, _serviceid bigint[])
-RETURNS TABLE ("monthYear" date, fullnumber text, service_name text, mb_openingbalance numeric, mb_charge numeric,
-  mb_recalculation numeric, credit_writeoff numeric, totalcharge numeric, mb_payment numeric, mb_subsidy_payment numeric,
-  mb_socialpayment numeric, totalpayment numeric, mb_benefit numeric, mb_closingbalance numeric, penalty numeric,
-  penalty_payment numeric, offopeningbalance numeric, offdebit numeric, offcredit numeric, offclosingbalance numeric,
-  fio text, account_importednumber text, square numeric, account_registration integer)
-LANGUAGE sql STABLE AS $$
-  SELECT r."monthYear", r.fullnumber, '', sum(r.mb_openingbalance), sum(r.mb_charge), sum(r.mb_recalculation),
+RETURNS SETOF reports.inquiry_row LANGUAGE sql STABLE AS $$
+  SELECT r."monthYear", r.fullnumber, NULL::bigint, '', sum(r.mb_openingbalance), sum(r.mb_charge), sum(r.mb_recalculation),
     sum(r.credit_writeoff), sum(r.totalcharge), sum(r.mb_payment), sum(r.mb_subsidy_payment), sum(r.mb_socialpayment),
     sum(r.totalpayment), sum(r.mb_benefit), sum(r.mb_closingbalance), sum(r.penalty), sum(r.penalty_payment),
     sum(r.offopeningbalance), sum(r.offdebit), sum(r.offcredit), sum(r.offclosingbalance), r.fio, r.account_importednumber,
@@ -1168,24 +1165,28 @@ RETURNS bigint LANGUAGE sql STABLE AS $$
     ORDER BY p.periodstartdate DESC LIMIT 1), -1)
 $$;
 
+-- Its name as the reports print it.
+CREATE FUNCTION reports.quota_type_text(p_accountid bigint, p_serviceid bigint, p_date date)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT CASE t.id WHEN -1 THEN 'Нет услуги' WHEN 0 THEN 'Услуга отключена'
+    ELSE (SELECT q.name FROM public.quota_types q WHERE q.quotatypeid = t.id) END
+  FROM (SELECT reports.quota_type_on($1, $2, $3) AS id) t
+$$;
+
 -- The accounts of the address or group whose service changed its kind of payment (quota type) in the month: its type
 -- at the end of the month before and at the end of this one.
 CREATE FUNCTION reports.getquotatyperevise(_address text, _addressgroup text, _month date, _serviceid bigint)
 RETURNS TABLE (fullnumber text, address text, fio text, square numeric, people integer, service_name text,
   quota_type_before text, quota_type_after text)
 LANGUAGE sql STABLE AS $$
-  WITH m AS (SELECT (date_trunc('month', $3) - interval '1 day')::date AS before, (date_trunc('month', $3) + interval '1 month - 1 day')::date AS after),
-  q AS (
-    SELECT a.fullnumber, a.accountid, reports.quota_type_on(a.accountid, $4, m.before) AS before,
-      reports.quota_type_on(a.accountid, $4, m.after) AS after
-    FROM m CROSS JOIN reports.report_accounts(NULL, $1, ARRAY[$2], 0, NULL, -1, -1, NULL, -1, m.after) a)
-  SELECT q.fullnumber, k.address, k.fio, k.square, k.people, reports.service_name($4),
-    CASE q.before WHEN -1 THEN 'Нет услуги' WHEN 0 THEN 'Услуга отключена' ELSE t1.name END,
-    CASE q.after WHEN -1 THEN 'Нет услуги' WHEN 0 THEN 'Услуга отключена' ELSE t2.name END
-  FROM m CROSS JOIN q LEFT JOIN public.quota_types t1 ON t1.quotatypeid = q.before LEFT JOIN public.quota_types t2 ON t2.quotatypeid = q.after
-    CROSS JOIN LATERAL reports.account_card(q.accountid, (SELECT m.after FROM m)) k
-  WHERE q.before <> q.after AND q.after <> -1
-  ORDER BY k.address, q.fullnumber
+  WITH m AS (SELECT (date_trunc('month', $3) - interval '1 day')::date AS before, (date_trunc('month', $3) + interval '1 month - 1 day')::date AS after)
+  SELECT a.fullnumber, k.address, k.fio, k.square, k.people, reports.service_name($4), reports.quota_type_text(a.accountid, $4, m.before),
+    reports.quota_type_text(a.accountid, $4, m.after)
+  FROM m CROSS JOIN reports.report_accounts(NULL, $1, ARRAY[$2], 0, NULL, -1, -1, NULL, -1, m.after) a
+    CROSS JOIN LATERAL reports.account_card(a.accountid, m.after) k
+  WHERE reports.quota_type_on(a.accountid, $4, m.before) <> reports.quota_type_on(a.accountid, $4, m.after)
+    AND reports.quota_type_on(a.accountid, $4, m.after) <> -1
+  ORDER BY k.address, a.fullnumber
 $$;
 
 -- The accounts of the address or group with the service whose house got a house counter (ОДПУ) of it in the month:
@@ -1196,12 +1197,11 @@ RETURNS TABLE (fullnumber text, address text, fio text, square numeric, people i
 LANGUAGE sql STABLE AS $$
   WITH m AS (SELECT date_trunc('month', $3)::date AS ms, (date_trunc('month', $3) + interval '1 month - 1 day')::date AS me)
   SELECT a.fullnumber, k.address, k.fio, k.square, k.people, reports.service_name($4), c.name, c.number, c.periodstartdate,
-    coalesce(t.name, CASE reports.quota_type_on(a.accountid, $4, m.me) WHEN 0 THEN 'Услуга отключена' ELSE 'Нет услуги' END)
+    reports.quota_type_text(a.accountid, $4, m.me)
   FROM m CROSS JOIN reports.report_accounts(NULL, $1, ARRAY[$2], 0, NULL, -1, -1, NULL, -1, m.me) a
     JOIN public.house_service_addresses x ON calculations.is_under(a.addressobjectid, x.addressobjectid)
     JOIN public.counters c ON c.houseserviceid = x.houseserviceid AND c.serviceid = $4 AND c.periodstartdate BETWEEN m.ms AND m.me
-    LEFT JOIN public.quota_types t ON t.quotatypeid = reports.quota_type_on(a.accountid, $4, m.me)
-    CROSS JOIN LATERAL reports.account_card(a.accountid, (SELECT m.me FROM m)) k
+    CROSS JOIN LATERAL reports.account_card(a.accountid, m.me) k
   WHERE reports.quota_type_on(a.accountid, $4, m.me) <> -1
   ORDER BY k.address, a.fullnumber
 $$;
