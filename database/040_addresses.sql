@@ -141,14 +141,16 @@ CREATE TABLE public.registration_types (
 
 -- An account's number as the program reads it (AccountFullNumber).
 CREATE TYPE public.account_full_number AS (accountid bigint, servicegroupid bigint, sourceid bigint, mask text,
-  fullnumber text, fullnumberformatted text, gkh_unified_account_number text, addressobjectid text, address text);
+  fullnumber text, fullnumberformatted text, gkh_unified_account_number text, addressobjectid text, address text,
+  context text); -- context: the service group's code and services, "01 - Коммунальные услуги"
 
 -- The numbers of the accounts given, with their addresses; open accounts first.
 CREATE FUNCTION public.account_full_numbers_of(p_accountids bigint[])
 RETURNS SETOF public.account_full_number LANGUAGE sql STABLE AS $$
   SELECT n.accountid, n.servicegroupid, n.sourceid, n.mask, n.fullnumber, to_char(n.fullnumber::bigint, 'FM' || n.mask),
-    a.gkh_unified_account_number, a.addressobjectid, a.addressobjectid
+    a.gkh_unified_account_number, a.addressobjectid, a.addressobjectid, g.billsuffix || ' - ' || g.context
   FROM public.account_full_numbers n JOIN public.accounts a ON a.accountid = n.accountid
+    LEFT JOIN settings.service_groups g ON g.servicegroupid = n.servicegroupid
   WHERE n.accountid = ANY ($1)
   ORDER BY a.closed IS NOT NULL, n.accountid, n.servicegroupid
 $$;

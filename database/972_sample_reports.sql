@@ -70,13 +70,31 @@ INSERT INTO reports.information_account_debt_absence_types (information_type, in
   ('SALE', 'Справка для сделки с жильём', 2),
   ('SUBSIDY', 'Справка для оформления субсидии', 3);
 
--- The debtor inventory's commission (settings of the heat region).
+-- The debtor inventory's commission and the texts of the certificates of no debt (settings of the heat region).
 INSERT INTO settings.setting_types (settingid, nameshort, namefull, setting_description, settingtypeid, categoryid, sourceid, servicegroupid) VALUES
   (3101, 'DebtorInventoryChairman', 'Инвентаризация расчетов: председатель комиссии', '', 'TEXT', 'COMMON', 1, NULL),
-  (3102, 'DebtorInventoryMembers', 'Инвентаризация расчетов: члены комиссии', '', 'TEXT', 'COMMON', 1, NULL);
+  (3102, 'DebtorInventoryMembers', 'Инвентаризация расчетов: члены комиссии', '', 'TEXT', 'COMMON', 1, NULL),
+  (3103, 'DebtAbsenceCompanyType', 'Справка об отсутствии долга: вид организации', '', 'TEXT', 'JURIST', 1, NULL),
+  (3104, 'DebtAbsenceCompanyFilial', 'Справка об отсутствии долга: филиал', '', 'TEXT', 'JURIST', 1, NULL),
+  (3105, 'DebtAbsenceMakerTitul', 'Справка об отсутствии долга: должность исполнителя', '', 'TEXT', 'JURIST', 1, NULL),
+  (3106, 'DebtAbsenceFilialDirectorTitul', 'Справка об отсутствии долга: должность директора филиала', '', 'TEXT', 'JURIST', 1, NULL),
+  (3107, 'DebtAbsenceBossTitul', 'Справка об отсутствии долга: должность руководителя', '', 'TEXT', 'JURIST', 1, NULL),
+  (3108, 'DebtAbsenceBossName', 'Справка об отсутствии долга: руководитель', '', 'TEXT', 'JURIST', 1, NULL),
+  (3109, 'DebtAbsenceInformationTarget1', 'Справка об отсутствии долга: назначение справки 1', '', 'TEXT', 'JURIST', 1, NULL),
+  (3110, 'DebtAbsenceInformationTarget2', 'Справка об отсутствии долга: назначение справки 2', '', 'TEXT', 'JURIST', 1, NULL),
+  (3111, 'DebtAbsenceInformationTarget3', 'Справка об отсутствии долга: назначение справки 3', '', 'TEXT', 'JURIST', 1, NULL);
 INSERT INTO settings.setting_values (valueid, settingid, valuedate, settingvalue) VALUES
   (3101, 3101, '2015-01-01', 'Главный бухгалтер Иванова Н. С.'),
-  (3102, 3102, '2015-01-01', 'Экономист Сергеева Т. А.; юрисконсульт Павлов Д. Н.');
+  (3102, 3102, '2015-01-01', 'Экономист Сергеева Т. А.; юрисконсульт Павлов Д. Н.'),
+  (3103, 3103, '2015-01-01', 'Акционерное общество'),
+  (3104, 3104, '2015-01-01', 'Энский филиал'),
+  (3105, 3105, '2015-01-01', 'Специалист абонентского отдела'),
+  (3106, 3106, '2015-01-01', 'Директор филиала'),
+  (3107, 3107, '2015-01-01', 'Начальник абонентского отдела'),
+  (3108, 3108, '2015-01-01', 'Орлова В. П.'),
+  (3109, 3109, '2015-01-01', 'Справка выдана для предъявления по месту требования'),
+  (3110, 3110, '2015-01-01', 'Справка выдана для совершения сделки с жилым помещением'),
+  (3111, 3111, '2015-01-01', 'Справка выдана для оформления субсидии на оплату жилищно-коммунальных услуг');
 
 -- The house ул. Мира, д. 21 (a boiler house's), its three flats and accounts.
 INSERT INTO public.address_objects (addressobjectid, parentid, part_address, level, type, sourceid, code) VALUES

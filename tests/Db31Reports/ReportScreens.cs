@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+
+namespace Solvotia.Prometheus.Tests.Db31Reports
+{
+    /// <summary>
+    /// The report screens of 720 as the program shows them (Db23's ScreenWorld: the program started on the database of
+    /// database/setup.sh): a screen opened from the Отчеты menu or its report list, its fields and handlers by name, the
+    /// rows its report viewer or FastReport report was given.
+    /// </summary>
+    internal static class ReportScreens
+    {
+        public const string Town = "Компания-пример,Приморский край,г. Энск";
+
+        /// <summary>
+        /// Clicks the Отчеты menu's item of the screen (or, given a label, that label of the report list) and gives it.
+        /// </summary>
+        public static Control Open(ScreenWorld world, string screen, string listLabel = null)
+        {
+            Control shown = listLabel == null
+                ? world.Open("ReportWorkItemController", screen)
+                : world.OpenFrom(world.Open("ReportWorkItemController", "ReportListView"), listLabel);
+            Wait();
+            return shown;
+        }
+
+        /// <summary>
+        /// Lets the screen's timers and messages run for a while.
+        /// </summary>
+        public static void Wait(int milliseconds = 300)
+        {
+            for (int i = 0; i < milliseconds / 50; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// A field of the screen (its controls, its presenter) by name.
+        /// </summary>
+        public static T Field<T>(object screen, string name)
+        {
+            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
+        }
+
+        /// <summary>
+        /// Runs a handler of the screen (a button's click …) by name, and lets the screen handle what follows.
+        /// </summary>
+        public static void Handle(object screen, string name)
+        {
+            screen.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(screen, new object[] { screen, EventArgs.Empty });
+            Wait();
+        }
+
+        /// <summary>
+        /// The rows the report viewer was given under the data source's name (its first one without a name).
+        /// </summary>
+        public static DataTable Shown(ReportViewer viewer, string source = null)
+        {
+            ReportDataSource data = source == null ? viewer.LocalReport.DataSources.First() : viewer.LocalReport.DataSources[source];
+            return (DataTable)data.Value;
+        }
+
+        /// <summary>
+        /// The rows a FastReport report was given under the name.
+        /// </summary>
+        public static DataTable Shown(FastReport.Report report, string source)
+        {
+            var sources = (IEnumerable)typeof(FastReport.Report).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(report);
+            return ((DataView)sources.Cast<ReportDataSource>().Single(data => data.Name == source).Value).Table;
+        }
+
+        /// <summary>
+        /// The values of the columns of each row.
+        /// </summary>
+        public static object[][] Rows(DataTable table, params string[] columns)
+        {
+            return table.Rows.Cast<DataRow>().Select(row => columns.Select(column => row[column]).ToArray()).ToArray();
+        }
+    }
+}
