@@ -1,0 +1,102 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using FastReport.Preview;
+using Microsoft.Reporting.WinForms;
+using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db31Reports
+{
+    /// <summary>
+    /// Отчеты › Предупреждения для принудительного отключения услуги and Инвентаризация расчетов по дебиторской
+    /// задолженности on the sample debts (accounts 1 and 2, and 972's д. 21 по ул. Мира), and the rule of an inventory's
+    /// groups.
+    /// </summary>
+    public class DebtorReportTests
+    {
+        [Fact]
+        public void TheWarningsOfTheSewageDebtorsAreListedSignedAndFollowedBySecondOnes()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                Control screen = ReportScreens.Open(world, "Debtor4gvsView");
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = ReportScreens.Town;
+                ScreenWorld.Find<ComboBox>(screen, "cbGroupOfService").SelectedIndex = 1;
+                ScreenWorld.Find<DateTimePicker>(screen, "dtDateShear").Value = new DateTime(2024, 6, 30);
+                try
+                {
+                    ScreenWorld.Click(screen, "btnGenerate");
+
+                    // Account 1 owes for sewage too, but an instalment agreement covers its debt.
+                    var values = ScreenWorld.Find<ListView>(screen, "lvDebtor4gvsValues");
+                    ListViewItem warning = values.Items.Cast<ListViewItem>().Single();
+                    Assert.Equal(new[] { "010000200001", "Кузнецов Олег Сергеевич", "991.80", "" },
+                        new[] { 0, 1, 3, 4 }.Select(i => warning.SubItems[i].Text.Replace(',', '.')));
+                    Assert.Equal("Водоотведение", ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer")).Rows[0]["service_name"]);
+
+                    warning.Selected = true;
+                    ReportScreens.Handle(screen, "btnSetSignature_Click");
+                    Assert.Equal(Environment.UserName.ToLower(), world.Scalar("SELECT signature_user FROM reports.debtor_4gvs_values WHERE warning_level = 1"));
+
+                    // Back on the lists' tab the list is read again with its signature.
+                    ScreenWorld.Find<TabControl>(screen, "tabControlBase").SelectedIndex = 0;
+                    ReportScreens.Wait();
+                    ReportScreens.Handle(screen, "btnWarning2_Click");
+                    Assert.Equal(1L, world.Scalar("SELECT count(*) FROM reports.debtor_4gvs_values WHERE warning_level = 2 AND accountid = 2"));
+                    Assert.Equal(1, ScreenWorld.Find<ComboBox>(screen, "cbWarningType").SelectedIndex);
+
+                    world.Dialogs.Answer = DialogResult.Yes;
+                    ReportScreens.Handle(screen, "btnDeleteParameters_Click");
+                    Assert.Equal(0L, world.Scalar("SELECT count(*) FROM reports.debtor_4gvs_values WHERE warning_level = 2"));
+                    Assert.Equal(1L, world.Scalar("SELECT count(*) FROM reports.debtor_4gvs_values WHERE warning_level = 1"));
+
+                    ScreenWorld.Find<NumericEdit>(screen, "numDebtorMultiplier").Value = 50;
+                    ScreenWorld.Click(screen, "btnGenerate");
+                    Assert.Equal(1L, world.Scalar("SELECT count(*) FROM reports.debtor_4gvs_parameters"));
+                }
+                finally
+                {
+                    world.Scalar("DELETE FROM reports.debtor_4gvs_parameters");
+                }
+            });
+            Assert.Equal(new[] { "Сохранение завершено", "Удалить?", "Удаление завершено", "Сохранение прервано" }, dialogs.Closed);
+            Assert.EndsWith("По заданным условиям должников не найдено", dialogs.Texts.Last());
+        }
+
+        [Fact]
+        public void AnInventoryShowsItsAccountsDebtsPastAndWithinTheLimitationPeriodAndBySubsidyReportTheClosedAccounts()
+        {
+            ScreenWorld.Run(world =>
+            {
+                Control screen = ReportScreens.Open(world, "DebtorInventoryView");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtMonthFilter").Value = new DateTime(2024, 6, 1);
+                var documents = ScreenWorld.Find<ComboBox>(screen, "cbDocument");
+                documents.SelectedItem = documents.Items.Cast<DocumentPeriod>().Single(document => document.Number == "И-31");
+                Assert.Equal(2, ScreenWorld.Find<ListView>(screen, "lvAccountDebtorInventorys").Items.Count);
+
+                ScreenWorld.Click(screen, "btnRender");
+
+                DataTable act = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "rvAct6"));
+                Assert.Equal(new[] { new object[] { "010310100001", 32650.00m, 10000.00m, 22650.00m, 10400.00m, 12250.00m },
+                        new object[] { "010310200001", 5700.00m, 0m, 5700.00m, 0m, 5700.00m } },
+                    ReportScreens.Rows(act, "fullnumber", "debt_total", "offbalance", "debt_period", "debt_out_limitation", "debt_in_limitation"));
+                DataTable information = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "rvInformation"));
+                Assert.Equal(new[] { "Горячее водоснабжение", "Отопление", "Отопление", "Холодное водоснабжение" },
+                    information.Rows.Cast<DataRow>().Select(row => (string)row["service_name"]));
+
+                ScreenWorld.Find<DateTimePicker>(screen, "dtDate4Report").Value = new DateTime(2024, 6, 30);
+                ScreenWorld.Find<ComboBox>(screen, "cbReports").SelectedIndex = 0;
+                ScreenWorld.Click(screen, "btnRenderByReport");
+
+                Assert.Equal(new[] { "010310300001" }, ScreenWorld.Find<ListView>(screen, "lvAccountDebtorInventorys").Items.Cast<ListViewItem>().Select(item => item.Text));
+                Assert.Equal(new[] { new object[] { 2021, 20400.00m }, new object[] { 2022, 10200.00m } },
+                    ReportScreens.Rows(ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "frPrintForm4Report").Report, "WriteoffDocument"), "year", "debt"));
+            });
+        }
+    }
+}
