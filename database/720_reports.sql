@@ -1161,8 +1161,8 @@ $$;
 
 -- An account number's debt on a date in groups: the whole of it (the services' debt and what was moved off the
 -- balance), that of the months of the period given (the oldest paid first) split into the months past the limitation
--- period (three years from the month's end to the date) and those within it, the first and last month of the
--- period's debt; of the services given (all for none).
+-- period (three years from the month's end, when it falls due, to the date) and those within it, the first and last
+-- month of the period's debt; of the services given (all for none).
 CREATE FUNCTION reports.inventory_debt(p_fullnumber text, p_start date, p_end date, p_date date, p_services bigint[])
 RETURNS TABLE (debt_total numeric, offbalance numeric, debt_period numeric, debt_out_limitation numeric,
   debt_in_limitation numeric, first_month date, last_month date)

@@ -5,7 +5,10 @@ using System.Windows.Forms;
 using FastReport.Preview;
 using Microsoft.Reporting.WinForms;
 using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorInventoryView;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
@@ -96,6 +99,40 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 Assert.Equal(new[] { "010310300001" }, ScreenWorld.Find<ListView>(screen, "lvAccountDebtorInventorys").Items.Cast<ListViewItem>().Select(item => item.Text));
                 Assert.Equal(new[] { new object[] { 2021, 20400.00m }, new object[] { 2022, 10200.00m } },
                     ReportScreens.Rows(ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "frPrintForm4Report").Report, "WriteoffDocument"), "year", "debt"));
+            });
+        }
+
+        /// <summary>
+        /// An inventory splits a debtor's debt by the limitation period: a month's debt is past it three years after the
+        /// month's end (when it is due); the payments pay the oldest months first, so a payment takes from the debt past it.
+        /// </summary>
+        [Fact]
+        public void AnInventorysDebtIsSplitByTheLimitationPeriodAndAPaymentPaysTheOldestMonthsFirst()
+        {
+            ScreenWorld.Run(world =>
+            {
+                IReportService reports = ReportScreens.Field<DebtorInventoryViewPresenter>(ReportScreens.Open(world, "DebtorInventoryView"), "_presenter").GetReportService;
+                var filter = new FiltersGroup { HeatRegion = new HeatRegion(1) { RegionCode = "25" }, Date = new DateTime(2023, 11, 30), IsActive = true };
+                Func<object[]> debt = () => ReportScreens.Rows(reports.GetDebtorInventorys4Subsidy(filter), "fullnumber", "debt_period", "debt_out_limitation",
+                    "debt_in_limitation").Single(row => (string)row[0] == "010310100001");
+                // The debt left of 2020 (August's 1600, 2200 a month after) on 30.11.2023: August to October are past the
+                // limitation period, November and December not.
+                Assert.Equal(new object[] { "010310100001", 10400.00m, 6000.00m, 4400.00m }, debt());
+
+                world.Scalar(@"INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, number, date, note)
+                    VALUES (3190, 1, 3190, '2023-11-01', 'проверка');
+                  INSERT INTO bank.transaction_groups (transactiongroupid, transactionregisterid, accountid, scopeid, chargeperiod, date, amount)
+                    VALUES (3190, 3190, 3101, 1, '2023-10-01', '2023-11-01', 3000);
+                  INSERT INTO bank.transactions (transactiontypeid, accountid, serviceid, servicegroupid, transactionregisterid, transactiongroupid,
+                    scopeid, date, amount) VALUES (3, 3101, 1, 1, 3190, 3190, 1, '2023-11-01', 3000)");
+                try
+                {
+                    Assert.Equal(new object[] { "010310100001", 7400.00m, 3000.00m, 4400.00m }, debt());
+                }
+                finally
+                {
+                    world.Scalar("DELETE FROM registers.transaction_registers WHERE transactionregisterid = 3190");
+                }
             });
         }
     }
