@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FastReport.Preview;
@@ -42,6 +43,15 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                         new[] { 0, 1, 3, 4 }.Select(i => warning.SubItems[i].Text.Replace(',', '.')));
                     Assert.Equal("Водоотведение", ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer")).Rows[0]["service_name"]);
 
+                    string folder = Path.Combine(Path.GetTempPath(), "db31-" + Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(folder);
+                    ReportScreens.Field<FolderBrowserDialog>(screen, "folderBrowserDialog").SelectedPath = folder;
+                    world.Dialogs.Answer = DialogResult.OK;
+                    ReportScreens.Handle(screen, "btnSaveExcel_Click");
+                    world.Dialogs.Answer = DialogResult.None;
+                    Assert.True(new FileInfo(Path.Combine(folder, "ПервичныеПредупрежденияОбОтключении_2024-06-30.xlsx")).Length > 0);
+                    Directory.Delete(folder, true);
+
                     warning.Selected = true;
                     ReportScreens.Handle(screen, "btnSetSignature_Click");
                     Assert.Equal(Environment.UserName.ToLower(), world.Scalar("SELECT signature_user FROM reports.debtor_4gvs_values WHERE warning_level = 1"));
@@ -67,7 +77,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                     world.Scalar("DELETE FROM reports.debtor_4gvs_parameters");
                 }
             });
-            Assert.Equal(new[] { "Сохранение завершено", "Удалить?", "Удаление завершено", "Сохранение прервано" }, dialogs.Closed);
+            Assert.Equal(new[] { "Browse For Folder", "Выгрузка завершена", "Сохранение завершено", "Удалить?", "Удаление завершено", "Сохранение прервано" }, dialogs.Closed);
             Assert.EndsWith("По заданным условиям должников не найдено", dialogs.Texts.Last());
         }
 
