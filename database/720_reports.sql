@@ -987,8 +987,9 @@ $$;
 
 -- The recalculations of the services (the realization) booked in the month for the accounts the filters pick (of the
 -- address or address group, physical persons or not, of the heat region), of the services given (the hot water's
--- parts as hot water when combined): by the month each is for, with what the month was charged, the volume, the quota
--- and rate it was recalculated by, and its register. Left out: the recalculations that move money rather than
+-- parts as hot water when combined): 400's charges of kind 2 dated in it and 500's recalculations (by hand) of a
+-- register dated in it; by the month each is for, with what the month was charged, the volume, the quota and rate it
+-- was recalculated by (400's), and its register. Left out: the recalculations that move money rather than
 -- services (payments added, social charges, write-offs, corrections, off-balance moves, penalty and credit moves).
 -- past marks those of former years (for a month before the month's year, or of the reasons past years and write-offs).
 CREATE FUNCTION reports.recalc_lines(p_month date, p_address text, p_group text, p_services bigint[], p_physical text,
@@ -1004,10 +1005,9 @@ LANGUAGE sql STABLE AS $$
       coalesce(c.service_quantity, c.volume, 0) AS volume, c.quotatypeid, c.quota_quantity, c.rate, c.transactionregisterid
     FROM calculations.charges c, m WHERE c.transactiontypeid = 2 AND c.scopeid = 1 AND c.date BETWEEN m.s AND m.e
     UNION ALL
-    SELECT t.accountid, t.servicegroupid, t.serviceid, coalesce(d.periodstartdate, date_trunc('month', t.date)::date), t.amount,
-      0, NULL, NULL, NULL, t.transactionregisterid
-    FROM bank.transactions t LEFT JOIN registers.recalculation_register_details d ON d.transactionregisterid = t.transactionregisterid, m
-    WHERE t.transactiontypeid = 2 AND t.scopeid = 1 AND t.date BETWEEN m.s AND m.e)
+    SELECT t.accountid, t.servicegroupid, t.serviceid, t.date, t.amount, 0, NULL, NULL, NULL, t.transactionregisterid
+    FROM bank.transactions t JOIN registers.transaction_registers g ON g.transactionregisterid = t.transactionregisterid, m
+    WHERE t.transactiontypeid = 2 AND t.scopeid = 1 AND g.date BETWEEN m.s AND m.e)
   SELECT r.fullnumber, r.accountid, r.servicegroupid, r.addressobjectid, reports.shown_service(l.serviceid, $7),
     date_trunc('month', l.target_month)::date, l.amount,
     coalesce((SELECT sum(c.amount) FROM calculations.charges c WHERE c.accountid = l.accountid AND c.servicegroupid = l.servicegroupid

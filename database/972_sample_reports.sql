@@ -1,8 +1,8 @@
 -- Sample data of the reports of 720: the generator's reports and the database jobs, the versions of the database, the
 -- kinds of certificates of no debt, the debtor inventory's settings; and a house of their own (ул. Мира, д. 21) with
 -- three accounts whose debts the reports show: old debts of 2020 partly moved off the balance (кв. 1), an instalment
--- agreement not kept and a recalculation of May 2024 (кв. 2), an account closed in 2022 with its debt (кв. 3); an
--- inventory of them of June 2024.
+-- agreement not kept and a manual recalculation of May 2024 (кв. 2), an account closed in 2022 with its debt (кв. 3);
+-- an inventory of them of June 2024.
 
 -- Custom reports and database jobs.
 INSERT INTO reports.custom_report_categories (categoryid, categoryname) VALUES
@@ -136,12 +136,11 @@ INSERT INTO public.account_service_periods (accountid, serviceid, servicegroupid
 
 -- Their charges: of 2020 (кв. 1) and 2021 to June 2022 (кв. 3) in a register of their own, of January to May 2024
 -- (кв. 1, 2) in 940's registers of those months.
-INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, number, date, note, sourceid) VALUES
-  (3101, 5, 3101, '2022-06-30', 'Начисления 2020 – 2022 годов, д. 21 по ул. Мира', 1),
-  (3102, 2, 3102, '2024-05-31', 'Ручной перерасчёт отопления и ХВС, д. 21 кв. 2', 1),
-  (3103, 1, 3103, '2020-06-15', 'Касса, июнь 2020', NULL),
-  (3104, 1, 3104, '2024-04-15', 'Сбербанк, апрель 2024', NULL),
-  (3105, 2, 3105, '2022-12-15', 'Перенос долга 2020 года на забалансовый учёт, д. 21 кв. 1', 1);
+INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, date, note, sourceid) VALUES
+  (3101, 5, '2022-06-30', 'Начисления 2020 – 2022 годов, д. 21 по ул. Мира', 1),
+  (3102, 2, '2024-05-31', 'Ручной перерасчёт отопления и ХВС, д. 21 кв. 2', 1),
+  (3103, 1, '2020-06-15', 'Касса, июнь 2020', NULL),
+  (3105, 2, '2022-12-15', 'Перенос долга 2020 года на забалансовый учёт, д. 21 кв. 1', 1);
 SELECT setval('registers.transaction_registers_transactionregisterid_seq', (SELECT max(transactionregisterid) FROM registers.transaction_registers));
 INSERT INTO registers.charge_registers (transactionregisterid, periodstartdate, periodenddate, addressobjectid) VALUES
   (3101, '2020-01-01', '2022-06-30', 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 21');
@@ -150,7 +149,7 @@ INSERT INTO registers.recalculation_register_details (transactionregisterid, rec
   (3102, 9, 1, '2024-02-01', '2024-04-30', 3102),
   (3105, 15, 3, '2020-01-01', '2020-12-31', 3101);
 INSERT INTO registers.payment_registers (transactionregisterid, paymentwayid, paymentsanctiontype, amountexpected) VALUES
-  (3103, 1, -1, 6000.00), (3104, 2, -1, 2000.00);
+  (3103, 1, -1, 6000.00);
 
 INSERT INTO calculations.charges (transactiontypeid, transactionregisterid, accountid, serviceid, servicegroupid, date,
   target_month, period_start_date, period_end_date, amount, quotatypeid, quota_name, people_number, square, rate,
@@ -170,29 +169,22 @@ FROM (
     FROM generate_series('2024-01-01'::date, '2024-05-01', interval '1 month') g
   UNION ALL SELECT 2600 + extract(month FROM g)::integer + 1, 3102, 3, g::date, 300.00, 1, 36.50, 45.20, 3.5, 6.6372
     FROM generate_series('2024-01-01'::date, '2024-05-01', interval '1 month') g) x;
--- The recalculation of May 2024 (кв. 2): heating of February and March taken back (March's more than was charged), cold
--- water of April added.
-INSERT INTO calculations.charges (transactiontypeid, transactionregisterid, accountid, serviceid, servicegroupid, date,
-  target_month, period_start_date, period_end_date, amount, quotatypeid, quota_name, people_number, square, rate,
-  quota_quantity, service_quantity, cnt_days) VALUES
-  (2, 3102, 3102, 1, 1, '2024-05-01', '2024-02-01', '2024-02-01', '2024-02-29', -950.00, 1, 'Норматив', 1, 36.50, 3125.00, 0.0166, -0.304, 29),
-  (2, 3102, 3102, 1, 1, '2024-05-01', '2024-03-01', '2024-03-01', '2024-03-31', -2500.00, 1, 'Норматив', 1, 36.50, 3125.00, 0.0166, -0.8, 31),
-  (2, 3102, 3102, 3, 1, '2024-05-01', '2024-04-01', '2024-04-01', '2024-04-30', 150.00, 1, 'Норматив', 1, 36.50, 45.20, 3.5, 3.3186, 30);
-
--- Their payments: кв. 1 in June 2020, кв. 2 in April 2024; and кв. 1's heating debt of 2020 moved off the balance.
+-- кв. 1's payment of June 2020 and its heating debt of 2020 moved off the balance; the manual recalculation of May 2024
+-- of кв. 2 (500's transactions of a month it is for): heating of February and March taken back (March's more than was
+-- charged), cold water of April added.
 INSERT INTO bank.transaction_groups (transactiongroupid, transactionregisterid, accountid, scopeid, chargeperiod, date, date_fact, amount, fio) VALUES
-  (3101, 3103, 3101, 1, '2020-05-01', '2020-06-15', '2020-06-15', 6000.00, 'Григорьев Павел Семёнович'),
-  (3102, 3104, 3102, 1, '2024-03-01', '2024-04-15', '2024-04-12', 2000.00, 'Лебедева Ольга Игоревна');
+  (3101, 3103, 3101, 1, '2020-05-01', '2020-06-15', '2020-06-15', 6000.00, 'Григорьев Павел Семёнович');
 SELECT setval('bank.transaction_groups_transactiongroupid_seq', (SELECT max(transactiongroupid) FROM bank.transaction_groups));
 INSERT INTO bank.transactions (transactiontypeid, accountid, serviceid, servicegroupid, transactionregisterid, transactiongroupid, scopeid, date, amount) VALUES
   (3, 3101, 1, 1, 3103, 3101, 1, '2020-06-15', 5000.00),
   (3, 3101, 9, 1, 3103, 3101, 1, '2020-06-15', 1000.00),
-  (3, 3102, 1, 1, 3104, 3102, 1, '2024-04-15', 1700.00),
-  (3, 3102, 3, 1, 3104, 3102, 1, '2024-04-15', 300.00),
   (2, 3101, 1, 1, 3105, NULL, 1, '2022-12-15', -10000.00),
-  (2, 3101, 1, 1, 3105, NULL, 5, '2022-12-15', 10000.00);
+  (2, 3101, 1, 1, 3105, NULL, 5, '2022-12-15', 10000.00),
+  (2, 3102, 1, 1, 3102, NULL, 1, '2024-02-01', -950.00),
+  (2, 3102, 1, 1, 3102, NULL, 1, '2024-03-01', -2500.00),
+  (2, 3102, 3, 1, 3102, NULL, 1, '2024-04-01', 150.00);
 
--- кв. 2's instalment agreement of January 2024: 1000 a month from February, 2000 paid by May.
+-- кв. 2's instalment agreement of January 2024: 1000 a month from February, nothing paid by it.
 INSERT INTO contract.debit_contracts (debitcontractid, accountid, servicegroupid, number, createdate, openingbalance,
   contractamount, pre_payment, planstartdate, planenddate, first_payment_month, createcomment) VALUES
   (3101, 3102, 1, 'Р-31', '2024-01-15', 6000, 6000, 0, '2024-02-01', '2024-07-31', '2024-02-01', 'Рассрочка долга за отопление');

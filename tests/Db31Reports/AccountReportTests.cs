@@ -62,9 +62,9 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                     ScreenWorld.Find<TextBox>(screen, "tbDebtAbsenceInformationComment").Text = " ";
                     ReportScreens.Handle(screen, "btnDebtAbsenceInformationGenerate_Click");
 
-                    picker.SetByAccountId = 2;
+                    picker.SetByAccountId = 3102;
                     ReportScreens.Wait();
-                    Assert.Equal("24112.55", ScreenWorld.Find<TextBox>(screen, "tbInformationDebtValue").Text.Replace(',', '.'));
+                    Assert.Equal("7700.00", ScreenWorld.Find<TextBox>(screen, "tbInformationDebtValue").Text.Replace(',', '.'));
                     ReportScreens.Handle(screen, "btnDebtAbsenceInformationGenerate_Click");
                 }
                 finally
@@ -72,7 +72,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                     world.Scalar("DELETE FROM reports.information_account_debt_absence WHERE accountid = 2501");
                 }
             });
-            Assert.Equal(new[] { "Поле 'Комментарий' должно быть заполнено", "У абонента есть задолженность в размере: 24112.55" },
+            Assert.Equal(new[] { "Поле 'Комментарий' должно быть заполнено", "У абонента есть задолженность в размере: 7700.00" },
                 dialogs.Texts.Select(text => text.Trim().Replace(',', '.')));
         }
 

@@ -42,8 +42,8 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
 
                 ScreenWorld.Find<ComboBox>(screen, "cbGroupType").SelectedIndex = 5;
                 ScreenWorld.Click(screen, "btnGenerate");
-                Assert.Equal(new[] { new object[] { "Котельная №1", "Отопление", 0.0166m, -3450.00m }, new object[] { "Котельная №1", "Холодное водоснабжение", 3.5m, 150.00m } },
-                    ReportScreens.Rows(ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "previewControl1").Report, "Balance"), "boiler", "service_name", "quota_quantity", "amount"));
+                Assert.Equal(new[] { new object[] { "Котельная №1", "Отопление", "Не указан", -3450.00m }, new object[] { "Котельная №1", "Холодное водоснабжение", "Не указан", 150.00m } },
+                    ReportScreens.Rows(ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "previewControl1").Report, "Balance"), "boiler", "service_name", "quota_type", "amount"));
 
                 ScreenWorld.Find<ComboBox>(screen, "cbReportType").SelectedIndex = 1;
                 ScreenWorld.Click(screen, "btnGenerate");
@@ -66,7 +66,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
 
                 type.SelectedIndex = 0;
                 ScreenWorld.Click(screen, "btnGenerate");
-                Assert.Equal(new[] { new object[] { "Р-17", 1200m, 1000.00m, 0m, "Исполняется" }, new object[] { "Р-31", 1000m, 0m, 2000.00m, "Просрочено" } },
+                Assert.Equal(new[] { new object[] { "Р-17", 1200m, 1000.00m, 0m, "Исполняется" }, new object[] { "Р-31", 1000m, 0m, 4000m, "Просрочено" } },
                     ReportScreens.Rows(ReportScreens.Shown(viewer), "number", "plan_month", "paid_month", "shortfall", "state"));
 
                 type.SelectedIndex = 4;
@@ -75,7 +75,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 Assert.Equal(new[] { "Р-31" }, ReportScreens.Shown(viewer).Rows.Cast<DataRow>().Select(row => (string)row["number"]));
 
                 type.SelectedIndex = 3;
-                ScreenWorld.Find<NumericEdit>(screen, "nudDebitcontractDissolutionLimitation").Value = 2000;
+                ScreenWorld.Find<NumericEdit>(screen, "nudDebitcontractDissolutionLimitation").Value = 4000;
                 ScreenWorld.Click(screen, "btnGenerate");
                 Assert.Empty(ReportScreens.Shown(viewer).Rows);
             });
@@ -103,8 +103,9 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
 
         /// <summary>
         /// A debt's penalty accrues from the 31st day after its due date (the 10th of the next month, or the working day
-        /// after it) at 1/300 of the refinancing rate a day, on what is left of it after the payments, which pay the
-        /// oldest months first; the bill of a month shows each month's penalty up to the month's end.
+        /// after it) on what is left of it, at 1/300 of the refinancing rate a day up to the 90th day and 1/130 from the
+        /// 91st; what the recalculations of a month take back beyond its charge pays the oldest months first. The bill of
+        /// a month shows each month's penalty up to the month's end.
         /// </summary>
         [Fact]
         public void APenaltyBillShowsThePenaltyOfEachMonthOfDebtUpToItsEnd()
@@ -119,13 +120,13 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                     ScreenWorld.Find<DateTimePicker>(screen, "dtMonth").Value = new DateTime(2024, 5, 1);
                     ScreenWorld.Click(screen, "btnGenerate");
                     DataTable bill = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
-                    // January's 2200 due on Monday 12.02: from 14.03 18 days to March's end (2200 × 16 % / 300 × 18 = 21.12),
-                    // 15 days to the payment of 2000 on 15.04, 15 days on the 200 left, one day to the recalculation of May.
-                    Assert.Equal(new[] { new object[] { new DateTime(2024, 1, 1), new DateTime(2024, 2, 12), 49, 21.12m + 17.60m + 1.60m + 0.11m },
-                            new object[] { new DateTime(2024, 2, 1), new DateTime(2024, 3, 11), 51, 45.44m },
-                            new object[] { new DateTime(2024, 3, 1), new DateTime(2024, 4, 10), 21, 24.64m } },
+                    // January's 2200, due on Monday 12.02, less the 300 that March's recalculation takes back beyond March's
+                    // charge: from 14.03 to 12.05 (the 90th day) 1900 × 16 % / 300 a day, from 13.05 1900 × 16 % / 130 a day.
+                    // February's 1250 (2200 less its recalculation): from 11.04 at 1/300.
+                    Assert.Equal(new[] { new object[] { new DateTime(2024, 1, 1), new DateTime(2024, 2, 12), 79, 18.24m + 30.40m + 12.16m + 44.43m },
+                            new object[] { new DateTime(2024, 2, 1), new DateTime(2024, 3, 11), 51, 13.33m + 20.67m } },
                         ReportScreens.Rows(bill, "debt_month", "due_date", "penalty_days", "month_penalty"));
-                    Assert.Equal(new object[] { 63.79m, 46.72m, 110.51m }, ReportScreens.Rows(bill, "penalty_opening", "penalty_charged", "penalty_closing")[0]);
+                    Assert.Equal(new object[] { 61.97m, 77.26m, 139.23m }, ReportScreens.Rows(bill, "penalty_opening", "penalty_charged", "penalty_closing")[0]);
                 }
                 finally
                 {

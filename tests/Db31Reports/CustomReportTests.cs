@@ -25,18 +25,18 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 Assert.Equal(new[] { "Должники на дату", "Оплаты за период по способам оплаты" }, reports.Items.Cast<string>());
                 reports.SelectedIndex = 0;
                 Control[] inputs = ScreenWorld.Find<Panel>(screen, "panelParameters").Controls.Cast<Control>().Where(c => !(c is Label)).ToArray();
-                ((DateTimePicker)inputs[0]).Value = new DateTime(2024, 5, 31);
-                inputs[1].Text = "25000";
+                ((DateTimePicker)inputs[0]).Value = new DateTime(2022, 12, 31);
+                inputs[1].Text = "1000";
                 Assert.Equal("25", inputs[2].Text);
                 long runs = (long)world.Scalar("SELECT count(*) FROM reports.custom_reports_log WHERE report_id = 1");
 
                 ScreenWorld.Click(screen, "btnGenerate");
 
                 var rows = (DataTable)ScreenWorld.Find<DataGridView>(screen, "dgvReportData").DataSource;
-                Assert.Equal(new[] { "010310300001", "010000200001", "010000100001" }, rows.Rows.Cast<DataRow>().Select(row => (string)row["Лицевой счёт"]));
-                Assert.Equal(25612.55m, rows.Rows[1]["Долг"]);
+                Assert.Equal(new[] { "010310300001", "010310100001" }, rows.Rows.Cast<DataRow>().Select(row => (string)row["Лицевой счёт"]));
+                Assert.Equal(10400.00m, rows.Rows[1]["Долг"]);
                 Assert.Equal(runs + 1, world.Scalar("SELECT count(*) FROM reports.custom_reports_log WHERE report_id = 1"));
-                Assert.Equal("Дата=2024-05-31; Долг от=25000; Код района=25", world.Scalar(@"SELECT string_agg(p.report_parameter_name || '=' ||
+                Assert.Equal("Дата=2022-12-31; Долг от=1000; Код района=25", world.Scalar(@"SELECT string_agg(p.report_parameter_name || '=' ||
                     p.report_parameter_value, '; ' ORDER BY p.log_parameter_id) FROM reports.custom_reports_log_parameters p
                     WHERE p.log_id = (SELECT max(log_id) FROM reports.custom_reports_log WHERE report_id = 1)"));
 
@@ -65,7 +65,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 ScreenWorld.Click(screen, "runJob");
 
                 Assert.StartsWith("010310200001", ScreenWorld.Find<RichTextBox>(screen, "output").Text);
-                Assert.Equal(5700.00m, world.Scalar("SELECT sum(debt) FROM olap.debit_structure WHERE accountid = 3102 AND month = '2024-05-01'"));
+                Assert.Equal(7700.00m, world.Scalar("SELECT sum(debt) FROM olap.debit_structure WHERE accountid = 3102 AND month = '2024-05-01'"));
                 Assert.Equal("Номер лицевого счёта: 010310200001", world.Scalar(@"SELECT p.report_parameter_name || ': ' || p.report_parameter_value
                     FROM reports.custom_reports_log l JOIN reports.custom_reports_log_parameters p ON p.log_id = l.log_id
                     WHERE l.report_id = 3 AND l.report_error = '' ORDER BY l.log_id DESC LIMIT 1"));

@@ -24,24 +24,24 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
     public class DebtorReportTests
     {
         [Fact]
-        public void TheWarningsOfTheSewageDebtorsAreListedSignedAndFollowedBySecondOnes()
+        public void TheWarningsOfTheHotWaterDebtorsAreListedSavedSignedAndFollowedBySecondOnes()
         {
             var dialogs = ScreenWorld.Run(world =>
             {
                 Control screen = ReportScreens.Open(world, "Debtor4gvsView");
-                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = ReportScreens.Town;
-                ScreenWorld.Find<ComboBox>(screen, "cbGroupOfService").SelectedIndex = 1;
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = ReportScreens.Town + ",ул. Мира,д. 21";
+                ScreenWorld.Find<ComboBox>(screen, "cbGroupOfService").SelectedIndex = 0;
                 ScreenWorld.Find<DateTimePicker>(screen, "dtDateShear").Value = new DateTime(2024, 6, 30);
                 try
                 {
                     ScreenWorld.Click(screen, "btnGenerate");
 
-                    // Account 1 owes for sewage too, but an instalment agreement covers its debt.
+                    // кв. 1 owes for hot water more than twice its charge of a month.
                     var values = ScreenWorld.Find<ListView>(screen, "lvDebtor4gvsValues");
                     ListViewItem warning = values.Items.Cast<ListViewItem>().Single();
-                    Assert.Equal(new[] { "010000200001", "Кузнецов Олег Сергеевич", "991.80", "" },
+                    Assert.Equal(new[] { "010310100001", "Григорьев Павел Семёнович", "6050.00", "" },
                         new[] { 0, 1, 3, 4 }.Select(i => warning.SubItems[i].Text.Replace(',', '.')));
-                    Assert.Equal("Водоотведение", ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer")).Rows[0]["service_name"]);
+                    Assert.Equal("Горячее водоснабжение", ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer")).Rows[0]["service_name"]);
 
                     string folder = Path.Combine(Path.GetTempPath(), "db31-" + Guid.NewGuid().ToString("N"));
                     Directory.CreateDirectory(folder);
@@ -60,7 +60,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                     ScreenWorld.Find<TabControl>(screen, "tabControlBase").SelectedIndex = 0;
                     ReportScreens.Wait();
                     ReportScreens.Handle(screen, "btnWarning2_Click");
-                    Assert.Equal(1L, world.Scalar("SELECT count(*) FROM reports.debtor_4gvs_values WHERE warning_level = 2 AND accountid = 2"));
+                    Assert.Equal(1L, world.Scalar("SELECT count(*) FROM reports.debtor_4gvs_values WHERE warning_level = 2 AND accountid = 3101"));
                     Assert.Equal(1, ScreenWorld.Find<ComboBox>(screen, "cbWarningType").SelectedIndex);
 
                     world.Dialogs.Answer = DialogResult.Yes;
@@ -96,7 +96,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
 
                 DataTable act = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "rvAct6"));
                 Assert.Equal(new[] { new object[] { "010310100001", 32650.00m, 10000.00m, 22650.00m, 10400.00m, 12250.00m },
-                        new object[] { "010310200001", 5700.00m, 0m, 5700.00m, 0m, 5700.00m } },
+                        new object[] { "010310200001", 7700.00m, 0m, 7700.00m, 0m, 7700.00m } },
                     ReportScreens.Rows(act, "fullnumber", "debt_total", "offbalance", "debt_period", "debt_out_limitation", "debt_in_limitation"));
                 DataTable information = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "rvInformation"));
                 Assert.Equal(new[] { "Горячее водоснабжение", "Отопление", "Отопление", "Холодное водоснабжение" },
@@ -143,6 +143,30 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 {
                     world.Scalar("DELETE FROM registers.transaction_registers WHERE transactionregisterid = 3190");
                 }
+            });
+        }
+    
+        [Fact]
+        public void TheFiltersOfADebtorsReportAreSavedAsAnAlbumReadBackByItsIdAndDeleted()
+        {
+            ScreenWorld.Run(world =>
+            {
+                IReportService reports = ReportScreens.Field<DebtorInventoryViewPresenter>(ReportScreens.Open(world, "DebtorInventoryView"), "_presenter").GetReportService;
+                var filter = new FiltersGroup
+                {
+                    ReportTitleName = "Предупреждения (2024-05)", Address = ReportScreens.Town, HeatRegion = new HeatRegion(1),
+                    PeriodStart = new DateTime(2023, 12, 1), PeriodEnd = new DateTime(2024, 5, 31), DebtMin = 5000, DebtMonthCountMin = 2,
+                    UserName = "ivanova"
+                };
+
+                filter.FiltersGroupId = reports.SaveFiltersGroup(filter);
+
+                FiltersGroup album = reports.GetFiltersGroupList(filter).Single();
+                Assert.Equal(new object[] { "Предупреждения (2024-05)", ReportScreens.Town, new DateTime(2024, 5, 31), 5000m, 2, "ivanova", 0L },
+                    new object[] { album.ReportTitleName, album.Address, album.PeriodEnd, album.DebtMin, album.DebtMonthCountMin, album.UserName, album.CountRows });
+                Assert.Equal("", reports.DeleteFiltersGroup(filter));
+                Assert.Empty(reports.GetFiltersGroupList(filter));
+                Assert.Equal("Альбом " + filter.FiltersGroupId + " не найден", reports.DeleteFiltersGroup(filter));
             });
         }
     }

@@ -40,7 +40,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 ScreenWorld.Click(screen, "btnGenerate");
                 house = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
                 Assert.Equal(new[] { "5", "17", "21" }, house.Rows.Cast<DataRow>().Select(row => (string)row["house"]));
-                Assert.Equal(5700.00m + 22650.00m, house.Rows[2]["debt"]);
+                Assert.Equal(22650.00m + 7700.00m, house.Rows[2]["debt"]);
 
                 ScreenWorld.Find<RadioButton>(screen, "rbAddress").Checked = true;
                 picker.SetByAccountId = 2;
@@ -56,7 +56,8 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
             ScreenWorld.Run(world =>
             {
                 Control screen = ReportScreens.Open(world, null, "lbManageCompanyRerportView");
-                ScreenWorld.Find<AccountPicker>(screen, "accountPicker").SelectedText = Mira17;
+                var picker = ScreenWorld.Find<AccountPicker>(screen, "accountPicker");
+                picker.SelectedText = ReportScreens.Town + ",ул. Мира,д. 21";
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 5, 1);
                 ScreenWorld.Find<ComboBox>(screen, "cbPhysicalGroup").SelectedIndex = 0;
                 var type = ScreenWorld.Find<ComboBox>(screen, "cbReportType");
@@ -64,15 +65,16 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
 
                 type.SelectedIndex = 0;
                 ScreenWorld.Click(screen, "btnGenerate");
-                Assert.Equal(new[] { "Водоотведение", "Горячее водоснабжение", "Отопление", "Подвоз воды", "Холодное водоснабжение" },
-                    ReportScreens.Shown(viewer).Rows.Cast<DataRow>().Select(row => (string)row["service_name"]));
+                Assert.Equal(new[] { new object[] { "Горячее водоснабжение", 1L }, new object[] { "Отопление", 2L }, new object[] { "Холодное водоснабжение", 1L } },
+                    ReportScreens.Rows(ReportScreens.Shown(viewer), "service_name", "accounts"));
 
                 type.SelectedIndex = 2;
                 ScreenWorld.Click(screen, "btnGenerate");
-                Assert.Equal(new object[] { "Горячее водоснабжение", 1892.70m, 630.90m, 630.90m, 1892.70m },
-                    ReportScreens.Rows(ReportScreens.Shown(viewer), "service_name", "opening", "charge", "payment", "closing")[1]);
+                Assert.Equal(new object[] { "010310200001", "Отопление", 4150.00m, 1900.00m, 0m, 6050.00m },
+                    ReportScreens.Rows(ReportScreens.Shown(viewer), "fullnumber", "service_name", "opening", "charge", "payment", "closing")[2]);
 
                 type.SelectedIndex = 3;
+                picker.SelectedText = Mira17;
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 4, 1);
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 5, 1);
                 ScreenWorld.Click(screen, "btnGenerate");
