@@ -3,8 +3,8 @@
 -- the reports on recalculations, penalties, instalment agreements, houses, persons and services. Each computes its
 -- rows from the accounts and persons (100, 110), addresses (040, 200), services, rates and quotas (210), charges (400),
 -- payments (500), the social office's files (600), the lawyers' suits (800) and the penalties (090), through the
--- helpers of 700 where they compute what is needed. Arguments arrive by position; the columns are those the screens
--- read.
+-- helpers of 700 and 710 where they compute what is needed. Arguments arrive by position; the columns are those the
+-- screens read.
 CREATE SCHEMA IF NOT EXISTS reports;
 CREATE SCHEMA IF NOT EXISTS version;
 
@@ -567,16 +567,6 @@ RETURNS TABLE (addressobjectid text) LANGUAGE sql STABLE AS $$
       AND (calculations.is_under(h.addressobjectid, l.addressobjectid) OR calculations.is_under(l.addressobjectid, h.addressobjectid))))
 $$;
 
--- The company objects of a kind (004's CompanyObjectType: 4 boiler houses, 2 wells, 11 municipalities, 30 management
--- companies …) an address is linked to on a date, their short names joined.
-CREATE FUNCTION reports.company_objects_of(p_address text, p_typeid bigint, p_date date)
-RETURNS text LANGUAGE sql STABLE AS $$
-  SELECT coalesce(string_agg(DISTINCT coalesce(nullif(c.level_last, ''), c.companyobjectid), ', '), '')
-  FROM public.company_object_address_links l JOIN public.company_objects c ON c.companyobjectid = l.companyobjectid
-  WHERE c.companyobjecttypeid = $2 AND calculations.is_under($1, l.addressobjectid)
-    AND $3 BETWEEN l.periodstartdate AND l.periodenddate
-$$;
-
 -- The electronic passport of the houses of an address or address group for the month (HousePassportView): each
 -- house's description in force at the month's end, its flats, accounts open then with their squares and people, the
 -- house counters, the services given and what was charged, paid and owed.
@@ -597,7 +587,8 @@ LANGUAGE sql STABLE AS $$
   SELECT h.addressobjectid, calculations.address_part(h.addressobjectid, 'town'), calculations.address_part(h.addressobjectid, 'street'),
     replace(calculations.address_part(h.addressobjectid, 'house'), 'д. ', ''),
     extract(year FROM d.build_date)::integer, d.quantity_floors, coalesce(t.name, ''), coalesce(ht.house_administration_type_name, ''),
-    reports.company_objects_of(h.addressobjectid, 30, m.e), reports.company_objects_of(h.addressobjectid, 4, m.e),
+    coalesce(reports.company_object_of(h.addressobjectid, 30, m.e), ''),
+    coalesce(reports.company_object_of(h.addressobjectid, 4, m.e), ''),
     coalesce(d.square_common_estate, 0), coalesce(d.hot_water, false), coalesce(d.is_multiflat, true),
     (SELECT count(*) FROM public.address_objects f WHERE f.parentid = h.addressobjectid AND f.type = 125),
     (SELECT count(DISTINCT c.accountid) FROM acc c WHERE c.house = h.addressobjectid),
@@ -741,7 +732,7 @@ LANGUAGE sql STABLE AS $$
       JOIN public.counters c ON c.houseserviceid = h.houseserviceid CROSS JOIN m
     WHERE c.serviceid IN (3, 8) AND c.periodstartdate <= m.e AND c.periodenddate >= m.s),
   g AS (SELECT k.addressobjectid, k.s, k.e, k.serviceid, sum(coalesce(k.volume, 0)) AS volume FROM k GROUP BY 1, 2, 3, 4)
-  SELECT g.addressobjectid, reports.company_objects_of(g.addressobjectid, 30, g.e), g.s, g.serviceid, s.name, g.volume,
+  SELECT g.addressobjectid, coalesce(reports.company_object_of(g.addressobjectid, 30, g.e), ''), g.s, g.serviceid, s.name, g.volume,
     f.volume, g.volume - f.volume, coalesce(d.square_common_estate, 0), f.square
   FROM g JOIN public.services s ON s.service_id = g.serviceid
     CROSS JOIN LATERAL (SELECT coalesce(sum(coalesce(c.volume, c.service_quantity, 0)), 0) AS volume,
@@ -763,9 +754,7 @@ RETURNS TABLE (fullnumber text, accountid bigint, servicegroupid bigint, address
   serviceid bigint, quotatypeid bigint, periodstartdate date, periodenddate date)
 LANGUAGE sql STABLE AS $$
   SELECT DISTINCT ON (r.fullnumber, p.serviceid) r.fullnumber, r.accountid, r.servicegroupid, r.addressobjectid,
-    (SELECT h.addressobjectid FROM public.address_objects h WHERE h.type IN (123, 126)
-     AND calculations.is_under(r.addressobjectid, h.addressobjectid) ORDER BY length(h.addressobjectid) DESC LIMIT 1),
-    p.serviceid, p.quotatypeid, p.periodstartdate, p.periodenddate
+    reports.house_of(r.addressobjectid), p.serviceid, p.quotatypeid, p.periodstartdate, p.periodenddate
   FROM reports.report_accounts(NULL, $3, ARRAY[$4], $2, $5, -1, $7, $6, 0, (date_trunc('month', $1) + interval '1 month - 1 day')::date) r
     JOIN public.account_service_periods p ON p.accountid = r.accountid AND p.servicegroupid = r.servicegroupid
   WHERE p.isactive AND p.periodstartdate <= (date_trunc('month', $1) + interval '1 month - 1 day')::date
@@ -780,7 +769,7 @@ RETURNS TABLE (fullnumber text, accountid bigint, address text, fio text, manage
   service_name text, quota_type text, periodstartdate date, periodenddate date)
 LANGUAGE sql STABLE AS $$
   SELECT o.fullnumber, o.accountid, o.addressobjectid, bank.account_fio(o.accountid),
-    reports.company_objects_of(o.addressobjectid, 30, (date_trunc('month', $1) + interval '1 month - 1 day')::date),
+    coalesce(reports.company_object_of(o.addressobjectid, 30, (date_trunc('month', $1) + interval '1 month - 1 day')::date), ''),
     o.serviceid, s.name, coalesce(q.name, ''), o.periodstartdate, nullif(o.periodenddate, DATE '9998-12-01')
   FROM reports.services_on($1, $2, $3, $4, $5, $6, $7) o JOIN public.services s ON s.service_id = o.serviceid
     LEFT JOIN public.quota_types q ON q.quotatypeid = o.quotatypeid
@@ -793,7 +782,7 @@ CREATE FUNCTION reports.get_services_availability_heatregion(_month date, _sourc
   _physicalfilter text, _account_status text, _multiflat_filter integer)
 RETURNS TABLE (house text, management_company text, serviceid bigint, service_name text, accounts bigint, square numeric)
 LANGUAGE sql STABLE AS $$
-  SELECT o.house, reports.company_objects_of(o.house, 30, (date_trunc('month', $1) + interval '1 month - 1 day')::date),
+  SELECT o.house, coalesce(reports.company_object_of(o.house, 30, (date_trunc('month', $1) + interval '1 month - 1 day')::date), ''),
     o.serviceid, s.name, count(DISTINCT o.accountid),
     coalesce(sum((SELECT p.square FROM public.account_periods p WHERE p.accountid = o.accountid
       AND (date_trunc('month', $1) + interval '1 month - 1 day')::date BETWEEN p.periodstartdate AND p.periodenddate
@@ -829,7 +818,7 @@ LANGUAGE sql STABLE AS $$
     FROM o LEFT JOIN LATERAL (SELECT x.* FROM bank.account_debt_structure(o.accountid, o.servicegroupid, $1) x
       WHERE x.serviceid = o.serviceid AND x.month = date_trunc('month', $1)) d ON true)
   SELECT d.fullnumber, d.accountid, d.addressobjectid, bank.account_fio(d.accountid),
-    reports.company_objects_of(d.addressobjectid, 30, (date_trunc('month', $1) + interval '1 month - 1 day')::date),
+    coalesce(reports.company_object_of(d.addressobjectid, 30, (date_trunc('month', $1) + interval '1 month - 1 day')::date), ''),
     d.serviceid, s.name, d.opening, d.charge, d.payment, d.closing
   FROM d JOIN public.services s ON s.service_id = d.serviceid
   WHERE d.accountid IN (SELECT x.accountid FROM d x GROUP BY x.accountid HAVING sum(x.opening) > 0 OR sum(x.closing) > 0)
@@ -1039,9 +1028,8 @@ RETURNS SETOF reports.recalc_month_row LANGUAGE sql STABLE AS $$
     SELECT a.*, CASE $7
       WHEN 'account' THEN a.fullnumber || ', ' || a.addressobjectid || ', ' || bank.account_fio(a.accountid)
       WHEN 'town' THEN calculations.address_part(a.addressobjectid, 'town')
-      WHEN 'house' THEN coalesce((SELECT h.addressobjectid FROM public.address_objects h WHERE h.type IN (123, 126)
-        AND calculations.is_under(a.addressobjectid, h.addressobjectid) ORDER BY length(h.addressobjectid) DESC LIMIT 1), a.addressobjectid)
-      ELSE coalesce(nullif(reports.company_objects_of(a.addressobjectid, $8, (date_trunc('month', $1) + interval '1 month - 1 day')::date), ''),
+      WHEN 'house' THEN reports.house_of(a.addressobjectid)
+      ELSE coalesce(reports.company_object_of(a.addressobjectid, $8, (date_trunc('month', $1) + interval '1 month - 1 day')::date),
         'Не указано') END AS key
     FROM a)
   SELECT k.key, s.name, count(DISTINCT k.accountid),
@@ -1103,7 +1091,7 @@ CREATE TYPE reports.recalc_boiler_row AS (boiler text, service_name text, quota_
 CREATE FUNCTION reports.recalc_by_boiler(p_combine boolean, p_current_year boolean, p_month date, p_address text,
   p_group text, p_services bigint[], p_physical text, p_sourceid bigint, p_by_account boolean, p_by_quota boolean)
 RETURNS SETOF reports.recalc_boiler_row LANGUAGE sql STABLE AS $$
-  SELECT coalesce(nullif(reports.company_objects_of(l.addressobjectid, 4, (date_trunc('month', $3) + interval '1 month - 1 day')::date), ''),
+  SELECT coalesce(reports.company_object_of(l.addressobjectid, 4, (date_trunc('month', $3) + interval '1 month - 1 day')::date),
       'Не указано'), s.name, coalesce(q.name, 'Не указан'), CASE WHEN $10 THEN l.quota_quantity END, l.rate,
     CASE WHEN $9 THEN l.fullnumber ELSE '' END, CASE WHEN $9 THEN l.addressobjectid ELSE '' END,
     count(DISTINCT l.accountid), sum(l.volume), sum(l.amount)

@@ -35,7 +35,9 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
 
                 // 2500000001: the company's tax number, then the bank account, the region's code, the month or the day.
                 string[] names = { "2500000001_40702810550000000001_00000000025_UTF.txt", "2500000001_40702810550000000001_00000000025_" + DateTime.Now.ToString("MMdd") + ".txt" };
-                string[][] files = names.Select(name => File.ReadAllLines(Path.Combine(folder, "2024-06", name), Encoding.GetEncoding(name.EndsWith("UTF.txt") ? 65001 : 1251))).ToArray();
+                // The lines of the sample accounts 1 and 2 (the reports' samples add accounts of their own).
+                string[][] files = names.Select(name => File.ReadAllLines(Path.Combine(folder, "2024-06", name), Encoding.GetEncoding(name.EndsWith("UTF.txt") ? 65001 : 1251))
+                    .Where(line => line.Contains("01000010000") || line.Contains("01000020000")).ToArray()).ToArray();
                 Assert.Equal(new[] { "010000100001;Сидоров Пётр Иванович;г. Энск, ул. Ленина, д. 5, кв. 12;062024",
                     "010000200001;Кузнецов Олег Сергеевич;г. Энск, ул. Мира, д. 17, кв. 3;062024" }, files[0].Select(line => string.Join(";", line.Split(';').Take(4))));
                 Assert.Equal(files[0].Select(line => "25АБ00000" + line[6] + ";" + line), files[1]);

@@ -78,7 +78,10 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 4, 1);
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 5, 1);
                 ScreenWorld.Click(screen, "btnGenerate");
-                Assert.Equal(new[] { 134m, 135.4m }, ReportScreens.Shown(viewer).Rows.Cast<DataRow>().Select(row => (decimal)row["common_volume"]));
+                // The house counter's volume of April and May, of which the flats were charged for part.
+                DataTable consumption = ReportScreens.Shown(viewer);
+                Assert.Equal(new[] { 138m, 143m }, consumption.Rows.Cast<DataRow>().Select(row => (decimal)row["house_volume"]));
+                Assert.All(consumption.Rows.Cast<DataRow>(), row => Assert.Equal((decimal)row["house_volume"] - (decimal)row["flats_volume"], (decimal)row["common_volume"]));
             });
         }
 

@@ -103,7 +103,8 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
                 Assert.Equal(Row(total, "debt_kind", "Вся задолженность")["amount"],
                     (decimal)Row(total, "debt_kind", "Текущая")["amount"] + (decimal)Row(total, "debt_kind", "Просроченная в работе")["amount"]
                     + (decimal)Row(total, "debt_kind", "Просроченная вне работы")["amount"]);
-                Assert.Equal(2, analysis.GetDebtWorAnalysisReport(filter, false).Tables[0].Rows.Count);
+                // Accounts 1 and 2, and 972's 3101 and 3102, which owe for 01-05.2024.
+                Assert.Equal(4, analysis.GetDebtWorAnalysisReport(filter, false).Tables[0].Rows.Count);
 
                 var byLawsuits = JuristScreens.Open<DebtByLawsuitInfoView>(world);
                 JuristScreens.Field<DateTimePicker>(byLawsuits, "dtpMonthFrom").Value = new DateTime(2024, 5, 1);
@@ -112,7 +113,8 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
                 Assert.Contains("Период указан не верно!", world.Dialogs.Texts);
                 var lawsuits = JuristScreens.Field<DebtByLawsuitInfoViewPresenter>(byLawsuits, "_presenter");
                 DataTable toCourt = lawsuits.GetDebtByLawsuitInfoReport(new DebtorFilter { SourceId = 1, AccountStates = 0, StartMonth = new DateTime(2023, 12, 1), FinalMonth = new DateTime(2024, 5, 31), ReportVersion = 1 });
-                Assert.Equal(new object[] { "01-0000-1000-01", 5469.36m }, new[] { toCourt.Rows.Cast<DataRow>().Single()["lchet"], toCourt.Rows[0]["repayment"] });
+                DataRow account1 = toCourt.Rows.Cast<DataRow>().Single(row => (string)row["lchet"] == "01-0000-1000-01");
+                Assert.Equal(5469.36m, account1["repayment"]);
             });
         }
     }
