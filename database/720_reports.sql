@@ -198,12 +198,10 @@ RETURNS bigint LANGUAGE sql STABLE AS $$
     AND date_trunc('year', i.information_date) = date_trunc('year', current_timestamp)
 $$;
 
--- What an account number owes for its services today: the charges and recalculations less the payments (500's debt
--- structure of every service up to the current month).
+-- What an account number owes for its services today (see reports.group_debt_on).
 CREATE FUNCTION reports.get_information_account_debt_absence_debt(_accountid bigint, _servicegroupid bigint)
 RETURNS numeric LANGUAGE sql STABLE AS $$
-  SELECT coalesce(sum(d.debt), 0) FROM bank.account_debt_structure($1, $2, current_date) d
-  WHERE d.month = (SELECT max(x.month) FROM bank.account_debt_structure($1, $2, current_date) x WHERE x.serviceid = d.serviceid)
+  SELECT reports.group_debt_on($1, $2, current_date)
 $$;
 
 -- Saved filters of the debtors' reports (DeptWarningsView's albums) ---------------------------------------------------
