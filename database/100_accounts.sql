@@ -453,7 +453,7 @@ RETURNS SETOF public.account_full_number LANGUAGE sql STABLE AS $$
     LIMIT 1)
   SELECT * FROM found
   UNION ALL
-  SELECT 0, 0, 0, '', '', '', NULL, '', '' WHERE NOT EXISTS (SELECT 1 FROM found)
+  SELECT 0, 0, 0, '', '', '', NULL, '', '', '' WHERE NOT EXISTS (SELECT 1 FROM found)
 $$;
 
 -- The service group an account is charged a service under in a heat region: the region's group of the service on
