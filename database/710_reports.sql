@@ -572,14 +572,15 @@ CREATE FUNCTION reports.get_honest_account_by_payment(_address text, _addressgro
 RETURNS TABLE (account_number text, address text, fio text, months_charged bigint, charge numeric, payment numeric,
   closing_balance numeric)
 LANGUAGE sql STABLE AS $$
-  WITH a AS (
-    SELECT a.* FROM reports.report_accounts(NULL, $1, ARRAY[$2], $6, $3, -1, -1, 'Открытые лс', -1, $5) a
+  WITH e AS (SELECT (date_trunc('month', $5) + interval '1 month - 1 day')::date AS me),
+  a AS (
+    SELECT a.* FROM e CROSS JOIN reports.report_accounts(NULL, $1, ARRAY[$2], $6, $3, -1, -1, 'Открытые лс', -1, e.me) a
     WHERE EXISTS (SELECT 1 FROM public.account_service_periods s WHERE s.accountid = a.accountid AND s.isactive
-      AND s.periodstartdate <= $5 AND s.periodenddate >= $4)),
+      AND s.periodstartdate <= e.me AND s.periodenddate >= $4)),
   b AS (
     SELECT b.fullnumber, b.accountid, b.servicegroupid, b.month, sum(b.charge + b.recalculation) AS charged, sum(b.closing) AS closing,
       sum(b.payment + b.subsidy_payment + b.social_payment) AS paid
-    FROM reports.month_balances(ARRAY(SELECT a.fullnumber FROM a), $4, $5, NULL, false) b
+    FROM e CROSS JOIN reports.month_balances(ARRAY(SELECT a.fullnumber FROM a), $4, e.me, NULL, false) b
     WHERE b.serviceid <> -1 GROUP BY 1, 2, 3, 4),
   m AS (
     SELECT b.*, coalesce((SELECT -sum(v.amount) FROM reports.moves v WHERE v.accountid = b.accountid AND v.servicegroupid = b.servicegroupid
@@ -594,10 +595,10 @@ LANGUAGE sql STABLE AS $$
     FROM m GROUP BY 1, 2, 3
     HAVING bool_and(m.closing <= m.charged AND (m.closing <= 0 OR m.paid_next >= m.closing)))
   SELECT h.fullnumber, k.address, k.fio, h.months, h.charge, h.paid, h.closing
-  FROM h CROSS JOIN LATERAL reports.account_card(h.accountid, $5) k
+  FROM h CROSS JOIN e CROSS JOIN LATERAL reports.account_card(h.accountid, e.me) k
   WHERE h.months >= greatest(coalesce($7, 1), 1)
     AND coalesce((SELECT sum(v.amount) FROM reports.moves v WHERE v.accountid = h.accountid AND v.servicegroupid = h.servicegroupid
-      AND v.kind IN ('penalty', 'penalty_payment') AND v.date <= $5), 0) <= 0
+      AND v.kind IN ('penalty', 'penalty_payment') AND v.date <= e.me), 0) <= 0
   ORDER BY 2, 1
 $$;
 
