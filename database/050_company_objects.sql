@@ -11,7 +11,7 @@ CREATE TABLE public.company_object_types (
 -- organisations.
 INSERT INTO public.company_object_types (companyobjecttypeid, name, isinsider) VALUES
   (2, 'Скважины', true), (4, 'Котельные', true), (7, 'Группы адресов для отчетов', true), (8, 'Маршруты обхода', true),
-  (9, 'Обходные листы', true), (11, 'Муниципальные образования', false), (30, 'Управляющие компании', false);
+  (9, 'Обходные листы', true), (11, 'Муниципальные образования', true), (30, 'Управляющие компании', false);
 
 -- An object: its full name (its id: "<type>, <heat region's composite name>, <name>", as 004's CompanyObject reads
 -- it), its type, the heat region it serves and its own name.

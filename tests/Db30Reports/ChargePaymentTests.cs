@@ -2,6 +2,10 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Solvotia.Prometheus.BillingCenterModule.Views.Report.ChargePaymentView;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
@@ -9,8 +13,9 @@ using Xunit;
 namespace Solvotia.Prometheus.Tests.Db30Reports
 {
     /// <summary>
-    /// Отчеты › Список › Отчет о начислении и оплатам (ChargePaymentView): the accounts' charges and payments of a month by
-    /// service, from the sample charges (940) and payments (950).
+    /// Отчеты › Список › Отчет о начислении и оплатам (ChargePaymentView), План сбора денежных средств (FundsObtainPlanView):
+    /// the accounts' charges and payments of a month by service, from the sample charges (940) and payments (950), and the
+    /// plan of collecting the debts of a route.
     /// </summary>
     public class ChargePaymentTests
     {
@@ -33,6 +38,54 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 Assert.Equal(new object[] { 1706.10m, 343.52m, 0m, 2049.62m }, new[] { water["opening_balance"], water["charge"], water["payment"], water["closing_balance"] });
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Услуга'" }, dialogs.Texts.Select(text => text.Trim()));
+        }
+
+        [Fact]
+        public void TheChargesAndPaymentsOfAMonthAddUpToThoseBookedAndEachBalanceFollowsThem()
+        {
+            ScreenWorld.Run(world =>
+            {
+                var screen = ReportScreens.FromList(world, "labelChargePaymentView");
+                var service = ReportScreens.Member<ChargePaymentViewPresenter>(screen, "_presenter").GetReportService;
+                var filters = new FiltersGroup { Month = new DateTime(2024, 5, 1), Address = ReportScreens.Town, HeatRegion = new HeatRegion(1) };
+                var rows = service.GetChargePaymentByHeatRegion(filters).Rows.Cast<DataRow>().ToList();
+
+                Assert.Equal(world.Scalar("SELECT sum(amount) FROM calculations.charges WHERE date = '2024-05-01'"), rows.Sum(row => (decimal)row["charge"]));
+                Assert.Equal(world.Scalar("SELECT sum(amount) FROM bank.transactions WHERE transactiontypeid = 2 AND scopeid = 1 AND date BETWEEN '2024-05-01' AND '2024-05-31'"),
+                    rows.Sum(row => (decimal)row["recalculation"]));
+                Assert.Equal(world.Scalar("SELECT sum(amount) FROM bank.transactions WHERE transactiontypeid = 3 AND scopeid IN (1, 3) AND date BETWEEN '2024-05-01' AND '2024-05-31'"),
+                    rows.Sum(row => (decimal)row["payment"]));
+                Assert.All(rows, row => Assert.Equal((decimal)row["closing_balance"],
+                    (decimal)row["opening_balance"] + (decimal)row["total_charge"] - (decimal)row["payment"]));
+
+                filters.ServiceList.Add(new Service(3));
+                Assert.Equal(new object[] { 3L }, ReportScreens.Column(service.GetChargePaymentByHeatRegion(filters), "serviceid").Distinct().ToArray());
+            });
+        }
+
+        [Fact]
+        public void ThePlanOfARouteAsksEachAccountsCreditGrowthAndChargeAndCountsWhatWasPaid()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = ReportScreens.FromList(world, "labelFundsObtainPlan");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtReportMonth").Value = new DateTime(2024, 5, 1);
+                ScreenWorld.Find<RadioButton>(screen, "rbAddressGroup").Checked = true;
+                var groups = ScreenWorld.Find<AddressGroupPanel>(screen, "addressGroupPanel");
+                groups.SelectedAddressGroupText = ReportScreens.Boiler;
+                ScreenWorld.Click(screen, "btnGenerate");
+                groups.SelectedAddressGroupText = ReportScreens.Route;
+                ScreenWorld.Click(screen, "btnGenerate");
+
+                var rows = ReportScreens.Shown(screen).Rows.Cast<DataRow>().ToDictionary(row => (string)row["account_number"]);
+                Assert.Equal(new[] { "010000100001", "010000200001", "010290100001", "010300100001" }, rows.Keys.OrderBy(key => key));
+                var honest = rows["010300100001"];
+                Assert.Equal(new object[] { 0m, 171.76m, 171.76m, 171.76m, 100.00m }, new[] { honest["debt"], honest["charge"], honest["plan"], honest["paid"], honest["plan_percent"] });
+                var debtor = rows["010000100001"];
+                Assert.Equal((decimal)debtor["debt_growth"] + (decimal)debtor["charge"], debtor["plan"]);
+                Assert.Equal(new object[] { "Маршрут №1", 38250.30m, 9800.00m }, new[] { debtor["address_path"], debtor["suit_enforcement"], debtor["suit_prepared"] });
+            });
+            Assert.Equal(new[] { "Не выбранно значение фильтра 'Маршрут обхода'" }, dialogs.Texts.Select(text => text.Trim()));
         }
     }
 }

@@ -1,0 +1,83 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using FastReport.Preview;
+using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.Tests.Db23Addresses;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.Db30Reports
+{
+    /// <summary>
+    /// Отчеты › Список › Отчет о начислении по нормативам (QuotaView) and Отчет о применении повышающих коэффициентов
+    /// (HigherQuotaCalculationView): the sample charges by quota (940, 970, 971; account 3001's cold water by a quota with an
+    /// increasing factor of 1.5).
+    /// </summary>
+    public class QuotaTests
+    {
+        private static DataRow Row(DataTable table, Func<DataRow, bool> which)
+        {
+            return table.Rows.Cast<DataRow>().Single(which);
+        }
+
+        [Fact]
+        public void TheChargesByQuotaArePrintedByBoilerHouseTheirPeopleByAccountAndTheRaisedVolumesByTown()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = ReportScreens.FromList(world, "labelQuota");
+                ScreenWorld.Click(screen, "btnGenerate");
+                ScreenWorld.Find<CheckBox>(screen, "cbServiceAll").Checked = true;
+                ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 4, 1);
+                ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 5, 1);
+                ScreenWorld.Click(screen, "btnGenerate");
+
+                Assert.EndsWith("По_05-2024", ScreenWorld.Find<PreviewControl>(screen, "previewControlCharge").Report.FileName);
+                var charges = ReportScreens.Member<DataTable>(screen, "Charges");
+                var water = Row(charges, row => (string)row["service_name"] == "Холодное водоснабжение" && (decimal)row["quota"] == 3.80m);
+                const string quota = " FROM calculations.charges WHERE serviceid = 3 AND quota_quantity = 3.80 AND date BETWEEN '2024-04-01' AND '2024-05-01'";
+                Assert.Equal(new[] { "Котельная №1", 2L, 3L, world.Scalar("SELECT sum(service_quantity)" + quota), world.Scalar("SELECT sum(amount)" + quota) },
+                    new[] { water["group_name"], water["accounts_count"], water["people"], water["volume"], water["charge"] });
+
+                ReportScreens.Pick(screen, "cbReportType", "Отчет о количестве граждан");
+                ReportScreens.Pick(screen, "cbGroupType", "по лицевым счетам");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 5, 1);
+                ScreenWorld.Click(screen, "btnGenerate");
+                var people = ReportScreens.Member<DataTable>(screen, "Charges");
+                var first = Row(people, row => (string)row["account_number"] == "010000100001" && (string)row["service_name"] == "Отопление");
+                Assert.Equal(new object[] { 3, 3, 0 }, new[] { first["registered"], first["charged_people"], first["difference"] });
+
+                ReportScreens.Pick(screen, "cbReportType", "Отчет о начислении по нормативам с учетом пов. коэффициента");
+                ReportScreens.Pick(screen, "cbGroupType", "по населенным пунктам");
+                ScreenWorld.Click(screen, "btnGenerate");
+                var raised = Row(ReportScreens.Member<DataTable>(screen, "Charges"),
+                    row => (string)row["service_name"] == "Холодное водоснабжение" && (string)row["method"] == "Норматив");
+                Assert.Equal(new object[] { "г. Энск", 7.6m + 4.9m + 3.8m, 7.6m + 4.9m + 3.8m * 1.5m },
+                    new[] { raised["group_name"], raised["volume"], raised["volume_higher"] });
+            });
+            Assert.Equal(new[] { "Не выбранно значение фильтра 'Услуга'" }, dialogs.Texts.Select(text => text.Trim()));
+        }
+
+        [Fact]
+        public void TheIncreasingFactorsOfAMunicipalitysQuotasAreCountedByService()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = ReportScreens.FromList(world, "lblHigherQuotaCalculationView");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtReportMonth").Value = new DateTime(2024, 5, 1);
+                var groups = ScreenWorld.Find<AddressGroupPanel>(screen, "addressGroupPanel1");
+                groups.SelectedAddressGroupText = ReportScreens.Boiler;
+                ScreenWorld.Click(screen, "btnGenerate");
+                groups.SelectedAddressGroupText = ReportScreens.Municipality;
+                ScreenWorld.Click(screen, "btnGenerate");
+
+                var water = ReportScreens.Shown(screen).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "Энский городской округ", "Холодное водоснабжение", 1L, 3.80m, 1.5m, 5.700000m, 171.76m, 257.64m, 85.88m },
+                    new[] { water["group_name"], water["service_name"], water["accounts_count"], water["volume"], water["factor"], water["volume_higher"],
+                        water["charge"], water["charge_higher"], water["difference"] });
+            });
+            Assert.Equal(new[] { "Не выбранно значение фильтра 'Муниципальное образование'" }, dialogs.Texts.Select(text => text.Trim()));
+        }
+    }
+}
