@@ -121,7 +121,7 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 var sheet = ReportScreens.Shown(screen);
                 // The counters not read for a month or more (the screen's default): кв. 1's, unread in June.
                 Assert.Equal(new object[] { "010250300001" }, ReportScreens.Column(sheet, "account_number"));
-                Assert.Equal(new object[] { 0L }, ReportScreens.Column(sheet, "count_filled"));
+                Assert.Equal(new object[] { 0 }, ReportScreens.Column(sheet, "count_filled"));
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Группа адресов'" }, dialogs.Texts.Select(text => text.Trim()));
         }
