@@ -43,8 +43,8 @@ CREATE TABLE reports.filters_groups (
   version timestamp NOT NULL DEFAULT localtimestamp
 );
 
--- Saves a report's filters (ReportService.SaveFiltersGroup); returns the new id.
-CREATE FUNCTION reports.save_filters_group(_accountfullnumbers text[], _report_name text, _periodstart date, _periodend date,
+-- Saves a report's filters (ReportService.SaveFiltersGroup, which calls it by its arguments' names); returns the new id.
+CREATE FUNCTION reports.save_filters_group(_accountfullnumbers text[], "_report_Name" text, _periodstart date, _periodend date,
   _dateshear date, _address text, _addressgroup text, _debtmin numeric, _debtmax numeric, _debtmonthcountmin bigint,
   _debtmonthcountmax bigint, "_debitTypeIds" bigint[], _isincludelastcharge boolean, "_accountsParam" integer,
   _sourceid bigint, _physicalfilter text, _tuning text, _debit_contract_status text, _account_status text,
