@@ -7,64 +7,12 @@
 -- report_accounts, account_card, period_balances, debtor_rows …). Arguments arrive by position.
 CREATE SCHEMA IF NOT EXISTS reports;
 
--- Saved filters -------------------------------------------------------------------------------------------------------
+-- Debtors' notices ----------------------------------------------------------------------------------------------------
 
--- The filters a report was made with (004's FiltersGroup, an "album"), saved to be read again by id: the efficiency of
--- the debtors' notices reads them. Columns are named as FiltersGroup reads them.
-CREATE TABLE reports.filters_groups (
-  filters_group_id bigserial PRIMARY KEY,
-  report_name text NOT NULL DEFAULT '',
-  comment text NOT NULL DEFAULT '',
-  accountfullnumbers text[] NOT NULL DEFAULT '{}',
-  periodstart date,
-  periodend date,
-  dateshear date,
-  address text NOT NULL DEFAULT '',
-  addressgroup text NOT NULL DEFAULT '',
-  debtmin numeric NOT NULL DEFAULT 0,
-  debtmax numeric NOT NULL DEFAULT 0,
-  debtmonthcountmin integer NOT NULL DEFAULT 0,
-  debtmonthcountmax integer NOT NULL DEFAULT 0,
-  debittypeids bigint[] NOT NULL DEFAULT '{}',
-  isincludelastcharge boolean NOT NULL DEFAULT false,
-  accountsparam integer NOT NULL DEFAULT 0,
-  sourceid bigint,
-  physicalfilter text,
-  tuning text NOT NULL DEFAULT '',
-  debit_contract_status text,
-  account_status text,
-  currentusername text NOT NULL DEFAULT session_user,
-  multiflat_filter integer NOT NULL DEFAULT -1,
-  quotatypeid bigint NOT NULL DEFAULT -1,
-  function_structure text NOT NULL DEFAULT '',
-  accountid bigint,                          -- an album of one debtor: its account number, else NULL
-  servicegroupid bigint,
-  count_rows bigint NOT NULL DEFAULT 0,
-  version timestamp NOT NULL DEFAULT localtimestamp
-);
-
--- Saves a report's filters (ReportService.SaveFiltersGroup, which calls it by its arguments' names); returns the new id.
-CREATE FUNCTION reports.save_filters_group(_accountfullnumbers text[], "_report_Name" text, _periodstart date, _periodend date,
-  _dateshear date, _address text, _addressgroup text, _debtmin numeric, _debtmax numeric, _debtmonthcountmin bigint,
-  _debtmonthcountmax bigint, "_debitTypeIds" bigint[], _isincludelastcharge boolean, "_accountsParam" integer,
-  _sourceid bigint, _physicalfilter text, _tuning text, _debit_contract_status text, _account_status text,
-  _currentusername text, _multiflat_filter integer, _quotatypeid bigint, _function_structure text, _accountid bigint,
-  _servicegroupid bigint)
-RETURNS bigint LANGUAGE sql AS $$
-  INSERT INTO reports.filters_groups (accountfullnumbers, report_name, periodstart, periodend, dateshear, address, addressgroup,
-    debtmin, debtmax, debtmonthcountmin, debtmonthcountmax, debittypeids, isincludelastcharge, accountsparam, sourceid,
-    physicalfilter, tuning, debit_contract_status, account_status, currentusername, multiflat_filter, quotatypeid,
-    function_structure, accountid, servicegroupid)
-  VALUES (coalesce($1, '{}'), coalesce($2, ''), $3, $4, coalesce($5, current_date), coalesce($6, ''), coalesce($7, ''),
-    coalesce($8, 0), coalesce($9, 0), coalesce($10, 0), coalesce($11, 0), coalesce($12, '{}'), coalesce($13, false),
-    coalesce($14, 0), $15, $16, coalesce($17, ''), $18, $19, coalesce(nullif($20, ''), session_user), coalesce($21, -1),
-    coalesce($22, -1), coalesce($23, ''), nullif($24, -1), nullif($25, -1))
-  RETURNING filters_group_id
-$$;
-
--- The efficiency of the debtors' notices (DeptWarningsView, «Эффективность»): each debtor the saved filters pick (the
--- notices made on their date, dateshear), its debt then, and what it paid from that day over the days given: the
--- payments of its debt (the realization), the date of the last one, the share of the debt paid and the debt left.
+-- The efficiency of the debtors' notices (DeptWarningsView, «Эффективность»): each debtor the filters saved by 720's
+-- reports.save_filters_group pick (the notices made on their date, dateshear; with or without a suit as they say), its
+-- debt then, and what it paid from that day over the days given: the payments of its debt (the realization), the date of
+-- the last one, the share of the debt paid and the debt left.
 CREATE FUNCTION reports.get_retaliation_efficiency(_filters_group_id bigint, _days_quantity integer)
 RETURNS TABLE (fullnumber text, address text, fio text, debittype text, notice_date date, paid_until date, debt numeric,
   debt_months integer, paid numeric, last_payment_date date, paid_percent numeric, debt_left numeric, is_paid_off boolean)
@@ -77,7 +25,9 @@ LANGUAGE sql STABLE AS $$
       f.address, f.addressgroup, f.sourceid, f.physicalfilter, -1, f.multiflat_filter, f.account_status, -1, f.periodstart,
       f.periodend, f.d, f.isincludelastcharge, f.debtmin, f.debtmax, f.debtmonthcountmin, f.debtmonthcountmax,
       f.debit_contract_status, NULL) r
-    WHERE coalesce(cardinality(f.debittypeids), 0) = 0 OR r.debittypeid = ANY (f.debittypeids)),
+    WHERE (coalesce(cardinality(f.debittypeids), 0) = 0 OR r.debittypeid = ANY (f.debittypeids))
+      AND CASE f.accountsparam WHEN 1 THEN EXISTS (SELECT 1 FROM jurist.suits s WHERE s.account_id = r.accountid)
+        WHEN 2 THEN NOT EXISTS (SELECT 1 FROM jurist.suits s WHERE s.account_id = r.accountid) ELSE true END),
   p AS (
     SELECT d.fullnumber, coalesce(-sum(v.amount), 0) AS paid, max(v.date) AS last_date
     FROM d LEFT JOIN reports.moves v ON v.accountid = d.accountid AND v.servicegroupid = d.servicegroupid
