@@ -7,6 +7,13 @@
 -- report_accounts, account_card, period_balances, debtor_rows …). Arguments arrive by position.
 CREATE SCHEMA IF NOT EXISTS reports;
 
+-- The house an address lies in (itself when it is one, or when it lies in none).
+CREATE FUNCTION reports.house_of(p_address text)
+RETURNS text LANGUAGE sql STABLE AS $$
+  SELECT coalesce((SELECT h.addressobjectid FROM public.address_objects h WHERE h.type IN (123, 126)
+    AND calculations.is_under($1, h.addressobjectid) ORDER BY length(h.addressobjectid) DESC LIMIT 1), $1)
+$$;
+
 -- Debtors' notices ----------------------------------------------------------------------------------------------------
 
 -- The efficiency of the debtors' notices (DeptWarningsView, «Эффективность»): each debtor the filters saved by 720's
@@ -132,8 +139,7 @@ CREATE FUNCTION reports.getpayment_by_way_addressgroup(_periodstart date, _perio
 RETURNS TABLE (payment_way text, addressgroup text, house text, receipts_count bigint, accounts_count bigint, amount numeric)
 LANGUAGE sql STABLE AS $$
   SELECT p.payment_way, coalesce((SELECT o.level_last FROM public.company_objects o WHERE o.companyobjectid = $4), coalesce($4, '')),
-    coalesce((SELECT h.addressobjectid FROM public.address_objects h WHERE h.type IN (123, 126)
-      AND calculations.is_under(p.addressobjectid, h.addressobjectid) ORDER BY length(h.addressobjectid) DESC LIMIT 1), p.addressobjectid),
+    reports.house_of(p.addressobjectid),
     count(DISTINCT p.transactiongroupid), count(DISTINCT p.fullnumber), sum(p.amount)
   FROM reports.paid($1, $2, $3, $4, $5, $6, $7, $8) p
   GROUP BY 1, 2, 3 ORDER BY 1, 3
@@ -447,14 +453,13 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- The level of collection of a group of accounts (paid / charged, %) in the two periods and its change.
+CREATE TYPE reports.accumulation_row AS (group_name text, accounts_count bigint, charge1 numeric, payment1 numeric,
+  level1 numeric, charge2 numeric, payment2 numeric, level2 numeric, level_change numeric);
 CREATE FUNCTION reports.accumulation_group(p_start date, p_end date, p_start2 date, p_end2 date, p_address text, p_group text,
   p_physical text, p_sourceid bigint, p_except_subsidy boolean, p_by text)
-RETURNS TABLE (group_name text, accounts_count bigint, charge1 numeric, payment1 numeric, level1 numeric, charge2 numeric,
-  payment2 numeric, level2 numeric, level_change numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.accumulation_row LANGUAGE sql STABLE AS $$
   WITH g AS (
-    SELECT CASE $10 WHEN 'house' THEN coalesce((SELECT h.addressobjectid FROM public.address_objects h WHERE h.type IN (123, 126)
-          AND calculations.is_under(r.addressobjectid, h.addressobjectid) ORDER BY length(h.addressobjectid) DESC LIMIT 1), r.addressobjectid)
+    SELECT CASE $10 WHEN 'house' THEN reports.house_of(r.addressobjectid)
         WHEN 'place' THEN coalesce(calculations.address_part(r.addressobjectid, 'town'), '')
         WHEN 'path' THEN coalesce(reports.company_object_of(r.addressobjectid, 8, $4), 'Без маршрута обхода')
         ELSE coalesce((SELECT h.composite_name FROM settings.heat_regions h WHERE h.sourceid = r.sourceid), '') END AS name, r.*
@@ -483,33 +488,25 @@ $$;
 -- By house, by place (town), by route (the address group «Маршруты обхода» of the house) and by heat region.
 CREATE FUNCTION reports.get_payment_accumulation_house(_periodstart date, _periodend date, _periodstart2 date,
   _periodend2 date, _address text, _addressgroup text, _physicalfilter text, _sourceid bigint, _is_except_subsidy boolean)
-RETURNS TABLE (group_name text, accounts_count bigint, charge1 numeric, payment1 numeric, level1 numeric, charge2 numeric,
-  payment2 numeric, level2 numeric, level_change numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.accumulation_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.accumulation_group($1, $2, $3, $4, $5, $6, $7, $8, $9, 'house')
 $$;
 
 CREATE FUNCTION reports.get_payment_accumulation_place(_periodstart date, _periodend date, _periodstart2 date,
   _periodend2 date, _address text, _addressgroup text, _physicalfilter text, _sourceid bigint, _is_except_subsidy boolean)
-RETURNS TABLE (group_name text, accounts_count bigint, charge1 numeric, payment1 numeric, level1 numeric, charge2 numeric,
-  payment2 numeric, level2 numeric, level_change numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.accumulation_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.accumulation_group($1, $2, $3, $4, $5, $6, $7, $8, $9, 'place')
 $$;
 
 CREATE FUNCTION reports.get_payment_accumulation_pathname(_periodstart date, _periodend date, _periodstart2 date,
   _periodend2 date, _address text, _addressgroup text, _physicalfilter text, _sourceid bigint, _is_except_subsidy boolean)
-RETURNS TABLE (group_name text, accounts_count bigint, charge1 numeric, payment1 numeric, level1 numeric, charge2 numeric,
-  payment2 numeric, level2 numeric, level_change numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.accumulation_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.accumulation_group($1, $2, $3, $4, $5, $6, $7, $8, $9, 'path')
 $$;
 
 CREATE FUNCTION reports.get_payment_accumulation_heatregion(_periodstart date, _periodend date, _periodstart2 date,
   _periodend2 date, _address text, _addressgroup text, _physicalfilter text, _sourceid bigint, _is_except_subsidy boolean)
-RETURNS TABLE (group_name text, accounts_count bigint, charge1 numeric, payment1 numeric, level1 numeric, charge2 numeric,
-  payment2 numeric, level2 numeric, level_change numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.accumulation_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.accumulation_group($1, $2, $3, $4, $5, $6, $7, $8, $9, 'region')
 $$;
 
@@ -713,8 +710,7 @@ RETURNS TABLE (house text, accounts_count bigint, social_accounts_count bigint, 
   benefit_heating numeric, benefit_hot_water numeric, social_payment numeric, payment numeric)
 LANGUAGE sql STABLE AS $$
   WITH a AS (
-    SELECT a.*, coalesce((SELECT h.addressobjectid FROM public.address_objects h WHERE h.type IN (123, 126)
-      AND calculations.is_under(a.addressobjectid, h.addressobjectid) ORDER BY length(h.addressobjectid) DESC LIMIT 1), a.addressobjectid) AS house
+    SELECT a.*, reports.house_of(a.addressobjectid) AS house
     FROM reports.report_accounts(NULL, $3, NULL, -1, NULL, -1, -1, NULL, -1, $2) a
     WHERE coalesce($3, '') <> '' AND (NOT $4 OR EXISTS (SELECT 1 FROM public.account_service_periods s WHERE s.accountid = a.accountid
       AND s.serviceid IN (1, 2, 9) AND s.isactive AND current_date BETWEEN s.periodstartdate AND s.periodenddate))),
@@ -820,8 +816,7 @@ LANGUAGE sql STABLE AS $$
   SELECT CASE $10 WHEN 'account' THEN r.fullnumber
       WHEN 'object' THEN coalesce(reports.company_object_of(r.addressobjectid, $11, (date_trunc('month', $2) + interval '1 month - 1 day')::date), 'Не привязан')
       WHEN 'place' THEN coalesce(calculations.address_part(r.addressobjectid, 'town'), '')
-      WHEN 'house' THEN coalesce((SELECT h.addressobjectid FROM public.address_objects h WHERE h.type IN (123, 126)
-        AND calculations.is_under(r.addressobjectid, h.addressobjectid) ORDER BY length(h.addressobjectid) DESC LIMIT 1), r.addressobjectid)
+      WHEN 'house' THEN reports.house_of(r.addressobjectid)
       ELSE '' END,
     r.fullnumber, r.accountid, r.serviceid, coalesce(reports.service_name(r.serviceid), ''), r.quotatypeid, r.quota_name, r.quota,
     r.factor, r.rate, r.people, r.square, r.volume, r.charge, r.recalculation, r.recalculation_past, r.recalculation_volume,
@@ -832,12 +827,12 @@ $$;
 
 -- The charges by quota (Отчет о начислении по нормативам) of a group: its accounts, by service, quota type, quota and
 -- rate: people, square, volume, charged, recalculated (current, past) and in all.
+CREATE TYPE reports.quota_group_row AS (group_name text, service_name text, quota_name text, quota numeric,
+  rate numeric, accounts_count bigint, people bigint, square numeric, volume numeric, charge numeric,
+  recalculation numeric, recalculation_past numeric, total numeric);
 CREATE FUNCTION reports.quota_charge_groups(p_first date, p_last date, p_address text, p_group text, p_services bigint[],
   p_physical text, p_factor text, p_sourceid bigint, p_combine boolean, p_by text, p_typeid bigint)
-RETURNS TABLE (group_name text, service_name text, quota_name text, quota numeric, rate numeric, accounts_count bigint,
-  people bigint, square numeric, volume numeric, charge numeric, recalculation numeric, recalculation_past numeric,
-  total numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_group_row LANGUAGE sql STABLE AS $$
   SELECT q.group_name, q.service_name, q.quota_name, q.quota, q.rate, count(*), sum(q.people), sum(q.square), sum(q.volume),
     sum(q.charge), sum(q.recalculation), sum(q.recalculation_past), sum(q.charge + q.recalculation + q.recalculation_past)
   FROM (SELECT q.group_name, q.service_name, q.quota_name, q.quota, q.rate, q.fullnumber, max(q.people) AS people,
@@ -863,9 +858,7 @@ $$;
 CREATE FUNCTION reports.get_quota_charge_byboiler(_periodstart date, _periodend date, _address text, _addressgroup text,
   "_companyObjectTypeId" bigint, _serviceids bigint[], _physicalfilter text, _increasing_factor_filter text, _sourceid bigint,
   _combine_hot_water boolean)
-RETURNS TABLE (group_name text, service_name text, quota_name text, quota numeric, rate numeric, accounts_count bigint,
-  people bigint, square numeric, volume numeric, charge numeric, recalculation numeric, recalculation_past numeric, total numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_group_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_charge_groups($1, $2, $3, $4, $6, $7, $8, $9, $10, 'object', $5)
 $$;
 
@@ -893,25 +886,19 @@ $$;
 
 CREATE FUNCTION reports.get_quota_charge_byplace(_periodstart date, _periodend date, _address text, _addressgroup text,
   _serviceids bigint[], _physicalfilter text, _increasing_factor_filter text, _sourceid bigint, _combine_hot_water boolean)
-RETURNS TABLE (group_name text, service_name text, quota_name text, quota numeric, rate numeric, accounts_count bigint,
-  people bigint, square numeric, volume numeric, charge numeric, recalculation numeric, recalculation_past numeric, total numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_group_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_charge_groups($1, $2, $3, $4, $5, $6, $7, $8, $9, 'place', NULL)
 $$;
 
 CREATE FUNCTION reports.get_quota_charge_byhouse(_periodstart date, _periodend date, _address text, _addressgroup text,
   _serviceids bigint[], _physicalfilter text, _increasing_factor_filter text, _sourceid bigint, _combine_hot_water boolean)
-RETURNS TABLE (group_name text, service_name text, quota_name text, quota numeric, rate numeric, accounts_count bigint,
-  people bigint, square numeric, volume numeric, charge numeric, recalculation numeric, recalculation_past numeric, total numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_group_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_charge_groups($1, $2, $3, $4, $5, $6, $7, $8, $9, 'house', NULL)
 $$;
 
 CREATE FUNCTION reports.get_quota_charge_byservice(_periodstart date, _periodend date, _address text, _addressgroup text,
   _serviceids bigint[], _physicalfilter text, _increasing_factor_filter text, _sourceid bigint, _combine_hot_water boolean)
-RETURNS TABLE (group_name text, service_name text, quota_name text, quota numeric, rate numeric, accounts_count bigint,
-  people bigint, square numeric, volume numeric, charge numeric, recalculation numeric, recalculation_past numeric, total numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_group_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_charge_groups($1, $2, $3, $4, $5, $6, $7, $8, $9, 'service', NULL)
 $$;
 
@@ -936,8 +923,7 @@ LANGUAGE sql STABLE AS $$
     CASE $9 WHEN 'account' THEN s.fullnumber
       WHEN 'object' THEN coalesce(reports.company_object_of(s.addressobjectid, $10, m.me), 'Не привязан')
       WHEN 'place' THEN coalesce(calculations.address_part(s.addressobjectid, 'town'), '')
-      ELSE coalesce((SELECT h.addressobjectid FROM public.address_objects h WHERE h.type IN (123, 126)
-        AND calculations.is_under(s.addressobjectid, h.addressobjectid) ORDER BY length(h.addressobjectid) DESC LIMIT 1), s.addressobjectid) END,
+      ELSE reports.house_of(s.addressobjectid) END,
     s.fullnumber, s.accountid, coalesce(reports.service_name(s.serviceid), ''), coalesce(s.quota_name, ''),
     calculations.people(s.accountid, m.me, m.me), coalesce(q.people, 0), coalesce(q.square, 0), coalesce(q.volume, 0),
     coalesce(q.charge, 0)
@@ -959,11 +945,11 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- The same by group: its accounts, people registered and charged for, by service.
+CREATE TYPE reports.quota_registration_row AS (group_name text, service_name text, accounts_count bigint,
+  registered bigint, charged_people bigint, difference bigint, volume numeric, charge numeric);
 CREATE FUNCTION reports.quota_registration_groups(p_month date, p_address text, p_group text, p_services bigint[],
   p_physical text, p_factor text, p_sourceid bigint, p_combine boolean, p_by text, p_typeid bigint)
-RETURNS TABLE (group_name text, service_name text, accounts_count bigint, registered bigint, charged_people bigint,
-  difference bigint, volume numeric, charge numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_registration_row LANGUAGE sql STABLE AS $$
   SELECT r.group_name, r.service_name, count(*), sum(r.registered), sum(r.charged_people), sum(r.registered - r.charged_people),
     sum(r.volume), sum(r.charge)
   FROM reports.quota_registration_rows($1, $2, $3, $4, $5, $6, $7, $8, $9, $10) r
@@ -973,27 +959,21 @@ $$;
 CREATE FUNCTION reports.get_quota_charge_registration_by_place(_month date, _address text, _addressgroup text,
   "_companyObjectTypeId" bigint, _serviceids bigint[], _physicalfilter text, _increasing_factor_filter text, _sourceid bigint,
   _combine_hot_water boolean)
-RETURNS TABLE (group_name text, service_name text, accounts_count bigint, registered bigint, charged_people bigint,
-  difference bigint, volume numeric, charge numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_registration_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_registration_groups($1, $2, $3, $5, $6, $7, $8, $9, 'place', $4)
 $$;
 
 CREATE FUNCTION reports.get_quota_charge_registration_by_house(_month date, _address text, _addressgroup text,
   "_companyObjectTypeId" bigint, _serviceids bigint[], _physicalfilter text, _increasing_factor_filter text, _sourceid bigint,
   _combine_hot_water boolean)
-RETURNS TABLE (group_name text, service_name text, accounts_count bigint, registered bigint, charged_people bigint,
-  difference bigint, volume numeric, charge numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_registration_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_registration_groups($1, $2, $3, $5, $6, $7, $8, $9, 'house', $4)
 $$;
 
 CREATE FUNCTION reports.get_quota_charge_registration_by_addressgroup(_month date, _address text, _addressgroup text,
   "_companyObjectTypeId" bigint, _serviceids bigint[], _physicalfilter text, _increasing_factor_filter text, _sourceid bigint,
   _combine_hot_water boolean)
-RETURNS TABLE (group_name text, service_name text, accounts_count bigint, registered bigint, charged_people bigint,
-  difference bigint, volume numeric, charge numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_registration_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_registration_groups($1, $2, $3, $5, $6, $7, $8, $9, 'object', $4)
 $$;
 
@@ -1001,11 +981,11 @@ $$;
 -- way of charging (by quota, by counter, by a computed method: the quota types 3 and 14): the accounts, the volume by
 -- the quota, the volume the increasing factor gives, charged; the recalculations of this year's months booked in it and
 -- their volume (the amount at the rate, to 8 places, not below 0).
+CREATE TYPE reports.quota_factor_row AS (group_name text, service_name text, method text, accounts_count bigint,
+  volume numeric, volume_higher numeric, charge numeric, recalculation numeric, recalculation_volume numeric);
 CREATE FUNCTION reports.quota_factor_groups(p_month date, p_address text, p_group text, p_services bigint[], p_physical text,
   p_sourceid bigint, p_combine boolean, p_by text, p_typeid bigint)
-RETURNS TABLE (group_name text, service_name text, method text, accounts_count bigint, volume numeric, volume_higher numeric,
-  charge numeric, recalculation numeric, recalculation_volume numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_factor_row LANGUAGE sql STABLE AS $$
   SELECT q.group_name, q.service_name,
     CASE WHEN q.quotatypeid = 4 THEN 'Прибор учета' WHEN q.quotatypeid IN (3, 14) THEN 'Расчетный метод' ELSE 'Норматив' END,
     count(DISTINCT q.fullnumber), sum(q.volume), sum(q.volume * coalesce(nullif(q.factor, 0), 1)), sum(q.charge),
@@ -1017,25 +997,19 @@ $$;
 
 CREATE FUNCTION reports.get_quota_charge_by_addressgroup4k(_month date, _address text, _addressgroup text, _serviceids bigint[],
   _physicalfilter text, _sourceid bigint, _combine_hot_water boolean, "_companyObjectTypeId" bigint)
-RETURNS TABLE (group_name text, service_name text, method text, accounts_count bigint, volume numeric, volume_higher numeric,
-  charge numeric, recalculation numeric, recalculation_volume numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_factor_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_factor_groups($1, $2, $3, $4, $5, $6, $7, 'object', $8)
 $$;
 
 CREATE FUNCTION reports.get_quota_charge_by_place4k(_month date, _address text, _addressgroup text, _serviceids bigint[],
   _physicalfilter text, _sourceid bigint, _combine_hot_water boolean, "_companyObjectTypeId" bigint)
-RETURNS TABLE (group_name text, service_name text, method text, accounts_count bigint, volume numeric, volume_higher numeric,
-  charge numeric, recalculation numeric, recalculation_volume numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_factor_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_factor_groups($1, $2, $3, $4, $5, $6, $7, 'place', $8)
 $$;
 
 CREATE FUNCTION reports.get_quota_charge_by_house4k(_month date, _address text, _addressgroup text, _serviceids bigint[],
   _physicalfilter text, _sourceid bigint, _combine_hot_water boolean, "_companyObjectTypeId" bigint)
-RETURNS TABLE (group_name text, service_name text, method text, accounts_count bigint, volume numeric, volume_higher numeric,
-  charge numeric, recalculation numeric, recalculation_volume numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.quota_factor_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.quota_factor_groups($1, $2, $3, $4, $5, $6, $7, 'house', $8)
 $$;
 
@@ -1044,16 +1018,16 @@ $$;
 -- of the type given (11) when none is; with the recalculations of the month when asked; in the houses that are not of
 -- juridical persons alone. By municipality or house and service: the accounts, people, the volume by the quota, the
 -- factor, the volume by the raised quota, the rate, what the quota charges and the raised one would, and their difference.
+CREATE TYPE reports.higher_quota_row AS (group_name text, service_name text, accounts_count bigint, people bigint,
+  volume numeric, factor numeric, volume_higher numeric, rate numeric, charge numeric, charge_higher numeric,
+  difference numeric);
 CREATE FUNCTION reports.higher_quota_rows(p_month date, p_group text, p_typeid bigint, p_physical text, p_sourceid bigint,
   p_with_recalculation boolean, p_by text)
-RETURNS TABLE (group_name text, service_name text, accounts_count bigint, people bigint, volume numeric, factor numeric,
-  volume_higher numeric, rate numeric, charge numeric, charge_higher numeric, difference numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.higher_quota_row LANGUAGE sql STABLE AS $$
   WITH m AS (SELECT date_trunc('month', $1)::date AS ms, (date_trunc('month', $1) + interval '1 month - 1 day')::date AS me),
   g AS (SELECT CASE WHEN coalesce($2, '') <> '' THEN ARRAY[$2] ELSE ARRAY(SELECT o.companyobjectid FROM public.company_objects o
           WHERE o.companyobjecttypeid = $3 AND (coalesce($5, 0) <= 0 OR o.sourceid = $5)) END AS groups),
-  a AS (SELECT a.*, coalesce((SELECT h.addressobjectid FROM public.address_objects h WHERE h.type IN (123, 126)
-          AND calculations.is_under(a.addressobjectid, h.addressobjectid) ORDER BY length(h.addressobjectid) DESC LIMIT 1), a.addressobjectid) AS house
+  a AS (SELECT a.*, reports.house_of(a.addressobjectid) AS house
         FROM m CROSS JOIN g CROSS JOIN reports.report_accounts(NULL, NULL, g.groups, $5, $4, -1, -1, NULL, -1, m.me) a
         WHERE cardinality(g.groups) > 0),
   q AS (
@@ -1077,17 +1051,13 @@ $$;
 
 CREATE FUNCTION reports.get_higher_quota_calculation_by_municipality(_month date, _addressgroup text,
   "_companyObjectTypeId" bigint, _physicalfilter text, _sourceid bigint, _isincluderacalculation boolean)
-RETURNS TABLE (group_name text, service_name text, accounts_count bigint, people bigint, volume numeric, factor numeric,
-  volume_higher numeric, rate numeric, charge numeric, charge_higher numeric, difference numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.higher_quota_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.higher_quota_rows($1, $2, CASE WHEN coalesce($3, -1) > 0 THEN $3 ELSE 11 END, $4, $5, $6, 'municipality')
 $$;
 
 CREATE FUNCTION reports.get_higher_quota_calculation_by_house(_month date, _addressgroup text, "_companyObjectTypeId" bigint,
   _physicalfilter text, _sourceid bigint, _isincluderacalculation boolean)
-RETURNS TABLE (group_name text, service_name text, accounts_count bigint, people bigint, volume numeric, factor numeric,
-  volume_higher numeric, rate numeric, charge numeric, charge_higher numeric, difference numeric)
-LANGUAGE sql STABLE AS $$
+RETURNS SETOF reports.higher_quota_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.higher_quota_rows($1, $2, CASE WHEN coalesce($3, -1) > 0 THEN $3 ELSE 11 END, $4, $5, $6, 'house')
 $$;
 

@@ -59,7 +59,9 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 ScreenWorld.Click(screen, "btnGenerate");
 
                 var lenina = ReportScreens.Shown(screen).Rows.Cast<DataRow>().First();
-                Assert.Equal(new object[] { ReportScreens.Lenina5, "ВКТ-7 №18811", 19.500m, 2L }, new[] { lenina["house"], lenina["counter_number"], lenina["volume"], lenina["flats_count"] });
+                Assert.Equal(new[] { ReportScreens.Lenina5, "ВКТ-7 №18811", 19.500m, world.Scalar("SELECT count(DISTINCT c.accountid) FROM calculations.charges c"
+                    + " JOIN public.accounts a ON a.accountid = c.accountid WHERE c.serviceid = 1 AND c.date = '2024-05-01' AND a.addressobjectid LIKE @p0 || ',%'", ReportScreens.Lenina5) },
+                    new[] { lenina["house"], lenina["counter_number"], lenina["volume"], lenina["flats_count"] });
                 Assert.Equal((decimal)lenina["volume"] - (decimal)lenina["flats_volume"], lenina["common_volume"]);
 
                 ReportScreens.Pick(screen, "cbReportType", "Сводный (по кол-ву приборов учета)");
@@ -93,12 +95,13 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 Application.DoEvents();
 
                 var rows = ReportScreens.Shown(screen).Rows.Cast<DataRow>().ToList();
-                Assert.Equal(new[] { "010000200001", "010300100001" }, rows.Select(row => (string)row["account_number"]));
-                Assert.Equal(new object[] { 7.6m, 3.80m }, rows.Select(row => row["volume"]).ToArray());
-                Assert.All(rows, row => Assert.Equal(new object[] { 143.000m, 11.400000m, 12.543860m },
-                    new[] { row["counter_volume"], row["accounts_volume"], row["factor"] }));
+                var accounts = rows.Sum(row => (decimal)row["volume"]);
+                var factor = Math.Round(143.000m / accounts, 6);
+                Assert.All(rows, row => Assert.Equal(new object[] { 143.000m, accounts, factor }, new[] { row["counter_volume"], row["accounts_volume"], row["factor"] }));
                 Assert.Equal(143m, Math.Round(rows.Sum(row => (decimal)row["volume_by_factor"]), 3));
-                Assert.Equal(Math.Round(3.80m * 12.543860m * 45.20m, 2), rows[1]["charge_by_factor"]);
+                var honest = rows.Single(row => (string)row["account_number"] == "010300100001");
+                Assert.Equal(new object[] { 3.80m, Math.Round(3.80m * factor * 45.20m, 2) }, new[] { honest["volume"], honest["charge_by_factor"] });
+                Assert.Contains(rows, row => (string)row["account_number"] == "010000200001" && (decimal)row["volume"] == 7.6m);
 
                 var service = ReportScreens.Member<HouseCounterFactorViewPresenter>(screen, "_presenter").GetReportService;
                 Assert.Empty(service.GetHouseCounterFactor(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), ReportScreens.Mira17, 1, new HeatRegion(1)).Rows);

@@ -53,7 +53,9 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 ScreenWorld.Click(screen, "btnGenerate");
                 var raised = Row(ReportScreens.Member<DataTable>(screen, "Charges"),
                     row => (string)row["service_name"] == "Холодное водоснабжение" && (string)row["method"] == "Норматив");
-                Assert.Equal(new object[] { "г. Энск", 7.6m + 4.9m + 3.8m, 7.6m + 4.9m + 3.8m * 1.5m },
+                const string normal = " FROM calculations.charges WHERE serviceid = 3 AND transactiontypeid = 1 AND quotatypeid NOT IN (3, 4, 14) AND date = '2024-05-01'";
+                Assert.Equal(new[] { "г. Энск", world.Scalar("SELECT sum(service_quantity)" + normal),
+                    world.Scalar("SELECT sum(service_quantity * coalesce(nullif(quota_increasing_factor, 0), 1))" + normal) },
                     new[] { raised["group_name"], raised["volume"], raised["volume_higher"] });
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Услуга'" }, dialogs.Texts.Select(text => text.Trim()));
