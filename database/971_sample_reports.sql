@@ -1,9 +1,15 @@
 -- Sample data of the billing reports of 710_reports.sql for a try: a route of the controllers (the plan of collecting
--- funds, the payments by route) and a municipality (the increasing factors) over the sample houses; an honest payer at
--- ул. Мира, д. 17, кв. 6, charged for cold water by the quota with an increasing factor (no counter) from January to
--- May 2024 and paying each month's charge in full by the 10th of the next (the honest payers, the house counter's
--- factor of cold water at Мира 17 beside account 2); account 1 passed to the collector agency too (its notices); and a
--- file of housing subsidies of April 2024 (the report on the subsidies' recipients).
+-- funds, the payments by route) and a municipality (the increasing factors) over the sample houses and a house of its
+-- own, ул. Садовая, д. 3, whose кв. 1 is an honest payer, charged for cold water by the quota with an increasing factor
+-- (no counter) from January to May 2024 and paying each month's charge in full by the 10th of the next; account 1 passed
+-- to the collector agency too (its notices); and a file of housing subsidies of April 2024 (the report on the
+-- subsidies' recipients).
+INSERT INTO public.address_objects (addressobjectid, parentid, part_address, level, type, sourceid, code) VALUES
+  ('Компания-пример,Приморский край,г. Энск,ул. Садовая', 'Компания-пример,Приморский край,г. Энск', 'ул. Садовая', 5, 122, 1, '250000100030'),
+  ('Компания-пример,Приморский край,г. Энск,ул. Садовая,д. 3', 'Компания-пример,Приморский край,г. Энск,ул. Садовая', 'д. 3', 6, 123, 1,
+   '25000010003000003'),
+  ('Компания-пример,Приморский край,г. Энск,ул. Садовая,д. 3,кв. 1', 'Компания-пример,Приморский край,г. Энск,ул. Садовая,д. 3', 'кв. 1',
+   6, 125, 1, '250000100030000030001');
 INSERT INTO public.company_objects (companyobjectid, companyobjecttypeid, sourceid, level_last) VALUES
   ('Маршруты обхода, Компания-пример: Энский район, Маршрут №1', 8, 1, 'Маршрут №1'),
   ('Муниципальные образования, Компания-пример: Энский район, Энский городской округ', 11, 1, 'Энский городской округ');
@@ -11,17 +17,19 @@ INSERT INTO public.company_object_address_links (addresstocompanyobjectlinkid, c
   (3001, 'Маршруты обхода, Компания-пример: Энский район, Маршрут №1', 'Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5', '2015-01-01'),
   (3002, 'Маршруты обхода, Компания-пример: Энский район, Маршрут №1', 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 17', '2016-01-01'),
   (3003, 'Муниципальные образования, Компания-пример: Энский район, Энский городской округ', 'Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5', '2015-01-01'),
-  (3004, 'Муниципальные образования, Компания-пример: Энский район, Энский городской округ', 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 17', '2016-01-01');
+  (3004, 'Муниципальные образования, Компания-пример: Энский район, Энский городской округ', 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 17', '2016-01-01'),
+  (3005, 'Маршруты обхода, Компания-пример: Энский район, Маршрут №1', 'Компания-пример,Приморский край,г. Энск,ул. Садовая,д. 3', '2020-01-01'),
+  (3006, 'Муниципальные образования, Компания-пример: Энский район, Энский городской округ', 'Компания-пример,Приморский край,г. Энск,ул. Садовая,д. 3', '2020-01-01');
 SELECT setval('public.company_object_address_links_addresstocompanyobjectlinkid_seq',
   (SELECT max(addresstocompanyobjectlinkid) FROM public.company_object_address_links));
 
 -- The honest payer: one person, 40 m2, cold water by the quota of 3.80 m3 a person, its increasing factor 1.5 noted on
--- the charges (a house with a counter possible), at 45.20.
+-- the charges (a house where a counter could be put), at 45.20.
 INSERT INTO public.physical_persons (physicalpersonid, surname, name, middlename, birthday, cell_phone_number) VALUES
   (3001, 'Зайцева', 'Ольга', 'Петровна', '1975-09-02', '+79140003001');
 SELECT setval('public.physical_persons_physicalpersonid_seq', (SELECT max(physicalpersonid) FROM public.physical_persons));
 INSERT INTO public.accounts (accountid, addressobjectid, importednumber, opened, create_date) VALUES
-  (3001, 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 17,кв. 6', '1706', '2024-01-01', '2023-12-20');
+  (3001, 'Компания-пример,Приморский край,г. Энск,ул. Садовая,д. 3,кв. 1', '3031', '2024-01-01', '2023-12-20');
 SELECT setval('public.accounts_accountid_seq', (SELECT max(accountid) FROM public.accounts));
 INSERT INTO public.account_full_numbers (fullnumber, accountid, servicegroupid, sourceid) VALUES ('010300100001', 3001, 1, 1);
 INSERT INTO public.flat_lodgers (accountid, physicalpersonid, period_start) VALUES (3001, 3001, '2024-01-01');

@@ -34,7 +34,7 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 ScreenWorld.Click(screen, "btnGenerate");
 
                 var rows = ReportScreens.Shown(screen).Rows.Cast<DataRow>().ToList();
-                Assert.Subset(rows.Select(row => (string)row["account_number"]).ToHashSet(), new HashSet<string> { "010000200001", "010300100001" });
+                Assert.Subset(rows.Select(row => (string)row["account_number"]).ToHashSet(), new HashSet<string> { "010000200001" });
                 var water = rows.Single(row => (string)row["account_number"] == "010000200001" && (long)row["serviceid"] == 3);
                 Assert.Equal(new object[] { 1706.10m, 343.52m, 0m, 2049.62m }, new[] { water["opening_balance"], water["charge"], water["payment"], water["closing_balance"] });
             });

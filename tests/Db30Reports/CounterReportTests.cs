@@ -99,9 +99,8 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 var factor = Math.Round(143.000m / accounts, 6);
                 Assert.All(rows, row => Assert.Equal(new object[] { 143.000m, accounts, factor }, new[] { row["counter_volume"], row["accounts_volume"], row["factor"] }));
                 Assert.Equal(143m, Math.Round(rows.Sum(row => (decimal)row["volume_by_factor"]), 3));
-                var honest = rows.Single(row => (string)row["account_number"] == "010300100001");
-                Assert.Equal(new object[] { 3.80m, Math.Round(3.80m * factor * 45.20m, 2) }, new[] { honest["volume"], honest["charge_by_factor"] });
-                Assert.Contains(rows, row => (string)row["account_number"] == "010000200001" && (decimal)row["volume"] == 7.6m);
+                var second = rows.Single(row => (string)row["account_number"] == "010000200001");
+                Assert.Equal(new object[] { 7.6m, Math.Round(7.6m * factor * 45.20m, 2) }, new[] { second["volume"], second["charge_by_factor"] });
 
                 var service = ReportScreens.Member<HouseCounterFactorViewPresenter>(screen, "_presenter").GetReportService;
                 Assert.Empty(service.GetHouseCounterFactor(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), ReportScreens.Mira17, 1, new HeatRegion(1)).Rows);

@@ -35,12 +35,10 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 ScreenWorld.Click(screen, "btnGenerate");
 
                 var rows = ReportScreens.Shown(screen);
-                Assert.Subset(ReportScreens.Column(rows, "register_note").Cast<string>().ToHashSet(), new HashSet<string> { "Сбербанк, оплаты за март",
-                    "Касса, оплаты 10.04.2024", "Касса, оплаты 10.05.2024", "Касса, май", "Сбербанк, оплаты за май", "Касса, оплаты 10.06.2024" });
+                Assert.Subset(ReportScreens.Column(rows, "register_note").Cast<string>().ToHashSet(), new HashSet<string> { "Сбербанк, оплаты за март", "Касса, май", "Сбербанк, оплаты за май" });
                 Assert.Equal(new object[] { 2L, 2L }, new[] { rows.Rows[0]["receipts_count"], rows.Rows[0]["accounts_count"] });
                 Assert.Equal(world.Scalar("SELECT sum(t.amount) FROM bank.transactions t JOIN public.accounts a ON a.accountid = t.accountid"
-                    + " WHERE t.transactiontypeid = 3 AND t.date BETWEEN '2024-04-01' AND '2024-06-30' AND EXISTS (SELECT 1 FROM public.company_object_address_links l"
-                    + " WHERE l.companyobjectid = @p0 AND calculations.is_under(a.addressobjectid, l.addressobjectid))", ReportScreens.Boiler),
+                    + " WHERE t.transactiontypeid = 3 AND t.date BETWEEN '2024-04-01' AND '2024-06-30' AND" + ReportScreens.LinkedTo, ReportScreens.Boiler),
                     rows.Rows.Cast<DataRow>().Sum(row => (decimal)row["amount"]));
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Группа адресов'" }, dialogs.Texts.Select(text => text.Trim()));
@@ -65,9 +63,9 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 var rows = presenter.GetReportService.GetPaymentAgg(ReportScreens.Member<FiltersGroup>(screen, "_filtersGroup"));
                 var water = rows.Rows.Cast<DataRow>().Single(row => (long)row["serviceid"] == 3);
                 // Cold water of April at Мира 17, and what was paid for it in May.
-                var charged = (decimal)world.Scalar("SELECT sum(v.amount) FROM reports.moves v JOIN public.accounts a ON a.accountid = v.accountid WHERE v.serviceid = 3"
+                var charged = (decimal)world.Scalar("SELECT coalesce(sum(v.amount), 0) FROM reports.moves v JOIN public.accounts a ON a.accountid = v.accountid WHERE v.serviceid = 3"
                     + " AND v.kind IN ('charge', 'recalculation') AND v.date BETWEEN '2024-04-01' AND '2024-04-30' AND a.addressobjectid LIKE @p0 || ',%'", ReportScreens.Mira17);
-                var paid = (decimal)world.Scalar("SELECT sum(t.amount) FROM bank.transactions t JOIN public.accounts a ON a.accountid = t.accountid WHERE t.serviceid = 3"
+                var paid = (decimal)world.Scalar("SELECT coalesce(sum(t.amount), 0) FROM bank.transactions t JOIN public.accounts a ON a.accountid = t.accountid WHERE t.serviceid = 3"
                     + " AND t.transactiontypeid = 3 AND t.scopeid = 1 AND t.date BETWEEN '2024-05-01' AND '2024-05-31' AND a.addressobjectid LIKE @p0 || ',%'", ReportScreens.Mira17);
                 Assert.Equal(new object[] { charged, paid, Math.Round(100 * paid / charged, 2) }, new[] { water["charge_current"], water["payment_current"], water["level_current"] });
             });
@@ -92,15 +90,15 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
 
                 var route = ReportScreens.Shown(screen).Rows.Cast<DataRow>().Single();
                 Assert.Equal("Маршрут №1", route["group_name"]);
-                const string onRoute = " JOIN public.accounts a ON a.accountid = v.accountid WHERE (a.addressobjectid LIKE @p0 || ',%' OR a.addressobjectid LIKE @p1 || ',%')";
+                const string onRoute = " JOIN public.accounts a ON a.accountid = v.accountid WHERE" + ReportScreens.LinkedTo;
                 Assert.Equal(world.Scalar("SELECT sum(v.amount) FROM reports.moves v" + onRoute + " AND v.kind IN ('charge', 'recalculation') AND v.date BETWEEN '2024-01-01' AND '2024-02-29'",
-                    ReportScreens.Lenina5, ReportScreens.Mira17), route["charge1"]);
+                    ReportScreens.Route), route["charge1"]);
                 Assert.Equal(world.Scalar("SELECT -sum(v.amount) FROM reports.moves v" + onRoute + " AND v.kind IN ('payment', 'subsidy_payment', 'social_payment')"
-                    + " AND v.date BETWEEN '2024-02-01' AND '2024-03-31'", ReportScreens.Lenina5, ReportScreens.Mira17), route["payment1"]);
+                    + " AND v.date BETWEEN '2024-02-01' AND '2024-03-31'", ReportScreens.Route), route["payment1"]);
 
                 ReportScreens.Pick(screen, "cbReportType", "Добросовестные плательщики");
                 ScreenWorld.Find<RadioButton>(screen, "rbAddress").Checked = true;
-                ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SelectedText = ReportScreens.Mira17;
+                ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SelectedText = ReportScreens.Sadovaya3;
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd1").Value = new DateTime(2024, 4, 1);
                 ScreenWorld.Find<NumericEdit>(screen, "nudMonthCount").Value = 4;
                 ScreenWorld.Click(screen, "btnGenerate");

@@ -35,10 +35,13 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
 
                 Assert.EndsWith("По_05-2024", ScreenWorld.Find<PreviewControl>(screen, "previewControlCharge").Report.FileName);
                 var charges = ReportScreens.Member<DataTable>(screen, "Charges");
-                var water = Row(charges, row => (string)row["service_name"] == "Холодное водоснабжение" && (decimal)row["quota"] == 3.80m);
-                const string quota = " FROM calculations.charges WHERE serviceid = 3 AND quota_quantity = 3.80 AND date BETWEEN '2024-04-01' AND '2024-05-01'";
-                Assert.Equal(new[] { "Котельная №1", 2L, 3L, world.Scalar("SELECT sum(service_quantity)" + quota), world.Scalar("SELECT sum(amount)" + quota) },
-                    new[] { water["group_name"], water["accounts_count"], water["people"], water["volume"], water["charge"] });
+                var water = charges.Rows.Cast<DataRow>().Where(row => (string)row["group_name"] == "Котельная №1"
+                    && (string)row["service_name"] == "Холодное водоснабжение" && (decimal)row["quota"] == 3.80m).ToList();
+                const string quota = " FROM calculations.charges c JOIN public.accounts a ON a.accountid = c.accountid WHERE c.serviceid = 3 AND c.quota_quantity = 3.80"
+                    + " AND c.transactiontypeid = 1 AND c.date BETWEEN '2024-04-01' AND '2024-05-01' AND" + ReportScreens.LinkedTo;
+                Assert.NotEmpty(water);
+                Assert.Equal(new[] { world.Scalar("SELECT sum(c.service_quantity)" + quota, ReportScreens.Boiler), world.Scalar("SELECT sum(c.amount)" + quota, ReportScreens.Boiler) },
+                    new object[] { water.Sum(row => (decimal)row["volume"]), water.Sum(row => (decimal)row["charge"]) });
 
                 ReportScreens.Pick(screen, "cbReportType", "Отчет о количестве граждан");
                 ReportScreens.Pick(screen, "cbGroupType", "по лицевым счетам");

@@ -17,6 +17,7 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
         public const string Town = "Компания-пример,Приморский край,г. Энск";
         public const string Lenina5 = Town + ",ул. Ленина,д. 5";
         public const string Mira17 = Town + ",ул. Мира,д. 17";
+        public const string Sadovaya3 = Town + ",ул. Садовая,д. 3";
         public const string Boiler = "Котельные, Компания-пример: Энский район, Котельная №1";
         public const string Route = "Маршруты обхода, Компания-пример: Энский район, Маршрут №1";
         public const string Municipality = "Муниципальные образования, Компания-пример: Энский район, Энский городской округ";
@@ -48,6 +49,12 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
+
+        /// <summary>
+        /// The condition that an account (a) lies at an address linked to the company object @p0.
+        /// </summary>
+        public const string LinkedTo = " EXISTS (SELECT 1 FROM public.company_object_address_links l WHERE l.companyobjectid = @p0"
+            + " AND calculations.is_under(a.addressobjectid, l.addressobjectid))";
 
         public static object[] Column(DataTable table, string column)
         {
