@@ -1,7 +1,7 @@
 -- Sample data of the billing reports of 710_reports.sql for a try: a route of the controllers (the plan of collecting
 -- funds, the payments by route) and a municipality (the increasing factors) over the sample houses and a house of its
 -- own, ул. Садовая, д. 3, whose кв. 1 is an honest payer, charged for cold water by the quota with an increasing factor
--- (no counter) from January to May 2024 and paying each month's charge in full by the 10th of the next; account 1 passed
+-- (no counter) from January to May 2024 and paying each month's charge in full on the 8th of the next; account 1 passed
 -- to the collector agency too (its notices); and a file of housing subsidies of April 2024 (the report on the
 -- subsidies' recipients).
 INSERT INTO public.address_objects (addressobjectid, parentid, part_address, level, type, sourceid, code) VALUES
@@ -51,21 +51,21 @@ SELECT 3000 + n, 1, 2601 + n, 3001, 3, 1, m, m, m, (m + interval '1 month - 1 da
 FROM generate_series(1, 5) n, LATERAL (SELECT (DATE '2023-12-01' + n * interval '1 month')::date AS m) x;
 SELECT setval(pg_get_serial_sequence('calculations.charges', 'transactionid'), (SELECT max(transactionid) FROM calculations.charges));
 
--- Its payments at the cash desk: each month's charge on the 10th of the next month.
+-- Its payments at the cash desk: each month's charge on the 8th of the next month.
 INSERT INTO registers.transaction_registers (transactionregisterid, transactionregistertypeid, number, date, note)
 SELECT 3000 + n, 1, 3000 + n, d, 'Касса, оплаты ' || to_char(d, 'DD.MM.YYYY')
-FROM generate_series(1, 5) n, LATERAL (SELECT (DATE '2024-01-10' + n * interval '1 month')::date AS d) x;
+FROM generate_series(1, 5) n, LATERAL (SELECT (DATE '2024-01-08' + n * interval '1 month')::date AS d) x;
 INSERT INTO registers.payment_registers (transactionregisterid, paymentwayid, amountexpected) SELECT 3000 + n, 1, 171.76
 FROM generate_series(1, 5) n;
 SELECT setval('registers.transaction_registers_transactionregisterid_seq', (SELECT max(transactionregisterid) FROM registers.transaction_registers));
 INSERT INTO bank.transaction_groups (transactiongroupid, transactionregisterid, accountid, scopeid, chargeperiod, date, date_fact, amount, fio)
 SELECT 3000 + n, 3000 + n, 3001, 1, (DATE '2023-12-01' + n * interval '1 month')::date, d, d, 171.76, 'Зайцева Ольга Петровна'
-FROM generate_series(1, 5) n, LATERAL (SELECT (DATE '2024-01-10' + n * interval '1 month')::date AS d) x;
+FROM generate_series(1, 5) n, LATERAL (SELECT (DATE '2024-01-08' + n * interval '1 month')::date AS d) x;
 SELECT setval('bank.transaction_groups_transactiongroupid_seq', (SELECT max(transactiongroupid) FROM bank.transaction_groups));
 INSERT INTO bank.transactions (transactionid, transactiontypeid, accountid, serviceid, servicegroupid, transactionregisterid,
   transactiongroupid, scopeid, date, amount)
 SELECT 3000 + n, 3, 3001, 3, 1, 3000 + n, 3000 + n, 1, d, 171.76
-FROM generate_series(1, 5) n, LATERAL (SELECT (DATE '2024-01-10' + n * interval '1 month')::date AS d) x;
+FROM generate_series(1, 5) n, LATERAL (SELECT (DATE '2024-01-08' + n * interval '1 month')::date AS d) x;
 SELECT setval('bank.transactions_transactionid_seq', (SELECT max(transactionid) FROM bank.transactions));
 
 -- Account 1 passed to the collector agency of contract К-1 (911's document 1) on 01.04.2024.

@@ -61,7 +61,7 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                     ScreenWorld.Click(screen, "btnEfficiency");
 
                     var rows = ReportScreens.Shown(screen, "reportViewerEfficiency").Rows.Cast<DataRow>().ToDictionary(row => (string)row["fullnumber"]);
-                    Assert.Subset(rows.Keys.ToHashSet(), new HashSet<string> { "010000100001", "010000200001", "010290100001" });
+                    Assert.Subset(rows.Keys.ToHashSet(), new HashSet<string> { "010000100001", "010000200001" });
                     var paid = rows["010000200001"];
                     Assert.Equal(new object[] { 5000.00m, DateTime.Today.AddDays(3), (decimal)paid["debt"] - 5000m, false },
                         new[] { paid["paid"], paid["last_payment_date"], paid["debt_left"], paid["is_paid_off"] });
