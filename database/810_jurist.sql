@@ -1363,11 +1363,14 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- An account as the statements and the debt structure print it on a day (of a suit, when given): its number, address,
--- tenant (account_fio), squares, the people registered, its debt, and room for the court (judge_data).
+-- tenant (account_fio), squares, the people registered, its debt, room for the court (judge_data), and who signs the
+-- statement and the debt's calculation (the heat region's settings suit_signer and signer_multi, which the printing
+-- replaces by the judicial sector's signers when it has them).
 CREATE FUNCTION jurist.get_plea_account(p_date date, p_accountid bigint, p_servicegroupid bigint, p_suit_id bigint DEFAULT -1)
 RETURNS TABLE (account_id bigint, account_number text, account_address text, account_fio text, square numeric,
   living_square numeric, registered_count integer, owners text, debt numeric, debt_month_count integer,
-  suit_number text, suit_period_start date, suit_period_end date, heat_region text, judge_data text)
+  suit_number text, suit_period_start date, suit_period_end date, heat_region text, judge_data text, signer_part text,
+  bill_part text)
 LANGUAGE sql STABLE AS $$
   SELECT a.accountid, jurist.account_number(a.accountid, $3), jurist.account_address(a.accountid), jurist.account_fio(a.accountid),
     coalesce(p.square, 0), coalesce(p.livingsquare, 0),
@@ -1378,7 +1381,11 @@ LANGUAGE sql STABLE AS $$
               FROM public.apartment_owners o WHERE o.own_account_id = a.accountid AND $1 BETWEEN o.own_start_date AND o.own_end_date), ''),
     coalesce((SELECT sum(m.debt) FROM jurist.account_debt_months(a.accountid, $3, $1) m), 0),
     (SELECT count(*)::integer FROM jurist.account_debt_months(a.accountid, $3, $1) m WHERE m.debt > 0),
-    coalesce(s.suit_number, ''), s.period_start, s.period_end, coalesce(h.heatregion_name, ''), ''::text
+    coalesce(s.suit_number, ''), s.period_start, s.period_end, coalesce(h.heatregion_name, ''), ''::text,
+    coalesce((SELECT v.msv_value FROM jurist.module_setting_values v WHERE v.msv_source_id = g.sourceid
+              AND v.msv_sub_category = 'suit_signer' ORDER BY v.msv_is_default DESC, v.msv_id LIMIT 1), ''),
+    coalesce((SELECT v.msv_value FROM jurist.module_setting_values v WHERE v.msv_source_id = g.sourceid
+              AND v.msv_sub_category = 'signer_multi' ORDER BY v.msv_is_default DESC, v.msv_id LIMIT 1), '')
   FROM public.accounts a
   LEFT JOIN LATERAL (SELECT p.square, p.livingsquare FROM public.account_periods p WHERE p.accountid = a.accountid
                      AND $1 BETWEEN p.periodstartdate AND p.periodenddate ORDER BY p.periodstartdate DESC LIMIT 1) p ON true
