@@ -44,12 +44,19 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
                     BankScreens.Handle(screen, "btnImport_Click");
 
                     var bank = BankScreens.Bank(root);
-                    PaymentRegister register = bank.GetPaymentRegisters(new DateTime(2024, 6, 10), new DateTime(2024, 6, 10), 2, -1, -1, -1).Single();
-                    Assert.Equal("8635O_12345_10062024.txt", register.Note);
-                    Assert.Equal(new[] { "1:271.20", "1:948.69", "2:343.52", "2:630.90" },
-                        bank.GetPaymentGroups(register.Id).Select(group => group.AccountFullNumber.AccountId + ":" + group.Amount.ToString(System.Globalization.CultureInfo.InvariantCulture)));
-                    Assert.Equal(2194.31m, bank.GetAmountInTransaction(register.Id));
-                    bank.DeletePaymentRegister(register);
+                    // The register of the file is the one of its date named after it (the samples have others of that date).
+                    PaymentRegister register = bank.GetPaymentRegisters(new DateTime(2024, 6, 10), new DateTime(2024, 6, 10), 2, -1, -1, -1)
+                        .Single(found => found.Note == "8635O_12345_10062024.txt");
+                    try
+                    {
+                        Assert.Equal(new[] { "1:271.20", "1:948.69", "2:343.52", "2:630.90" },
+                            bank.GetPaymentGroups(register.Id).Select(group => group.AccountFullNumber.AccountId + ":" + group.Amount.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                        Assert.Equal(2194.31m, bank.GetAmountInTransaction(register.Id));
+                    }
+                    finally
+                    {
+                        bank.DeletePaymentRegister(register);
+                    }
                 });
                 Assert.Equal(new[] { "Информация: 8635O_12345_10062024.txt: импортирован" }, closed);
                 Assert.Equal(new[] { "1", "" }, rows[0]);
