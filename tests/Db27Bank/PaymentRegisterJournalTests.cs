@@ -62,6 +62,8 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
             var closed = BankScreens.Run(root =>
             {
                 var journal = OpenJournal(root);
+                // The year's registers before this test adds its own (other areas' samples add theirs to 950's 1, 2, 3).
+                string[] numbers = Rows(journal).Select(row => row[0]).ToArray();
                 BankScreens.Handle(journal, "buttonNew_Click");
                 var editor = Assert.IsType<PaymentRegisterView>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
                 BankScreens.Set(editor, "dtRegisterDate", new DateTime(2024, 5, 20));
@@ -109,7 +111,7 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
                 }
                 Assert.True(bank.GetPaymentRegister(register.Id).IsNew);
                 Assert.Empty(bank.GetPaymentGroups(register.Id));
-                Assert.Equal(new[] { "1", "2", "3" }, Rows(journal).Select(row => row[0]));
+                Assert.Equal(numbers, Rows(journal).Select(row => row[0]));
             }, DialogResult.Yes);
             Assert.Equal(new[] { "Сохранение прервано: Сохранение реестра оплат прервано. \r\nДата реестра оплат должна быть внутри периода '"
                 + new DateTime(2024, 5, 31).ToShortDateString() + "' - '" + new DateTime(2024, 7, 31).ToShortDateString() + "' (даты последнего начисления - 2 следующих месяца)",
