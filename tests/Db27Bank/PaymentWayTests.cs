@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Solvotia.Prometheus.BillingCenterModule.Views.References.PaymentWayView;
@@ -31,11 +32,16 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
         [Fact]
         public void AWayIsAddedChangedAndDeletedAndOneWithoutANameOrOfAnotherWaysNameIsRefused()
         {
+            int sberbankRegisters = 0;
             var closed = BankScreens.Run(root =>
             {
+                // The registers of a way as the journal finds them: 950's and those other areas' samples add.
+                var bank = BankScreens.Bank(root);
+                Func<long, int> registers = way => bank.GetPaymentRegisters(new DateTime(2000, 1, 1), new DateTime(2099, 12, 31), way, -1, -1, -1).Count;
+                sberbankRegisters = registers(2);
                 var screen = BankScreens.Open<PaymentWayView>(root, "ReferencesWorkItemController");
-                Assert.Equal(new[] { "ПАО Сбербанк|Платежи через отделения и онлайн-банк|Нет|Нет|Да|2" }, Row(screen, "ПАО Сбербанк"));
-                Assert.Equal(new[] { "Касса|Касса расчётного центра|Да|Нет|Нет|1" }, Row(screen, "Касса"));
+                Assert.Equal(new[] { "ПАО Сбербанк|Платежи через отделения и онлайн-банк|Нет|Нет|Да|" + sberbankRegisters }, Row(screen, "ПАО Сбербанк"));
+                Assert.Equal(new[] { "Касса|Касса расчётного центра|Да|Нет|Нет|" + registers(1) }, Row(screen, "Касса"));
 
                 BankScreens.Handle(screen, "buttonNew_Click");
                 BankScreens.Set(screen, "textBoxFilePrefix", "GP");
@@ -64,7 +70,7 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
                 "Сохранение прервано: Сохранение способа оплаты 'ПАО Сбербанк' прервано. \r\nСпособ оплаты \"ПАО Сбербанк\" уже есть",
                 "Удалить?: Вы уверены, что хотите удалить данный способ оплаты ?",
                 "Удаление завершено: Удаление способа оплаты 'Газпромбанк' завершено.",
-                "Удаление прервано: Удаление способа оплаты 'ПАО Сбербанк' прервано.\r\nС данным способом оплаты связяно реестров: 2."
+                "Удаление прервано: Удаление способа оплаты 'ПАО Сбербанк' прервано.\r\nС данным способом оплаты связяно реестров: " + sberbankRegisters + "."
             }, closed);
         }
     }
