@@ -25,7 +25,7 @@ psql() { command psql -h localhost -p "$port" -U postgres -v ON_ERROR_STOP=1 -q 
 psql -d postgres -c "DROP DATABASE IF EXISTS $db WITH (FORCE)" -c "CREATE DATABASE $db"
 for f in "$here"/*.sql; do
   [ -e "$f" ] || continue
-  PGOPTIONS='-c check_function_bodies=off' psql -d "$db" -v login="$login" -v gateway="http://localhost:$gateway_port" -f "$f" >/dev/null
+  PGOPTIONS='-c check_function_bodies=off -c client_min_messages=warning' psql -d "$db" -v login="$login" -v gateway="http://localhost:$gateway_port" -f "$f" >/dev/null
 done
 echo "database $db ready on localhost:$port"
 # The call centre's database and the customers' portal (stubs/CallCentre, stubs/CustomerPortal), which App.config's
