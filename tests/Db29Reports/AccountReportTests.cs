@@ -17,8 +17,9 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
 {
     /// <summary>
     /// The reports on accounts' social payments, recalculations, kinds of payment and the social office's accounts, the
-    /// one-off bill, a payment's charge and the split of a manual recalculation, each from the screen that opens it on
-    /// the sample data (the social charges of 02.2024 of 960, the account 2901 of 970).
+    /// one-off bill, a payment's charge and the split of a manual recalculation or an off-balance write-off by month,
+    /// each from the screen that opens it on the sample data (the social charges of 02.2024 of 960, the account 2901 of
+    /// 970, the debts of account 1 of 940).
     /// </summary>
     public class AccountReportTests
     {
@@ -102,9 +103,9 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
         }
 
         [Fact]
-        public void AOneOffServicesBillAPaymentsChargeAndAManualRecalculationsMonths()
+        public void AOneOffServicesBillAPaymentsChargeAndTheMonthsOfAManualRecalculationOrAnOffBalanceWriteOff()
         {
-            DataTable bill = null, split = null;
+            DataTable bill = null, split = null, writeOff = null;
             decimal charge = 0, open = -1;
             var dialogs = ScreenWorld.Run(world =>
             {
@@ -122,6 +123,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 charge = service.GetCharge4Account(account, new DateTime(2024, 4, 1));
                 open = service.GetCharge4Account(account, new DateTime(2024, 6, 1));
                 split = service.GetRecalculationDistribution(account, new Service(3), new DateTime(2024, 3, 1), new DateTime(2024, 5, 31), -100m);
+                writeOff = service.GetOffbalanceWriteOffRecalcDistribution(new AccountFullNumber(1, 1), new DateTime(2023, 12, 1), new DateTime(2024, 1, 31), 5000m);
             });
             Assert.Empty(dialogs.Closed);
             Assert.Equal(new object[] { "Радиоточка", 1.0000m, 64.5000m, 64.50m }, ReportScreens.Row(bill.Rows.Cast<DataRow>().Single(), "service_name", "volume", "rate", "amount"));
@@ -130,6 +132,10 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             // -100 over March to May by the cold water charged in each: 221.48, 221.48 and 147.65 (less the recalculation).
             Assert.Equal(new[] { new object[] { new DateTime(2024, 3, 1), -37.50m }, new object[] { new DateTime(2024, 4, 1), -37.50m },
                 new object[] { new DateTime(2024, 5, 1), -25.00m } }, split.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "target_month", "amount")));
+            // 5000 written off account 1's debts of December and January, the oldest first: December's heating and
+            // sewage in full, the rest of January's heating.
+            Assert.Equal(new[] { new object[] { new DateTime(2023, 12, 1), 1L, 3225.92m }, new object[] { new DateTime(2023, 12, 1), 50L, 600.92m },
+                new object[] { new DateTime(2024, 1, 1), 1L, 1173.16m } }, writeOff.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "target_month", "serviceid", "amount")));
         }
     }
 }
