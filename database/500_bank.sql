@@ -801,6 +801,53 @@ BEGIN
 END
 $$;
 
+-- The energy supplier's discount for an advance (a register of way 65, "Скидка от энергопоставщика"): forms the
+-- register's payments anew from the heat region's (by its code) open account numbers that paid in advance on the
+-- register's date, those discounted in another register of its way in that month aside. An advance is what the bills
+-- count as an overpayment: the balance of the services (700's reports.period_balances, the penalty aside) below zero,
+-- where the bill has nothing to pay. The discount is the region's setting DiscountForAdvancePercent (per cent, in force
+-- on the date) of the advance, rounded to kopecks, paid for the register's month and split over the services as any
+-- payment (bank.book_payment). '' when booked, else why not.
+CREATE FUNCTION registers.add_paymentregister_recommend2pay(_regioncode text, _date date, _transactionregisterid bigint)
+RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  region settings.heat_regions := (SELECT h FROM settings.heat_regions h WHERE h.regioncode = _regioncode);
+  percent numeric := replace(settings.setting_value('DiscountForAdvancePercent', region.sourceid, _date), ',', '.')::numeric;
+  message text;
+  a record;
+  booked boolean := false;
+BEGIN
+  IF percent IS NULL THEN
+    RETURN format('Не задан процент скидки за аванс (настройка DiscountForAdvancePercent) теплорайона «%s» на %s',
+      coalesce(region.heatregion_name, _regioncode), to_char(_date, 'DD.MM.YYYY'));
+  END IF;
+  message := bank.deletetransactionbytransactionregisterid(_transactionregisterid);
+  IF message <> '' THEN
+    RETURN message;
+  END IF;
+  FOR a IN
+    SELECT b.accountid, b.servicegroupid, round(-sum(b.closing) * percent / 100, 2) AS discount
+    FROM reports.period_balances(ARRAY(SELECT n.fullnumber FROM reports.report_accounts(NULL, NULL, NULL, region.sourceid, NULL, -1, -1,
+      'Открытые лс', -1, _date) n), '1900-01-01', _date, NULL, false) b
+    WHERE b.serviceid <> -1 AND NOT EXISTS (SELECT 1 FROM bank.transaction_groups g
+      JOIN registers.payment_registers p ON p.transactionregisterid = g.transactionregisterid
+      WHERE g.accountid = b.accountid AND g.transactionregisterid <> _transactionregisterid AND date_trunc('month', g.date) = date_trunc('month', _date)
+        AND p.paymentwayid = (SELECT r.paymentwayid FROM registers.payment_registers r WHERE r.transactionregisterid = _transactionregisterid))
+    GROUP BY b.fullnumber, b.accountid, b.servicegroupid
+    HAVING round(-sum(b.closing) * percent / 100, 2) > 0
+    ORDER BY b.fullnumber
+  LOOP
+    PERFORM bank.book_payment(_transactionregisterid, a.accountid, a.servicegroupid, 1, _date, _date, a.discount, -1, -1);
+    booked := true;
+  END LOOP;
+  IF NOT booked THEN
+    RETURN format('Нет лицевых счетов теплорайона «%s», оплативших аванс на %s и ещё не получивших скидку в этом месяце',
+      coalesce(region.heatregion_name, _regioncode), to_char(_date, 'DD.MM.YYYY'));
+  END IF;
+  RETURN '';
+END
+$$;
+
 -- Journal and returns -----------------------------------------------------------------------------------------------
 
 -- An account's ledger entries as TransactionJournal reads them: the charges and recalculations of 400 and the

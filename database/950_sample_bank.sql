@@ -76,3 +76,7 @@ SELECT setval(pg_get_serial_sequence('bank.servicegroup_bank_requisites', 'servi
 INSERT INTO settings.setting_types (settingid, nameshort, namefull, setting_description, settingtypeid, categoryid, sourceid, servicegroupid) VALUES
   (2701, 'PaymentGatewayBaseUrl', 'Адрес платёжного шлюза', 'Сервис, передающий чеки оплат оператору фискальных данных', 'TEXT', 'BANK', 1, NULL);
 INSERT INTO settings.setting_values (valueid, settingid, valuedate, settingvalue) VALUES (2701, 2701, '2015-01-01', :'gateway');
+-- The energy supplier's discount for an advance (the registers of way 65): 3 per cent of the advance.
+INSERT INTO settings.setting_types (settingid, nameshort, namefull, setting_description, settingtypeid, categoryid, sourceid, servicegroupid) VALUES
+  (2702, 'DiscountForAdvancePercent', 'Скидка за аванс, %', 'Процент от суммы аванса, на который энергопоставщик даёт скидку', 'TEXT', 'BANK', 1, NULL);
+INSERT INTO settings.setting_values (valueid, settingid, valuedate, settingvalue) VALUES (2702, 2702, '2015-01-01', '3');
