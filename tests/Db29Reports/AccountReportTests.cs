@@ -50,7 +50,8 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             var dialogs = ScreenWorld.Run(world =>
             {
                 var screen = ReportScreens.Open(world, "RegisterRecalculationView");
-                ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SelectedText = Region;
+                // 2901's house (ул. Мира, д. 17): 972's house д. 21 has a manual recalculation of May of its own.
+                ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SelectedText = Region + ",г. Энск,ул. Мира,д. 17";
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 5, 1);
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 5, 31);
                 ScreenWorld.Click(screen, "btnGenerate");

@@ -34,16 +34,18 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             var dialogs = ScreenWorld.Run(world =>
             {
                 var screen = Open(world, "HeatingView", "dtReportMonth");
-                ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SelectedText = Town;
                 ScreenWorld.Find<ComboBox>(screen, "cbGroupType").SelectedItem = Filters.GroupByAddressStreet;
-                ScreenWorld.Click(screen, "buttonGenerate");
-                streets = ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "previewControl1"), "List").Copy();
+                streets = ReportScreens.OfOurHouses(house => ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SelectedText = house, () =>
+                {
+                    ScreenWorld.Click(screen, "buttonGenerate");
+                    return ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "previewControl1"), "List");
+                });
                 ScreenWorld.Find<ComboBox>(screen, "cbReportType").SelectedItem = Reports.HeatingByDelayedPayment12;
                 ScreenWorld.Click(screen, "buttonGenerate");
                 instalments = ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "previewControl1"), "List");
             });
             Assert.Empty(dialogs.Closed);
-            // Account 1 at ул. Ленина, accounts 2 and 2901 at ул. Мира (61.50 and 44 m2, 44.20 and 30 living).
+            // Account 1 at ул. Ленина, accounts 2 and 2901 at ул. Мира (61.50 and 44 m2, 44.20 and 30 living), each run on its house.
             Assert.Equal(new[] { new object[] { "г. Энск, ул. Ленина", 1L, 56.00m, 39.40m }, new object[] { "г. Энск, ул. Мира", 2L, 105.50m, 74.20m } },
                 streets.Rows.Cast<DataRow>().Select(row => ReportScreens.Row(row, "group_name", "accounts_count", "square", "heated_square")));
             // 2901's heating over twelve months since April: 0.0165 Gcal/m2 of 44 m2 at 2850.50, of its advance.
@@ -55,7 +57,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
         [Fact]
         public void TheBoilerHousesReportSumsTheChargesOfTheHousesOfABoilerHouseByService()
         {
-            DataTable shown = null;
+            DataTable shown = null, accounts = null;
             var dialogs = ScreenWorld.Run(world =>
             {
                 var screen = Open(world, "BoilerRoomView", "dtReportMonth");
@@ -66,13 +68,20 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 ScreenWorld.Find<AddressGroupPanel>(screen, "addressGroupPanel1").SelectedAddressGroupText = Boiler;
                 ScreenWorld.Find<ComboBox>(screen, "cbGroupType").SelectedItem = Filters.GroupByBoilerAndService;
                 ScreenWorld.Click(screen, "btnGenerate");
-                shown = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
+                shown = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer")).Copy();
+                ScreenWorld.Find<ComboBox>(screen, "cbGroupType").SelectedItem = Filters.GroupByAccountAndService;
+                ScreenWorld.Click(screen, "btnGenerate");
+                accounts = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Услуга'\r\n" }, dialogs.Texts);
-            // Heating of accounts 1, 2 and 2901 at the boiler's houses ул. Ленина, д. 5 and ул. Мира, д. 17.
-            Assert.Equal(new object[] { "Котельная №1", 3L, 161.50m, 5577.23m, 0m, 39398.46m },
-                ReportScreens.Row(shown.Rows.Cast<DataRow>().Single(row => (string)row["service_name"] == "Отопление"), "boiler", "accounts_count",
-                    "square", "charge", "payment", "closing_balance"));
+            // Heating of accounts 1, 2 and 2901 at the boiler's houses ул. Ленина, д. 5 and ул. Мира, д. 17: the boiler's sum
+            // less the lines by account of its other houses' accounts (972's ул. Мира, д. 21).
+            DataRow heating = shown.Rows.Cast<DataRow>().Single(row => (string)row["service_name"] == "Отопление");
+            var others = accounts.Rows.Cast<DataRow>().Where(row => (string)row["service_name"] == "Отопление" && (string)row["boiler"] == "Котельная №1"
+                && !new[] { "010000100001", "010000200001", "010290100001" }.Contains((string)row["fullnumber"])).ToList();
+            Assert.Equal(new object[] { "Котельная №1", 3L, 161.50m, 5577.23m, 0m, 39398.46m }, new object[] { heating["boiler"],
+                (long)heating["accounts_count"] - others.Count }.Concat(new[] { "square", "charge", "payment", "closing_balance" }
+                    .Select(column => (object)((decimal)heating[column] - others.Sum(row => (decimal)row[column])))));
         }
 
         [Fact]

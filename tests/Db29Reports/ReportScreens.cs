@@ -55,6 +55,31 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
         }
 
         /// <summary>
+        /// The houses of the sample accounts 1 (ул. Ленина, д. 5), 2 and 2901 (ул. Мира, д. 17); the town holds other
+        /// areas' accounts too (972's ул. Мира, д. 21).
+        /// </summary>
+        public static readonly string[] OurHouses =
+        {
+            "Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5", "Компания-пример,Приморский край,г. Энск,ул. Мира,д. 17"
+        };
+
+        /// <summary>
+        /// The rows a report shows for each of our houses in turn, in one table.
+        /// </summary>
+        public static DataTable OfOurHouses(Action<string> pick, Func<DataTable> generate)
+        {
+            DataTable all = null;
+            foreach (string house in OurHouses)
+            {
+                pick(house);
+                DataTable shown = generate();
+                all = all ?? shown.Clone();
+                all.Merge(shown);
+            }
+            return all;
+        }
+
+        /// <summary>
         /// The rows of the report viewer's data source of the name (its first for none).
         /// </summary>
         public static DataTable Shown(ReportViewer viewer, string name = null)
