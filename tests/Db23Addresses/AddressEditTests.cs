@@ -32,21 +32,21 @@ namespace Solvotia.Prometheus.Tests.Db23Addresses
                 var screen = world.Open("ReferencesWorkItemController", "AddressEditView");
                 var panel = ScreenWorld.Find<AddressPanel>(screen, "addressPanel");
                 panel.SelectedText = Town;
-                Add(screen, "rbAddLevelInOne", "cbAddressTypesInOne", "Улица", "tbAddressInOne", "Садовая");
-                Assert.Equal(Town + ",ул. Садовая", panel.SelectedText);
+                Add(screen, "rbAddLevelInOne", "cbAddressTypesInOne", "Улица", "tbAddressInOne", "Полевая");
+                Assert.Equal(Town + ",ул. Полевая", panel.SelectedText);
                 Add(screen, "rbAddLevel", "cbAddressTypes", "Дом", "tbAddress", " 3 ");
-                Assert.Equal(Town + ",ул. Садовая,д. 3", panel.SelectedText);
+                Assert.Equal(Town + ",ул. Полевая,д. 3", panel.SelectedText);
                 ScreenWorld.Find<NumericEdit>(screen, "numFlatPeriodEnd").Value = 3;
                 ScreenWorld.Click(screen, "btnSave");
-                Assert.Equal(Town + ",ул. Садовая,д. 3,кв. 3", panel.SelectedText);
-                Assert.Equal(3L, world.Scalar("SELECT count(*) FROM public.address_objects WHERE parentid = @p0 AND type = 125", Town + ",ул. Садовая,д. 3"));
+                Assert.Equal(Town + ",ул. Полевая,д. 3,кв. 3", panel.SelectedText);
+                Assert.Equal(3L, world.Scalar("SELECT count(*) FROM public.address_objects WHERE parentid = @p0 AND type = 125", Town + ",ул. Полевая,д. 3"));
 
-                panel.SelectedText = Town + ",ул. Садовая";
+                panel.SelectedText = Town + ",ул. Полевая";
                 Add(screen, "rbAddLevel", "cbAddressTypes", "Дом", "tbAddress", "  ");
                 Add(screen, "rbAddLevel", "cbAddressTypes", "Дом", "tbAddress", "3");
                 world.Dialogs.Answer = DialogResult.Yes;
                 ScreenWorld.Click(screen, "btnDelete");
-                Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.address_objects WHERE addressobjectid LIKE @p0", Town + ",ул. Садовая%"));
+                Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.address_objects WHERE addressobjectid LIKE @p0", Town + ",ул. Полевая%"));
 
                 panel.SelectedText = Town + ",ул. Ленина";
                 ScreenWorld.Click(screen, "btnDelete");
