@@ -41,8 +41,9 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
             var closed = BankScreens.Run(root =>
             {
                 var journal = OpenJournal(root);
-                rows = Rows(journal);
-                BankScreens.Field<ListView>(journal, "lvPaymentRegisters").Items[2].Selected = true;
+                // 950's registers 1, 2, 3 among those that other areas' samples add to the year.
+                rows = Rows(journal).Where(row => new[] { "1", "2", "3" }.Contains(row[0])).ToArray();
+                BankScreens.Field<ListView>(journal, "lvPaymentRegisters").Items.Cast<ListViewItem>().Single(item => ((PaymentRegister)item.Tag).Id == 2703).Selected = true;
                 BankScreens.Handle(journal, "buttonEdit_Click");
                 editor = Assert.IsType<PaymentRegisterView>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
                 Assert.Equal("Сбербанк, оплаты за май", BankScreens.Field<TextBox>(editor, "tbRegisterNote").Text);
