@@ -115,15 +115,16 @@ RETURNS numeric LANGUAGE sql STABLE AS $$
 $$;
 
 -- The suit of a debtor of the list: by the number of the enforcement proceeding, else by the case number, else
--- by a defendant of that name (and birthday, when given).
+-- by a defendant of that name (and birthday, when given). A blank field finds nothing (a proceeding or suit whose
+-- number is not entered yet is no match for a line without one).
 CREATE FUNCTION jurist.debtor_suit(p_proceeding_number text, p_suit_number text, p_fio text, p_birthday date)
 RETURNS bigint LANGUAGE sql STABLE AS $$
   SELECT coalesce(
     (SELECT e.suit_id FROM jurist.enforcement_proceedings e
-     WHERE e.proceeding_number = trim($1) ORDER BY e.proceeding_id DESC LIMIT 1),
-    (SELECT s.suit_id FROM jurist.suits s WHERE s.suit_number = trim($2) ORDER BY s.suit_id DESC LIMIT 1),
+     WHERE e.proceeding_number = nullif(trim($1), '') ORDER BY e.proceeding_id DESC LIMIT 1),
+    (SELECT s.suit_id FROM jurist.suits s WHERE s.suit_number = nullif(trim($2), '') ORDER BY s.suit_id DESC LIMIT 1),
     (SELECT d.suit_id FROM jurist.suit_defendants d
-     WHERE lower(d.fio) = lower(trim($3)) AND ($4 IS NULL OR d.birthday = $4) ORDER BY d.suit_id DESC LIMIT 1))
+     WHERE lower(d.fio) = lower(nullif(trim($3), '')) AND ($4 IS NULL OR d.birthday = $4) ORDER BY d.suit_id DESC LIMIT 1))
 $$;
 
 -- The addresses of the debtors of a property list, one row per line of the list and in its order (the caller
