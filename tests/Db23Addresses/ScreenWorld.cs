@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -39,6 +40,9 @@ namespace Solvotia.Prometheus.Tests.Db23Addresses
                 {
                     var shell = (Form)root.Items.Get("Shell");
                     shell.Show();
+                    // The pointer goes onto the menu, away from where an earlier screen left it: a list that selects
+                    // the row under it (RateView's HoverSelection) would else take that row for the one a step selects.
+                    Cursor.Position = shell.PointToScreen(Point.Empty);
                     Application.DoEvents();
                     try
                     {
