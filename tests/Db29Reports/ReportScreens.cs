@@ -49,11 +49,6 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
         }
 
-        public static T Field<T>(object screen, string name)
-        {
-            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
-        }
-
         /// <summary>
         /// The houses of the sample accounts 1 (ул. Ленина, д. 5), 2 and 2901 (ул. Мира, д. 17); the town holds other
         /// areas' accounts too (972's ул. Мира, д. 21).

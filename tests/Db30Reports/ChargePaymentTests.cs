@@ -9,6 +9,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db30Reports
@@ -47,7 +48,7 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
             ScreenWorld.Run(world =>
             {
                 var screen = ReportScreens.FromList(world, "labelChargePaymentView");
-                var service = ReportScreens.Member<ChargePaymentViewPresenter>(screen, "_presenter").GetReportService;
+                var service = JuristScreens.Field<ChargePaymentViewPresenter>(screen, "_presenter").GetReportService;
                 var filters = new FiltersGroup { Month = new DateTime(2024, 5, 1), Address = ReportScreens.Town, HeatRegion = new HeatRegion(1) };
                 var rows = service.GetChargePaymentByHeatRegion(filters).Rows.Cast<DataRow>().ToList();
 

@@ -6,6 +6,7 @@ using Solvotia.Prometheus.BillingCenterModule.Views.Report.HouseCounterFactorVie
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db30Reports
@@ -102,7 +103,7 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 var second = rows.Single(row => (string)row["account_number"] == "010000200001");
                 Assert.Equal(new object[] { 7.6m, Math.Round(7.6m * factor * 45.20m, 2) }, new[] { second["volume"], second["charge_by_factor"] });
 
-                var service = ReportScreens.Member<HouseCounterFactorViewPresenter>(screen, "_presenter").GetReportService;
+                var service = JuristScreens.Field<HouseCounterFactorViewPresenter>(screen, "_presenter").GetReportService;
                 Assert.Empty(service.GetHouseCounterFactor(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), ReportScreens.Mira17, 1, new HeatRegion(1)).Rows);
             });
             Assert.Equal(new[] { "Не указана услуга!" }, dialogs.Texts);

@@ -9,6 +9,7 @@ using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db30Reports
@@ -59,8 +60,8 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 ScreenWorld.Click(screen, "btnGenerate");
 
                 Assert.StartsWith("Сводный", ScreenWorld.Find<PreviewControl>(screen, "previewControl1").Report.FileName);
-                var presenter = ReportScreens.Member<PaymentAggViewPresenter>(screen, "_presenter");
-                var rows = presenter.GetReportService.GetPaymentAgg(ReportScreens.Member<FiltersGroup>(screen, "_filtersGroup"));
+                var presenter = JuristScreens.Field<PaymentAggViewPresenter>(screen, "_presenter");
+                var rows = presenter.GetReportService.GetPaymentAgg(JuristScreens.Field<FiltersGroup>(screen, "_filtersGroup"));
                 var water = rows.Rows.Cast<DataRow>().Single(row => (long)row["serviceid"] == 3);
                 // Cold water of April at Мира 17, and what was paid for it in May.
                 var charged = (decimal)world.Scalar("SELECT coalesce(sum(v.amount), 0) FROM reports.moves v JOIN public.accounts a ON a.accountid = v.accountid WHERE v.serviceid = 3"

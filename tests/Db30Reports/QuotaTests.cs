@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using FastReport.Preview;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db30Reports
@@ -34,7 +35,7 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 ScreenWorld.Click(screen, "btnGenerate");
 
                 Assert.EndsWith("По_05-2024", ScreenWorld.Find<PreviewControl>(screen, "previewControlCharge").Report.FileName);
-                var charges = ReportScreens.Member<DataTable>(screen, "Charges");
+                var charges = JuristScreens.Field<DataTable>(screen, "Charges");
                 var water = charges.Rows.Cast<DataRow>().Where(row => (string)row["group_name"] == "Котельная №1"
                     && (string)row["service_name"] == "Холодное водоснабжение" && (decimal)row["quota"] == 3.80m).ToList();
                 const string quota = " FROM calculations.charges c JOIN public.accounts a ON a.accountid = c.accountid WHERE c.serviceid = 3 AND c.quota_quantity = 3.80"
@@ -47,14 +48,14 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 ReportScreens.Pick(screen, "cbGroupType", "по лицевым счетам");
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 5, 1);
                 ScreenWorld.Click(screen, "btnGenerate");
-                var people = ReportScreens.Member<DataTable>(screen, "Charges");
+                var people = JuristScreens.Field<DataTable>(screen, "Charges");
                 var first = Row(people, row => (string)row["account_number"] == "010000100001" && (string)row["service_name"] == "Отопление");
                 Assert.Equal(new object[] { 3, 3, 0 }, new[] { first["registered"], first["charged_people"], first["difference"] });
 
                 ReportScreens.Pick(screen, "cbReportType", "Отчет о начислении по нормативам с учетом пов. коэффициента");
                 ReportScreens.Pick(screen, "cbGroupType", "по населенным пунктам");
                 ScreenWorld.Click(screen, "btnGenerate");
-                var raised = Row(ReportScreens.Member<DataTable>(screen, "Charges"),
+                var raised = Row(JuristScreens.Field<DataTable>(screen, "Charges"),
                     row => (string)row["service_name"] == "Холодное водоснабжение" && (string)row["method"] == "Норматив");
                 const string normal = " FROM calculations.charges WHERE serviceid = 3 AND transactiontypeid = 1 AND quotatypeid NOT IN (3, 4, 14) AND date = '2024-05-01'";
                 Assert.Equal(new[] { "г. Энск", world.Scalar("SELECT sum(service_quantity)" + normal),

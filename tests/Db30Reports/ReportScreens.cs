@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Solvotia.Prometheus.Tests.Db23Addresses;
@@ -43,11 +42,6 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
             var box = ScreenWorld.Find<ComboBox>(screen, name);
             box.SelectedItem = box.Items.Cast<object>().Single(item => item.ToString() == text);
             Application.DoEvents();
-        }
-
-        public static T Member<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db31Reports
@@ -40,7 +41,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 Control screen = ReportScreens.Open(world, null, "labelDebtAbsenceInformation");
                 var picker = ScreenWorld.Find<AccountPicker>(screen, "accountPicker1");
                 picker.SetByAccountId = 2501;
-                ReportScreens.Wait();
+                JuristScreens.Wait();
                 Assert.Equal("", ScreenWorld.Find<TextBox>(screen, "tbInformationDebtValue").Text);
                 var number = ScreenWorld.Find<TextBox>(screen, "tbInformationNumber");
                 long next = long.Parse(number.Text);
@@ -48,7 +49,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 ScreenWorld.Find<TextBox>(screen, "tbDebtAbsenceInformationComment").Text = "по заявлению";
                 try
                 {
-                    ReportScreens.Handle(screen, "btnDebtAbsenceInformationGenerate_Click");
+                    JuristScreens.Handle(screen, "btnDebtAbsenceInformationGenerate_Click");
 
                     Assert.Equal(next + "|SALE|по заявлению", world.Scalar(@"SELECT information_number || '|' || information_type || '|' ||
                         information_comment FROM reports.information_account_debt_absence WHERE accountid = 2501"));
@@ -60,12 +61,12 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                         ScreenWorld.Find<ReportViewer>(screen, "rvDebtAbsenceInformation").LocalReport.GetParameters()["DebtAbsenceInformationTarget"].Values[0]);
 
                     ScreenWorld.Find<TextBox>(screen, "tbDebtAbsenceInformationComment").Text = " ";
-                    ReportScreens.Handle(screen, "btnDebtAbsenceInformationGenerate_Click");
+                    JuristScreens.Handle(screen, "btnDebtAbsenceInformationGenerate_Click");
 
                     picker.SetByAccountId = 3102;
-                    ReportScreens.Wait();
+                    JuristScreens.Wait();
                     Assert.Equal("7700.00", ScreenWorld.Find<TextBox>(screen, "tbInformationDebtValue").Text.Replace(',', '.'));
-                    ReportScreens.Handle(screen, "btnDebtAbsenceInformationGenerate_Click");
+                    JuristScreens.Handle(screen, "btnDebtAbsenceInformationGenerate_Click");
                 }
                 finally
                 {
@@ -89,7 +90,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 Assert.Equal(new[] { "201", "207" }, changes.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
 
                 ScreenWorld.Find<CheckBox>(screen, "chbFullHist").Checked = true;
-                ReportScreens.Handle(screen, "chbFullHist_Click");
+                JuristScreens.Handle(screen, "chbFullHist_Click");
                 Assert.Equal(new[] { "201", "207", "118", "124", "101" }, changes.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
             });
         }

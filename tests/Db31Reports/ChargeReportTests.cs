@@ -10,6 +10,7 @@ using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Library.Utility.DBFViewer.DBFTools;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db31Reports
@@ -141,7 +142,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
             ScreenWorld.Run(world =>
             {
                 Control screen = world.OpenFrom(world.Open("ExchangeWorkItemController", "ExchangeView"), "labelSocialRecipientWith3YearDebt");
-                ReportScreens.Wait();
+                JuristScreens.Wait();
                 ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = ReportScreens.Town;
                 ScreenWorld.Find<DateTimePicker>(screen, "dtMonth").Value = new DateTime(2024, 4, 1);
                 ScreenWorld.Find<NumericEdit>(screen, "numSumDebt").Value = 1000;
@@ -175,10 +176,10 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
             {
                 Control screen = ReportScreens.Open(world, null, "labelInquiryChargePayment");
                 ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SetByAccountId = 2;
-                ReportScreens.Wait();
+                JuristScreens.Wait();
                 var tabs = ScreenWorld.Find<TabControl>(screen, "tabControl");
                 tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(page => page.Name == "tpDutyInfo");
-                ReportScreens.Wait();
+                JuristScreens.Wait();
                 Assert.Equal(new[] { new object[] { "2-2210/2023", 624.00m, 0.00m, 624.00m }, new object[] { "2-3301/2024", 400.00m, 400.00m, 0.00m },
                         new object[] { "2-3303/2024", 400.00m, 0m, 400.00m } },
                     ReportScreens.Rows(ReportScreens.Shown(ScreenWorld.Find<PreviewControl>(screen, "frvDutyInfo").Report, "tabReport"), "suit_number", "costs", "paid", "balance"));

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Solvotia.Prometheus.BillingCenterModule.Views.Report.DatabaseJobView;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db31Reports
@@ -56,7 +57,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 Assert.Equal(new[] { "Перестроение структуры задолженности лицевого счёта", "Расчёт пени района за месяц" },
                     jobs.Objects.Cast<DatabaseJob>().Select(job => job.ReportName));
                 jobs.SelectedIndex = 0;
-                ReportScreens.Wait();
+                JuristScreens.Wait();
                 var parameters = ScreenWorld.Find<DataGridView>(screen, "parametersGrid");
                 Assert.Equal("Номер лицевого счёта", parameters.Rows[0].Cells[2].Value);
                 parameters.Rows[0].Cells[3].Value = "010310200001";
@@ -71,7 +72,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                     WHERE l.report_id = 3 AND l.report_error = '' ORDER BY l.log_id DESC LIMIT 1"));
 
                 jobs.SelectedIndex = 1;
-                ReportScreens.Wait();
+                JuristScreens.Wait();
                 parameters.Rows[1].Cells[3].Value = "2024 год";
                 ScreenWorld.Click(screen, "runJob");
                 Assert.Equal("Введите целое число(например 1)", parameters.Rows[1].Cells[3].Value);

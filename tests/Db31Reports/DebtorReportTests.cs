@@ -12,6 +12,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db31Reports
@@ -45,26 +46,26 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
 
                     string folder = Path.Combine(Path.GetTempPath(), "db31-" + Guid.NewGuid().ToString("N"));
                     Directory.CreateDirectory(folder);
-                    ReportScreens.Field<FolderBrowserDialog>(screen, "folderBrowserDialog").SelectedPath = folder;
+                    JuristScreens.Field<FolderBrowserDialog>(screen, "folderBrowserDialog").SelectedPath = folder;
                     world.Dialogs.Answer = DialogResult.OK;
-                    ReportScreens.Handle(screen, "btnSaveExcel_Click");
+                    JuristScreens.Handle(screen, "btnSaveExcel_Click");
                     world.Dialogs.Answer = DialogResult.None;
                     Assert.True(new FileInfo(Path.Combine(folder, "ПервичныеПредупрежденияОбОтключении_2024-06-30.xlsx")).Length > 0);
                     Directory.Delete(folder, true);
 
                     warning.Selected = true;
-                    ReportScreens.Handle(screen, "btnSetSignature_Click");
+                    JuristScreens.Handle(screen, "btnSetSignature_Click");
                     Assert.Equal(Environment.UserName.ToLower(), world.Scalar("SELECT signature_user FROM reports.debtor_4gvs_values WHERE warning_level = 1"));
 
                     // Back on the lists' tab the list is read again with its signature.
                     ScreenWorld.Find<TabControl>(screen, "tabControlBase").SelectedIndex = 0;
-                    ReportScreens.Wait();
-                    ReportScreens.Handle(screen, "btnWarning2_Click");
+                    JuristScreens.Wait();
+                    JuristScreens.Handle(screen, "btnWarning2_Click");
                     Assert.Equal(1L, world.Scalar("SELECT count(*) FROM reports.debtor_4gvs_values WHERE warning_level = 2 AND accountid = 3101"));
                     Assert.Equal(1, ScreenWorld.Find<ComboBox>(screen, "cbWarningType").SelectedIndex);
 
                     world.Dialogs.Answer = DialogResult.Yes;
-                    ReportScreens.Handle(screen, "btnDeleteParameters_Click");
+                    JuristScreens.Handle(screen, "btnDeleteParameters_Click");
                     Assert.Equal(0L, world.Scalar("SELECT count(*) FROM reports.debtor_4gvs_values WHERE warning_level = 2"));
                     Assert.Equal(1L, world.Scalar("SELECT count(*) FROM reports.debtor_4gvs_values WHERE warning_level = 1"));
 
@@ -121,7 +122,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
         {
             ScreenWorld.Run(world =>
             {
-                IReportService reports = ReportScreens.Field<DebtorInventoryViewPresenter>(ReportScreens.Open(world, "DebtorInventoryView"), "_presenter").GetReportService;
+                IReportService reports = JuristScreens.Field<DebtorInventoryViewPresenter>(ReportScreens.Open(world, "DebtorInventoryView"), "_presenter").GetReportService;
                 var filter = new FiltersGroup { HeatRegion = new HeatRegion(1) { RegionCode = "25" }, Date = new DateTime(2023, 11, 30), IsActive = true };
                 Func<object[]> debt = () => ReportScreens.Rows(reports.GetDebtorInventorys4Subsidy(filter), "fullnumber", "debt_period", "debt_out_limitation",
                     "debt_in_limitation").Single(row => (string)row[0] == "010310100001");
@@ -151,7 +152,7 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
         {
             ScreenWorld.Run(world =>
             {
-                IReportService reports = ReportScreens.Field<DebtorInventoryViewPresenter>(ReportScreens.Open(world, "DebtorInventoryView"), "_presenter").GetReportService;
+                IReportService reports = JuristScreens.Field<DebtorInventoryViewPresenter>(ReportScreens.Open(world, "DebtorInventoryView"), "_presenter").GetReportService;
                 var filter = new FiltersGroup
                 {
                     ReportTitleName = "Предупреждения (2024-05)", Address = ReportScreens.Town, HeatRegion = new HeatRegion(1),

@@ -3,10 +3,10 @@ using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 
 namespace Solvotia.Prometheus.Tests.Db31Reports
 {
@@ -27,39 +27,8 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
             Control shown = listLabel == null
                 ? world.Open("ReportWorkItemController", screen)
                 : world.OpenFrom(world.Open("ReportWorkItemController", "ReportListView"), listLabel);
-            Wait();
+            JuristScreens.Wait(300);
             return shown;
-        }
-
-        /// <summary>
-        /// Lets the screen's timers and messages run for a while.
-        /// </summary>
-        public static void Wait(int milliseconds = 300)
-        {
-            for (int i = 0; i < milliseconds / 50; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// A field of the screen (its controls, its presenter) by name.
-        /// </summary>
-        public static T Field<T>(object screen, string name)
-        {
-            return (T)screen.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(screen);
-        }
-
-        /// <summary>
-        /// Runs a handler of the screen (a button's click …) by name, and lets the screen handle what follows.
-        /// </summary>
-        public static void Handle(object screen, string name)
-        {
-            screen.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(screen, new object[] { screen, EventArgs.Empty });
-            Wait();
         }
 
         /// <summary>
