@@ -8,7 +8,6 @@ need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
 ls /usr/lib/postgresql/*/bin/postgres >/dev/null 2>&1 || need+=(postgresql)
-[ -x /usr/sbin/mariadbd ] || need+=(mariadb-server)
 if [ ${#need[@]} -gt 0 ]; then apt-get update -q >/dev/null && apt-get install -y -q --no-install-recommends "${need[@]}" >/dev/null; fi
 dotnet build Shell/Solvotia.Prometheus.Infrastructure.Shell.csproj -c Release -nologo -v q -clp:ErrorsOnly
 bash database/setup.sh

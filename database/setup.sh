@@ -28,9 +28,7 @@ for f in "$here"/*.sql; do
   PGOPTIONS='-c check_function_bodies=off -c client_min_messages=warning' psql -d "$db" -v login="$login" -v gateway="http://localhost:$gateway_port" -f "$f" >/dev/null
 done
 echo "database $db ready on localhost:$port"
-# The call centre's database and the customers' portal (stubs/CallCentre, stubs/CustomerPortal), which App.config's
-# CallCentreMySql* and CustomerPortalBaseUrl settings point at.
-bash "$here/../stubs/CallCentre/start.sh"
+# The customers' portal (stubs/CustomerPortal), which App.config's CustomerPortalBaseUrl setting points at.
 portal_port=${CUSTOMER_PORTAL_PORT:-5491}
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$portal_port") 2>/dev/null; then
   nohup python3 "$here/../stubs/CustomerPortal/portal.py" --port "$portal_port" --data "${TMPDIR:-/tmp}/prometheus-portal-$portal_port.sqlite" \

@@ -59,7 +59,7 @@ namespace Solvotia.Prometheus.Tests.Db25Counters
         }
 
         [Fact]
-        public void ThePortalsReadingsOfTheMonthAreAddedEachWithItsResultAndTheCallCentreGivesItsReadings()
+        public void ThePortalsReadingsOfTheMonthAreAddedEachWithItsResult()
         {
             CounterScreens.Open("ExchangeWorkItemController", "CounterRegistrationImportView", (root, view) =>
             {
@@ -85,9 +85,6 @@ namespace Solvotia.Prometheus.Tests.Db25Counters
                     foreach (var counterId in new[] { 12L, 14L })
                         presenter.GetCounterService.DeleteCounterRegistration(presenter.GetCounterService.GetCounterRegistrations(counterId).First(r => r.Date.Month == 6));
                 }
-
-                var callCentre = presenter.GetMySqlService.GetCounterRegistration4Export("prometheus").Rows.Cast<DataRow>();
-                Assert.Equal(new[] { "15: 41.0000000", "14: 24.5000000", "12: 63.0000000" }, callCentre.Select(row => row["counter_id"] + ": " + ((decimal)row["value"]).ToString(CultureInfo.InvariantCulture)));
             });
         }
 

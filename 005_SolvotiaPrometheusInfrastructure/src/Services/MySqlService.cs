@@ -17,11 +17,10 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services
         /// Use Procedure Bodies=FALSE stops the connector from reading procedure bodies to learn
         /// parameter types, so parameters must carry their MySqlDbType explicitly, as done below.
         /// </summary>
-        // The settings CallCentreMySqlServer and CallCentreMySqlPort of App.config point at the server, else the fixed one.
         private readonly string _connectionString = string.Format("Data Source={0};Database={1};Port={2};User Id={3};Password={4};Use Procedure Bodies=FALSE",
-                                                                    System.Configuration.ConfigurationManager.AppSettings.Get("CallCentreMySqlServer") ?? CounterRegistrationCallCenterHost,
+                                                                    CounterRegistrationCallCenterHost,
                                                                     CounterRegistrationCallCenterDbName,
-                                                                    System.Configuration.ConfigurationManager.AppSettings.Get("CallCentreMySqlPort") ?? CounterRegistrationCallCenterPort,
+                                                                    CounterRegistrationCallCenterPort,
                                                                     CounterRegistrationCallCenterUser,
                                                                     CounterRegistrationCallCenterPassword);
 
