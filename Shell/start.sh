@@ -11,6 +11,7 @@ ls /usr/lib/postgresql/*/bin/postgres >/dev/null 2>&1 || need+=(postgresql)
 if [ ${#need[@]} -gt 0 ]; then apt-get update -q >/dev/null && apt-get install -y -q --no-install-recommends "${need[@]}" >/dev/null; fi
 dotnet build Shell/Solvotia.Prometheus.Infrastructure.Shell.csproj -c Release -nologo -v q -clp:ErrorsOnly
 bash database/setup.sh
+bash stubs/Printer/setup.sh
 cd bin/Solvotia.Prometheus.Infrastructure.Shell
 if [ -n "${DISPLAY:-}" ]; then exec mono Solvotia.Prometheus.Infrastructure.Shell.exe "$@"; fi
 exec xvfb-run -a -s "-screen 0 1280x1024x24" mono Solvotia.Prometheus.Infrastructure.Shell.exe "$@"
