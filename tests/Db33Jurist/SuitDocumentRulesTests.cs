@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.JuristModule.Views.RequestTakingEvidenceView;
@@ -90,7 +92,13 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
                 evidence.OnViewReady();
                 Assert.Equal("Судебный участок № 33 Энского судебного района", evidence.GetCurrentJudicialSector(3304, 1).js_description);
 
-                var reservations = JuristScreens.Field<ReservationToCourtViewPresenter>(JuristScreens.Open<ReservationToCourtView>(world), "_presenter");
+                var screen = JuristScreens.Open<ReservationToCourtView>(world);
+                ScreenWorld.Find<RadioButton>(screen, "rbAllMethods").Checked = true;
+                ScreenWorld.Click(screen, "btnReloadReservation");
+                // The sample's ended reservation is listed, drawn grey and struck out.
+                Assert.Contains(ScreenWorld.Find<DataListView>(screen, "dlvReservations").Objects.Cast<ReservationToCourt>(),
+                    r => !r.reservation_active && r.reservation_reason.StartsWith("Рассрочка по заявлению"));
+                var reservations = JuristScreens.Field<ReservationToCourtViewPresenter>(screen, "_presenter");
                 ReservationToCourt kept = reservations.ApplyReservationToCourt(new ReservationToCourt
                 {
                     reservation_account_id = 2, reservation_begin = new DateTime(2024, 6, 1), reservation_end = new DateTime(2024, 12, 31),

@@ -53,7 +53,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 for (int i = 0; i < row.SubItems.Count; i++)
                 {
                     row.SubItems[i].ForeColor = Color.Gray;
-                    row.SubItems[i].Font = new Font(Font.FromHfont(row.SubItems[i].Font.ToHfont()), FontStyle.Italic | FontStyle.Strikeout);
+                    row.SubItems[i].Font = new Font(row.SubItems[i].Font, FontStyle.Italic | FontStyle.Strikeout);
                 }
             }
         }

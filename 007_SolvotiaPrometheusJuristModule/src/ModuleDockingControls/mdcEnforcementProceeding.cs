@@ -184,7 +184,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             if (_enpItem.proceeding_removed)
             {
                 lbHistoryTitle.ForeColor = Color.DarkRed;
-                lbHistoryTitle.Font = new Font(Font.FromHfont(lbHistoryTitle.Font.ToHfont()),
+                lbHistoryTitle.Font = new Font(lbHistoryTitle.Font,
                     FontStyle.Italic | FontStyle.Strikeout);
             }
 
@@ -309,7 +309,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             // Makes every cell of a removed row take the row's dark red, italic, struck-out style.
             e.Item.UseItemStyleForSubItems = true;
             e.Item.ForeColor = Color.DarkRed;
-            e.Item.Font = new Font(Font.FromHfont(e.Item.Font.ToHfont()), FontStyle.Italic | FontStyle.Strikeout);
+            e.Item.Font = new Font(e.Item.Font, FontStyle.Italic | FontStyle.Strikeout);
         }
 
         private void dlvEnforcementHistories_FormatCell(object sender, FormatCellEventArgs e)
@@ -817,7 +817,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             if (_enpItem.proceeding_removed)
             {
                 lbHistoryTitle.ForeColor = Color.DarkRed;
-                lbHistoryTitle.Font = new Font(Font.FromHfont(lbHistoryTitle.Font.ToHfont()),
+                lbHistoryTitle.Font = new Font(lbHistoryTitle.Font,
                     FontStyle.Italic | FontStyle.Strikeout);
             }
 

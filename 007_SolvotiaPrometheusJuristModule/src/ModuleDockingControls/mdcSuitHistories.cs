@@ -250,7 +250,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 e.Item.ForeColor = Color.DarkRed;
                 // The new font keeps the item's current face and size and adds italic and
                 // strikeout.
-                e.Item.Font = new Font(Font.FromHfont(e.Item.Font.ToHfont()), FontStyle.Italic | FontStyle.Strikeout);
+                e.Item.Font = new Font(e.Item.Font, FontStyle.Italic | FontStyle.Strikeout);
             }
         }
 

@@ -120,7 +120,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             if (_suitHistory.history_removed)
             {
                 lbHistoryTitle.ForeColor = Color.DarkRed;
-                lbHistoryTitle.Font = new Font(Font.FromHfont(lbHistoryTitle.Font.ToHfont()), FontStyle.Italic | FontStyle.Strikeout);
+                lbHistoryTitle.Font = new Font(lbHistoryTitle.Font, FontStyle.Italic | FontStyle.Strikeout);
             }
             dtpHistoryStateChangeDate.Value = _suitHistory.history_state_change_date;
             // The value-date row appears only when the entry has a caption for it. Its visibility

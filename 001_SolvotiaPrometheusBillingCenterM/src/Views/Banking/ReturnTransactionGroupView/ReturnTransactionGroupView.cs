@@ -338,7 +338,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                     {
                         e.Item.SubItems[0].BackColor = InformantColor.colWarningDataBackColor;
                         e.Item.SubItems[0].ForeColor = InformantColor.colWarningDataForeColor;
-                        e.Item.SubItems[0].Font = new Font(Font.FromHfont(e.Item.Font.ToHfont()), FontStyle.Bold);
+                        e.Item.SubItems[0].Font = new Font(e.Item.Font, FontStyle.Bold);
                     }
                     break;
                 case "amount":
