@@ -60,7 +60,12 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 JuristScreens.Wait();
                 var parameters = ScreenWorld.Find<DataGridView>(screen, "parametersGrid");
                 Assert.Equal("Номер лицевого счёта", parameters.Rows[0].Cells[2].Value);
-                parameters.Rows[0].Cells[3].Value = "010310200001";
+                // Typed into the value cell as a user would: the grid shows the whole cell and edits it in place.
+                Assert.True(parameters.ClientRectangle.Contains(parameters.GetCellDisplayRectangle(3, 0, false)));
+                parameters.CurrentCell = parameters.Rows[0].Cells[3];
+                Assert.True(parameters.BeginEdit(true));
+                parameters.EditingControl.Text = "010310200001";
+                Assert.True(parameters.EndEdit());
                 world.Scalar("DELETE FROM olap.debit_structure WHERE accountid = 3102");
 
                 ScreenWorld.Click(screen, "runJob");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
@@ -148,8 +149,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DatabaseJobView
             {
                 // The grid is sized to its rows and columns, plus 2 px, so it shows all parameters
                 // at once.
-                parametersGrid.Height = parametersGrid.Rows.GetRowsHeight(DataGridViewElementStates.None) + parametersGrid.ColumnHeadersHeight + 2;
-                parametersGrid.Width = parametersGrid.Columns.GetColumnsWidth(DataGridViewElementStates.None) + parametersGrid.RowHeadersWidth + 2;
+                parametersGrid.Height = parametersGrid.Rows.GetRowsHeight(DataGridViewElementStates.Visible) + parametersGrid.ColumnHeadersHeight + 2;
+                parametersGrid.Width = parametersGrid.Columns.Cast<DataGridViewColumn>().Sum(column => column.Width) + parametersGrid.RowHeadersWidth + 2;
                 runJob.Location = new Point(runJob.Location.X, parametersGrid.Location.Y + parametersGrid.Height + 5);
                 status.Location = new Point(status.Location.X, runJob.Location.Y + 3);
             }
