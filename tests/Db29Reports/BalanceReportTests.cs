@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Solvotia.Prometheus.Infrastructure.Library.Utility;
@@ -81,10 +82,19 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             {
                 var screen = ReportScreens.Open(world, "ChargePaymentByMonthView");
                 ScreenWorld.Find<AddressPanel>(screen, "addressPanel1").SelectedText = Mira17 + ",кв. 7";
-                ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart").Value = new DateTime(2024, 4, 1);
+                // The start is typed as a user would: each part of the short date chosen with the right arrow and its
+                // digits typed (04 for the day and the month alike, whichever of them the culture puts first).
+                var start = ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodStart");
+                foreach (string part in new[] { "04", "04", "2024" })
+                {
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(start, new object[] { new KeyEventArgs(Keys.Right) });
+                    foreach (char digit in part)
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(start, new object[] { new KeyPressEventArgs(digit) });
+                }
                 ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 5, 31);
                 ScreenWorld.Click(screen, "btnGenerate");
                 shown = ReportScreens.Shown(ScreenWorld.Find<ReportViewer>(screen, "reportViewer"));
+                Assert.Equal(new DateTime(2024, 4, 4), start.Value);
             });
             Assert.Empty(dialogs.Closed);
             Assert.Equal(new[]

@@ -115,7 +115,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ChargePaymentByMo
             // dtPeriodEnd
             // 
             this.dtPeriodEnd.CustomFormat = "";
-            this.dtPeriodEnd.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtPeriodEnd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtPeriodEnd.Location = new System.Drawing.Point(212, 14);
             this.dtPeriodEnd.Name = "dtPeriodEnd";
             this.dtPeriodEnd.ShowUpDown = true;
@@ -126,7 +126,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ChargePaymentByMo
             // dtPeriodStart
             // 
             this.dtPeriodStart.CustomFormat = "";
-            this.dtPeriodStart.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtPeriodStart.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtPeriodStart.Location = new System.Drawing.Point(102, 13);
             this.dtPeriodStart.Name = "dtPeriodStart";
             this.dtPeriodStart.ShowUpDown = true;
