@@ -1222,6 +1222,52 @@ LANGUAGE sql STABLE AS $$
   ORDER BY k.address, a.fullnumber
 $$;
 
+-- The social office's SZS file (OsznExchangeView, Приложение №2, read back by ExchangeSocialSubsidyView): each account
+-- number of physical persons at the address or address group (the heat region's when none) whose heating or hot
+-- water moved in the month by the kind given (charges, or the recalculations booked in it): its tenant, address parts,
+-- square and people, and the services' quota and rate (of their last charge), and charge; with the addresses collapsed,
+-- one row for each flat, its account numbers' squares, people and charges summed. In the columns of the file.
+CREATE TYPE reports.szs_row AS ("NOMERLS" text, "FAMILIYA" text, "IMYA" text, "OTCHESTVO" text, "NASPUNKT" text, "ULICA" text,
+  "DOM" text, "KORPUS" text, "KVARTIRA" text, "PLOSHAD" numeric, "PROPISANO" integer, "NORMOTOPL" numeric, "NORMGVS" numeric,
+  "FACTOTOPL" numeric, "TARIFOTOPL" numeric, "FACTGVS" numeric, "TARIFGVS" numeric);
+CREATE FUNCTION reports.szs_rows(p_sourceid bigint, p_address text, p_group text, p_month date, p_collapse boolean, p_kind text)
+RETURNS SETOF reports.szs_row LANGUAGE sql STABLE AS $$
+  WITH m AS (SELECT date_trunc('month', $4)::date AS ms, (date_trunc('month', $4) + interval '1 month - 1 day')::date AS me),
+  f AS (
+    SELECT a.fullnumber, a.accountid, a.addressobjectid, reports.shown_service(v.serviceid, true) AS serviceid, sum(v.amount) AS amount,
+      max(v.target_month) AS target_month
+    FROM m CROSS JOIN reports.report_accounts(NULL, $2, ARRAY[$3], $1, 'physical', -1, -1, NULL, -1, m.me) a
+      JOIN reports.moves v ON v.accountid = a.accountid AND v.servicegroupid = a.servicegroupid AND v.kind = $6
+        AND v.date BETWEEN m.ms AND m.me AND reports.shown_service(v.serviceid, true) IN (1, 9)
+    GROUP BY 1, 2, 3, 4),
+  s AS (
+    SELECT f.*, coalesce(c.quota_quantity, 0) AS quota, coalesce(c.rate, public.get_rate_quantity(f.addressobjectid, f.serviceid, f.target_month), 0) AS rate
+    FROM f LEFT JOIN LATERAL (SELECT c.quota_quantity, c.rate FROM calculations.charges c WHERE c.accountid = f.accountid AND c.transactiontypeid = 1
+        AND reports.shown_service(c.serviceid, true) = f.serviceid AND c.target_month <= f.target_month ORDER BY c.target_month DESC LIMIT 1) c ON true),
+  r AS (
+    SELECT s.fullnumber, s.addressobjectid, k.surname, k.name, k.middlename, k.town, k.street, k.house, k.flat, coalesce(k.square, 0) AS square,
+      k.people, max(s.quota) FILTER (WHERE s.serviceid = 1) AS norm_heat, max(s.quota) FILTER (WHERE s.serviceid = 9) AS norm_water,
+      sum(s.amount) FILTER (WHERE s.serviceid = 1) AS fact_heat, max(s.rate) FILTER (WHERE s.serviceid = 1) AS rate_heat,
+      sum(s.amount) FILTER (WHERE s.serviceid = 9) AS fact_water, max(s.rate) FILTER (WHERE s.serviceid = 9) AS rate_water
+    FROM m CROSS JOIN s CROSS JOIN LATERAL reports.account_card(s.accountid, m.me) k
+    GROUP BY 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11)
+  SELECT min(r.fullnumber), (array_agg(coalesce(r.surname, '') ORDER BY r.fullnumber))[1],
+    (array_agg(coalesce(r.name, '') ORDER BY r.fullnumber))[1], (array_agg(coalesce(r.middlename, '') ORDER BY r.fullnumber))[1],
+    coalesce(r.town, ''), coalesce(r.street, ''), coalesce(r.house, ''), '', coalesce(r.flat, ''), sum(r.square), sum(r.people)::integer,
+    coalesce(max(r.norm_heat), 0), coalesce(max(r.norm_water), 0), coalesce(sum(r.fact_heat), 0), coalesce(max(r.rate_heat), 0),
+    coalesce(sum(r.fact_water), 0), coalesce(max(r.rate_water), 0)
+  FROM r
+  GROUP BY CASE WHEN $5 THEN r.addressobjectid ELSE r.fullnumber END, r.town, r.street, r.house, r.flat
+  ORDER BY 5, 6, 7, 9, 1
+$$;
+
+CREATE FUNCTION reports.get_szs_export(_sourceid bigint, _address text, _addressgroup text, _periodstart date, _collapsaddress boolean)
+RETURNS SETOF reports.szs_row LANGUAGE sql STABLE AS $$ SELECT * FROM reports.szs_rows($1, $2, $3, $4, $5, 'charge') $$;
+
+CREATE FUNCTION reports.get_szs_export_recalculation(_sourceid bigint, _address text, _addressgroup text, _periodstart date,
+  _collapsaddress boolean)
+RETURNS SETOF reports.szs_row LANGUAGE sql STABLE AS $$ SELECT * FROM reports.szs_rows($1, $2, $3, $4, $5, 'recalculation') $$;
+
 -- Debtors (DebtorView, DeptWarningsView, DebtorEmployeesView, DebtorTypeBaseView, DebtorAggView) ------------------
 
 -- The kind of an account's debt (110's debit type) on a date, 'Не указан' for none, and its base kind: the type when
