@@ -1107,3 +1107,69 @@ CREATE FUNCTION contract.delete_account_debtor_inventory(_id bigint)
 RETURNS text LANGUAGE sql AS $$
   SELECT public.delete_by_id('contract.account_debtor_inventory', 'account_debtor_inventory_id', $1, 'Запись %s не найдена')
 $$;
+
+-- Other companies' debts of accounts (OutCompanyAccountDebitView) --------------------------------------------------
+
+-- A row of another company's file of its debtors, loaded for a month: its number there, name, address and debt, and
+-- our account it was matched to (none when no account was found).
+CREATE TABLE contract.outcompany_account_debits (
+  outcompany_account_debit_id bigserial PRIMARY KEY,
+  code text NOT NULL DEFAULT '',
+  fio text NOT NULL DEFAULT '',
+  imported_address text NOT NULL DEFAULT '',
+  debit_sum numeric(14,2) NOT NULL DEFAULT 0,
+  accountid bigint REFERENCES public.accounts,
+  target_month date NOT NULL,
+  file_name text NOT NULL,
+  row_index integer NOT NULL,
+  sourceid bigint REFERENCES settings.heat_regions,
+  import_date timestamp NOT NULL DEFAULT localtimestamp,
+  version timestamp NOT NULL DEFAULT localtimestamp
+);
+
+-- An address as text compared: lower case, without blanks.
+CREATE FUNCTION contract.address_key(p_address text)
+RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT lower(regexp_replace(coalesce($1, ''), '\s', '', 'g')) $$;
+
+-- Adds (id < 1) or changes a row of a file and returns it. Its account is the one given, else the only account of the
+-- heat region whose address ends with the imported one ("г. Энск, ул. Ленина, д. 5, кв. 12").
+CREATE FUNCTION contract.save_outcompany_account_debit(_id bigint, _code text, _fio text, _address text, _debitsum numeric,
+  _accountid bigint, _month date, _filename text, _rowindex integer, _sourceid bigint)
+RETURNS SETOF contract.outcompany_account_debits LANGUAGE plpgsql AS $$
+DECLARE
+  v_account bigint := CASE WHEN _accountid > 0 THEN _accountid ELSE (
+    SELECT min(a.accountid) FROM public.accounts a JOIN public.address_objects o ON o.addressobjectid = a.addressobjectid
+    WHERE o.sourceid = _sourceid AND contract.address_key(_address) <> ''
+      AND ',' || contract.address_key(a.addressobjectid) LIKE '%,' || contract.address_key(_address)
+    HAVING count(*) = 1) END;
+BEGIN
+  IF _id < 1 THEN
+    RETURN QUERY INSERT INTO contract.outcompany_account_debits (code, fio, imported_address, debit_sum, accountid, target_month,
+      file_name, row_index, sourceid) VALUES (_code, _fio, _address, _debitsum, v_account, _month, _filename, _rowindex, _sourceid) RETURNING *;
+  ELSE
+    RETURN QUERY UPDATE contract.outcompany_account_debits SET code = _code, fio = _fio, imported_address = _address,
+      debit_sum = _debitsum, accountid = v_account, target_month = _month, file_name = _filename, row_index = _rowindex,
+      sourceid = _sourceid, version = localtimestamp
+    WHERE outcompany_account_debit_id = _id RETURNING *;
+  END IF;
+END $$;
+
+CREATE FUNCTION contract.get_outcompany_account_debit_by_file(_month date, _filename text)
+RETURNS SETOF contract.outcompany_account_debits LANGUAGE sql STABLE AS $$
+  SELECT * FROM contract.outcompany_account_debits WHERE target_month = date_trunc('month', $1) AND file_name = $2 ORDER BY row_index
+$$;
+
+-- Deletes a file of a month; the number of its rows deleted.
+CREATE FUNCTION contract.delete_outcompany_account_debit(_month date, _filename text)
+RETURNS bigint LANGUAGE sql AS $$
+  WITH d AS (DELETE FROM contract.outcompany_account_debits WHERE target_month = date_trunc('month', $1) AND file_name = $2 RETURNING 1)
+  SELECT count(*) FROM d
+$$;
+
+-- The files loaded, by month: their rows, those matched to an account, their debt, when loaded.
+CREATE FUNCTION contract.get_outcompany_account_debit_filenames()
+RETURNS TABLE (file_name text, target_month date, count_rows bigint, count_linked bigint, debit_sum numeric, import_date timestamp)
+LANGUAGE sql STABLE AS $$
+  SELECT d.file_name, d.target_month, count(*), count(d.accountid), sum(d.debit_sum), max(d.import_date)
+  FROM contract.outcompany_account_debits d GROUP BY d.file_name, d.target_month ORDER BY d.target_month DESC, d.file_name
+$$;
