@@ -614,6 +614,25 @@ namespace BrightIdeasSoftware
                 AfterSorting(this, new AfterSortingEventArgs(columnToSort, order));
         }
 
+        /// <summary>
+        /// Sizes every column to its header text (HeaderSize) or to its widest cell or header text (ColumnContent),
+        /// measured here: Mono's ListView sizes them to 0.
+        /// </summary>
+        public new void AutoResizeColumns(ColumnHeaderAutoResizeStyle headerAutoResize)
+        {
+            if (headerAutoResize == ColumnHeaderAutoResizeStyle.None)
+                return;
+            foreach (ColumnHeader column in Columns)
+            {
+                int width = TextRenderer.MeasureText(column.Text, Font).Width;
+                if (headerAutoResize == ColumnHeaderAutoResizeStyle.ColumnContent)
+                    foreach (ListViewItem item in Items)
+                        if (column.Index < item.SubItems.Count)
+                            width = Math.Max(width, TextRenderer.MeasureText(item.SubItems[column.Index].Text, item.SubItems[column.Index].Font ?? Font).Width);
+                column.Width = width + (column.Index == 0 && SmallImageList != null ? SmallImageList.ImageSize.Width : 0) + 12;
+            }
+        }
+
         /// <summary>A column made narrower than its MinimumWidth gets that width back.</summary>
         protected override void OnColumnWidthChanged(ColumnWidthChangedEventArgs e)
         {

@@ -19,7 +19,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
     /// Абоненты › Редактор ЛС on the sample accounts (database/910_sample_accounts.sql and the other areas' samples): an
     /// account found by its number, imported number, unified number, code and address with its details, services and
     /// people; the
-    /// comment and the person type saved; an account closed; each link opening its screen for the account.
+    /// comment and the person type saved; an account closed; each link opening its screen for the account, the document
+    /// journal listing its transactions.
     /// </summary>
     public class AccountEditorTests
     {
@@ -202,6 +203,20 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
             });
             Assert.Equal(new[] { "Закрыть ЛС?", "Выполнено", "Закрыть ЛС?", "Закрыть ЛС не удалось." }, dialogs.Closed);
             Assert.Equal("Лицевой счет уже закрыт 31.07.2024", dialogs.Texts.Last());
+        }
+
+        [Fact]
+        public void TheDocumentJournalLinkListsTheAccountsTransactionsOfTheLastChargedMonthUnderTheirHeaders()
+        {
+            ScreenWorld.Run(world =>
+            {
+                var journal = world.OpenFrom(OpenFor(world, "AccountEditorOpen", 1), "lblTransactionRegister");
+                ScreenWorld.Click(journal, "btGet");
+                var list = ScreenWorld.Find<BrightIdeasSoftware.ObjectListView>(journal, "dlvData");
+                Assert.Contains(1641.61m, list.Objects.Cast<Infrastructure.Interface.BusinessEntities.Bank.TransactionJournal>().Select(row => row.Amount));
+                // Every column but the hidden first is as wide as its header, so that the header and the cells show.
+                Assert.All(list.Columns.Cast<ColumnHeader>().Skip(1), column => Assert.True(column.Width >= TextRenderer.MeasureText(column.Text, list.Font).Width, column.Text));
+            });
         }
 
         [Fact]

@@ -47,7 +47,11 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
                 BankScreens.Handle(journal, "buttonEdit_Click");
                 editor = Assert.IsType<PaymentRegisterView>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
                 Assert.Equal("Сбербанк, оплаты за май", BankScreens.Field<TextBox>(editor, "tbRegisterNote").Text);
-                Assert.Equal(2, BankScreens.Field<BrightIdeasSoftware.ObjectListView>(editor, "lvPayments").GetItemCount());
+                var payments = BankScreens.Field<BrightIdeasSoftware.ObjectListView>(editor, "lvPayments");
+                Assert.Equal(2, payments.GetItemCount());
+                // Each column of the payments (account, address, payer, date, sum, period …) is as wide as its widest cell.
+                Assert.All(payments.Columns.Cast<ColumnHeader>(), column => Assert.True(column.Width >= payments.Items.Cast<ListViewItem>()
+                    .Max(item => TextRenderer.MeasureText(item.SubItems[column.Index].Text, payments.Font).Width), column.Text));
             });
 
             Assert.Empty(closed);
