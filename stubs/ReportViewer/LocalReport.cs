@@ -417,10 +417,10 @@ namespace Microsoft.Reporting.WinForms
         }
     }
 
-    /// <summary>Lays the report's title, parameters and data out as pages of text.</summary>
+    /// <summary>Lays the report's title, parameters and data out as pages of text, as wide as the widest table.</summary>
     internal static class ReportPages
     {
-        private const int PageWidth = 816;
+        internal const int PageWidth = 816;
         private const int PageHeight = 1056;
         private const int Margin = 40;
         private const int MaxColumnWidth = 220;
@@ -432,6 +432,19 @@ namespace Microsoft.Reporting.WinForms
             using (Font font = new Font(FontFamily.GenericSansSerif, 8))
             using (Font boldFont = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Bold))
             {
+                // Each table's name, columns, rows and column widths, measured before the pages are made.
+                var tables = new List<Tuple<string, List<string>, List<object[]>, int[]>>();
+                using (Bitmap probe = new Bitmap(1, 1))
+                using (Graphics measure = Graphics.FromImage(probe))
+                    foreach (ReportDataSource source in report.AllDataSources())
+                    {
+                        List<string> columns;
+                        List<object[]> rows;
+                        source.GetTable(out columns, out rows);
+                        tables.Add(Tuple.Create(source.Name, columns, rows, columns.Select((c, i) => Math.Min(MaxColumnWidth, 8 + Math.Max(TextRendererWidth(measure, c, boldFont),
+                            rows.Select(r => TextRendererWidth(measure, Text(r[i]), font)).DefaultIfEmpty().Max()))).ToArray()));
+                    }
+                int pageWidth = Math.Max(PageWidth, 2 * Margin + tables.Select(t => t.Item4.Sum()).DefaultIfEmpty().Max());
                 Graphics graphics = null;
                 int y = PageHeight;
                 int lineHeight = font.Height + 2;
@@ -439,7 +452,7 @@ namespace Microsoft.Reporting.WinForms
                 {
                     if (graphics != null)
                         graphics.Dispose();
-                    Bitmap page = new Bitmap(PageWidth, PageHeight);
+                    Bitmap page = new Bitmap(pageWidth, PageHeight);
                     pages.Add(page);
                     graphics = Graphics.FromImage(page);
                     graphics.Clear(Color.White);
@@ -449,7 +462,7 @@ namespace Microsoft.Reporting.WinForms
                 {
                     if (y + lineHeight > PageHeight - Margin)
                         newPage();
-                    graphics.DrawString(text, lineFont, Brushes.Black, new RectangleF(x, y, PageWidth - Margin - x, lineHeight));
+                    graphics.DrawString(text, lineFont, Brushes.Black, new RectangleF(x, y, pageWidth - Margin - x, lineHeight));
                     y += lineHeight;
                 };
                 newPage();
@@ -457,29 +470,25 @@ namespace Microsoft.Reporting.WinForms
                 y += titleFont.Height + 6;
                 foreach (ReportParameterInfo parameter in report.GetParameters().Where(p => p.Visible))
                     line(parameter.Name + ": " + string.Join(", ", parameter.Values.ToArray()), font, Margin);
-                foreach (ReportDataSource source in report.AllDataSources())
+                foreach (var table in tables)
                 {
-                    List<string> columns;
-                    List<object[]> rows;
-                    source.GetTable(out columns, out rows);
                     y += lineHeight;
-                    line(source.Name, boldFont, Margin);
-                    int[] widths = columns.Select((c, i) => Math.Min(MaxColumnWidth, 8 + rows.Select(r => Text(r[i])).Concat(new[] { c })
-                        .Max(t => TextRendererWidth(graphics, t, font)))).ToArray();
+                    line(table.Item1, boldFont, Margin);
+                    int[] widths = table.Item4;
                     Action<IList<string>, Font> tableRow = (cells, rowFont) =>
                     {
                         if (y + lineHeight > PageHeight - Margin)
                             newPage();
                         int x = Margin;
-                        for (int c = 0; c < cells.Count && x < PageWidth - Margin; c++)
+                        for (int c = 0; c < cells.Count; c++)
                         {
-                            graphics.DrawString(cells[c], rowFont, Brushes.Black, new RectangleF(x, y, Math.Min(widths[c], PageWidth - Margin - x), lineHeight));
+                            graphics.DrawString(cells[c], rowFont, Brushes.Black, new RectangleF(x, y, widths[c], lineHeight));
                             x += widths[c];
                         }
                         y += lineHeight;
                     };
-                    tableRow(columns, boldFont);
-                    foreach (object[] row in rows)
+                    tableRow(table.Item2, boldFont);
+                    foreach (object[] row in table.Item3)
                         tableRow(row.Select(Text).ToList(), font);
                 }
                 graphics.Dispose();
@@ -528,9 +537,11 @@ namespace Microsoft.Reporting.WinForms
                     pages[i].Save(image, ImageFormat.Jpeg);
                     jpeg = image.ToArray();
                 }
-                string content = "q 612 0 0 792 0 0 cm /Im0 Do Q";
+                // 72 points an inch for the pages' 96 pixels.
+                string size = pages[i].Width * 3 / 4 + " " + pages[i].Height * 3 / 4;
+                string content = "q " + size.Replace(" ", " 0 0 ") + " 0 0 cm /Im0 Do Q";
                 startObject(page);
-                write("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /XObject << /Im0 " + (page + 1) + " 0 R >> >> /Contents " + (page + 2) + " 0 R >>\nendobj\n");
+                write("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + size + "] /Resources << /XObject << /Im0 " + (page + 1) + " 0 R >> >> /Contents " + (page + 2) + " 0 R >>\nendobj\n");
                 startObject(page + 1);
                 write("<< /Type /XObject /Subtype /Image /Width " + pages[i].Width + " /Height " + pages[i].Height + " /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode /Length " + jpeg.Length + " >>\nstream\n");
                 pdf.Write(jpeg, 0, jpeg.Length);

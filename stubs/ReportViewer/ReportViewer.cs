@@ -110,7 +110,8 @@ namespace Microsoft.Reporting.WinForms
             }
             foreach (Bitmap page in pages)
             {
-                int width = ZoomMode == ZoomMode.Percent ? page.Width * ZoomPercent / 100 : Math.Max(100, pagesPanel.ClientSize.Width - 30);
+                // A page made wider for a wide table keeps the scale of a page of the usual width, and scrolls.
+                int width = (ZoomMode == ZoomMode.Percent ? ReportPages.PageWidth * ZoomPercent / 100 : Math.Max(100, pagesPanel.ClientSize.Width - 30)) * page.Width / ReportPages.PageWidth;
                 pagesPanel.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(width, width * page.Height / page.Width), Margin = new Padding(8) });
             }
             if (RenderingComplete != null)

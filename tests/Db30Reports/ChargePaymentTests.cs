@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using Solvotia.Prometheus.BillingCenterModule.Views.Report.ChargePaymentView;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
@@ -90,6 +94,15 @@ namespace Solvotia.Prometheus.Tests.Db30Reports
                 const string suits = "SELECT coalesce(sum(jurist.suit_balance(suit_id, 1)), 0) FROM jurist.suits WHERE account_id = 1 AND suit_state_id BETWEEN ";
                 Assert.Equal(new[] { "Маршрут №1", world.Scalar(suits + "13 AND 17"), world.Scalar(suits + "1 AND 5") },
                     new[] { debtor["address_path"], debtor["suit_enforcement"], debtor["suit_prepared"] });
+
+                // The plan's columns run past a usual page's width (816 px): its page grows to hold the last of them, and so does the PDF's.
+                var report = ScreenWorld.Find<ReportViewer>(screen, "reportViewer").LocalReport;
+                using (var page = new Bitmap(new MemoryStream(report.Render("Image"))))
+                {
+                    int inked = Enumerable.Range(0, page.Width).Reverse().First(x => Enumerable.Range(0, page.Height).Any(y => page.GetPixel(x, y).GetBrightness() < 0.5f));
+                    Assert.InRange(inked, 816, page.Width - 40);
+                    Assert.Contains("/MediaBox [0 0 " + page.Width * 3 / 4 + " 792]", Encoding.ASCII.GetString(report.Render("PDF")));
+                }
             });
             Assert.Equal(new[] { "Не выбранно значение фильтра 'Маршрут обхода'" }, dialogs.Texts.Select(text => text.Trim()));
         }
