@@ -605,7 +605,7 @@ RETURNS TABLE (service_name text, period_start text, "IsActive" boolean, rate_qu
   withvat_type text, "quotaTypeName" text, counter_opu text)
 LANGUAGE sql STABLE AS $$
   SELECT s.name, to_char(p.periodstartdate, 'DD.MM.YYYY'), p.isactive,
-    public.get_rate_quantity(a.addressobjectid, p.serviceid, current_date), coalesce(s.rate_unit, ''),
+    nullif(public.get_rate_quantity(a.addressobjectid, p.serviceid, current_date), 0), coalesce(s.rate_unit, ''),
     coalesce((SELECT CASE r.withvat WHEN 'Y' THEN 'с НДС' ELSE 'без НДС' END FROM public.rates r
       WHERE r.serviceid = p.serviceid AND public.address_covers(r.addressobjectid, a.addressobjectid)
         AND current_date BETWEEN r.periodstartdate AND r.periodenddate

@@ -440,12 +440,13 @@ END $$;
 
 -- Rates ---------------------------------------------------------------------------------------------------------
 
--- The rate of a service at an address on a date: that of the nearest address at or above it (NULL when none).
+-- The rate of a service at an address on a date: that of the nearest address at or above it (0 when none, which
+-- RateService's callers read as no rate).
 CREATE FUNCTION public.get_rate_quantity(_address text, _serviceid bigint, _date date)
 RETURNS numeric LANGUAGE sql STABLE AS $$
-  SELECT r.quantity FROM public.rates r
+  SELECT coalesce((SELECT r.quantity FROM public.rates r
   WHERE r.serviceid = $2 AND public.address_covers(r.addressobjectid, $1) AND $3 BETWEEN r.periodstartdate AND r.periodenddate
-  ORDER BY length(r.addressobjectid) DESC, r.periodstartdate DESC LIMIT 1
+  ORDER BY length(r.addressobjectid) DESC, r.periodstartdate DESC LIMIT 1), 0)
 $$;
 
 -- The rates of a service over (part of) a period at the address, above it (those that apply to it) and below it

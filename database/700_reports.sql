@@ -693,7 +693,7 @@ RETURNS TABLE (address text) LANGUAGE sql STABLE AS $$
   SELECT DISTINCT h.addressobjectid
   FROM public.accounts a JOIN public.address_objects h ON calculations.is_under(a.addressobjectid, h.addressobjectid) AND h.type IN (123, 126)
   WHERE a.accountid IN (SELECT n.accountid FROM public.account_full_numbers n WHERE n.fullnumber = ANY (reports.bill_numbers($1, $2, $3, $5)))
-    AND (public.get_rate_quantity(h.addressobjectid, $6, $4) IS NULL OR public.get_rate_quantity(h.addressobjectid, $6, $5) IS NULL)
+    AND (public.get_rate_quantity(h.addressobjectid, $6, $4) = 0 OR public.get_rate_quantity(h.addressobjectid, $6, $5) = 0)
   ORDER BY 1
 $$;
 

@@ -209,9 +209,19 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 Select(screen, "lvUsageVolumes", 0);
                 ScreenWorld.Click(screen, "btnUsageVolumeDelete");
                 Assert.Equal(new[] { 3.5m.ToString("0.0000") }, Column(screen, "lvUsageVolumes", 1));
+
+                // 970's radio point has no rate: the volume is refused with a warning alone.
+                screen = AccountEditorTests.OpenFor(world, "ServiceUsageVolumesOpen", 2901);
+                Select(screen, "lvServices", Column(screen, "lvServices", 0).ToList().IndexOf("Радиоточка"));
+                ScreenWorld.Click(screen, "btnUsageVolumeNew");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtUsageVolumeDate").Value = new DateTime(2024, 7, 5);
+                ScreenWorld.Find<NumericEdit>(screen, "numUsageVolume").Value = 1m;
+                ScreenWorld.Click(screen, "btnUsageVolumeSave");
+                Assert.Equal(1L, world.Scalar("SELECT count(*) FROM public.service_usage_volumes WHERE accountid = 2901"));
             });
-            Assert.Equal(new[] { "Внимание", "Удалить?" }, dialogs.Closed);
+            Assert.Equal(new[] { "Внимание", "Удалить?", "Внимание" }, dialogs.Closed);
             Assert.Equal("Дата показания должна быть больше даты последнего начисления!", dialogs.Texts[0]);
+            Assert.Equal("Не задан тариф для услуги на дату показания!", dialogs.Texts[2]);
         }
     }
 }
