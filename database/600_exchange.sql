@@ -389,9 +389,13 @@ $$;
 
 CREATE FUNCTION bank.osznteachergetdata(_sourceid bigint, _monthdate date)
 RETURNS TABLE (lchet text, famil text, imja text, otch text, drog text, nasp text, ylic text, dom text, korp text, kw text,
-  accountid bigint, servicegroupid bigint)
+  accountid bigint, servicegroupid bigint, first_obtain_service_name text, second_obtain_service_name text,
+  third_obtain_service_name text, first_obtain_service_social_payment text, second_obtain_service_social_payment text,
+  third_obtain_service_social_payment text)
 LANGUAGE sql STABLE AS $$
-  SELECT t.lchet, t.famil, t.imja, t.otch, t.drog, t.nasp, t.ylic, t.dom, t.korp, t.kw, t.accountid, t.servicegroupid
+  SELECT t.lchet, t.famil, t.imja, t.otch, t.drog, t.nasp, t.ylic, t.dom, t.korp, t.kw, t.accountid, t.servicegroupid,
+    t.first_obtain_service_name, t.second_obtain_service_name, t.third_obtain_service_name,
+    t.first_obtain_service_social_payment::text, t.second_obtain_service_social_payment::text, t.third_obtain_service_social_payment::text
   FROM bank.osznteachertoaccountidlink t WHERE t.sourceid = $1 AND t.monthdate = date_trunc('month', $2) ORDER BY t.osznteacherid
 $$;
 

@@ -22,7 +22,7 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
 
         private static string[] Accounts(Control screen)
         {
-            return ScreenWorld.Find<ListView>(screen, "lvTeachers").Items.Cast<ListViewItem>().Select(item => item.Text + ":" + item.SubItems[item.SubItems.Count - 1].Text).ToArray();
+            return ScreenWorld.Find<ListView>(screen, "lvTeachers").Items.Cast<ListViewItem>().Select(item => item.Text + ":" + item.SubItems[11].Text).ToArray();
         }
 
         [Fact]
@@ -45,6 +45,9 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                     ScreenWorld.Find<DateTimePicker>(screen, "dtpMonth").Value = new DateTime(2024, 5, 1);
                     ExchangeFiles.Choose(world, file, () => ScreenWorld.Click(screen, "btnImport"));
                     Assert.Equal(new[] { "010000100001:1", "Т-0002:2", "Т-0003:2501", "Т-0004:" }, Accounts(screen));
+                    // The services and payments of the file's row, under their columns.
+                    Assert.Equal(new[] { "Отопление", "260.00", "Горячее водоснабжение", "85.00", "", "0.00" },
+                        ScreenWorld.Find<ListView>(screen, "lvTeachers").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(5).Take(6).Select(item => item.Text));
 
                     // The unknown row is linked by hand: not to an account another row has, then to its own.
                     var list = ScreenWorld.Find<ListView>(screen, "lvTeachers");

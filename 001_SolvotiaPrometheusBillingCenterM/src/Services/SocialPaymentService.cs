@@ -895,7 +895,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             // tolerate NULL, which becomes 0 for "not linked".
             return new OsznTeacherImportLine((string)reader["lchet"], (string)reader["famil"], (string)reader["imja"], (string)reader["otch"], (string)reader["drog"], (string)reader["nasp"], (string)reader["ylic"], (string)reader["dom"], (string)reader["korp"], (string)reader["kw"],
                                              (reader["accountid"] != DBNull.Value) ? (long)reader["accountid"] : 0,
-                                             (reader["servicegroupid"] != DBNull.Value) ? (long)reader["servicegroupid"] : 0);
+                                             (reader["servicegroupid"] != DBNull.Value) ? (long)reader["servicegroupid"] : 0)
+            {
+                FirstObtainServiceName = (string)reader["first_obtain_service_name"], FirstObtainServiceSocialPayment = (string)reader["first_obtain_service_social_payment"],
+                SecondObtainServiceName = (string)reader["second_obtain_service_name"], SecondObtainServiceSocialPayment = (string)reader["second_obtain_service_social_payment"],
+                ThirdObtainServiceName = (string)reader["third_obtain_service_name"], ThirdObtainServiceSocialPayment = (string)reader["third_obtain_service_social_payment"]
+            };
         }
     }
 }
