@@ -11,9 +11,9 @@ INSERT INTO public.address_objects (addressobjectid, parentid, part_address, lev
   ('Компания-пример,Приморский край,г. Энск,ул. Мира,д. 19', 'Компания-пример,Приморский край,г. Энск,ул. Мира', 'д. 19', 6, 123, 1, '25000010000200019'),
   ('Компания-пример,Приморский край,г. Энск,ул. Мира,д. 19,кв. 1', 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 19', 'кв. 1', 6, 125, 1, '250000100002000190001'),
   ('Компания-пример,Приморский край,г. Энск,ул. Мира,д. 19,кв. 2', 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 19', 'кв. 2', 6, 125, 1, '250000100002000190002');
-INSERT INTO public.address_house_details (address_house_detail_id, addressobjectid, periodstartdate, quantity_floors,
+INSERT INTO public.address_house_details (address_house_detail_id, addressobjectid, periodstartdate, build_date, quantity_floors,
   square_common_estate, hot_water, is_multiflat, is_open_heat_water, material_type_id, house_administration_type_id) VALUES
-  (2501, 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 19', '2016-01-01', 2, 60.00, true, true, true, 1, 1);
+  (2501, 'Компания-пример,Приморский край,г. Энск,ул. Мира,д. 19', '2016-01-01', '1962-05-01', 2, 60.00, true, true, true, 1, 1);
 SELECT setval('public.address_house_details_address_house_detail_id_seq', (SELECT max(address_house_detail_id) FROM public.address_house_details));
 
 INSERT INTO public.accounts (accountid, addressobjectid, importednumber, gkh_unified_account_number, opened, create_date) VALUES

@@ -29,6 +29,9 @@ namespace Solvotia.Prometheus.Tests.Db23Addresses
                 var list = ScreenWorld.Find<ObjectListView>(screen, "lvAddressHouseDetail");
                 Func<AddressHouseDetail[]> shown = () => list.Objects.Cast<AddressHouseDetail>().ToArray();
                 Assert.Equal(new[] { "д. 5", "д. 5", "д. 17", "д. 19" }, shown().Select(detail => detail.Address.Split(',').Last()));
+                list.SelectedIndex = 3;
+                Application.DoEvents();
+                Assert.Equal(new DateTime(1962, 5, 1), ScreenWorld.Find<DateTimePicker>(screen, "dtBuildDate").Value);
 
                 list.SelectedIndex = 2;
                 Application.DoEvents();
