@@ -1074,11 +1074,11 @@ $$;
 -- The accounts of a debt inventory (a document of type 38) with the periods of debt inventoried.
 CREATE FUNCTION contract.get_debtor_inventorys(_id bigint)
 RETURNS TABLE (account_debtor_inventory_id bigint, accountid bigint, servicegroupid bigint, sourceid bigint,
-  fullnumber text, periodstartdate date, periodenddate date, document_period_id bigint, version timestamp)
+  fullnumber text, addressobjectid text, periodstartdate date, periodenddate date, document_period_id bigint, version timestamp)
 LANGUAGE sql STABLE AS $$
-  SELECT i.account_debtor_inventory_id, i.accountid, i.servicegroupid, n.sourceid, n.fullnumber, i.periodstartdate,
+  SELECT i.account_debtor_inventory_id, i.accountid, i.servicegroupid, n.sourceid, n.fullnumber, a.addressobjectid, i.periodstartdate,
     i.periodenddate, i.document_period_id, i.version
-  FROM contract.account_debtor_inventory i
+  FROM contract.account_debtor_inventory i JOIN public.accounts a ON a.accountid = i.accountid
     LEFT JOIN public.account_full_numbers n ON n.accountid = i.accountid AND n.servicegroupid = i.servicegroupid
   WHERE i.document_period_id = $1 ORDER BY n.fullnumber, i.periodstartdate
 $$;
@@ -1087,6 +1087,9 @@ CREATE FUNCTION contract.add_account_debtor_inventory(_accountid bigint, _servic
   _periodend date, _id bigint)
 RETURNS text LANGUAGE plpgsql AS $$
 BEGIN
+  -- The screen picks months: the period runs from the first month's first day to the last month's last day.
+  _periodstart := date_trunc('month', _periodstart);
+  _periodend := date_trunc('month', _periodend) + interval '1 month - 1 day';
   IF NOT EXISTS (SELECT 1 FROM contract.document_periods WHERE document_period_id = $5) THEN
     RETURN 'Не выбран акт инвентаризации';
   END IF;

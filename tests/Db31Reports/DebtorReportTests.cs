@@ -91,7 +91,19 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 ScreenWorld.Find<DateTimePicker>(screen, "dtMonthFilter").Value = new DateTime(2024, 6, 1);
                 var documents = ScreenWorld.Find<ComboBox>(screen, "cbDocument");
                 documents.SelectedItem = documents.Items.Cast<DocumentPeriod>().Single(document => document.Number == "И-31");
-                Assert.Equal(2, ScreenWorld.Find<ListView>(screen, "lvAccountDebtorInventorys").Items.Count);
+                // The accounts with their flats; one added for 01.2024–05.2024 is kept to May's end, and goes again.
+                var list = ScreenWorld.Find<ListView>(screen, "lvAccountDebtorInventorys");
+                Assert.Equal(new[] { ReportScreens.Town + ",ул. Мира,д. 21,кв. 1", ReportScreens.Town + ",ул. Мира,д. 21,кв. 2" },
+                    list.Items.Cast<ListViewItem>().Select(item => item.SubItems[3].Text));
+                ScreenWorld.Click(screen, "btnNewAccount");
+                ScreenWorld.Find<AccountPicker>(screen, "accountPicker1").SetByAccountId = 3103;
+                ScreenWorld.Find<DateTimePicker>(screen, "dtDataStart").Value = new DateTime(2024, 1, 1);
+                ScreenWorld.Find<DateTimePicker>(screen, "dtDataEnd").Value = new DateTime(2024, 5, 1);
+                ScreenWorld.Click(screen, "btnSaveAccount");
+                Assert.Equal(new DateTime(2024, 5, 31), world.Scalar("SELECT periodenddate FROM contract.account_debtor_inventory WHERE accountid = 3103"));
+                list.Items[2].Selected = true;
+                ScreenWorld.Click(screen, "btnDeleteAccount");
+                Assert.Equal(2, list.Items.Count);
 
                 ScreenWorld.Click(screen, "btnRender");
 
