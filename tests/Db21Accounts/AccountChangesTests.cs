@@ -87,7 +87,9 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 ScreenWorld.Click(screen, "btnChange");
 
                 Assert.Equal("Замужняя", world.Scalar("SELECT p.surname FROM public.flat_lodgers l JOIN public.physical_persons p USING (physicalpersonid) WHERE l.accountid = @p0", id));
-                Assert.Equal("Свидетельство о браке", ScreenWorld.Find<ListView>(screen, "lvHistory").Items.Cast<ListViewItem>().Single().SubItems[4].Text);
+                // The history shows the name before the change.
+                var change = ScreenWorld.Find<ListView>(screen, "lvHistory").Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "Девичья Тест Тестович", "Свидетельство о браке" }, new[] { change.Text, change.SubItems[4].Text });
             });
             Assert.Equal(new[] { "смены ФИО", "Сменить?", "Смена выполнена" }, dialogs.Closed);
             Assert.Contains("ФИО не изменены", dialogs.Texts[0]);

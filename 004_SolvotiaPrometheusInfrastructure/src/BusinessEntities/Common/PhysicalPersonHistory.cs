@@ -69,9 +69,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
                         obj.Id = (long)dr[i];
                         break;
                     case "physicalpersonid":
-                        // Only the id is known from this row. A null column gives a PhysicalPerson
-                        // whose id is -1.
-                        obj.PhysicalPerson = new PhysicalPerson(dr[i] != DBNull.Value ? (long)dr[i] : -1);
+                        // The person with the name the row keeps (the name before the change). A
+                        // null column gives a PhysicalPerson whose id is -1.
+                        obj.PhysicalPerson = PhysicalPerson.GetObjFromDataReader(dr);
                         break;
                     case "accountid":
                         obj.AccountId = dr[i] != DBNull.Value ? (long)dr[i] : -1;

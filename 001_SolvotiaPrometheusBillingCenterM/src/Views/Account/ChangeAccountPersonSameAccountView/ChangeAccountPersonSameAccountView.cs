@@ -94,7 +94,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ChangeAccountPer
             {
                 foreach (var history in _presenter.GetPhysicalPersonService.GetPhysicalPersonHistory(accountPicker1.AccountId))
                 {
-                    var item = lvHistory.Items.Add(_presenter.GetPhysicalPersonService.GetPhysicalPerson(history.PhysicalPerson.Id).ToString());
+                    var item = lvHistory.Items.Add(history.PhysicalPerson.ToString());
                     item.SubItems.Add(Base.GetShortDateByDispayLimit(history.ValidtillDate));
                     item.SubItems.Add(Base.GetShortDateByDispayLimit(history.ChangeDate));
                     item.SubItems.Add(history.ChangebyUser);
