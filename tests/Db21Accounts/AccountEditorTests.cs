@@ -208,7 +208,7 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         public void EachLinkOpensItsScreenForTheAccount()
         {
             var opened = new System.Collections.Generic.List<string>();
-            ScreenWorld.Run(world =>
+            var dialogs = ScreenWorld.Run(world =>
             {
                 foreach (var link in new[] { "lblTrialBalance", "lblTransactionRegister", "lblDebtAbsenceInformation", "lblCollectorAgency",
                     "lblChangeAccountPersonSameAccount", "lblChangeAccountPerson", "lblOwners", "lblEditCounter", "lblAccountAdditionalInfo",
@@ -220,14 +220,18 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 }
                 var editor = OpenFor(world, "AccountEditorOpen", 1);
                 ScreenWorld.Click(editor, "btnBill");
-                opened.Add(world.RootWorkItem.Workspaces["ContentWorkspace"].ActiveSmartPart.GetType().Name);
+                // The bill is built for the editor's account (its bill rows' accounts).
+                var bill = (Control)world.RootWorkItem.Workspaces["ContentWorkspace"].ActiveSmartPart;
+                var accounts = Db29Reports.ReportScreens.Shown(ScreenWorld.Find<FastReport.Preview.PreviewControl>(bill, "previewControl1"), "BillAccount");
+                opened.Add(bill.GetType().Name + " " + string.Join(",", accounts.Rows.Cast<System.Data.DataRow>().Select(row => row["bill_accountId"])));
             });
             Assert.Equal(new[]
             {
                 "InquiryChargePaymentView 1", "TransactionRegisterView 1", "DebtAbsenceInformationView 1", "CollectorAgencyContractPeriodView 1",
                 "ChangeAccountPersonSameAccountView 1", "ChangeAccountPersonView 1", "ApartmentOwnersView 0", "CounterEditView 1",
-                "AccountAdditionalInfoView 1", "ServiceUsageVolumesView 1", "BillView"
+                "AccountAdditionalInfoView 1", "ServiceUsageVolumesView 1", "BillView 1"
             }, opened);
+            Assert.Empty(dialogs.Texts);
         }
     }
 }

@@ -39,12 +39,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
         #endregion
 
         /// <summary>
-        /// The account editor opens the bill for its account through this topic.
+        /// The account editor opens the bill for its account through this topic: the bill that ModuleActions.ShowBillView
+        /// has shown with the account in its work item's "BillOpen" item is built; the reports' bill, not shown, is not.
         /// </summary>
         [EventSubscription("BillOpen", ThreadOption.UserInterface)]
         public void OpenBill(object sender, EventArgs<AccountFullNumber> args)
         {
-            if (args.Data != null)
+            if (args.Data != null && WorkItem.Items.Get("BillOpen") == args.Data)
             {
                 View.ShowBillView(args.Data);
             }
