@@ -1696,7 +1696,7 @@ $$;
 -- Payments and suits (Payment2SuitLinkView through 005's SuitService) --------------------------------------------------
 
 -- The payments of an account's group in the scopes given (all for NULL), or the one transaction given: how much of
--- each is counted against suits (the suits' ids) and how much is free.
+-- each is counted against suits (the suits' ids) and how much is free. The screen sends {-1} for all scopes too.
 CREATE FUNCTION jurist.get_payments_list(_accountid bigint, _servicegroupid bigint, p_scopes bigint[], _transactionid bigint DEFAULT -1)
 RETURNS TABLE (transaction_id bigint, transaction_register_id bigint, transaction_type_id bigint, account_id bigint, service_id bigint,
   transaction_group_id bigint, service_group_id bigint, payment_date date, payment_charge_date date, transaction_register_date date,
@@ -1717,7 +1717,7 @@ LANGUAGE sql STABLE AS $$
     LEFT JOIN jurist.overhead_types o ON o.ovt_id = t.serviceid
     CROSS JOIN LATERAL (SELECT coalesce(sum(p.amount), 0) AS used FROM jurist.suit_payments p WHERE p.transaction_id = t.transactionid) l
   WHERE t.transactiontypeid = 3 AND CASE WHEN $4 > 0 THEN t.transactionid = $4
-    ELSE t.accountid = $1 AND t.servicegroupid = $2 AND ($3 IS NULL OR t.scopeid = ANY ($3)) END
+    ELSE t.accountid = $1 AND t.servicegroupid = $2 AND ($3 IS NULL OR -1 = ANY ($3) OR t.scopeid = ANY ($3)) END
   ORDER BY t.date DESC, t.transactionid
 $$;
 

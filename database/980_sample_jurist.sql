@@ -51,8 +51,9 @@ JOIN jurist.module_setting_categories c ON c.msc_str_id = v.cat;
 INSERT INTO jurist.overhead_costs (ovc_ovt_id, ovc_heatregion_id, ovc_suit_type, ovc_date_begin, ovc_value) VALUES
   (15, -1, 'all', '2020-01-01', 120), (16, 1, 'suit statement', '2020-01-01', 460);
 
--- 070's suits: the sectors, the defendants' persons, the court order of the second; their histories, the first one's
--- decision and writ.
+-- 070's suits: the sectors, payments scanned from their filing, the defendants' persons, the court order of the second;
+-- their histories, the first one's decision and writ.
+UPDATE jurist.suits SET scan_payments_from_date = created_date WHERE suit_id <= 3;
 UPDATE jurist.suits SET court_department_id = 3202, declarative_template = NULL WHERE suit_id = 1;
 UPDATE jurist.suits SET court_department_id = 3201, suit_type = 'writ statement' WHERE suit_id = 2;
 UPDATE jurist.suits SET court_department_id = 3201 WHERE suit_id = 3;

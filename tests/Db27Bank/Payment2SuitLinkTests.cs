@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
 using Solvotia.Prometheus.BillingCenterModule.Views.Banking.Payment2SuitLinkView;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Xunit;
@@ -19,6 +21,13 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
             {
                 var screen = BankScreens.Open<Payment2SuitLinkView>(root, "BankingWorkItemController");
                 var presenter = BankScreens.Field<Payment2SuitLinkViewPresenter>(screen, "_presenter");
+                // The old suit 1 chosen in the list: its payments, the purpose filter off ({-1}), are those of
+                // 2024, later than the suit's filing, so they can be counted against it.
+                presenter.OnSuitListItemSelected(null, presenter.GetSuit(1));
+                Db33Jurist.JuristScreens.Wait();
+                var list = BankScreens.Field<ObjectListView>(screen, "dlvPayments");
+                list.SelectedObject = list.Objects.Cast<DebPayment>().Single(item => item.transaction_id == 2711);
+                Assert.True(BankScreens.Field<Control>(screen, "numPartAmount").Enabled);
                 presenter.SelectedSuit = new Suit { SuitId = 1, AccountId = 1, ServiceGroupId = 1 };
                 bool ok;
                 List<DebPayment> payments = presenter.GetPaymentsListForSelectedSuit(1, 1, new long[] { 1 }, out ok);
