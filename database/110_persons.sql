@@ -787,8 +787,9 @@ CREATE VIEW contract.documents_read AS
     LEFT JOIN public.account_full_numbers n ON n.fullnumber = d.account_fullnumber
     LEFT JOIN public.accounts a ON a.accountid = n.accountid;
 
--- The documents of a kind (all kinds for -1; with the default kind when asked) acting in the period given, with
--- the number, action dates, amounts and write-off mark given; of the account given (and those of no account),
+-- The documents of a kind (all kinds for -1; with the default kind when asked) acting in the period given (dated in it
+-- in the calls without the ownership flag: the write-off orders' dates …), with the number, action dates, amounts
+-- and write-off mark given; of the account given (and those of no account),
 -- of the service group given, of ownership when asked (the filter's call). A document id above 0 finds that document
 -- alone; a lookup by id (without the ownership flag, both dates at the open end) of no id finds none.
 CREATE FUNCTION contract.get_documents_by_filters(_documenttypeid bigint, _isincludedefaultdoctype boolean,
@@ -799,7 +800,7 @@ RETURNS SETOF contract.documents_read LANGUAGE sql STABLE AS $$
   SELECT d.* FROM contract.documents_read d JOIN contract.document_types t ON t.document_type_id = d.document_type_id
   WHERE CASE WHEN $11 > 0 THEN d.document_period_id = $11 WHEN $14 IS NULL AND $3 >= '9998-12-01' THEN false ELSE
     ($1 < 0 OR d.document_type_id = $1 OR ($2 AND d.document_type_id = 0))
-    AND d.period_start_date <= $4 AND d.period_end_date >= $3
+    AND CASE WHEN $14 IS NULL THEN d.document_date BETWEEN $3 AND $4 ELSE d.period_start_date <= $4 AND d.period_end_date >= $3 END
     AND (coalesce($5, '') = '' OR d.document_number ILIKE '%' || trim($5) || '%')
     AND ($6 IS NULL OR d.period_start_date >= $6) AND ($7 IS NULL OR d.period_end_date <= $7)
     AND ($8 IS NULL OR d.document_amount >= $8) AND ($9 IS NULL OR d.document_amount <= $9)

@@ -46,7 +46,7 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
                 done.SelectedIndex = -1;
                 JuristScreens.Handle(screen, "btnFilter_Click");
                 done.SelectedIndex = 2;
-                JuristScreens.Field<DateTimePicker>(screen, "dtpWriteoffOrderDateStartFilter").Value = new DateTime(2024, 1, 1);
+                // The default dates (from the month after the last charge date) hold П-7's of 05.06.2024.
                 JuristScreens.Handle(screen, "btnFilter_Click");
                 var orders = JuristScreens.Field<ListView>(screen, "lvWriteoffOrders");
                 Assert.Equal(new[] { "П-7" }, orders.Items.Cast<ListViewItem>().Select(item => item.SubItems[2].Text));
