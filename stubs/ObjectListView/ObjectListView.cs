@@ -136,6 +136,19 @@ namespace BrightIdeasSoftware
             set { LastSortOrder = value; }
         }
 
+        /// <summary>The first row shown; set, it scrolls only a list whose rows don't all fit (Mono's ListView scrolls
+        /// the first rows of one that fits out of sight).</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new ListViewItem TopItem
+        {
+            get { return base.TopItem; }
+            set
+            {
+                if (value != null && GetItemRect(Items.Count - 1).Bottom > ClientSize.Height)
+                    base.TopItem = value;
+            }
+        }
+
         public int HotRowIndex { get { return hotRowIndex; } }
         public int HotColumnIndex { get { return hotColumnIndex; } }
         public bool IsCellEditing { get { return cellEdit != null; } }

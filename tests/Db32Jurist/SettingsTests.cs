@@ -37,6 +37,20 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 ScreenWorld.Click(screen, "btSaveValue");
                 Assert.Equal("ООО «Теплосеть Энска»", world.Scalar("SELECT msv_value FROM jurist.module_values_get(1, 'AllStatementGeneration') WHERE msv_sub_category = 'company'"));
                 world.Scalar("UPDATE jurist.module_setting_values SET msv_value = 'ООО «Энская теплосеть»' WHERE msv_sub_category = 'company'");
+
+                // The moratorium's start, read and written in its type's form (date[dd.MM.yyyy]); the other values stay listed.
+                categories.SelectObject(categories.Objects.Cast<JuristSettingCategory>().Single(category => category.msc_str_id == "OtherParameters"));
+                Application.DoEvents();
+                values.SelectObject(values.Objects.Cast<JuristSettingValue>().Single(value => value.msv_sub_category == "penalty_lock"));
+                Application.DoEvents();
+                var start = screen.Controls.Find("pnValueControls", true).Single().Controls.OfType<DateTimePicker>().First();
+                Assert.Equal(new DateTime(2020, 4, 6), start.Value);
+                start.Value = new DateTime(2020, 4, 7);
+                ScreenWorld.Click(screen, "btSaveValue");
+                Assert.Equal("07.04.2020", world.Scalar("SELECT msv_value FROM jurist.module_values_get(1, 'OtherParameters') WHERE msv_sub_category = 'penalty_lock'"));
+                Assert.Equal(new[] { "Запрет изменения приказа", "Мораторий на пени" }, values.Items.Cast<ListViewItem>().Select(item => item.Text));
+                Assert.Equal(0, values.TopItem.Index);
+                world.Scalar("UPDATE jurist.module_setting_values SET msv_value = '06.04.2020' WHERE msv_sub_category = 'penalty_lock'");
             });
             Assert.Empty(dialogs.Closed);
         }

@@ -603,11 +603,11 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             switch (_tag)
             {
                 case "left":
-                    // Dates are stored as text in "yyyy.MM.dd" form, with dots as separators.
-                    _jsv.msv_value = ((DateTimePicker)sender).Value.ToString("yyyy.MM.dd");
+                    // Dates are stored as text in the form of their type, date[dd.MM.yyyy].
+                    _jsv.msv_value = ((DateTimePicker)sender).Value.ToString("dd.MM.yyyy");
                     break;
                 case "right":
-                    _jsv.msv_slave_value = ((DateTimePicker)sender).Value.ToString("yyyy.MM.dd");
+                    _jsv.msv_slave_value = ((DateTimePicker)sender).Value.ToString("dd.MM.yyyy");
                     break;
             }
 

@@ -284,7 +284,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
                                 break;
                             case "date":
                                 _left_value_format = details.ToUpper();
-                                try { _left_value = Convert.ToDateTime(msv_value); }
+                                try { _left_value = DateTime.ParseExact(msv_value, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture); }
                                 catch { _left_value = DateTime.Now; }
                                 break;
                             case "double_value":
@@ -339,7 +339,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
                                                 break;
                                             case "date":
                                                 _left_value_format = details.ToUpper();
-                                                try { _left_value = Convert.ToDateTime(msv_value); }
+                                                try { _left_value = DateTime.ParseExact(msv_value, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture); }
                                                 catch { _left_value = DateTime.Now; }
                                                 break;
                                         }
@@ -386,7 +386,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
                                                 // Unlike the left side, the right date format is not
                                                 // upper-cased.
                                                 _right_value_format = details;
-                                                try { _right_value = Convert.ToDateTime(msv_slave_value); }
+                                                try { _right_value = DateTime.ParseExact(msv_slave_value, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture); }
 												catch { _right_value = DateTime.Now; }
 												break;
                                         } 
