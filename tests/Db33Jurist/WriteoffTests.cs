@@ -33,6 +33,11 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
                 Assert.Equal(new[] { "1", "01-0000-2000-01", "г. Энск, ул. Мира, д. 17, кв. 3", "03.2024 - 03.2024" },
                     debt.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(4).Select(item => item.Text));
                 Assert.Equal(1000.00m, decimal.Parse(debt.SubItems[4].Text.Replace(" ", "").Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture));
+
+                // Its print: the register's template of hopeless debt shows its debt.
+                JuristScreens.Handle(screen, "btnGenerateWriteoffDocumentPrint_Click");
+                var print = Db31Reports.ReportScreens.Shown(JuristScreens.Field<FastReport.Preview.PreviewControl>(screen, "fpcWriteoffDocumentPrint").Report, "WriteoffDocument");
+                Assert.Equal(1, print.Rows.Count);
             });
         }
 
