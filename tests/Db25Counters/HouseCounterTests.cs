@@ -137,6 +137,17 @@ namespace Solvotia.Prometheus.Tests.Db25Counters
                 Assert.Equal(new[] { "кв. 1: 4.7761688", "кв. 2: 7.9602813" }, rows.Select(row => row[4] + ": " + ((decimal)row[6]).ToString(System.Globalization.CultureInfo.InvariantCulture)));
                 Assert.Contains("Отопление: 12.7365 Гкал", counters.GetCalculation4OpenHeatByHouse(march).Split(';'));
                 Assert.NotEqual("", counters.OpenHeatCalculate(counters.GetHouseCountersByService("Компания-пример,Приморский край,г. Энск,ул. Ленина,д. 5", 1, true).Single()));
+
+                // Its editor takes June's heat alone: the reading keeps the counter's last value.
+                CounterScreens.Member<PublicHouseCounterViewPresenter>(view, "_presenter").OnPublicHouseCounterDetailsOpen(new HouseCounter { HouseServiceId = counter.HouseServiceId });
+                var editor = (Control)root.Workspaces["ContentWorkspace"].ActiveSmartPart;
+                Db27Bank.BankScreens.Handle(editor, "btnCounterValueAdd_Click");
+                Db27Bank.BankScreens.Set(editor, "dtCounterDate", new DateTime(2024, 6, 30));
+                Db27Bank.BankScreens.Set(editor, "numCounterDeltaOpenHeat", 2.6m);
+                Db27Bank.BankScreens.Handle(editor, "btnCounterValueSave_Click");
+                var june = counters.GetCounterRegistrations(counter.Id).First();
+                Assert.Equal(new object[] { new DateTime(2024, 6, 30), 761.3m, 2.6m }, new object[] { june.Date, june.Value, june.OpenHeatDelta });
+                counters.DeleteCounterRegistration(june);
             });
         }
 

@@ -1231,9 +1231,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.PublicHouseCoun
         }
 
         /// <summary>
-        /// Reloads readings from the service and shows them. _counterRegistrationList is reset to
-        /// empty here and never refilled, so IndexOf always returns -1 and the six-row limit never
-        /// cuts the list. The validation checks that read this list then see no other readings.
+        /// Reloads readings from the service (the latest first) into _counterRegistrationList and
+        /// shows them, the six latest with the six-month choice; the validation checks and a new
+        /// reading (its value, the last one's) read this list.
         /// </summary>
         private void FillCounterRegistrationsList()
         {
@@ -1244,7 +1244,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.PublicHouseCoun
             numCounterValue.Value = 0;
             tbCounerComment.Text = string.Empty;
             List<CounterRegistration> counterRegistrationList = _presenter.GetCounterService.GetCounterRegistrations(_houseCounter.Id).ToList();
-            _counterRegistrationList = new List<CounterRegistration>();
+            _counterRegistrationList = counterRegistrationList;
 
             if (counterRegistrationList == null || !counterRegistrationList.Any())
             {
