@@ -30,7 +30,9 @@ namespace Solvotia.Prometheus.Tests.Part001Report
         [Fact]
         public void TheAccountEditorOpensTheBillOfItsAccount()
         {
-            _world.Root.EventTopics["BillOpen"].Fire(this, new EventArgs<AccountFullNumber>(new AccountFullNumber("1234567")), null, PublicationScope.Global);
+            var account = new AccountFullNumber("1234567");
+            _presenter.WorkItem.Items.Add(account, "BillOpen"); // as ModuleActions.ShowBillView does before it shows the bill
+            _world.Root.EventTopics["BillOpen"].Fire(this, new EventArgs<AccountFullNumber>(account), null, PublicationScope.Global);
 
             Assert.Equal(new[] { "ShowBillView(1234567)" }, _world.Calls);
         }
