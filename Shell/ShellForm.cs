@@ -5,6 +5,7 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Solvotia.Prometheus.Infrastructure.Interface;
+using Solvotia.Prometheus.Infrastructure.UI.Constants;
 
 namespace Solvotia.Prometheus.Infrastructure.Shell
 {
@@ -16,7 +17,8 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
     {
         public ShellForm()
         {
-            MainMenu = new MenuStrip { Name = "MainMenu" };
+            MainMenu = new MenuStrip { Name = "MainMenu", Renderer = new ToolStripProfessionalRenderer(new NavigationMenuColorTable()) };
+            MainMenu.ItemAdded += MainMenuItemAdded;
             ContentWorkspace = new DeckWorkspace { Name = "ContentWorkspace", Dock = DockStyle.Fill };
             ContentWorkspace.SmartPartActivated += ContentWorkspaceSmartPartActivated;
             Controls.Add(ContentWorkspace);
@@ -44,6 +46,36 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
         {
             if (SmartPartActivated != null)
                 SmartPartActivated(this, new EventArgs<WorkspaceEventArgs>(e));
+        }
+
+        /// <summary>
+        /// Выпадающие меню пунктов, которые добавляют модули, рисуются так же, как главное меню.
+        /// </summary>
+        private void MainMenuItemAdded(object sender, ToolStripItemEventArgs e)
+        {
+            var item = e.Item as ToolStripMenuItem;
+            if (item == null)
+                return;
+            item.DropDown.Renderer = MainMenu.Renderer;
+            item.DropDown.ItemAdded += MainMenuItemAdded;
+            foreach (ToolStripItem subitem in item.DropDownItems)
+                MainMenuItemAdded(item.DropDown, new ToolStripItemEventArgs(subitem));
+        }
+
+        /// <summary>
+        /// Цвета главного меню: фон NavigationMenuBackColor, пункт под указателем NavigationMenuHoverItemColor
+        /// (цвет выбранного пункта модули задают сами).
+        /// </summary>
+        private class NavigationMenuColorTable : ProfessionalColorTable
+        {
+            public override Color MenuStripGradientBegin { get { return PrometheusColor.NavigationMenuBackColor; } }
+            public override Color MenuStripGradientEnd { get { return PrometheusColor.NavigationMenuBackColor; } }
+            public override Color ToolStripDropDownBackground { get { return PrometheusColor.NavigationMenuBackColor; } }
+            public override Color ToolStripGradientBegin { get { return PrometheusColor.NavigationMenuBackColor; } }
+            public override Color ToolStripGradientEnd { get { return PrometheusColor.NavigationMenuBackColor; } }
+            public override Color ButtonSelectedGradientBegin { get { return PrometheusColor.NavigationMenuHoverItemColor; } }
+            public override Color ButtonSelectedGradientEnd { get { return PrometheusColor.NavigationMenuHoverItemColor; } }
+            public override Color MenuItemSelectedGradientEnd { get { return PrometheusColor.NavigationMenuHoverItemColor; } }
         }
     }
 }
