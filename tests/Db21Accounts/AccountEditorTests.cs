@@ -105,7 +105,8 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 Application.DoEvents();
 
                 // The squares of the latest period (a recalculation of 400's sample may have changed 910's).
-                var squares = world.Scalar("SELECT square || ';' || livingsquare FROM public.account_periods WHERE accountid = 1 ORDER BY periodstartdate DESC LIMIT 1").ToString().Split(';');
+                var squares = world.Scalar("SELECT square || ';' || livingsquare FROM public.account_periods WHERE accountid = 1 ORDER BY periodstartdate DESC LIMIT 1").ToString().Split(';')
+                    .Select(square => decimal.Parse(square, System.Globalization.CultureInfo.InvariantCulture).ToString()).ToArray();
                 Assert.Equal(new object[] { squares[0], squares[1], "Частная собственность", "Сидоров Пётр Иванович" },
                     new object[] { ScreenWorld.Find<TextBox>(editor, "tbSquare").Text, ScreenWorld.Find<TextBox>(editor, "tbLivingSquare").Text,
                         ScreenWorld.Find<TextBox>(editor, "tbOwnershipform").Text, ScreenWorld.Find<TextBox>(editor, "tbPhysicalPerson").Text });

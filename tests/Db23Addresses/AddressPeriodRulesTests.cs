@@ -24,9 +24,9 @@ namespace Solvotia.Prometheus.Tests.Db23Addresses
             {
                 var service = world.RootWorkItem.WorkItems.Get("Solvotia.Prometheus.BillingCenterModule").Services.Get<IAddressObjectService>();
                 Func<string[]> squares = () => service.GetAddressParameterPeriods(1, Flat, AddressParameterType.IdForSquareLand)
-                    .Select(p => string.Format("{0:yyyy-MM-dd} {1:yyyy-MM-dd} {2:0.#}", p.PeriodStart, p.PeriodEnd, p.Quantity)).ToArray();
+                    .Select(p => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd} {1:yyyy-MM-dd} {2:0.#}", p.PeriodStart, p.PeriodEnd, p.Quantity)).ToArray();
                 Assert.Equal(new[] { "Общая площадь дома 3250.4", "Площадь кв по ГРК к обществу 52.4", "Количество квартир в жил доме по рек 12" },
-                    service.GetAddressParameterPeriods(1, "", -1).Select(p => p.AddressParameterType.Name + " " + p.Quantity.ToString("0.#")));
+                    service.GetAddressParameterPeriods(1, "", -1).Select(p => p.AddressParameterType.Name + " " + p.Quantity.ToString("0.#", System.Globalization.CultureInfo.InvariantCulture)));
 
                 var type = service.GetAddressParameterType(AddressParameterType.IdForSquareLand);
                 var added = new AddressParameterPeriod { Address = Flat, AddressParameterType = type, Quantity = 55.5m, PeriodStart = new DateTime(2025, 1, 1), PeriodEnd = new DateTime(9998, 12, 1) };

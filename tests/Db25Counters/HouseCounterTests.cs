@@ -152,7 +152,7 @@ namespace Solvotia.Prometheus.Tests.Db25Counters
                 {
                     Func<DataTable> sheet = () => presenter.GetReportService.GetCounters4Registration(june);
                     Assert.Equal(new[] { "010250400001 ГВС № 1919001 31.05.2024 23.0000000 1", "010250500001 ГВС № 1919002 31.05.2024 38.0000000 1" },
-                        sheet().Rows.Cast<DataRow>().Select(row => string.Join(" ", row["account_number"], row["counter_number"], row["reg_date"], row["reg_value"], row["count_month_without_value"])));
+                        sheet().Rows.Cast<DataRow>().Select(row => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2} {3} {4}", row["account_number"], row["counter_number"], row["reg_date"], row["reg_value"], row["count_month_without_value"])));
 
                     june.CountMonthNotReg = 0;
                     var saved = presenter.GetCounterService.AddCounterRegistration(new CounterRegistration { CounterId = counter.Id, Value = 9.25m, Date = new DateTime(2024, 6, 30) });

@@ -44,7 +44,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
                 ScreenWorld.Click(charges, "btnStartBilling");
 
                 var rows = ScreenWorld.Find<ListView>(charges, "lvCalculations").Items.Cast<ListViewItem>()
-                    .Select(row => row.SubItems[6].Text + " " + row.SubItems[8].Text).ToList();
+                    .Select(row => row.SubItems[6].Text + " " + row.SubItems[8].Text.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".")).ToList();
                 Assert.Equal(new[] { "Водоотведение 266.70", "Горячее водоснабжение 630.90", "Подвоз воды 875.00", "Холодное водоснабжение 180.80" }, rows);
                 Assert.Equal(1953.40m, world.Scalar("SELECT sum(amount) FROM calculations.charges WHERE transactionregisterid = 2607 AND accountid = 2"));
 

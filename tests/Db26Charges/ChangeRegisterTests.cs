@@ -36,7 +36,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
                 var recalculations = world.Open("BankingWorkItemController", "RecalculationView");
                 ScreenWorld.Find<AccountPicker>(recalculations, "accountPicker1").SelectedText = Mira17Flat3;
                 ScreenWorld.Click(recalculations, "btnGetRecalc");
-                Assert.Equal(new[] { "Отопление 156.77 04/01/2024", "Отопление 75.86 05/01/2024" },
+                Assert.Equal(new[] { string.Format("Отопление {0} {1:d}", 156.77m, new DateTime(2024, 4, 1)), string.Format("Отопление {0} {1:d}", 75.86m, new DateTime(2024, 5, 1)) },
                     ScreenWorld.Find<ListView>(recalculations, "lvRecalculations").Items.Cast<ListViewItem>()
                         .Select(row => row.SubItems[5].Text + " " + row.SubItems[9].Text + " " + row.SubItems[10].Text));
 

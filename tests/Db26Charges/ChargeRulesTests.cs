@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using Microsoft.Practices.CompositeUI;
 using Solvotia.Prometheus.BillingCenterModule.Services;
@@ -54,7 +55,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
 
         private static IEnumerable<string> Lines(DataTable table, params string[] columns)
         {
-            return table.Rows.Cast<DataRow>().Select(row => string.Join(" ", columns.Select(column => Convert.ToString(row[column]))));
+            return table.Rows.Cast<DataRow>().Select(row => string.Join(" ", columns.Select(column => Convert.ToString(row[column], CultureInfo.InvariantCulture))));
         }
 
         [Fact]
@@ -88,7 +89,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
                 "2024-02-01 119.15 Перерасчёт по изменению площади", "2024-03-01 119.15 Перерасчёт по изменению площади",
                 "2024-04-01 119.15 Перерасчёт по изменению площади", "2024-05-01 57.66 Перерасчёт по изменению площади",
                 "2024-05-11 -547.20 Перерасчёт по коэффициенту"
-            }, june.Rows.Cast<DataRow>().Select(row => ((DateTime)row["PeriodStartDate"]).ToString("yyyy-MM-dd") + " " + row["Amount"] + " " + row["RegisterLevel"]));
+            }, june.Rows.Cast<DataRow>().Select(row => ((DateTime)row["PeriodStartDate"]).ToString("yyyy-MM-dd") + " " + Convert.ToString(row["Amount"], CultureInfo.InvariantCulture) + " " + row["RegisterLevel"]));
             // The act (11–20 May, factor 1) takes back 5 of the 15 days of May charged: 1641.61 × 5 / 15.
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT count(*) FROM registers.recalculation_register_details WHERE recalculated_month = '2024-06-01'")));
 

@@ -42,7 +42,7 @@ namespace Solvotia.Prometheus.Tests.Db26Charges
 
                 ScreenWorld.Find<DateTimePicker>(acts, "dtDateStart").Value = new DateTime(2024, 5, 1);
                 Application.DoEvents();
-                Assert.Equal(new[] { "2 50.00% Отопление Основное", "1 100.00% Отопление Перерыв в предоставлении услуги" },
+                Assert.Equal(new[] { "2 " + 50.00m + "% Отопление Основное", "1 " + 100.00m + "% Отопление Перерыв в предоставлении услуги" },
                     ScreenWorld.Find<ListView>(acts, "listViewActRegister").Items.Cast<ListViewItem>()
                         .Select(row => string.Join(" ", new[] { 0, 3, 4, 6 }.Select(column => row.SubItems[column].Text))));
                 Screens.Select(acts, "listViewActRegister", "2");

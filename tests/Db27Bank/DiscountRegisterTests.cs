@@ -67,7 +67,7 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
             }, System.Windows.Forms.DialogResult.Yes);
 
             Assert.Equal(new[] { "010300100001:30.00:2024-06-01" },
-                discounts.Select(group => group.AccountFullNumber.FullNumber + ":" + group.Amount.ToString("0.00") + ":" + group.ChargePeriod.ToString("yyyy-MM-dd")));
+                discounts.Select(group => group.AccountFullNumber.FullNumber + ":" + group.Amount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + ":" + group.ChargePeriod.ToString("yyyy-MM-dd")));
             string report = "'Отчет для анализа оплат для формирования скидки за аванс'";
             string question = "Создать?: Внимание!\r\nПри создании реестра, оплаты будет сформированы автоматически на основании " + report
                 + Environment.NewLine + " Вы уверены, что хотите создать Реестр оплат на основании " + report + "?";

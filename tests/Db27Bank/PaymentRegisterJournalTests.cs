@@ -51,10 +51,10 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
             });
 
             Assert.Empty(closed);
-            Assert.Equal(new[] { "1", "ПАО Сбербанк", "3200.29", "0.00", "125", "Сбербанк, оплаты за март", "Энский район" },
+            Assert.Equal(new[] { "1", "ПАО Сбербанк", 3200.29m.ToString(), 0.00m.ToString(), "125", "Сбербанк, оплаты за март", "Энский район" },
                 new[] { rows[0][0], rows[0][2], rows[0][4], rows[0][5], rows[0][6], rows[0][7], rows[0][8] });
-            Assert.Equal(new[] { "2", "Касса", "1050.00" }, new[] { rows[1][0], rows[1][2], rows[1][4] });
-            Assert.Equal(new[] { "3", "3195.41", "304.59", "317" }, new[] { rows[2][0], rows[2][4], rows[2][5], rows[2][6] });
+            Assert.Equal(new[] { "2", "Касса", 1050.00m.ToString() }, new[] { rows[1][0], rows[1][2], rows[1][4] });
+            Assert.Equal(new[] { "3", 3195.41m.ToString(), 304.59m.ToString(), "317" }, new[] { rows[2][0], rows[2][4], rows[2][5], rows[2][6] });
         }
 
         [Fact]

@@ -33,7 +33,7 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                 {
                     Control screen = world.OpenFrom(world.Open("ExchangeWorkItemController", "ExchangeView"), "labelDebtServicedAccountsList");
                     string[] row = Rows(screen, new DateTime(2024, 3, 1)).Single();
-                    Assert.Equal(new[] { "010000100001", "Сидоров", "Пётр", "Иванович", "г. Энск", "ул. Ленина", "5", "", "12", "56.00" }, row.Take(10));
+                    Assert.Equal(new[] { "010000100001", "Сидоров", "Пётр", "Иванович", "г. Энск", "ул. Ленина", "5", "", "12", 56.00m.ToString() }, row.Take(10));
                     Assert.Equal(new DateTime(2024, 3, 20), DateTime.Parse(row[10]));
                     Assert.Equal(new[] { "Текущая задолженность", "False", "True" }, row.Skip(11));
 

@@ -62,7 +62,7 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                         Enumerable.Range(1, 8).Select(column => requisites.Cell(2, column).GetString()));
                 }
                 using (var book = new XLWorkbook(files.PathOf("payments.xlsx")))
-                    Assert.Equal(new[] { "1", "1000.00", "15.05.2024", "04.2024", "", "25АБ000001-01" }, Enumerable.Range(1, 6).Select(column => book.Worksheet(1).Cell(2, column).GetString()));
+                    Assert.Equal(new[] { "1", 1000.00m.ToString(), "15.05.2024", "04.2024", "", "25АБ000001-01" }, Enumerable.Range(1, 6).Select(column => book.Worksheet(1).Cell(2, column).GetString()));
             }
         }
 

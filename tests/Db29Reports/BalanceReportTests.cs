@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
@@ -68,10 +69,10 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
                 "2024-03 -7488.81 2980.76 0.00 -4508.05", "2024-04 -4508.05 2290.94 0.00 -2217.11", "2024-05 -2217.11 2217.11 0.00 0.00",
                 "  16267.95 16267.95 "
             }, statement.Items.Cast<ListViewItem>().Select(item => string.Join(" ", (item.Text == "" ? "" : DateTime.Parse(item.Text).ToString("yyyy-MM")),
-                item.SubItems[3].Text, item.SubItems[7].Text, item.SubItems[11].Text, item.SubItems[13].Text)));
+                item.SubItems[3].Text, item.SubItems[7].Text, item.SubItems[11].Text, item.SubItems[13].Text).Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".")));
             // The debt left of each month as the payments for it leave it (the advance of December is for December).
             Assert.Equal(new[] { "12.2023 -13450.33", "01.2024 2980.76", "02.2024 2980.76", "03.2024 2980.76", "04.2024 2290.94", "05.2024 2217.11", " 0.00" },
-                structure.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[4].Text));
+                structure.Items.Cast<ListViewItem>().Select(item => item.Text + " " + item.SubItems[4].Text.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".")));
         }
         [Fact]
         public void TheChargesAndPaymentsOfAFlatByServiceAndMonth()
@@ -91,7 +92,7 @@ namespace Solvotia.Prometheus.Tests.Db29Reports
             {
                 "Отопление 2024-04 -4138.92 2069.46 0 0 -2069.46", "Отопление 2024-05 -2069.46 2069.46 0 0 0.00",
                 "Холодное водоснабжение 2024-04 -369.13 221.48 0 0 -147.65", "Холодное водоснабжение 2024-05 -147.65 221.48 -73.83 0 0.00"
-            }, shown.Rows.Cast<DataRow>().Select(row => string.Join(" ", row["service_name"], ((DateTime)row["month"]).ToString("yyyy-MM"),
+            }, shown.Rows.Cast<DataRow>().Select(row => string.Format(CultureInfo.InvariantCulture, "{0} {1:yyyy-MM} {2} {3} {4} {5} {6}", row["service_name"], row["month"],
                 row["opening_balance"], row["charge"], row["recalculation"], row["payment"], row["closing_balance"])));
         }
     }

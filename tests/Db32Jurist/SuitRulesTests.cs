@@ -127,7 +127,7 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                                       DebtMonthCount = 9, DebtSum = 13500, Penalty = 900, SuitStateId = 1 },
                     suit_type = Suit.SuitTypeSuitStatement, suit_create_user = "lawyer", numerator = 1, denominator = 1
                 });
-                Func<string> claim = () => { Suit s = suits.GetSuit(suit); return string.Join(" ", s.DebtSum, s.Penalty, s.PaymentPeriodEnd.ToString("yyyy-MM-dd"), s.NumberCaseCourt, s.SuitState); };
+                Func<string> claim = () => { Suit s = suits.GetSuit(suit); return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2:yyyy-MM-dd} {3} {4}", s.DebtSum, s.Penalty, s.PaymentPeriodEnd, s.NumberCaseCourt, s.SuitState); };
                 foreach (string state in new[] { "documents ready", "state tax paid", "documents in court" })
                     suits.ApplySuitHistory(new SuitHistory { history_suit_id = suit, history_suit_state_id = suits.GetSuitsStates().Single(st => st.str_id == state).suit_state_id });
                 Assert.Equal(new[] { "obtained court decision", "suit denied", "refuse accept statement", "terminate of proceed" }.OrderBy(s => s),
@@ -146,7 +146,7 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                                                  writ_debt = 12000.5m, writ_duty = 580, writ_penalty = 300, writ_date_receipt = new DateTime(2024, 10, 1) };
                 writ.writ_histories.Add(new SuitHistory { history_suit_id = suit, history_suit_state_id = suits.GetSuitsStates(true).Single(st => st.str_id == "obtained writ of execution").suit_state_id });
                 WritOfExecutory saved = suits.ApplyWritOfExecutory(writ);
-                Assert.Equal("ФС № 045678 Получен исполнительный лист 12000.50", string.Join(" ", saved.writ_full_number, saved.writ_state_caption, saved.writ_debt_balance));
+                Assert.Equal("ФС № 045678 Получен исполнительный лист 12000.50", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2}", saved.writ_full_number, saved.writ_state_caption, saved.writ_debt_balance));
                 Assert.True(suits.DropWrit(suit, saved.writ_id));
                 Assert.Empty(suits.GetSuitExecutionWrits(suit, true));
 

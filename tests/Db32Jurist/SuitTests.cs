@@ -44,12 +44,12 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 Func<string, string[]> branch = name => tree.Nodes[name].Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray();
                 Assert.Equal(new[] { "Сидоров Пётр Иванович", "Сидорова Анна Викторовна" },
                     tree.Nodes["tnDefendants"].Nodes.Cast<TreeNode>().Select(node => ((SuitDefendant)node.Tag).fio));
-                Assert.Equal("Полная цена: 53110.75 руб.", branch("tnMain")[4]);
+                Assert.Equal("Полная цена: " + 53110.75m + " руб.", branch("tnMain")[4]);
                 Assert.Equal("Дело № 2-1045/2023, решение - Удовлетворить полностью", branch("tnCourtDecision")[0]);
                 Assert.EndsWith(" - ФС № 012345678", branch("tnWwritOfExecution")[0]);
                 Assert.Equal(new[] { "Создан", "Госпошлина оплачена", "Документы в суде", "Получено решение суда", "Получен исполнительный лист" },
                     branch("tnSuitHistory").Select(text => text.Substring(text.IndexOf(" - ") + 3)).Take(5));
-                Assert.Equal(new[] { "38,250.30", "1,740.00", "3,120.45" }, new[] { "tbSuitDebtBalance", "tbSuitDutyBalance", "tbSuitPenaltyBalance" }
+                Assert.Equal(new[] { 38250.30m.ToString("N2"), 1740.00m.ToString("N2"), 3120.45m.ToString("N2") }, new[] { "tbSuitDebtBalance", "tbSuitDutyBalance", "tbSuitPenaltyBalance" }
                     .Select(name => ScreenWorld.Find<TextBox>(suit, name).Text));
 
                 ScreenWorld.Find<TextBox>(suit, "tbSuitComment").Text = "Должник просит рассрочку";

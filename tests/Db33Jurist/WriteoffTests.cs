@@ -54,7 +54,7 @@ namespace Solvotia.Prometheus.Tests.Db33Jurist
                 orders.Items[0].Selected = true;
                 JuristScreens.Handle(screen, "lvWriteoffOrders_SelectedIndexChanged");
                 var result = JuristScreens.Field<ListView>(screen, "lvDebtWriteoffResult");
-                Assert.Equal(new[] { "01-0000-2000-01", "1000.00", "4980.33", "Сумма к списанию не больше долга" },
+                Assert.Equal(new[] { "01-0000-2000-01", 1000.00m.ToString(), 4980.33m.ToString(), "Сумма к списанию не больше долга" },
                     result.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Where((item, i) => i == 0 || i >= 3).Select(item => item.Text));
                 decimal before = (decimal)world.Scalar(Debt);
 
