@@ -28,6 +28,13 @@ namespace Solvotia.Prometheus.Infrastructure.Shell
             Application.EnableVisualStyles();
             // The maps of the entities that MapperEntity<T> reads from data readers.
             AutoMapper.Mapper.Initialize(cfg => cfg.AddProfiles(typeof(Interface.BusinessEntities.MapperEntity<>).Assembly));
+            // What the .NET Framework's host does and Mono's Windows Forms does not: an exception that a screen leaves is
+            // shown in the unhandled exception dialog and the program goes on, unless the user chooses Abort.
+            Application.ThreadException += (sender, e) =>
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                    Application.Exit();
+            };
             new ShellApplication().Run();
         }
 
