@@ -1,17 +1,20 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Part001Core;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db32Jurist
 {
     /// <summary>
     /// Юрист › Настройки модуля «Юрист» on the sample settings: the menu of the panels, the general panel's categories of
-    /// the heat region with their values, a value changed and saved; the overhead costs' panel with its types and rates,
-    /// a type left without its text refused, a rate added and deleted.
+    /// the heat region with their values, a value changed and saved, a value added by «Новый»; the overhead costs' panel
+    /// with its types and rates, a type left without its text refused, a rate added and deleted.
     /// </summary>
     public class SettingsTests
     {
@@ -24,8 +27,11 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 Assert.Equal(new[] { "Общие настройки", "Шаблон судебного приказа", "Заявления о возбуждении ИП", "Накладные расходы" },
                     screen.Controls.Find("pnSettingsMenu", true).Single().Controls.OfType<RadioButton>().Where(button => button.Enabled).Select(button => button.Text));
                 var categories = screen.Controls.Find("dlvCategories", true).OfType<ObjectListView>().Single();
-                Assert.Equal(new[] { "Реквизиты заявлений", "Прочие параметры", "Шаблоны заявлений" },
-                    categories.Objects.Cast<JuristSettingCategory>().Select(category => category.msc_caption));
+                // A developer (the README's line in /etc/group) sees the categories kept to their own panels as well.
+                var shown = new[] { "Реквизиты заявлений", "Прочие параметры", "Шаблоны заявлений" };
+                if (new PrometheusUser(Environment.UserName).IsDeveloper)
+                    shown = shown.Concat(new[] { "Шаблон судебного приказа", "Заявления о возбуждении ИП", "Накладные расходы" }).ToArray();
+                Assert.Equal(shown, categories.Objects.Cast<JuristSettingCategory>().Select(category => category.msc_caption));
                 categories.SelectObject(categories.Objects.Cast<JuristSettingCategory>().First());
                 Application.DoEvents();
                 var values = screen.Controls.Find("dlvValues", true).OfType<ObjectListView>().Single();
@@ -51,6 +57,32 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 Assert.Equal(new[] { "Запрет изменения приказа", "Мораторий на пени" }, values.Items.Cast<ListViewItem>().Select(item => item.Text));
                 Assert.Equal(0, values.TopItem.Index);
                 world.Scalar("UPDATE jurist.module_setting_values SET msv_value = '06.04.2020' WHERE msv_sub_category = 'penalty_lock'");
+
+                // «Новый» on the developer's editor (shown as a developer sees it): the new value, with no subcategory yet, opens
+                // the value editor, which is filled in and saved. The closer of message boxes waits until the editor is shown.
+                ScreenWorld.Find<Panel>(screen, "pnParamEditor").Visible = true;
+                var closer = (Timer)typeof(DialogCloser).GetField("_timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(world.Dialogs);
+                closer.Stop();
+                EventHandler fill = null;
+                fill = (sender, e) =>
+                {
+                    Form editor = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Name == "EditorForm");
+                    if (editor == null)
+                        return;
+                    Application.Idle -= fill;
+                    closer.Start();
+                    var type = ScreenWorld.Find<ComboBox>(editor, "cbType");
+                    type.SelectedItem = type.Items.Cast<JuristSettingValueType>().Single(item => item.msvt_type == "decimal[10.2]");
+                    var subCategory = ScreenWorld.Find<ComboBox>(editor, "cbSubCategory");
+                    subCategory.SelectedItem = subCategory.Items.Cast<JuristSettingValueSubCategory>().Single(item => item.mssc_id == "writ_max");
+                    ScreenWorld.Find<TextBox>(editor, "tbTitle").Text = "Наибольшая цена приказа о пенях";
+                    ScreenWorld.Click(editor, "btOk");
+                };
+                Application.Idle += fill;
+                ScreenWorld.Click(screen, "btNewValue");
+                Assert.Equal("decimal[10.2] writ_max", world.Scalar("SELECT msv_type || ' ' || msv_sub_category FROM jurist.module_values_get(1, 'OtherParameters') WHERE msv_title = 'Наибольшая цена приказа о пенях'"));
+                Assert.Equal(new[] { "Запрет изменения приказа", "Мораторий на пени", "Наибольшая цена приказа о пенях" }, values.Items.Cast<ListViewItem>().Select(item => item.Text));
+                world.Scalar("DELETE FROM jurist.module_setting_values WHERE msv_title = 'Наибольшая цена приказа о пенях'");
             });
             Assert.Empty(dialogs.Closed);
         }

@@ -1214,7 +1214,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 {
                     cbType.Items.AddRange(list_value_type.ToArray());
                     // The type is matched on msvt_type against msv_type.
-                    int _index = cbType.Items.IndexOf(list_value_type.FirstOrDefault(_vt => _vt.msvt_type.Equals(value.msv_type)));
+                    int _index = list_value_type.FindIndex(_vt => _vt.msvt_type.Equals(value.msv_type));
                     if (_index >= 0)
                         cbType.SelectedIndex = _index;
                 }
@@ -1243,7 +1243,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 {
                     cbSubCategory.Items.AddRange(scList.ToArray());
                     // The subcategory is matched on mssc_id against msv_sub_category.
-                    int _index = cbSubCategory.Items.IndexOf(scList.FirstOrDefault(_st => _st.mssc_id.Equals(value.msv_sub_category)));
+                    int _index = scList.FindIndex(_st => _st.mssc_id.Equals(value.msv_sub_category));
                     if (_index >= 0)
                         cbSubCategory.SelectedIndex = _index;
                 }
