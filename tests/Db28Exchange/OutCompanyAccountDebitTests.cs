@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using ClosedXML.Excel;
 using Solvotia.Prometheus.Tests.Db23Addresses;
 using Xunit;
 
@@ -7,8 +8,8 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
 {
     /// <summary>
     /// Обмен › Обмен данными › Загрузка долгов абонентов сторонних организаций: another company's file of debts loaded
-    /// for a month, its rows matched to our accounts (by our number, by the address) and listed, the file deleted; a file
-    /// with a debt that is no number is refused whole.
+    /// for a month, its debts a number formatted with thousands, a text and a plain number, its rows matched to our accounts
+    /// (by our number, by the address) and listed, the file deleted; a file with a debt that is no number is refused whole.
     /// </summary>
     public class OutCompanyAccountDebitTests
     {
@@ -27,9 +28,15 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
             {
                 string bad = files.Workbook("bad_062024.xlsx", Header, new[] { "Т-1", "Иванов", "г. Энск, ул. Мира, д. 17, кв. 3", "100" },
                     new[] { "Т-2", "Петров", "г. Энск", "много" });
-                string file = files.Workbook("teplo_062024.xlsx", Header, new[] { "010000200001", "Кузнецов Олег Сергеевич", "г. Энск, ул. Мира, д. 17, кв. 3", "1520,30" },
-                    new[] { "Т-77", "Ершова Нина Павловна", "г. Энск, ул. Мира, д. 17, кв. 7", "640.00" },
-                    new[] { "Т-78", "Петров Иван", "г. Энск, ул. Полевая, д. 1", "99.90" });
+                string file = files.Workbook("teplo_062024.xlsx", Header, new[] { "010000200001", "Кузнецов Олег Сергеевич", "г. Энск, ул. Мира, д. 17, кв. 3", "" },
+                    new[] { "Т-77", "Ершова Нина Павловна", "г. Энск, ул. Мира, д. 17, кв. 7", "640,30" },
+                    new[] { "Т-78", "Петров Иван", "г. Энск, ул. Полевая, д. 1", "" });
+                using (var book = new XLWorkbook(file))
+                {
+                    book.Worksheet(1).Cell(2, 4).SetValue(1520.75).Style.NumberFormat.Format = "#,##0.00";
+                    book.Worksheet(1).Cell(4, 4).SetValue(99.9);
+                    book.Save();
+                }
                 var dialogs = ScreenWorld.Run(world =>
                 {
                     world.Dialogs.Answer = DialogResult.Yes;
@@ -43,8 +50,8 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                     ExchangeFiles.Choose(world, file, () => ScreenWorld.Click(screen, "btnLoadFile"));
                     Assert.Equal(new[]
                     {
-                        "2|010000200001|Кузнецов Олег Сергеевич|г. Энск, ул. Мира, д. 17, кв. 3|" + 1520.30m.ToString("0.00") + "|01-0000-2000-01",
-                        "3|Т-77|Ершова Нина Павловна|г. Энск, ул. Мира, д. 17, кв. 7|" + 640m.ToString("0.00") + "|01-0290-1000-01",
+                        "2|010000200001|Кузнецов Олег Сергеевич|г. Энск, ул. Мира, д. 17, кв. 3|" + 1520.75m.ToString("0.00") + "|01-0000-2000-01",
+                        "3|Т-77|Ершова Нина Павловна|г. Энск, ул. Мира, д. 17, кв. 7|" + 640.30m.ToString("0.00") + "|01-0290-1000-01",
                         "4|Т-78|Петров Иван|г. Энск, ул. Полевая, д. 1|" + 99.90m.ToString("0.00") + "|"
                     }, Rows(screen, "lvDebits"));
                     Assert.StartsWith("teplo_062024.xlsx|06.2024|3|2|", Rows(screen, "lvFiles")[0]);

@@ -72,7 +72,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.OutCompanyAccou
                     debits.Add(new OutCompanyAccountDebit
                                    {
                                        Code = cell(1), Fio = cell(2), ImportedAddress = cell(3),
-                                       DebitSum = decimal.Parse(cell(4).Replace(',', '.'), CultureInfo.InvariantCulture),
+                                       DebitSum = decimal.Parse(Convert.ToString((worksheet.UsedRange[rowIndex, 4] as Range).Value2, CultureInfo.InvariantCulture).Replace(',', '.'), CultureInfo.InvariantCulture),
                                        Fullnumber = _presenter.GetAcccounPickerService.GetAccountFullNumberByFullNumber(cell(1)),
                                        TargetMonth = month, FileName = fileName, RowIndex = rowIndex
                                    });
