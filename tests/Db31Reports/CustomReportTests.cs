@@ -26,6 +26,9 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
                 Assert.Equal(new[] { "Должники на дату", "Оплаты за период по способам оплаты" }, reports.Items.Cast<string>());
                 reports.SelectedIndex = 0;
                 Control[] inputs = ScreenWorld.Find<Panel>(screen, "panelParameters").Controls.Cast<Control>().Where(c => !(c is Label)).ToArray();
+                // Each parameter's name beside its box, in a label high enough for its line.
+                Label[] names = ScreenWorld.Find<Panel>(screen, "panelParameters").Controls.OfType<Label>().ToArray();
+                Assert.Equal(new[] { "Дата", "Долг от", "Код района" }, names.Where(name => name.PreferredSize.Height <= name.Height).Select(name => name.Text));
                 ((DateTimePicker)inputs[0]).Value = new DateTime(2022, 12, 31);
                 inputs[1].Text = "1000";
                 Assert.Equal("25", inputs[2].Text);

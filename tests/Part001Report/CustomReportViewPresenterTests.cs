@@ -79,11 +79,11 @@ namespace Solvotia.Prometheus.Tests.Part001Report
         [Fact]
         public void ValuesThatDoNotFitTheirTypeAreNamed()
         {
-            var parameters = new[] { Parameter("INT", "1.5"), Parameter("NUMERIC", "1.5"), Parameter("BOOL", "да"), Parameter("TEXT", "да") };
+            var parameters = new[] { Parameter("INT", "1.5"), Parameter("NUMERIC", "1.5"), Parameter("NUMERIC", "5000,5"), Parameter("BOOL", "да"), Parameter("TEXT", "да") };
 
             string errors = _presenter.CheckParameters(parameters);
 
-            Assert.Equal(new[] { "Неверное значение параметра 'int'", "Неверное значение параметра 'bool'" }, errors.Split(new[] { "\r\n", "\n" }, System.StringSplitOptions.RemoveEmptyEntries));
+            Assert.Equal(new[] { "Неверное значение параметра 'int'", "Неверное значение параметра 'numeric'", "Неверное значение параметра 'bool'" }, errors.Split(new[] { "\r\n", "\n" }, System.StringSplitOptions.RemoveEmptyEntries));
         }
 
         [Fact]

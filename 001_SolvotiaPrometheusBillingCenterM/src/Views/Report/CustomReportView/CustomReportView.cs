@@ -81,7 +81,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.CustomReportView
             for (int i = 0; i < _parameters.Count; i++)
             {
                 int top = 3 + i * 26;
-                panelParameters.Controls.Add(new Label { Text = _parameters[i].ParameterName, Location = new Point(3, top + 3), Size = new Size(240, 13) });
+                panelParameters.Controls.Add(new Label { Text = _parameters[i].ParameterName, Location = new Point(3, top + 3), Size = new Size(240, 20) });
                 Control input;
                 if (_parameters[i].TypeIsDate)
                 {

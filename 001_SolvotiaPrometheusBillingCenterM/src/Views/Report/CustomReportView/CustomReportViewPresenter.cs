@@ -87,7 +87,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.CustomReportView
                 decimal number;
                 bool flag;
                 if (parameter.TypeIsInt && !long.TryParse(parameter.ComtrolValue, NumberStyles.Integer, CultureInfo.InvariantCulture, out integer)
-                    || parameter.TypeIsNumeric && !decimal.TryParse(parameter.ComtrolValue, NumberStyles.Number, CultureInfo.InvariantCulture, out number)
+                    || parameter.TypeIsNumeric && !decimal.TryParse(parameter.ComtrolValue, NumberStyles.Float, CultureInfo.InvariantCulture, out number)
                     || parameter.TypeIsBool && !bool.TryParse(parameter.ComtrolValue, out flag))
                 {
                     errors.AppendLine(string.Format("Неверное значение параметра '{0}'", parameter.ParameterName));
