@@ -26,6 +26,9 @@ namespace Solvotia.Prometheus.Tests.Part007Core
             new Part001Core.ModuleJoiningTests.StartedShell(root =>
             {
                 var shell = (Form)root.Items.Get("Shell");
+                // Mono opens each form 22 pixels further from the screen's corner than the one before, so after the forms of
+                // earlier tests the shell may reach past the screen, which a screenshot cannot copy: it opens in the corner.
+                shell.StartPosition = FormStartPosition.Manual;
                 shell.Show();
                 use(root);
                 shell.Close();
