@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Solvotia.Prometheus.Infrastructure.Library.Utility.DBFViewer.DBFTools;
@@ -74,42 +73,18 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
 
         /// <summary>
         /// Runs the step (a click that opens a file dialog) and answers the dialog: the path typed as its file name
-        /// (none: the folder it shows) and its button clicked. Until then the world's closer of message boxes does not
-        /// tick by itself, so that it does not close the file dialog; the boxes before it are closed by its tick.
+        /// (none: the folder it shows) and its button clicked.
         /// </summary>
         public static void Choose(ScreenWorld world, string path, Action step)
         {
-            var closer = (Timer)typeof(DialogCloser).GetField("_timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(world.Dialogs);
-            closer.Stop();
-            EventHandler answer = null;
-            answer = (sender, e) =>
+            world.Dialogs.AnswerWhenShown(form => form.GetType().FullName.Contains("CommonDialog"), dialog =>
             {
-                List<Form> modal = Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList();
-                Form dialog = modal.FirstOrDefault(form => form.GetType().FullName.Contains("CommonDialog"));
-                if (dialog == null)
-                {
-                    if (modal.Count > 0)
-                        typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(closer, new object[] { EventArgs.Empty });
-                    return;
-                }
-                Application.Idle -= answer;
-                closer.Start();
                 List<Control> controls = Shell.ShellStartTests.Descendants(dialog).ToList();
                 Label label = controls.OfType<Label>().FirstOrDefault(control => control.Text == "File name:");
                 if (path != null && label != null)
                     controls.OfType<ComboBox>().Where(control => control.GetType() == typeof(ComboBox)).OrderBy(control => Math.Abs(control.Top - label.Top)).First().Text = path;
                 controls.OfType<Button>().First(button => button.Text == "Open" || button.Text == "Save" || button.Text == "OK").PerformClick();
-            };
-            Application.Idle += answer;
-            try
-            {
-                step();
-            }
-            finally
-            {
-                Application.Idle -= answer;
-                closer.Start();
-            }
+            }, step);
         }
 
         public void Dispose()

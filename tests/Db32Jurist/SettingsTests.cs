@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Tests.Db23Addresses;
-using Solvotia.Prometheus.Tests.Part001Core;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db32Jurist
@@ -59,27 +57,17 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 world.Scalar("UPDATE jurist.module_setting_values SET msv_value = '06.04.2020' WHERE msv_sub_category = 'penalty_lock'");
 
                 // «Новый» on the developer's editor (shown as a developer sees it): the new value, with no subcategory yet, opens
-                // the value editor, which is filled in and saved. The closer of message boxes waits until the editor is shown.
+                // the value editor, which is filled in and saved.
                 ScreenWorld.Find<Panel>(screen, "pnParamEditor").Visible = true;
-                var closer = (Timer)typeof(DialogCloser).GetField("_timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(world.Dialogs);
-                closer.Stop();
-                EventHandler fill = null;
-                fill = (sender, e) =>
+                world.Dialogs.AnswerWhenShown(form => form.Name == "EditorForm", editor =>
                 {
-                    Form editor = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Name == "EditorForm");
-                    if (editor == null)
-                        return;
-                    Application.Idle -= fill;
-                    closer.Start();
                     var type = ScreenWorld.Find<ComboBox>(editor, "cbType");
                     type.SelectedItem = type.Items.Cast<JuristSettingValueType>().Single(item => item.msvt_type == "decimal[10.2]");
                     var subCategory = ScreenWorld.Find<ComboBox>(editor, "cbSubCategory");
                     subCategory.SelectedItem = subCategory.Items.Cast<JuristSettingValueSubCategory>().Single(item => item.mssc_id == "writ_max");
                     ScreenWorld.Find<TextBox>(editor, "tbTitle").Text = "Наибольшая цена приказа о пенях";
                     ScreenWorld.Click(editor, "btOk");
-                };
-                Application.Idle += fill;
-                ScreenWorld.Click(screen, "btNewValue");
+                }, () => ScreenWorld.Click(screen, "btNewValue"));
                 Assert.Equal("decimal[10.2] writ_max", world.Scalar("SELECT msv_type || ' ' || msv_sub_category FROM jurist.module_values_get(1, 'OtherParameters') WHERE msv_title = 'Наибольшая цена приказа о пенях'"));
                 Assert.Equal(new[] { "Запрет изменения приказа", "Мораторий на пени", "Наибольшая цена приказа о пенях" }, values.Items.Cast<ListViewItem>().Select(item => item.Text));
                 world.Scalar("DELETE FROM jurist.module_setting_values WHERE msv_title = 'Наибольшая цена приказа о пенях'");

@@ -50,6 +50,41 @@ namespace Solvotia.Prometheus.Tests.Part001Core
         /// </summary>
         public DialogResult Answer { get; set; }
 
+        /// <summary>
+        /// Runs the step (a click that opens a modal window) and, once the window that fits is shown, hands it to the
+        /// answer. Until then the closer does not tick by itself, so that it does not close that window; the boxes
+        /// before it are closed by its tick.
+        /// </summary>
+        public void AnswerWhenShown(Func<Form, bool> fits, Action<Form> answer, Action step)
+        {
+            _timer.Stop();
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                List<Form> modal = Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList();
+                Form window = modal.FirstOrDefault(fits);
+                if (window == null)
+                {
+                    if (modal.Count > 0)
+                        typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_timer, new object[] { EventArgs.Empty });
+                    return;
+                }
+                Application.Idle -= idle;
+                _timer.Start();
+                answer(window);
+            };
+            Application.Idle += idle;
+            try
+            {
+                step();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                _timer.Start();
+            }
+        }
+
         public void Dispose()
         {
             _timer.Dispose();
