@@ -2285,7 +2285,7 @@ CREATE TABLE jurist.module_setting_values (
   msv_source_id bigint NOT NULL REFERENCES settings.heat_regions,
   msv_is_default boolean NOT NULL DEFAULT true,
   msv_is_many boolean NOT NULL DEFAULT false,
-  msv_sub_category text NOT NULL REFERENCES jurist.module_setting_subcategories,
+  msv_sub_category text NOT NULL,
   msv_title text NOT NULL DEFAULT '',
   msv_value text NOT NULL DEFAULT '',
   msv_slave_value text NOT NULL DEFAULT '',
@@ -2370,15 +2370,15 @@ RETURNS SETOF jurist.module_setting_values LANGUAGE sql STABLE AS $$
   ORDER BY v.msv_sub_category, v.msv_is_default DESC, v.msv_id
 $$;
 
--- Adds (id -1) or changes a setting's value; a new default of a sub-category with many values takes the default from
--- the one before.
+-- Adds (id -1) or changes a setting's value (of a sub-category, or of none: ''); a new default of a sub-category with
+-- many values takes the default from the one before.
 CREATE FUNCTION jurist.module_setting_value_apply(_id bigint, _categoryid bigint, _type text, _sourceid bigint, _is_default boolean,
   _is_many boolean, _subcategory text, _title text, _value text, _description text, _slave_value text)
 RETURNS SETOF jurist.module_setting_values LANGUAGE plpgsql AS $$
 DECLARE
   v_id bigint := _id;
 BEGIN
-  IF NOT EXISTS (SELECT 1 FROM jurist.module_setting_subcategories s WHERE s.mssc_id = _subcategory) THEN
+  IF _subcategory IS DISTINCT FROM '' AND NOT EXISTS (SELECT 1 FROM jurist.module_setting_subcategories s WHERE s.mssc_id = _subcategory) THEN
     RAISE EXCEPTION 'Не указана подкатегория значения';
   END IF;
   IF NOT EXISTS (SELECT 1 FROM jurist.module_setting_value_types t WHERE t.msvt_type = _type) THEN

@@ -11,8 +11,8 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
 {
     /// <summary>
     /// Юрист › Настройки модуля «Юрист» on the sample settings: the menu of the panels, the general panel's categories of
-    /// the heat region with their values, a value changed and saved, a value added by «Новый»; the overhead costs' panel
-    /// with its types and rates, a type left without its text refused, a rate added and deleted.
+    /// the heat region with their values, a value changed and saved, values added by «Новый» (one with no subcategory);
+    /// the overhead costs' panel with its types and rates, a type left without its text refused, a rate added and deleted.
     /// </summary>
     public class SettingsTests
     {
@@ -70,7 +70,18 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 }, () => ScreenWorld.Click(screen, "btNewValue"));
                 Assert.Equal("decimal[10.2] writ_max", world.Scalar("SELECT msv_type || ' ' || msv_sub_category FROM jurist.module_values_get(1, 'OtherParameters') WHERE msv_title = 'Наибольшая цена приказа о пенях'"));
                 Assert.Equal(new[] { "Запрет изменения приказа", "Мораторий на пени", "Наибольшая цена приказа о пенях" }, values.Items.Cast<ListViewItem>().Select(item => item.Text));
-                world.Scalar("DELETE FROM jurist.module_setting_values WHERE msv_title = 'Наибольшая цена приказа о пенях'");
+
+                // «Новый» with a title and no subcategory (the editor asks for a title only then): kept with an empty subcategory.
+                world.Dialogs.AnswerWhenShown(form => form.Name == "EditorForm", editor =>
+                {
+                    var type = ScreenWorld.Find<ComboBox>(editor, "cbType");
+                    type.SelectedItem = type.Items.Cast<JuristSettingValueType>().Single(item => item.msvt_type == "string");
+                    ScreenWorld.Find<TextBox>(editor, "tbTitle").Text = "Проба без подкатегории";
+                    ScreenWorld.Click(editor, "btOk");
+                }, () => ScreenWorld.Click(screen, "btNewValue"));
+                Assert.Equal("string ", world.Scalar("SELECT msv_type || ' ' || msv_sub_category FROM jurist.module_values_get(1, 'OtherParameters') WHERE msv_title = 'Проба без подкатегории'"));
+                Assert.Equal("Проба без подкатегории", values.Items.Cast<ListViewItem>().Last().Text);
+                world.Scalar("DELETE FROM jurist.module_setting_values WHERE msv_title IN ('Наибольшая цена приказа о пенях', 'Проба без подкатегории')");
             });
             Assert.Empty(dialogs.Closed);
         }
