@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Application, Workbooks, Workbook, Sheets, Worksheet), written from
 // the calls of the parts. Excel is a host program and is not started: each workbook is a ClosedXML workbook in
-// memory, opened from and saved to the .xlsx file that the caller names, so what the code writes is in the file.
+// memory, opened from and saved to the .xlsx file that the caller names, so what the code writes is in the file (an
+// .xls file of Excel 97-2003 is opened through ExcelDataReader).
 namespace Microsoft.Office.Interop.Excel
 {
     using System;
@@ -10,6 +11,7 @@ namespace Microsoft.Office.Interop.Excel
     using System.Linq;
     using System.Reflection;
     using ClosedXML.Excel;
+    using ExcelDataReader;
 
     public enum XlSheetType
     {
@@ -107,9 +109,40 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null, object Password = null, object WriteResPassword = null, object IgnoreReadOnlyRecommended = null, object Origin = null, object Delimiter = null, object Editable = null, object Notify = null, object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
         {
-            // From the file's bytes, so that a workbook named .xls (of the .xlsx format) opens too.
+            // From the file's bytes, so that a workbook named .xls (of the .xlsx format) opens too; one of the binary format
+            // of Excel 97-2003 (BIFF, in a compound file that starts with D0 CF 11 E0) is read by ExcelDataReader.
             string path = Path.GetFullPath(Filename);
-            return Register(new Workbook(application, new XLWorkbook(new MemoryStream(File.ReadAllBytes(path))), path));
+            byte[] bytes = File.ReadAllBytes(path);
+            bool biff = bytes.Length > 3 && bytes[0] == 0xD0 && bytes[1] == 0xCF && bytes[2] == 0x11 && bytes[3] == 0xE0;
+            return Register(new Workbook(application, biff ? ReadBiff(bytes) : new XLWorkbook(new MemoryStream(bytes)), path));
+        }
+
+        /// <summary>A BIFF workbook read by ExcelDataReader: each sheet with its name, each cell's value with its type and number format.</summary>
+        private static XLWorkbook ReadBiff(byte[] bytes)
+        {
+            XLWorkbook book = new XLWorkbook();
+            using (IExcelDataReader reader = ExcelReaderFactory.CreateBinaryReader(new MemoryStream(bytes)))
+                do
+                {
+                    IXLWorksheet sheet = book.Worksheets.Add(reader.Name);
+                    for (int row = 1; reader.Read(); row++)
+                        for (int column = 0; column < reader.FieldCount; column++)
+                        {
+                            object value = reader.GetValue(column);
+                            if (value == null)
+                                continue;
+                            IXLCell cell = sheet.Cell(row, column + 1);
+                            cell.Value = XLCellValue.FromObject(value);
+                            // The built-in formats (below 164) by their number, as an .xlsx file keeps them.
+                            int format = reader.GetNumberFormatIndex(column);
+                            if (format >= 164)
+                                cell.Style.NumberFormat.Format = reader.GetNumberFormatString(column);
+                            else if (format >= 0)
+                                cell.Style.NumberFormat.NumberFormatId = format;
+                        }
+                }
+                while (reader.NextResult());
+            return book;
         }
 
         private Workbook Register(Workbook workbook)

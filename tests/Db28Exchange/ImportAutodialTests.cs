@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
@@ -15,23 +16,18 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
     /// </summary>
     public class ImportAutodialTests
     {
-        private static string Calls(ExchangeFiles files, string name)
-        {
-            return files.Workbook(name,
-                new[] { "Результаты автодозвона за 10.06.2024" },
-                new[] { "PHONE", "SUMM", "DATE_O", "RESULT" },
-                new[] { "+7 914 000-00-01", "25282.74", "10.06.2024 10:15", "Не дозвон" },
-                new[] { "89149999999", "1200.00", "10.06.2024 10:20", "Не дозвон" },
-                new[] { "89140000001", "25282.74", "11.06.2024 09:00", "Успешно" });
-        }
-
         [Fact]
         public void TheCallsAreReadWithTheirAccountsAndTheDebtorsNotReachedAreWritten()
         {
             using (var files = new ExchangeFiles())
             {
-                string calls = Calls(files, "avtodozvon.xls");
-                string wrong = Calls(files, "avtodozvon.xlsx");
+                // The autodialer's report as Excel 97–2003 writes it (BIFF8, made with python3-xlwt): the title, the header,
+                // a phone as text and two as numbers, the sums of the format 0.00, the dates and times as dates:
+                // "+7 914 000-00-01" 25282.74 10.06.2024 10:15 «Не дозвон»; 89149999999 1200 10.06.2024 10:20 «Не дозвон»;
+                // 89140000001 25282.74 11.06.2024 09:00 «Успешно».
+                string calls = files.PathOf("avtodozvon.xls");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Db28Exchange", "avtodozvon.xls"), calls);
+                string wrong = files.Workbook("avtodozvon.xlsx", new[] { "PHONE", "SUMM", "DATE_O", "RESULT" });
                 Exception opening = null;
                 var dialogs = ScreenWorld.Run(world =>
                 {
@@ -53,8 +49,9 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                 {
                     IXLWorksheet sheet = book.Worksheet(1);
                     Assert.Equal(new[] { "PHONE", "SUMM", "DATE_O", "RESULT", "ACCOUNTNUMBER", "FIO" }, Enumerable.Range(1, 6).Select(column => sheet.Cell(1, column).GetString()));
-                    Assert.Equal(new[] { "+7 914 000-00-01", "25282.74", "Не дозвон", "010000100001", "Сидоров Пётр Иванович" },
-                        new[] { 1, 2, 4, 5, 6 }.Select(column => sheet.Cell(2, column).GetString()));
+                    // As the cells are shown in the Russian culture: the sum of the format 0.00, the date of DD.MM.YYYY HH:MM.
+                    Assert.Equal(new[] { "+7 914 000-00-01", "25282,74", "10.06.2024 10:15", "Не дозвон", "010000100001", "Сидоров Пётр Иванович" },
+                        Enumerable.Range(1, 6).Select(column => sheet.Cell(2, column).GetString()));
                     Assert.Equal("", sheet.Cell(3, 1).GetString());
                 }
             }
