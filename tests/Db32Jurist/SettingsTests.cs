@@ -59,26 +59,21 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 // «Новый» on the developer's editor (shown as a developer sees it): the new value, with no subcategory yet, opens
                 // the value editor, which is filled in and saved.
                 ScreenWorld.Find<Panel>(screen, "pnParamEditor").Visible = true;
-                world.Dialogs.AnswerWhenShown(form => form.Name == "EditorForm", editor =>
+                void AddValue(string typeName, string subCategoryId, string title) => world.Dialogs.AnswerWhenShown(form => form.Name == "EditorForm", editor =>
                 {
                     var type = ScreenWorld.Find<ComboBox>(editor, "cbType");
-                    type.SelectedItem = type.Items.Cast<JuristSettingValueType>().Single(item => item.msvt_type == "decimal[10.2]");
+                    type.SelectedItem = type.Items.Cast<JuristSettingValueType>().Single(item => item.msvt_type == typeName);
                     var subCategory = ScreenWorld.Find<ComboBox>(editor, "cbSubCategory");
-                    subCategory.SelectedItem = subCategory.Items.Cast<JuristSettingValueSubCategory>().Single(item => item.mssc_id == "writ_max");
-                    ScreenWorld.Find<TextBox>(editor, "tbTitle").Text = "Наибольшая цена приказа о пенях";
+                    subCategory.SelectedItem = subCategory.Items.Cast<JuristSettingValueSubCategory>().SingleOrDefault(item => item.mssc_id == subCategoryId);
+                    ScreenWorld.Find<TextBox>(editor, "tbTitle").Text = title;
                     ScreenWorld.Click(editor, "btOk");
                 }, () => ScreenWorld.Click(screen, "btNewValue"));
+                AddValue("decimal[10.2]", "writ_max", "Наибольшая цена приказа о пенях");
                 Assert.Equal("decimal[10.2] writ_max", world.Scalar("SELECT msv_type || ' ' || msv_sub_category FROM jurist.module_values_get(1, 'OtherParameters') WHERE msv_title = 'Наибольшая цена приказа о пенях'"));
                 Assert.Equal(new[] { "Запрет изменения приказа", "Мораторий на пени", "Наибольшая цена приказа о пенях" }, values.Items.Cast<ListViewItem>().Select(item => item.Text));
 
                 // «Новый» with a title and no subcategory (the editor asks for a title only then): kept with an empty subcategory.
-                world.Dialogs.AnswerWhenShown(form => form.Name == "EditorForm", editor =>
-                {
-                    var type = ScreenWorld.Find<ComboBox>(editor, "cbType");
-                    type.SelectedItem = type.Items.Cast<JuristSettingValueType>().Single(item => item.msvt_type == "string");
-                    ScreenWorld.Find<TextBox>(editor, "tbTitle").Text = "Проба без подкатегории";
-                    ScreenWorld.Click(editor, "btOk");
-                }, () => ScreenWorld.Click(screen, "btNewValue"));
+                AddValue("string", null, "Проба без подкатегории");
                 Assert.Equal("string ", world.Scalar("SELECT msv_type || ' ' || msv_sub_category FROM jurist.module_values_get(1, 'OtherParameters') WHERE msv_title = 'Проба без подкатегории'"));
                 Assert.Equal("Проба без подкатегории", values.Items.Cast<ListViewItem>().Last().Text);
                 world.Scalar("DELETE FROM jurist.module_setting_values WHERE msv_title IN ('Наибольшая цена приказа о пенях', 'Проба без подкатегории')");
