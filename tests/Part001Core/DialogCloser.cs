@@ -16,20 +16,7 @@ namespace Solvotia.Prometheus.Tests.Part001Core
 
         public DialogCloser()
         {
-            _timer.Tick += (sender, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
-                {
-                    Closed.Add(dialog.Text);
-                    var text = Convert.ToString(dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog));
-                    Texts.Add(text);
-                    Messages.Add(dialog.Text + ": " + text);
-                    if (Answer != DialogResult.None && dialog.Text != "Ошибка")
-                        dialog.DialogResult = Answer;
-                    else
-                        dialog.Close();
-                }
-            };
+            _timer.Tick += (sender, e) => CloseModal();
             _timer.Start();
         }
 
@@ -66,7 +53,7 @@ namespace Solvotia.Prometheus.Tests.Part001Core
                 if (window == null)
                 {
                     if (modal.Count > 0)
-                        typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_timer, new object[] { EventArgs.Empty });
+                        CloseModal();
                     return;
                 }
                 Application.Idle -= idle;
@@ -82,6 +69,24 @@ namespace Solvotia.Prometheus.Tests.Part001Core
             {
                 Application.Idle -= idle;
                 _timer.Start();
+            }
+        }
+
+        /// <summary>
+        /// Closes (or answers) the modal windows open now and notes them.
+        /// </summary>
+        private void CloseModal()
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+            {
+                Closed.Add(dialog.Text);
+                var text = Convert.ToString(dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog));
+                Texts.Add(text);
+                Messages.Add(dialog.Text + ": " + text);
+                if (Answer != DialogResult.None && dialog.Text != "Ошибка")
+                    dialog.DialogResult = Answer;
+                else
+                    dialog.Close();
             }
         }
 
