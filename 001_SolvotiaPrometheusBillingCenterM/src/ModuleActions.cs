@@ -531,10 +531,11 @@ namespace Solvotia.Prometheus.BillingCenterModule
             var eventArg = target as AccountFullNumber;
 
             // The report controller is created here directly rather than through AutoAddWorkItem,
-            // so the account-controller prerequisite added there is not applied on this path.
+            // so the account-controller prerequisite is added explicitly on this path.
             var workItem = WorkItem.WorkItems.Get("ReportWorkItemController");
             if (workItem == null)
             {
+                this.AutoAddWorkItem("AccountWorkItemController");
                 var reportWorkItem = WorkItem.WorkItems.AddNew<ControlledWorkItem<ReportWorkItemController>>("ReportWorkItemController");
                 reportWorkItem.Controller.Run();
                 workItem = reportWorkItem;
@@ -724,10 +725,11 @@ namespace Solvotia.Prometheus.BillingCenterModule
             var eventArg = target as AccountFullNumber;
 
             // Same on-demand creation of the report controller as the charge and payment inquiry,
-            // again without adding the account controller first.
+            // again adding the account controller first.
             var workItem = WorkItem.WorkItems.Get("ReportWorkItemController");
             if (workItem == null)
             {
+                this.AutoAddWorkItem("AccountWorkItemController");
                 var reportWorkItem = WorkItem.WorkItems.AddNew<ControlledWorkItem<ReportWorkItemController>>("ReportWorkItemController");
                 reportWorkItem.Controller.Run();
                 workItem = reportWorkItem;
