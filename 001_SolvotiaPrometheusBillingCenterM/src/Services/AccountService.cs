@@ -1724,7 +1724,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             NpgsqlCommand command = GetStoredProcCommand("apartment_owner_apply");
             // The transaction is opened on the command's connection before it runs. It is
             // committed only when a row comes back and the owner could be combined with person
-            // data. Every other path rolls it back or leaves it uncommitted.
+            // data. Every other path rolls it back.
             NpgsqlTransaction transaction = command.Connection.BeginTransaction(IsolationLevel.Snapshot);
 
             command.Parameters.Add(SqlParameters.AddId(apartmentOwner.own_id));
@@ -1757,6 +1757,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                         // if the caller's document_period or its HeatRegion is null.
                         owner.document_period.HeatRegion = (HeatRegion)apartmentOwner.document_period.HeatRegion.Clone();
                         transaction.Commit();
+                    }
+                    else
+                    {
+                        try
+                        {
+                            transaction.Rollback();
+                        }
+                        catch {}
                     }
                 }
                 else
