@@ -169,11 +169,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             if (indexPmt >= 0)
             {
                 var subStr = Environment.CommandLine.Substring(indexPmt);
-                // Takes everything after the last '=' in the command-line tail starting at
-                // "database=pmt", not a single token. For "app.exe database=pmt_test" this yields
-                // "pmt_test"; if another "key=value" argument follows, its value is returned
-                // instead.
-                sectionValue = subStr.Split('=').Last();
+                // Takes the value of the single "database=pmt..." token, up to the next whitespace.
+                // For "app.exe database=pmt_test" this yields "pmt_test"; arguments that follow it
+                // are ignored.
+                sectionValue = subStr.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)[0].Substring("database=".Length);
             }
 
             return sectionValue;
