@@ -360,6 +360,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             }
 
             PaymentGroup newPaymentGroup = GetPaymentGroup(paymentGroup.Id);
+            if (newPaymentGroup == null) return;
             paymentGroup.Account = newPaymentGroup.Account;
             paymentGroup.Amount = newPaymentGroup.Amount;
             paymentGroup.Date = newPaymentGroup.Date;
@@ -1017,7 +1018,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
         /// <summary>
         /// Books one distributed payment as a transaction group plus its transactions, all in one
-        /// database transaction. Returns the group id, or 0 when the group could not be created.
+        /// database transaction. Returns the group id, or -1 when the payment could not be booked.
         /// </summary>
         public long SavePayment(PaymentDistribution paymentDistribution, long paymentRegisterId, DateTime chargePeriodStartDate, DateTime paymentDate, DateTime paymentDateFact, long onlineClosetTransactionId, string qualitySurveyRating, Dictionary<long, decimal> Transactions = null)
         {
@@ -1067,16 +1068,16 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                 // The debt structure is rebuilt inside the same database transaction, so a
                 // rollback also discards the rebuild.
                 rebuildDebitStructureByAccount(paymentDistribution.AccountId);
-                if("СНВ".Contains(qualitySurveyRating)) AddQualitySurvey(transactionGroupId, qualitySurveyRating);
+                if(!string.IsNullOrEmpty(qualitySurveyRating) && "СНВ".Contains(qualitySurveyRating)) ExecuteNonQuery(GetQualitySurveyCommand(transactionGroupId, qualitySurveyRating));
                 // The commit comes only after every step has succeeded. Any exception rolls all of
-                // them back and leaves transactionGroupId as whatever was assigned before the
-                // failure.
+                // them back and returns -1, so the caller does not take the payment as booked.
                 transaction.Commit();
             }
             catch (Exception ex)
             {
                 transaction.Rollback();
                 ShowError(ex);
+                transactionGroupId = -1;
             }
 
             return transactionGroupId;
@@ -1477,11 +1478,17 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             }
         }
 
-        public void AddQualitySurvey(long transactioGroupId, string qualityRating)
+        private NpgsqlCommand GetQualitySurveyCommand(long transactioGroupId, string qualityRating)
         {
             var command = GetStoredProcCommand("bank.add_quality_survey");
             command.Parameters.Add(new NpgsqlParameter { ParameterName = "_transactiongroupid", NpgsqlDbType = NpgsqlDbType.Bigint, Value = transactioGroupId });
             command.Parameters.Add(new NpgsqlParameter { ParameterName = "_quality_rating", NpgsqlDbType = NpgsqlDbType.Char, Value = qualityRating });
+            return command;
+        }
+
+        public void AddQualitySurvey(long transactioGroupId, string qualityRating)
+        {
+            var command = GetQualitySurveyCommand(transactioGroupId, qualityRating);
             try
             {
                 ExecuteNonQuery(command);
