@@ -84,7 +84,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			// The parameter values come from nested objects, so AccountFullNumber and Counter must
 			// be set before this call.
 			dbCommand.Parameters.Add(SqlParameters.AddAccountId(counterRegistrationImport.AccountFullNumber.AccountId));
-			dbCommand.Parameters.Add(SqlParameters.AddAccountId(counterRegistrationImport.Counter.Id));
+			dbCommand.Parameters.Add(SqlParameters.AddCounterId(counterRegistrationImport.Counter.Id));
 
 			try
 			{
