@@ -258,7 +258,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddDateMonth(filtersGroup.Month));
             command.Parameters.Add(SqlParameters.AddHeatRegionId(filtersGroup.HeatRegion));
             command.Parameters.Add(SqlParameters.AddAddress(filtersGroup.Address));
-            command.Parameters.Add(SqlParameters.AddAddress(filtersGroup.AddressGroup));
+            command.Parameters.Add(SqlParameters.AddAddressGroup(filtersGroup.AddressGroup));
             command.Parameters.Add(SqlParameters.AddPhysicalFilter(filtersGroup.PhysicalFilter));
             command.Parameters.Add(SqlParameters.AddFilterClosed(filtersGroup.AccountStatus));
             command.Parameters.Add(SqlParameters.AddMultiflatFilter(filtersGroup.IsMultiflat));
@@ -292,7 +292,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddDateMonth(filtersGroup.Month));
             command.Parameters.Add(SqlParameters.AddHeatRegionId(filtersGroup.HeatRegion));
             command.Parameters.Add(SqlParameters.AddAddress(filtersGroup.Address));
-            command.Parameters.Add(SqlParameters.AddAddress(filtersGroup.AddressGroup));
+            command.Parameters.Add(SqlParameters.AddAddressGroup(filtersGroup.AddressGroup));
             command.Parameters.Add(SqlParameters.AddPhysicalFilter(filtersGroup.PhysicalFilter));
             command.Parameters.Add(SqlParameters.AddFilterClosed(filtersGroup.AccountStatus));
             command.Parameters.Add(SqlParameters.AddMultiflatFilter(filtersGroup.IsMultiflat));
