@@ -126,6 +126,21 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         }
 
         [Fact]
+        public void ASoleOwnersShareOtherThanAWholeIsRefused()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = world.OpenFrom(AccountEditorTests.OpenFor(world, "AccountEditorOpen", 2), "lblOwners");
+                var owner = ((System.Collections.Generic.List<ApartmentOwner>)ScreenWorld.Find<BrightIdeasSoftware.ObjectListView>(screen, "dlvData").Objects).Single();
+                owner.own_numerator_property = 1;
+                owner.own_denominator_property = 3;
+                owner.is_modify = true;
+                Assert.False((bool)typeof(ApartmentOwnersView).GetMethod("Verified", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null));
+            });
+            Assert.Contains(dialogs.Texts, text => text.Contains("для единственного собственника доля должна быть равна 1"));
+        }
+
+        [Fact]
         public void AServiceIsSwitchedOffForTheAccountsOfAnAddressFromADateAndFoundSwitchedOff()
         {
             const string flat = AccountEditorTests.Mira17 + ",кв. 12";

@@ -728,9 +728,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersV
             if (end != null && end.Count() > 0)
             {
                 if (end.Any(item => item.own_start_date >= System.DateTime.Now)) { error = string.Format("{0}- начало участия в доли собственности указано не верно!", string.IsNullOrEmpty(error) ? string.Empty : string.Format("{0}{1}", error, System.Environment.NewLine)); }
-                // A single open owner must hold the whole unit. The check fails only when both
-                // numerator and denominator differ from 1, so 1/3 and 2/1 both pass.
-                if (end.Count() == 1 && end.ToArray()[0].own_numerator_property != 1 && end.ToArray()[0].own_denominator_property != 1) { error = string.Format("{0}- для единственного собственника доля должна быть равна 1!", string.IsNullOrEmpty(error) ? string.Empty : string.Format("{0}{1}", error, System.Environment.NewLine)); }
+                // A single open owner must hold the whole unit. The check fails unless the share
+                // is 1/1, so 1/3 and 2/1 are both refused.
+                if (end.Count() == 1 && (end.ToArray()[0].own_numerator_property != 1 || end.ToArray()[0].own_denominator_property != 1)) { error = string.Format("{0}- для единственного собственника доля должна быть равна 1!", string.IsNullOrEmpty(error) ? string.Empty : string.Format("{0}{1}", error, System.Environment.NewLine)); }
                 else if (end.Count() > 1) { if (end.Any(item => item.own_numerator_property.Equals(item.own_denominator_property) && item.own_numerator_property != 1)) { error = string.Format("{0}- знаменатели дробной и целой частей права не могут быть идентичны!", string.IsNullOrEmpty(error) ? string.Empty : string.Format("{0}{1}", error, System.Environment.NewLine)); } }
             }
             if (notend != null && notend.Count() > 0)
@@ -765,7 +765,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersV
             //проверка перекрывающихся дат по документам собственности
             if (!error.Contains("- не указан документ!"))
             {
-                var peryodOwners = owners.Where(item => item.document_period.PeriodStartDate != item.document_period.PeriodEndDate);
+                var peryodOwners = owners.Where(item => item.document_period != null && item.document_period.PeriodStartDate != item.document_period.PeriodEndDate);
                 // Overlap needs at least two owners with a non-empty document period. Fewer than
                 // that pass without a presenter call.
                 if (peryodOwners != null && peryodOwners.Count() > 1)
@@ -891,6 +891,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersV
 
         private void lbFormCaption_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) { return; }
             ReleaseCapture();
             // The editor form is two parents up from the caption label. The message is posted to
             // it after mouse capture is released.
