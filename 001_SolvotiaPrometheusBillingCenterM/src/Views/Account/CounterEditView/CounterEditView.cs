@@ -1106,8 +1106,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.CounterEditView
             lvCounterReg.Refresh();
             lvCounterReg.BeginUpdate();
             var counterRegistrations = _presenter.GetCounterService.GetCounterRegistrations(_flatCounter.Id);
-            // With no readings, _counterRegistrationList keeps the previous meter's list; only
-            // ClearForm resets it.
+            // With no readings, _counterRegistrationList stays empty.
+            _counterRegistrationList = new List<CounterRegistration>();
             if (counterRegistrations != null && counterRegistrations.Count() > 0)
             {
                 _counterRegistrationList = counterRegistrations.ToList();
@@ -1286,8 +1286,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.CounterEditView
 
             // _flatCounter is still the source meter here, so the source stays selected, not the
             // new act meter. The refresh also runs after a declined confirmation.
+            var sourceCounter = _flatCounter;
             FillCounterList();
 
+            _flatCounter = sourceCounter;
             _flatCounter.SetSelectedItem(lvCounters);
 
             FillCounterRegistrationsList();
