@@ -252,6 +252,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.CounterGroupEdit
             if (!SaveFlatCounter(false) && newFlatCounter)
             {
                 _presenter.GetCounterService.DeleteFlatCounter(_groupCounter.Id);
+                _groupCounter.Id = new FlatCounter().Id;
                 _existingFlatCounterPeriodEndDate = null;
                 return;
             }
@@ -358,8 +359,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.CounterGroupEdit
             if (_presenter.GetSettingService.GetFlatCounterRegistrationDatePermit() < DateTime.Now)
             {
                 //Если на данный момент добавление в пред. периоды запрещено требуем пересчета
-                _partCounter = (FlatCounter)lvAddress.Items[0].Tag;
-                account = _presenter.GetRegisterService.GetExistsChargeHouse4Account(_partCounter.AccountId);
+                account = _presenter.GetRegisterService.GetExistsChargeHouse4Account(((FlatCounter)lvAddress.Items[0].Tag).AccountId);
                 if (account > 0 && !MessageBoxConstant.ChangeCounterRegistrationConfirm(_counterRegistration.ErorrDatePermit, true))
                 {
                     MessageBoxConstant.AddAbort("показания счетчика", _counterRegistration.ErorrDatePermit);
@@ -389,7 +389,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.CounterGroupEdit
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     //произоводим пересчет
-                    var result = _presenter.GetCalculationService.AddCharge(account, _partCounter.Address, string.Empty, false);
+                    var result = _presenter.GetCalculationService.AddCharge(account, ((FlatCounter)lvAddress.Items[0].Tag).Address, string.Empty, false);
                     if (result != string.Empty)
                     {
                         MessageBoxConstant.ChargeAbort(string.Empty, result);
@@ -991,9 +991,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.CounterGroupEdit
                     continue;
                 }
                 var item = lvGroupCounters.Items.Add(counter.Address);
-                // Find returns null for a service not in the filtered list, so such a counter
-                // would fail here.
-                item.SubItems.Add(_services.Find(s => s.Id == counter.Service.Id).Name);
+                // Find returns null for a service not in the filtered list, so the counter's own
+                // service name is shown then.
+                item.SubItems.Add(_services.Find(s => s.Id == counter.Service.Id)?.Name ?? counter.Service.Name);
                 item.SubItems.Add(counter.Name);
                 item.SubItems.Add(counter.PeriodStartDate.ToShortDateString());
                 item.SubItems.Add(counter.PeriodEndDate.GetShortDateByDispayLimit());
