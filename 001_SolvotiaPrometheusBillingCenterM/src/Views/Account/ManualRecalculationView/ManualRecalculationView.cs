@@ -358,7 +358,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculat
                 // picker format.
                 dtEndDate.Value = new DateTime(_recalculationRegisterDetails.PeriodEndDate.Year, _recalculationRegisterDetails.PeriodEndDate.Month, 1);
                 _recalculationRegisterDetails.RecalculationReason = _recalculationReasons
-                    .Find(r => r.Id == _recalculationRegisterDetails.RecalculationReason.Id);
+                    .Find(r => r.Id == _recalculationRegisterDetails.RecalculationReason.Id)
+                    ?? new RecalculationReason();
                 cbRecalcReason.SelectedItem = _recalculationRegisterDetails.RecalculationReason;
                 tbEventUser.Text = String.Format(tbEventUser.Tag.ToString(), _recalculationRegisterDetails.TransactionRegister.EventUser);
             }
@@ -430,7 +431,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculat
             {
                 // The picker is moved only when the account differs, which avoids reloading an
                 // account that is already selected.
-                if (accountPicker1.AccountFullNumber.FullNumber != _payment.AccountFullNumber.FullNumber)
+                if (accountPicker1.AccountFullNumber == null
+                    || accountPicker1.AccountFullNumber.FullNumber != _payment.AccountFullNumber.FullNumber)
                 {
                     accountPicker1.SetByFullNumberId = _payment.AccountFullNumber.FullNumber;
                 }
@@ -736,6 +738,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculat
                             // with the same amount and service. One entry uses the off-balance
                             // scope and the other uses the realization scope.
                             TransactionRegister _tr = _transactionRegisters.Find(tr => tr.RecalculationMonth == Convert.ToDateTime(_dRow["target_month"]));
+                            if (_tr == null)
+                            {
+                                continue;
+                            }
                             _presenter.GetBankService.AddManualRecalculation(
                                 _tr.Id,
                                 accountPicker1.AccountFullNumber.AccountId,
