@@ -168,6 +168,29 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         }
 
         [Fact]
+        public void ColdWaterIsNotSwitchedOffOnTheLastChargeDayWhateverItsTimeOfDay()
+        {
+            const string flat = "Компания-пример,Приморский край,г. Энск,ул. Мира,д. 21,кв. 2";
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                world.Dialogs.Answer = DialogResult.Yes;
+                var screen = world.Open("AccountWorkItemController", "ServicesTriggerView");
+                ScreenWorld.Find<RadioButton>(screen, "rbAddress").Checked = true;
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = flat;
+                AccountScreensTests.Choose(screen, "cbFilterService", "Холодное водоснабжение");
+                AccountScreensTests.Choose(screen, "cbFilterServiceStatus", "Включена");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtFilterDate").Value = new DateTime(2024, 5, 31, 10, 0, 0);
+                ScreenWorld.Click(screen, "buttonFilter");
+                Assert.Equal(1, ScreenWorld.Find<ListView>(screen, "olAccountServicePeriod").Items.Count);
+                ScreenWorld.Find<ComboBox>(screen, "cbServicesTriggerDocument").SelectedIndex = 0;
+                ScreenWorld.Click(screen, "btnSetNewStatusForService");
+                Assert.Equal("true 2019-01-01 9998-12-01", world.Scalar("SELECT string_agg(isactive || ' ' || periodstartdate || ' ' || periodenddate, ', ' ORDER BY periodstartdate) " +
+                    "FROM public.account_service_periods WHERE accountid = 3102 AND serviceid = 3"));
+            });
+            Assert.Contains(dialogs.Texts, text => text.Contains("Невозможно выключение услуги"));
+        }
+
+        [Fact]
         public void TheManualRecalculationOffersItsScopesAndRebuildsTheAccountsDebtStructure()
         {
             var dialogs = ScreenWorld.Run(world =>

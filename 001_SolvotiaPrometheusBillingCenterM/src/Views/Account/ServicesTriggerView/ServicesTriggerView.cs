@@ -326,7 +326,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesTriggerV
                 // Only a switch-off dated on or before the region's last charge date is checked.
                 // For the three cold-water services with counter filter "All" or "Exist", the
                 // whole operation stops before any row is saved.
-                if (!serviceSetOn && dtFilterDate.Value <= currentHeatRegion.LastChargeDate)
+                if (!serviceSetOn && dtFilterDate.Value.Date <= currentHeatRegion.LastChargeDate)
                 {
                     if (selectedService.Id == Service.ServiceId4ColdWater || selectedService.Id == Service.ServiceId4ColdForHeatWater || selectedService.Id == Service.ServiceId4ColdForHotWaterBoiler)
                     {
@@ -377,6 +377,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesTriggerV
                     // The typed comment is sent, then replaced by the service's return value
                     // below.
                     accountServicePeriod.ChangeComment = tbComment.Text; //без изменения
+                    accountServicePeriod.QuotaType = (QuotaType)cbServiceQuotaType.SelectedItem ?? accountServicePeriod.QuotaType;
                     accountServicePeriod.DocumentPeriod = _documentPeriod;
                     accountServicePeriod.IsActive = true;
 
