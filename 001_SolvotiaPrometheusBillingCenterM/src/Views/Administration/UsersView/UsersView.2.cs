@@ -548,10 +548,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                         // Reset before the second query, so its result alone decides whether users
                         // are added.
                         retval = false;
-                        roles = _presenter.AdminService.GetRoles(out retval, ERoleType.rtUser);
-                        if (retval && roles != null && roles.Count() > 0)
+                        IEnumerable<PrometheusRole> userRoles = _presenter.AdminService.GetRoles(out retval, ERoleType.rtUser);
+                        if (retval && userRoles != null && userRoles.Count() > 0)
                         {
-                            _allRoles.AddRange(roles.ToArray());
+                            _allRoles.AddRange(userRoles.ToArray());
                         }
                     }
                     else
@@ -567,8 +567,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                         // object type depending on the mode.
                         dlvRoles.Objects = users;
                     }
-                    // In role mode this checks the collection from the second query, not the roles
-                    // shown in the list.
+                    // This checks the collection shown in the list.
                     if (roles.Count() > 0)
                     {
                         dlvRoles.SelectedIndex = 0;
