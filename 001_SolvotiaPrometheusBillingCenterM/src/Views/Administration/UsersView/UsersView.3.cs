@@ -389,6 +389,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                             (_curRole.role_type == ERoleType.rtRole) ? _curRole.dlv_name : ((PrometheusUser)_curRole).dlv_name);
                 ViewTitle = lblTitle.Text; 
                 
+                olvViews.ClearObjects();
                  // These returns still pass through finally, which ends the update and resyncs
                  // both detail lists with the now empty relation list.
                  if (_curRole == null)
