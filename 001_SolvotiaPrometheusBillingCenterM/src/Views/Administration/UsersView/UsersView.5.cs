@@ -50,11 +50,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                         int sel = olvGrid.SelectedIndex;
 
                         string allSQLScripts = string.Empty;
-                        // Column mode changes every row in memory first, then sends all their
+                        // Column mode changes a copy of every row first, then sends all their
                         // statements to the server in one call.
                         foreach (OLVListItem item in olvGrid.Items)
                         {
-                            GrantRelation grantRelation = (GrantRelation)item.RowObject;
+                            GrantRelation grantRelation = (GrantRelation)((GrantRelation)item.RowObject).Clone();
 
                             // A non-table row (function) only has the execute right, so NONE or
                             // FY_EXECUTE sets that. A table row with FY_EXECUTE matches no case
@@ -116,7 +116,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
 
                             // The grid is replaced with the returned list only when the list is
                             // not null and the whole script succeeded. Otherwise the rows keep
-                            // their in-memory changes even though they were not applied.
+                            // their previous rights.
                             if (grs1 != null)
                                 if (result)
                                 {
@@ -141,6 +141,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
 
 
                 case ESetGrantMode.Line:
+                    try
+                    {
                     Cursor.Current = Cursors.WaitCursor;
                     (olvGrid as ListView).BeginUpdate();
 
@@ -235,8 +237,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                     // 0 is used for dlvRelations and 1 for any other grid.
                     SetFilter(olvGrid == dlvRelations ? 0 : 1);
 
-                    (olvGrid as ListView).EndUpdate();
-                    Cursor.Current = Cursors.Default;
+                    }
+                    finally
+                    {
+                        (olvGrid as ListView).EndUpdate();
+                        Cursor.Current = Cursors.Default;
+                    }
                     break;
             }
         }
