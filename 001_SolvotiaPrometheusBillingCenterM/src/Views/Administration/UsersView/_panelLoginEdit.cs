@@ -536,7 +536,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                 if(!blOk) {
                     return;
                 }
-                // Login must already be set here. The picked account turns it into a new login.
+                // Without a loaded login, one is created for the picked account. The picked account turns it into a new login.
+                if(_login == null) {
+                    _login = new PrometheusUser(accName);
+                }
                 Login.is_new = true;
                 Login.user_name = accName;
                 Login.role_description = desc;
