@@ -429,7 +429,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                 // пробежим по списку полученных drols
                 foreach (PrometheusRole prRol in lResult)
                 {
-                    var wasChoose = false;
+                    var wasChoose = prRol.role_name == _role.role_name || prRol.role_name == "public";
                     // Each role already listed is compared in turn, and the check stops at the
                     // first match.
                     foreach (PrometheusRole role in olvRoles.Items)
