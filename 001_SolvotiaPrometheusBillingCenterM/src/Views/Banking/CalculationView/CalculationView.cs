@@ -131,8 +131,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.CalculationView
         {
             _selectedChargeRegister = chargeRegister;
            
-            // A register with Id 0 or below is treated as not found. The field is still replaced,
-            // but the displayed details and button states are left as they were.
+            // A register with Id 0 or below is treated as not found. The field is still replaced
+            // and the displayed details are left as they were, but the action buttons are disabled.
             if (_selectedChargeRegister.Id > 0)
             {
                 FillChargeRegisterDetail();   
@@ -140,6 +140,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.CalculationView
             else
             {
                 Informant.ShowWarning("Реестр не найден");
+                StateRegisterChargeEdit(false);
             }
         }
 
