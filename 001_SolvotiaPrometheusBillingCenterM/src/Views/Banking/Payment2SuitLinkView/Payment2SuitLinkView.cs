@@ -480,7 +480,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.Payment2SuitLink
             if ((dlvPayments.Items.Count > 0) && (_transaction != null))
             {
                 var os = (List<JB.DebPayment>) dlvPayments.Objects;
-                var ii = os.IndexOf(_transaction);
+                var item = dlvPayments.ModelToItem(_transaction);
+                var ii = (item != null) ? item.Index : -1;
                 if (ii >= 0)
                 {
                     dlvPayments.Select();
