@@ -62,6 +62,19 @@ namespace Solvotia.Prometheus.Tests.Db27Bank
         }
 
         [Fact]
+        public void APaymentDatedOnTheLastChargeDayIsRefusedWhateverItsTimeOfDay()
+        {
+            var closed = BankScreens.Run(root =>
+            {
+                BankScreens.Handle(OpenJournal(root), "buttonNew_Click");
+                var editor = Assert.IsType<PaymentRegisterView>(root.Workspaces["ContentWorkspace"].ActiveSmartPart);
+                BankScreens.Set(editor, "dtPaymentDate", new DateTime(2024, 5, 31, 10, 0, 0));
+                BankScreens.Handle(editor, "ValidatePaymentSave");
+            });
+            Assert.Contains(closed, text => text.EndsWith("Дата оплаты должна быть больше даты последнего начисления (" + new DateTime(2024, 5, 31).ToShortDateString() + ")"));
+        }
+
+        [Fact]
         public void ARegisterIsOpenedInTheEditorPaidIntoSentToTheGatewayAndDeletedFromTheJournal()
         {
             var closed = BankScreens.Run(root =>

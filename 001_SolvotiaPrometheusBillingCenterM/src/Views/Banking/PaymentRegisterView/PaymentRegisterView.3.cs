@@ -146,8 +146,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
             }
 
             DateTime lastChargeDate = _presenter.GetSettingService.GetLastChargeDate;
-            // This compares the full date and time value, not the date part alone.
-            if (dtPaymentDate.Value <= lastChargeDate)
+            // This compares the date part alone, not the time of day.
+            if (dtPaymentDate.Value.Date <= lastChargeDate)
             {
                 MessageBoxConstant.AddAbort("оплаты", @"Дата оплаты должна быть больше даты последнего начисления (" + lastChargeDate.ToShortDateString() + ")");
                 return false;
