@@ -231,9 +231,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationByF
                     lvs.Tag = address;
                 }
 
-                // This throws if the act's company is not in the loaded list, for example when it
-                // belongs to another heat region or is an insider type.
-                cbRootCompanyAll.SelectedItem = _rootCompanys.Find(r => r.CompanyObjectId == _recalculationAct.CompanyObjectId).FullNameForControl;
+                // No company is selected if the act's company is not in the loaded list, for
+                // example when it belongs to another heat region or is an insider type.
+                var rootCompany = _rootCompanys.Find(r => r.CompanyObjectId == _recalculationAct.CompanyObjectId);
+                cbRootCompanyAll.SelectedItem = rootCompany != null ? rootCompany.FullNameForControl : null;
             }
             StateSetEditMode();
         }
@@ -294,19 +295,19 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationByF
             if (cbService.SelectedItem != null)
             {
                 var service = (Service)cbService.SelectedItem;
-                // The cast is unchecked, and the check below reads quotaType.Id. A null selection
-                // makes this block throw rather than report a message.
+                // The cast is unchecked. A null selection is treated as a quota type that is not
+                // allowed and reported with a message.
                 var quotaType = (QuotaType)cbFilterQuotaType.SelectedItem;
 
                 // The flag is inverted here: true means the quota type is acceptable. The two
                 // heat-of-water services accept the counter quota type outright. Otherwise the
                 // type must appear in the service's allowed list or be the union-without-counter
                 // entry. The error is added only when the flag stays false.
-                bool hasError = ( service.Id == Service.ServiceId2HeatOfWater || service.Id == Service.ServiceId52HeatOfWater) && quotaType.Id == QuotaType.GetCounterQuotaType().Id;
+                bool hasError = quotaType != null && ( service.Id == Service.ServiceId2HeatOfWater || service.Id == Service.ServiceId52HeatOfWater) && quotaType.Id == QuotaType.GetCounterQuotaType().Id;
                 var allowedQuotaTypes = _presenter.GetQuotaService.GetQuotaTypesToService(service);
                 foreach (var allowedQuotaType in allowedQuotaTypes)
                 {
-                    if (allowedQuotaType.Id == quotaType.Id || quotaType.Id == QuotaType.GetUnionWithoutCounterQuotaType().Id)
+                    if (quotaType != null && (allowedQuotaType.Id == quotaType.Id || quotaType.Id == QuotaType.GetUnionWithoutCounterQuotaType().Id))
                     {
                         hasError = true;
                         break;
@@ -368,9 +369,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationByF
                 // wins.
                 var companyObject = _rootCompanys.Find(r => r.FullNameForControl == cbRootCompanyAll.SelectedItem.ToString());
                 int result;
-                // This parse only validates the number. Commas are turned into dots, and
-                // AllowDecimalPoint lets a text such as "12.0" through. The value actually stored
-                // comes from Convert.ToInt32 below, which uses the current culture.
+                // This parse validates the number and gives the value that is stored. Commas are
+                // turned into dots, and AllowDecimalPoint lets a text such as "12.0" through.
                 if (!Int32.TryParse(tbActNumber.Text.Replace(',', '.'), NumberStyles.AllowDecimalPoint, new NumberFormatInfo { CurrencyDecimalSeparator = "." }, out result))
                 {
                     Informant.ShowWarning("Номер акта имеет неверный формат или выходит за рамки допустимого диапазона");
@@ -384,7 +384,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationByF
                 _recalculationAct.RegisterDate = dtRegisterDate.Value;
                 _recalculationAct.PeriodStartDate = dtFactorDateStart.Value;
                 _recalculationAct.PeriodEndDate = dtFactorDateEnd.Value;
-                _recalculationAct.Number = Convert.ToInt32(tbActNumber.Text);
+                _recalculationAct.Number = result;
                 _recalculationAct.Service = (Service)cbService.SelectedItem;
                 _recalculationAct.RecalculationFactor = tbRecalculationFactor.Value;
                 _recalculationAct.HeatRegion = _presenter.GetSettingService.GetHeatRegion();
