@@ -93,17 +93,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationByF
             cbRecalculationReason.Items.Add(RecalculationReason.GetUnionRecalculationReason());
 
             //Добавляем все нормальные записи
-            foreach (RecalculationReason re in _presenter.GetRegisterService.GetRecalculationReasons())
-            {
-                // Only reasons marked for factor recalculation are offered.
-                if (re.IsForFactor)
-                    cbRecalculationReason.Items.Add(re);
-            }
-
             _recalculationReasons = _presenter.GetRegisterService.GetRecalculationReasons();
 
             foreach (RecalculationReason re in _recalculationReasons)
             {
+                // Only reasons marked for factor recalculation are offered.
                 if (re.IsForFactor)
                 {
                     cbRecalculationReason.Items.Add(re);
