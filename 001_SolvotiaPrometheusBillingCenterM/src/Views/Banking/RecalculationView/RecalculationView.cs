@@ -216,9 +216,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationVie
         /// </summary>
         private bool ValidateMonthFilterSelect()
         {
-            // The limit comes from the heat region of the account picker even in address-group
-            // mode, where the picker is disabled.
-            DateTime lastChargeMonth = _presenter.GetSettingService.GetLastChargeDateByHeatRegion(accountPicker1.CurrentHeatRegion);
+            // The limit comes from the heat region of the account picker in address mode and from
+            // that of the address group panel in address-group mode.
+            DateTime lastChargeMonth = _presenter.GetSettingService.GetLastChargeDateByHeatRegion(rbAddress.Checked ? accountPicker1.CurrentHeatRegion : addressGroupPanel1.CurrentHeatRegion);
             // Only months after the last charge date may be recalculated or deleted, keeping
             // already charged periods unchanged.
             if (dtMonth.Value.Date <= lastChargeMonth)
