@@ -562,7 +562,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
 
         private void btRemGroup_Click(object sender, EventArgs e)
         {
-            olvNewGroups.Items.Remove(olvNewGroups.SelectedItem);
+            List<ReturnPaymentItem> objects = new List<ReturnPaymentItem>();
+            objects.AddRange(((List<ReturnPaymentItem>)olvNewGroups.Objects).ToArray());
+            objects.Remove((ReturnPaymentItem)olvNewGroups.SelectedItem.RowObject);
+            olvNewGroups.BeginUpdate();
+            olvNewGroups.ClearObjects();
+            olvNewGroups.Objects = objects;
+            olvNewGroups.EndUpdate();
             SetOlvNewGroupsButtonsEnabled();
         }
 
