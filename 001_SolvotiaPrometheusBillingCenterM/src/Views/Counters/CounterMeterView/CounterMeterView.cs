@@ -366,7 +366,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterVie
                 decimal.TryParse(item.SubItems[4].Text.Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, new System.Globalization.NumberFormatInfo { CurrencyDecimalSeparator = "." }
                     , out currentValue
                     );
-                decimal.TryParse(item.SubItems[6].Text.Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, new System.Globalization.NumberFormatInfo { CurrencyDecimalSeparator = "." }
+                decimal.TryParse(item.SubItems[6].Text.Replace(" ", "").Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, new System.Globalization.NumberFormatInfo { CurrencyDecimalSeparator = "." }
                     , out newValue
                     );
                 decimal.TryParse(item.SubItems[8].Text.Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, new System.Globalization.NumberFormatInfo { CurrencyDecimalSeparator = "." }
@@ -708,6 +708,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterVie
 
                             // запоминание позиции
                             int lastIndex = lvCountersIpu.SelectedItems[0].Index;
+                            lvCountersIpu.SelectedItems[0].SubItems[0].Tag = "-1";
                             lvCountersIpu.SelectedItems[0].SubItems[7].Text = "";
                             lvCountersIpu.SelectedItems[0].SubItems[8].Text = "";
                             lvCountersIpu.SelectedItems[0].SubItems[9].Text = "";
@@ -984,7 +985,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterVie
                     , out currentValue
                     );
 
-                decimal.TryParse(item.SubItems[8].Text.Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, new System.Globalization.NumberFormatInfo { CurrencyDecimalSeparator = "." }
+                decimal.TryParse(item.SubItems[8].Text.Replace(" ", "").Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, new System.Globalization.NumberFormatInfo { CurrencyDecimalSeparator = "." }
                     , out newValue
                     );
 
@@ -1174,7 +1175,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Counters.CounterMeterVie
                 var item = lvCountersOdpu.SelectedItems[0];
                 decimal itemValue = 0;
 
-                decimal.TryParse(item.SubItems[14].Text.Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, new System.Globalization.NumberFormatInfo { CurrencyDecimalSeparator = "." }, out itemValue);
+                decimal.TryParse(item.SubItems[11].Text.Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, new System.Globalization.NumberFormatInfo { CurrencyDecimalSeparator = "." }, out itemValue);
 
                 numHouseCounterSquareGeneralValue.Value = itemValue;
                 numHouseCounterValue.Value = nudValueNewOdpu.Value;
