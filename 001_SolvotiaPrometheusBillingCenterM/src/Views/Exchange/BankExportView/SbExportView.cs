@@ -296,9 +296,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.BankExportView
 
                 List<ServiceGroupBankRequisites> list = _presenter.GetBankService.GetListServiceGroupBankRequisites(_bank, heatRegion);
 
-                // Appends a "yyyy-MM" subfolder once; the Contains check stops a repeat export
-                // from nesting it again. Example: "C:\Exp\" with March 2024 becomes
-                // "C:\Exp\2024-03\". The field keeps the suffix until the folder text changes.
+                // Appends a "yyyy-MM" subfolder to the folder box path once per export; starting
+                // from that path stops a repeat export from nesting it again. Example: "C:\Exp\"
+                // with March 2024 becomes "C:\Exp\2024-03\".
+                _exportDirectory = (tbFolderPath.Text + "\\").Replace("\\\\", "\\");
                 if (!_exportDirectory.Contains(@"\" + date.ToString("yyyy-MM") + @"\"))
                     _exportDirectory = _exportDirectory + date.ToString("yyyy-MM") + @"\";
 
