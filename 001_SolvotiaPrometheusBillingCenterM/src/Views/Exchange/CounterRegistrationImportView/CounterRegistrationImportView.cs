@@ -1054,7 +1054,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CounterRegistra
                 {
                     _counterRegistrationImport.AccountFullNumber = accountPicker.AccountFullNumber;
                     _counterRegistrationImport.Counter = (FlatCounter)lvCounterToLink.SelectedItems[0].Tag;
-                    lvImportCounterRegistration.SelectedItems[0].BackColor = _colorRightRelationship;
+                    _importCounterRegMonthFirstDay = new DateTime(_counterRegistrationImport.ImportDate.Year, _counterRegistrationImport.ImportDate.Month, 1);
+                    var counterLastRegistratin = GetCounterLastRegistrationBeforeImport(_counterRegistrationImport, _counterRegistrationImport.Counter);
+                    lvImportCounterRegistration.SelectedItems[0].BackColor = counterLastRegistratin == null || counterLastRegistratin.Value <= _counterRegistrationImport.ImportValue ? _colorRightRelationship : _colorWrongRelationship;
                     ResetImportInfoColumnsText();
                     FillCounterRegistrationFiles();
                     FillCounterToLinkListView();
