@@ -148,9 +148,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CountersRegiste
 				return;
 			}
 
-			// A trailing backslash is appended and doubled backslashes are collapsed, e.g.
-			// "C:\Out" and "C:\Out\" both become "C:\Out\".
-			_exportDirectory = (openFileDialog.SelectedPath + @"\").Replace(@"\\", @"\");
+			// A trailing backslash is appended and doubled backslashes are collapsed, except a
+			// leading network prefix, e.g. "C:\Out" and "C:\Out\" both become "C:\Out\".
+			_exportDirectory = (openFileDialog.SelectedPath.StartsWith(@"\\") ? @"\" : "") + (openFileDialog.SelectedPath + @"\").Replace(@"\\", @"\");
 
 			tbFolderPath.Text = _exportDirectory;
 		}
@@ -171,7 +171,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CountersRegiste
 		{
 			// Keeps _exportDirectory in step with manual edits. Setting the text box
 			// programmatically also passes through here.
-			_exportDirectory = (tbFolderPath.Text + "\\").Replace("\\\\", "\\");
+			_exportDirectory = (tbFolderPath.Text.StartsWith("\\\\") ? "\\" : "") + (tbFolderPath.Text + "\\").Replace("\\\\", "\\");
 		}
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CountersRegiste
             var result = string.Empty;
             var filePath = string.Empty;
             // The bank export uses UTF-8, and the Gorod export uses code page 1251.
-            var enc = cbGroupType.SelectedText == ExportToBank ? System.Text.Encoding.UTF8 : System.Text.Encoding.GetEncoding(1251);
+            var enc = (cbGroupType.SelectedItem as string) == ExportToBank ? System.Text.Encoding.UTF8 : System.Text.Encoding.GetEncoding(1251);
 
             try
             {
