@@ -640,6 +640,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.Exchange1CView
                         olCompanyObject.SelectedItem.SubItems[8].Text = coList.Length > 0 ? coList.Substring(1) : "";
                         olCompanyObject.EnsureVisible(olCompanyObject.SelectedItem.Index);
                     }
+                    else
+                    {
+                        MessageBoxConstant.AddAbort("привязка котельной", result);
+                        Cursor.Current = Cursors.Default;
+                        return;
+                    }
                     // Only the "Привязать" button moves on to the next row. Saving after a removal
                     // from the list keeps the current row selected.
                     if (((Control)sender).Name == btnCompanyObjectLinkAdd.Name)
