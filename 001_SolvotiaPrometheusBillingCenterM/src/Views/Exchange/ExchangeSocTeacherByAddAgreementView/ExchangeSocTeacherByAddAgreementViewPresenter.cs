@@ -111,13 +111,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocTeac
                     case ".DBF":
                         dt = Solvotia.Prometheus.Infrastructure.Library.Utility.ParseDBF.ReadDBF(file.FullName, Encoding.GetEncoding(866));
                         break;
-                    // An unknown extension leaves dt empty, so the month check and loading still
-                    // run afterwards. LoadNewData on an empty table passes validation and inserts
-                    // nothing after deleting the month.
+                    // An unknown extension shows a warning and stops the import before the month
+                    // check and loading.
                     default:
                         {
                             Informant.ShowWarning("Ошибка. Неизвестное расширение файла. Обратитесь к системному администратору", ButtonsSet.OK);
-                            break;
+                            return;
                         }
                 }
                 bool canContinue = true;
@@ -301,12 +300,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocTeac
 
                     if (noncontainableColumnIndexes.Length > 0)
                     {
-                        // Removes every index from the last collected to the first, including any
-                        // non-empty service lying between them, and going backwards keeps the
-                        // lower indexes valid while columns are removed.
-                        for (var columnIndex = noncontainableColumnIndexes[noncontainableColumnIndexes.Length-1]; columnIndex >= noncontainableColumnIndexes[0]; columnIndex--)
+                        // Removes only the collected indexes, from the last collected to the first,
+                        // and going backwards keeps the lower indexes valid while columns are removed.
+                        for (var i = noncontainableColumnIndexes.Length - 1; i >= 0; i--)
                         {
-                            dt.Columns.RemoveAt(columnIndex);
+                            dt.Columns.RemoveAt(noncontainableColumnIndexes[i]);
                         }
                     }
                 }
