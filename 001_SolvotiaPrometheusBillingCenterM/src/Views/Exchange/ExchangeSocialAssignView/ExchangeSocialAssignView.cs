@@ -224,7 +224,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialA
                     msg = "Не удается получить дату назначеных соцвыплат: из названия файла.";
                 }
 
-                if (_fileDate <= _presenter.GetSettingService.GetLastChargeDate)
+                if (string.IsNullOrEmpty(msg) && _fileDate <= _presenter.GetSettingService.GetLastChargeDate)
                 {
                     Informant.ShowWarning("Дата назначеных соцвыплат должна быть больше даты последнего начисления");
                     return;
@@ -831,6 +831,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialA
                             // One row with a type 4 direction stops the whole import. Rows before
                             // it have already been passed to InsertObtainSubsidyCharge.
                             Informant.ShowCancel("При обработке был обнаружен тип направления \"Игнорируемые\". Обработка остановлена");
+                            lvLoadedNSocPayment.EndUpdate();
                             return false;
                         }
                         // формирование строки
@@ -950,6 +951,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialA
             }
             catch (Exception ex)
             {
+                lvLoadedNSocPayment.EndUpdate();
                 Informant.ShowError(ex);
             }
             if (!valid) Informant.ShowCancel("Ошибка! В исходном файле нарушена целостность данных.");
