@@ -55,5 +55,28 @@ namespace Solvotia.Prometheus.Tests.Db28Exchange
                 Assert.DoesNotContain("Ошибка", dialogs.Closed);
             }
         }
+
+        [Fact]
+        public void ARowLinkedAutomaticallyByItsImportedNumberAndNameIsBookedOnItsAccount()
+        {
+            using (var files = new ExchangeFiles())
+            {
+                string file = files.Dbf("SZP036062024.DBF", Columns, new object[] { "17003", "Кузнецов", "Олег", "Сергеевич", 300m, 0m, 300m });
+                ScreenWorld.Run(world =>
+                {
+                    Control screen = world.OpenFrom(world.Open("ExchangeWorkItemController", "ExchangeView"), "labelExchangeSocialPayment");
+                    ExchangeFiles.Choose(world, file, () => ScreenWorld.Click(screen, "btnLoadNSocPaymentFile"));
+                    ScreenWorld.Click(screen, "btnAutoRelation");
+                    Assert.Equal("2", ScreenWorld.Find<ListView>(screen, "lvPPayments").Items[0].SubItems[5].Text);
+                    ScreenWorld.Click(screen, "btnNextError");
+                    ScreenWorld.Click(screen, "btnSavePayments");
+
+                    object register = world.Scalar("SELECT transactionregisterid FROM registers.transaction_registers WHERE note = 'SZP036062024.DBF'");
+                    Assert.Equal("2:300.00", world.Scalar("SELECT string_agg(accountid || ':' || amount, ';') FROM bank.transactions WHERE transactionregisterid = @p0 AND transactiontypeid = 3", register));
+                    world.Scalar("DELETE FROM registers.transaction_registers WHERE transactionregisterid = @p0", register);
+                    world.Scalar("DELETE FROM bank.obtain_subsidy_payments WHERE filename = 'SZP036062024.DBF'");
+                });
+            }
+        }
     }
 }

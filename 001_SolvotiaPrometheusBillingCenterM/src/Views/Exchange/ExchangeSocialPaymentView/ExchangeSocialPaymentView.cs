@@ -154,12 +154,15 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialP
           fileError = "Неверное имя файла.";
         }
 
-        int importYear;
+        int importYear = 0;
         // The name must end in MMYYYY plus a four-character extension, e.g. "SZP035012008.DBF"
         // gives month 01 and year 2008. A failed parse leaves 0 and thus DateTime.MinValue.
-        int.TryParse(fileinfo.Name.Substring(fileinfo.Name.Length - 8, 4), out importYear);
-        int importMonth;
-        int.TryParse(fileinfo.Name.Substring(fileinfo.Name.Length - 10, 2), out importMonth);
+        int importMonth = 0;
+        if (fileinfo.Name.Length >= 10)
+        {
+          int.TryParse(fileinfo.Name.Substring(fileinfo.Name.Length - 8, 4), out importYear);
+          int.TryParse(fileinfo.Name.Substring(fileinfo.Name.Length - 10, 2), out importMonth);
+        }
         _fileDate = importYear > 2000 && importMonth > 0 && importMonth <= 12 ? new DateTime(importYear, importMonth, 1) : DateTime.MinValue;
         if (_fileDate < Infrastructure.Interface.Constants.Base.DatePeriodMin || _fileDate > Infrastructure.Interface.Constants.Base.DatePeriodMax)
         {
@@ -168,8 +171,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialP
         }        
 
         // A month no later than the last charge date stops the load before any row is read. A
-        // MinValue date from a bad name also stops here, ahead of the name warning below.
-        if (_fileDate <= _presenter.GetSettingService.GetLastChargeDate)
+        // bad name is left to the name warning below.
+        if (string.IsNullOrEmpty(fileError) && _fileDate <= _presenter.GetSettingService.GetLastChargeDate)
         {
           Informant.ShowWarning("Дата назначеных соцвыплат должна быть больше даты последнего начисления",
                                 "Внимание!");
@@ -423,7 +426,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialP
           if (accountNumber.AccountId > 0)
           {
             count++;
-            item.SubItems[_accountIndex].Text = accountNumber.ToString();
+            item.SubItems[_accountIndex].Text = accountNumber.AccountId.ToString();
             item.BackColor = Color.White;
             item.Tag = accountNumber;
             // The database link is updated as each row is linked, so it persists even if saving is
