@@ -502,19 +502,24 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialS
             DisplayStatusRows();
         }
         /// <summary>
-        /// Requires a selected row and an account id above 0. The row is recolored before the
-        /// update result is known.
+        /// Requires a selected row and an account id above 0. The row is recolored only after the
+        /// service reports success.
         /// </summary>
         private void btnSubsidy2AccountLink_Click(object sender, EventArgs e)
         {
             if (lvSubsidy.SelectedItems.Count > 0 && accountPicker1.AccountFullNumber.AccountId > 0)
             {
-                lvSubsidy.SelectedItems[0].SubItems[ColumnIndex4AccountId].Text = accountPicker1.AccountFullNumber.AccountId.ToString();
-                lvSubsidy.SelectedItems[0].BackColor = ColorRelationship;
-
                 _subsidy.AccountFullNumber = accountPicker1.AccountFullNumber;
                 
-                _presenter.GetBankService.UpdateSubsidy(_subsidy);
+                string status = _presenter.GetBankService.UpdateSubsidy(_subsidy);
+                if (status != string.Empty)
+                {
+                    MessageBoxConstant.AddAbort("привязки лицевого", status);
+                    return;
+                }
+
+                lvSubsidy.SelectedItems[0].SubItems[ColumnIndex4AccountId].Text = accountPicker1.AccountFullNumber.AccountId.ToString();
+                lvSubsidy.SelectedItems[0].BackColor = ColorRelationship;
                 DisplayStatusRows();
                 
                 btnSubsidy2AccountNext.Focus();
@@ -627,6 +632,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialS
             //SZS035052015.DBF
 
             FileInfo fileInfo = new FileInfo(fileName);
+            bool listUpdating = false;
             try
             {
                 // Needs the table left in _dt by CompareImportServices.
@@ -647,6 +653,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialS
                 DisplayStatusRows();
 
                 lvSubsidy.BeginUpdate();
+                listUpdating = true;
 
                 _subsidies = new List<Subsidy>();
 
@@ -665,6 +672,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocialS
             }
             catch (Exception exception)
             {
+                if (listUpdating) lvSubsidy.EndUpdate();
                 MessageBoxConstant.ImportFileAbort(string.Format(@"Произошла ошибка обработки: ""{0}""", exception.Message));
                 return false;
             }
