@@ -89,6 +89,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAutodialV
         public override object Clone()
         {
             var result = new AutodialObject();
+            result.Phone = Phone;
+            result.Debit = Debit;
+            result.DebitString = DebitString;
+            result.DateOfCallText = DateOfCallText;
+            result.DateOfCall = DateOfCall;
+            result.RezultOfCall = RezultOfCall;
+            result.FlatLodger = FlatLodger;
             return result;
         }
 
@@ -127,10 +134,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAutodialV
         public static bool operator ==(AutodialObject obj1, AutodialObject obj2)
         {
             // The casts to object avoid calling this operator recursively. A null on either side
-            // gives false, even when both are null, so != on two nulls returns true.
+            // gives false, unless both are null, in which case they are equal.
             if ((object) obj1 == null || (object)obj2 == null )
             {
-                return false;
+                return (object)obj1 == (object)obj2;
             }
             // Records are equal by their imported text fields only. Debit, DateOfCall and
             // FlatLodger are ignored. The strings are compared exactly, without trimming.
