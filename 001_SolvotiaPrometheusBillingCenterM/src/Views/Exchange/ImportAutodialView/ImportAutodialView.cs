@@ -120,6 +120,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAutodialV
                 var excelSheet = (Excel.Worksheet)excelWorkBook.Sheets[1];
 
                 int rowCount = 1;
+                bool headerFound = false;
                 // Finds the header row whose first four cells read PHONE, SUMM, DATE_O and RESULT;
                 // the search stops one row short of the used range.
                 for (; rowCount < excelSheet.UsedRange.Rows.Count; rowCount++)
@@ -134,13 +135,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAutodialV
                         // Step past the header so data starts on the next row; if no header is
                         // found, rowCount ends at the used-range row count.
                         rowCount++;
+                        headerFound = true;
                         break;
                     }
                 }
 
                 // Aborts when no data rows follow the header, e.g. a header on the last used row,
                 // or no header at all.
-                if (excelSheet.UsedRange.Rows.Count <= rowCount)
+                if (!headerFound || excelSheet.UsedRange.Rows.Count < rowCount)
                 {
                     MessageBoxConstant.ImportFileAbort("Нет строк для импорта");
                     return;
