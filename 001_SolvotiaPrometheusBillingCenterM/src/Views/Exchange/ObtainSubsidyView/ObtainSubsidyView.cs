@@ -251,7 +251,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
                     tbSubsidyLchet.Text = lvErrorRows.SelectedItems[0].SubItems[2].Text;
                     tbSubsidyFio.Text = lvErrorRows.SelectedItems[0].SubItems[3].Text;
                     tbSubsidyAddress.Text = lvErrorRows.SelectedItems[0].SubItems[4].Text;
-                    long accountId = Convert.ToInt64(lvErrorRows.SelectedItems[0].SubItems[5].Text);
+                    long accountId;
+                    long.TryParse(lvErrorRows.SelectedItems[0].SubItems[5].Text, out accountId);
                     // Auto-show is turned off while the picker is set in code, then turned back
                     // on.
                     accountPicker1.IsAccountListAutoShow = false;
@@ -1248,9 +1249,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
                 using (Stream ms = SubsidyUtility.ConvertDataTableToDbf(_dt, _spareColumnCount))
                 {
                     ms.Position = 0;
-                    // File.OpenWrite opens an existing file without truncating it. Only the bytes
-                    // written here are replaced, and the file is named after the imported one.
-                    using (Stream fsOut = File.OpenWrite(string.Format("{0}\\{1}", exportPath, Path.GetFileName(_exportFileNameFull))))
+                    // File.Create replaces any existing file with the same name, and the file is
+                    // named after the imported one.
+                    using (Stream fsOut = File.Create(string.Format("{0}\\{1}", exportPath, Path.GetFileName(_exportFileNameFull))))
                     {
                         SubsidyUtility.CopyStream(ms, fsOut);
                     }   
@@ -1460,6 +1461,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
                 if (!dateIntenvalDate.HasValue)
                 {
                     dtpFinedDate.Value = Base.DatePeriodMin;
+                    _isAllServiceValid = false;
                     Informant.ShowCancel("Ошибка в файле", "Не удается получить дату (месяц.год) субсидии.");
                     return;
                 }
