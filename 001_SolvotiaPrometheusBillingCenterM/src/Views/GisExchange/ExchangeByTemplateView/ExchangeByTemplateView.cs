@@ -191,7 +191,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                     // Process.Start on a file path opens it with the program Windows associates
                     // with .xlsx. That program runs as a separate process from the Excel instance
                     // used for filling.
-                    Process.Start(newFileName);
+                    if (File.Exists(newFileName))
+                        Process.Start(newFileName);
                 }
 
             }
@@ -292,8 +293,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                 // The target range runs from row startRowIndex to Count + startRowIndex - 1 and
                 // from column 1 to columnCount, the same shape as rowData. For example, 10
                 // accounts give rows 3 to 12, columns A to V.
-                excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
-                excelCell.Value2 = rowData;
+                if (gisAccountCharges.Count > 0)
+                {
+                    excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
+                    excelCell.Value2 = rowData;
+                }
 
                 xArWs = xArWss[2] as Worksheet;
                 startRowIndex = 3;
@@ -317,8 +321,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
 
 
 
-                excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
-                excelCell.Value2 = rowData;
+                if (gisAccountCharges.Count > 0)
+                {
+                    excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
+                    excelCell.Value2 = rowData;
+                }
 
                 xArWs = xArWss[3] as Worksheet;
 
@@ -335,8 +342,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                     zeroRowLine++;
                 }
 
-                excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
-                excelCell.Value2 = rowData;
+                if (gisAccountCharges.Count > 0)
+                {
+                    excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
+                    excelCell.Value2 = rowData;
+                }
 
                 // The workbook was opened from newFileName, so this saves it back to the same
                 // path. ActiveWorkbook is xArWb because it is the only workbook in this new
@@ -455,8 +465,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                     zeroRowLine++;
                 }
 
-                excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
-                excelCell.Value2 = rowData;
+                if (gisAccountCharges.Count > 0)
+                {
+                    excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
+                    excelCell.Value2 = rowData;
+                }
 
 
 
@@ -483,8 +496,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                     zeroRowLine++;
                 }
 
-                excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
-                excelCell.Value2 = rowData;
+                if (gisAccountCharges.Count > 0)
+                {
+                    excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCharges.Count + startRowIndex - 1, columnCount]];
+                    excelCell.Value2 = rowData;
+                }
 
 
 
@@ -530,8 +546,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                 // closing all happen only inside this branch.
                 if (xArWs != null)
                 {
-                    excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountChargeServices.Count + startRowIndex - 1, columnCount]];
-                    excelCell.Value2 = rowData;
+                    if (gisAccountChargeServices.Count > 0)
+                    {
+                        excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountChargeServices.Count + startRowIndex - 1, columnCount]];
+                        excelCell.Value2 = rowData;
+                    }
                     xArApp.ActiveWorkbook.SaveAs(newFileName);
 
 
@@ -666,8 +685,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                     zeroRowLine++;
                 }
 
-                excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCounters.Count + startRowIndex - 1, columnCount]];
-                excelCell.Value2 = rowData;
+                if (gisAccountCounters.Count > 0)
+                {
+                    excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCounters.Count + startRowIndex - 1, columnCount]];
+                    excelCell.Value2 = rowData;
+                }
 
                 xArApp.ActiveWorkbook.SaveAs(newFileName);
 
@@ -761,8 +783,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
 
                 }
 
-                excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[_gisAccountPayments.Count + startRowIndex - 1, columnCount]];
-                excelCell.Value2 = rowData;
+                if (_gisAccountPayments.Count > 0)
+                {
+                    excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[_gisAccountPayments.Count + startRowIndex - 1, columnCount]];
+                    excelCell.Value2 = rowData;
+                }
 
                 xArApp.ActiveWorkbook.SaveAs(newFileName);
 
@@ -851,8 +876,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.GisExchange.ExchangeByTe
                     zeroRowLine++;
                 }
 
-                excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCounters.Count + startRowIndex - 1, columnCount]];
-                excelCell.Value2 = rowData;
+                if (gisAccountCounters.Count > 0)
+                {
+                    excelCell = xArWs.Range[xArWs.Cells[startRowIndex, 1], xArWs.Cells[gisAccountCounters.Count + startRowIndex - 1, columnCount]];
+                    excelCell.Value2 = rowData;
+                }
 
                 xArApp.ActiveWorkbook.SaveAs(newFileName);
 
