@@ -149,6 +149,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.AddQuotaElect
                 IEnumerable<Utility> utilitiesBySet = _presenter.GetIUtilityService.GetUtilityService(_service);
                 if (utilitiesBySet == null)
                 {
+                    Cursor.Current = Cursors.Default;
+                    lvQuota.EndUpdate();
                     return;
                 }
                 foreach (Utility utility in utilitiesBySet)
@@ -251,7 +253,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.AddQuotaElect
         private void listViewQuota_DoubleClick(object sender, EventArgs e)
         {
             if (lvQuota.SelectedItems.Count > 0 && lvQuota.SelectedItems[0].Text == Base.HeaderForAddNew)
+            {
                 buttonNew_Click(null, new EventArgs());
+                _quota.Utility = ((QuotaElectric)lvQuota.SelectedItems[0].Tag).Utility;
+            }
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
