@@ -243,7 +243,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.AddressHouseD
             chbIsElectricityLess5Kwt.Enabled = ed;
             chbIsHeatLess200Kcalh.Enabled = ed;
             chbIsOpenHeatWater.Enabled = ed;
-            cbHotWaterFilter.Enabled = ed;
+            cbHotWaterFilter.Enabled = true;
 
             tlServiceProvider.Enabled = ed;
             lblServiceProviderName.Enabled = ed;
