@@ -260,7 +260,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.BillSettingsV
                 {
                     var value = Infrastructure.Interface.Constants.Base.DatePeriodStart;
                     dtSettingValue.Visible = true;
-                    DateTime.TryParse(_currentSettingValue.Value, out value);
+                    DateTime parsedValue;
+                    if (DateTime.TryParse(_currentSettingValue.Value, out parsedValue))
+                        value = parsedValue;
                     dtSettingValue.Value = value;
                 }
                 else if (CurrentSettingType.SettingValueType.isTypeText())
