@@ -31,10 +31,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
             if (e.Item == null)
                 return;
 
-            // In guardian mode the record is built from the person chosen in the search box; in
-            // custody mode it is built from the person whose card this is. The two ids below are
-            // then assigned in opposite directions for the same reason.
-            PhysicalpersonGuardianship newGuard = new PhysicalpersonGuardianship((PhysicalPerson)(rbGuardian.Checked ? e.Item : this._physicalPerson));
+            // The record is built from the person chosen in the search box in both modes. The two
+            // ids below are assigned in opposite directions depending on the mode.
+            PhysicalpersonGuardianship newGuard = new PhysicalpersonGuardianship((PhysicalPerson)e.Item);
             newGuard.guard_physicalperson_id = rbGuardian.Checked ? newGuard.Id : this._physicalPerson.Id;
             newGuard.guard_to_physicalperson_id = rbGuardian.Checked ? this._physicalPerson.Id : newGuard.Id;
             // The event month is the day after the last charge date, so the link falls in the
@@ -111,17 +110,17 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
         }
 
         /// <summary>
-        /// Returns the difference in calendar years, plus one when today's day of the year is later
-        /// than the birthday's. For example, with a birth year of 2010 and a current year of 2024,
-        /// it returns 14, or 15 once the birthday's day of the year has passed. It returns 0 when
-        /// the birth year is the current year or later.
+        /// Returns the difference in calendar years, minus one when today's day of the year is
+        /// earlier than the birthday's. For example, with a birth year of 2010 and a current year
+        /// of 2024, it returns 13, or 14 once the birthday's day of the year has been reached. It
+        /// returns 0 when the birth year is the current year or later.
         /// </summary>
         int GetYears(DateTime birthDay)
         {
             DateTime now = DateTime.Now;
             if (now.Year <= birthDay.Year) return 0;
             int years = birthDay.Year - DateTime.Now.Year;
-            if (DateTime.Now.DayOfYear > birthDay.DayOfYear) years--;
+            if (DateTime.Now.DayOfYear < birthDay.DayOfYear) years++;
             return -years;
         }
 
