@@ -48,6 +48,20 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
         }
 
         [Fact]
+        public void AFutureDeathDateIsRefused()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var view = (PhysicalPersonView)world.Open("ReferencesWorkItemController", "PhysicalPersonView");
+                ScreenWorld.Find<SearchObjectPanel>(view, "searchObjectPanel1").SearchObjectByText("Кузнецова Мария");
+                ScreenWorld.Find<DateTimePicker>(view, "dtDeathDate").Value = DateTime.Today.AddYears(1);
+                Screens.Click(view, "btnSave_Click");
+                Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.physical_persons WHERE physicalpersonid = 2203 AND deathdate IS NOT NULL"));
+            });
+            Assert.Contains(dialogs.Texts, text => text.Contains("смерти' должно быть меньше текущего дня"));
+        }
+
+        [Fact]
         public void APersonsDeathIsKeptWithItsCertificateAndEndsTheirRegistrations()
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "db22-death.pdf");

@@ -572,7 +572,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
             if (dtBirthday.Value >= DateTime.Now)
                 message += string.Format("Поле '{1}' должно быть меньше текущего дня{0}", "\r\n\r\n", labelBirthday.Text.Replace(":", ""));
             if (dtDeathDate.Value >= DateTime.Now &&
-                dtDeathDate.Value < DateTime.Now && dtDeathDate.Value > DateTime.Parse("01.01.1990"))
+                dtDeathDate.Value.Date < Base.DatePeriodMax && dtDeathDate.Value > DateTime.Parse("01.01.1990"))
                 message += string.Format("Поле '{1}' должно быть меньше текущего дня{0}", "\r\n\r\n", lbDeathDate.Text.Replace(":", ""));
             if (dtPassportGaveDate.Value >= DateTime.Now)
                 message += string.Format("Поле '{1}' должно быть меньше текущего дня{0}", "\r\n\r\n", labelPassportGaveDate.Text.Replace(":", ""));
