@@ -63,6 +63,23 @@ namespace Solvotia.Prometheus.Tests.Db24Services
             });
         }
 
+        [Fact]
+        public void ANewRateOfTheRowsServiceIsStartedAfterCancel()
+        {
+            ScreenWorld.Run(world =>
+            {
+                var screen = world.Open("ReferencesWorkItemController", "RateView");
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = Mira17;
+                var list = ScreenWorld.Find<ListView>(screen, "listViewRate");
+                ScreenRows.Select(list, row => row.Text == Base.HeaderForAddNew);
+                ScreenWorld.Click(screen, "btnCancel");
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                screen.GetType().GetMethod("listViewRate_DoubleClick", flags).Invoke(screen, new object[] { screen, EventArgs.Empty });
+                Assert.True(ScreenWorld.Find<NumericEdit>(screen, "numRateQuantity").Enabled);
+                Assert.Equal(((Rate)list.SelectedItems[0].Tag).Service.Id, ((Rate)screen.GetType().GetField("_rate", flags).GetValue(screen)).Service.Id);
+            });
+        }
+
         private static Rate NewRate(DateTime start, decimal quantity)
         {
             return new Rate

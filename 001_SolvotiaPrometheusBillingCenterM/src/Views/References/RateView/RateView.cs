@@ -433,13 +433,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.RateView
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            // Only a saved rate is replaced by a new one for the same service. A rate that is
-            // already new keeps what has been typed.
-            if (_rate.Id > 0)
+            // A saved rate, or any rate while editing is off, is replaced by a new one for the
+            // service of the double-clicked placeholder row. A new rate already being edited keeps
+            // what has been typed.
+            if (_rate.Id > 0 || !numRateQuantity.Enabled)
             {
                 _rate = new Rate
                             {
-                                Service = _rate.Service
+                                Service = ((Rate)listViewRate.SelectedItems[0].Tag).Service
                             };
                 FillRateDetail();
                 StateEdit(true, true);
@@ -483,6 +484,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.RateView
             lvDocumentDetails.Items.Clear();
             
             var document = (DocumentPeriod) cbDocument.SelectedItem;
+            if (document == null)
+            {
+                lvDocumentDetails.ResumeLayout();
+                return;
+            }
             ListView.ListViewItemCollection detailItems = lvDocumentDetails.Items;
             var item = new ListViewItem(
                 new[]
