@@ -163,6 +163,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.RefinancingRa
             SetCurrentRate(dlvRates.SelectedItem == null ? null 
                 : dlvRates.SelectedItem.RowObject as RefinancingRate);
             VievState = EditorMode.modeBrowsing;
+            btDropRate.Enabled = btEditRate.Enabled = (_curRate == null || _curRate.IsNew ? false : true);
         }
 
         private void btNewRate_Click(object sender, EventArgs e)
@@ -176,8 +177,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.RefinancingRa
 
         private void btEditRate_Click(object sender, EventArgs e)
         {
-            // SelectedItem is dereferenced directly here, including on a double click.
-            SetCurrentRate(dlvRates.SelectedItem.RowObject as RefinancingRate);
+            // With no selected row, including on a double click, no rate is loaded for editing.
+            SetCurrentRate(dlvRates.SelectedItem == null ? null
+                : dlvRates.SelectedItem.RowObject as RefinancingRate);
 
             if (_curRate != null)
             {
