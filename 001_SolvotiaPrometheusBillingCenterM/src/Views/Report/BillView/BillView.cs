@@ -197,18 +197,15 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
             if (ValidateFilters() && IsHouseGroupingRateCorrectly(dateStart, dateEnd))
             {
                 ReportSaveNameSet();
-                // An existing _bill from an earlier build is reused as it is. The data is loaded
-                // here only when nothing was built yet.
-                if (_bill.Rows.Count == 0)
-                {
-                    if (checkBoxPrintDebitBill.Checked)
-                        _presenter.UpdateDebitStructure();
+                // The bill data is loaded again here, so the print log matches the current month
+                // and filters.
+                if (checkBoxPrintDebitBill.Checked)
+                    _presenter.UpdateDebitStructure();
 
-                    _bill = _presenter.GetBillReceiptFrom201105(_filtersGroup, cbNullBillInclude.Checked,
-                            cbExclusionAddressUse.Checked, cbExclusionAccountWithoutChange.Checked, false,
-                            (checkBoxPrintDebitBill.Checked ? comboBoxBillDebitType.Text : ""),
-                            numericUpDownAmount.Value, Convert.ToInt32(numericUpDownDebitMonth.Value), cbIncludeQrCode.Checked);
-                }
+                _bill = _presenter.GetBillReceiptFrom201105(_filtersGroup, cbNullBillInclude.Checked,
+                        cbExclusionAddressUse.Checked, cbExclusionAccountWithoutChange.Checked, false,
+                        (checkBoxPrintDebitBill.Checked ? comboBoxBillDebitType.Text : ""),
+                        numericUpDownAmount.Value, Convert.ToInt32(numericUpDownDebitMonth.Value), cbIncludeQrCode.Checked);
 
                 UpdateReportViewerProtocol(_bill);
                 tabControlReport.SelectTab(1);
@@ -855,11 +852,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
             progressBar1.Maximum = dataTables.Count;
             progressBar1.Step = 1;
 
+            string baseReportName = this._requestedReportName;
             for (int i = 0; i < dataTables.Count; i++)
             {
                 progressBar1.PerformStep();
 
                 _reportTablle = dataTables[i];
+                this._requestedReportName = baseReportName;
 
                 // The viewer is reset for each part, so data sources and templates from the part
                 // before are dropped.
