@@ -132,13 +132,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.CurrentYearRecalc
         {
             try
             {
-                // The three groupings checked here are rendered with FastReport into
+                // For report type 0, the three groupings checked here are rendered with FastReport into
                 // previewControl1, and every other choice is rendered with the RDLC reportViewer.
                 // btnGenerate_Click uses the same three-way check to set previewControl1.Visible,
                 // so the two lists must stay identical.
-                if(cbGroupType.SelectedItem.ToString() == Utility.Filters.GroupByBoilerServiceQuotatypeRate || 
+                if(cbReportType.SelectedIndex == 0 && (cbGroupType.SelectedItem.ToString() == Utility.Filters.GroupByBoilerServiceQuotatypeRate || 
                     cbGroupType.SelectedItem.ToString() == Utility.Filters.GroupByBoilerServiceQuotatypeRateAccount ||
-                    cbGroupType.SelectedItem.ToString() == Utility.Filters.GroupByBoilerServiceQuotatypeQuotaRate
+                    cbGroupType.SelectedItem.ToString() == Utility.Filters.GroupByBoilerServiceQuotatypeQuotaRate)
                     )
                 {
                     var balanceTable = dataSet.Tables[0];
@@ -270,6 +270,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.CurrentYearRecalc
                 }
                 else
                 {
+                    previewControl1.Visible = false;
                     this._requestedReportName = "CurrentYearRecalcMonth4ExceedByAccount";
                 }
                 // The title is the screen label plus the chosen grouping. It feeds both report
