@@ -51,6 +51,22 @@ namespace Solvotia.Prometheus.Tests.Db31Reports
         }
 
         [Fact]
+        public void AJobRunWithAnEmptyTextValueIsLogged()
+        {
+            ScreenWorld.Run(world =>
+            {
+                Control screen = ReportScreens.Open(world, "DatabaseJobView");
+                ScreenWorld.Find<ObjectListView>(screen, "jobs").SelectedIndex = 0;
+                JuristScreens.Wait();
+                ScreenWorld.Find<DataGridView>(screen, "parametersGrid").Rows[0].Cells[3].Value = DBNull.Value;
+                ScreenWorld.Click(screen, "runJob");
+                Assert.Equal("Номер лицевого счёта: ", world.Scalar(@"SELECT p.report_parameter_name || ': ' || p.report_parameter_value
+                    FROM reports.custom_reports_log l JOIN reports.custom_reports_log_parameters p ON p.log_id = l.log_id
+                    WHERE l.report_id = 3 ORDER BY l.log_id DESC LIMIT 1"));
+            });
+        }
+
+        [Fact]
         public void AJobRebuildsTheDebtStructureOfTheAccountGivenAndAJobWithAWrongValueIsRefused()
         {
             var dialogs = ScreenWorld.Run(world =>

@@ -311,7 +311,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DatabaseJobView
             _presenter.WorkItem.Services.Get<IReportService>().AddCustomReportsLog(id, context, date, errorString);            
             foreach (DataGridViewRow row in parametersGrid.Rows)
             {
-                string parameterValue = (string)row.Cells[parColumn.value].Value;
+                string parameterValue = row.Cells[parColumn.value].Value as string;
                 string parameterDesc = (string)row.Cells[parColumn.desc].Value;
                 _presenter.WorkItem.Services.Get<IReportService>().AddCustomReportsLogParameters(id, context, date, parameterDesc, parameterValue);
             }
