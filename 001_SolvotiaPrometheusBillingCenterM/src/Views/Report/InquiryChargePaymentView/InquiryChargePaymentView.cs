@@ -351,7 +351,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.InquiryChargePaym
             _filtersGroup.PeriodEnd = chbMonth.Checked ? dtpMonthEnd.Value : Solvotia.Prometheus.Infrastructure.Interface.Constants.Base.DatePeriodMax;
             #endregion
 
-            _filtersGroup.AccountFullnumberList = new[] { accountPicker1.AccountFullNumber.FullNumber };
+            if (accountPicker1.AccountFullNumber != null)
+            {
+                _filtersGroup.AccountFullnumberList = new[] { accountPicker1.AccountFullNumber.FullNumber };
+            }
 
             ////лицевой
             if (accountPicker1.AccountId == Solvotia.Prometheus.Infrastructure.Interface.Constants.Base.InvalidId)
@@ -461,6 +464,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.InquiryChargePaym
         {
             lvReverseStatement.Items.Clear();
             lblAccount.Text = string.Empty;
+            _accountInfo = string.Empty;
 
             // With no data, the list stays empty and the debt-structure tab (index 2) is selected
             // instead of the overview.
@@ -1054,11 +1058,20 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.InquiryChargePaym
 
         /// <summary>
         /// The rows are copied into a new table. Passing true sorts ascending by the column and
-        /// false sorts descending. CopyToDataTable throws InvalidOperationException when the table
-        /// has no rows.
+        /// false sorts descending. A table with no rows gives an empty table with the same
+        /// columns, and a missing table gives null.
         /// </summary>
         private System.Data.DataTable DataTableSort(System.Data.DataTable table, string column, bool desc)
         {
+            if (table == null)
+            {
+                return null;
+            }
+
+            if (table.Rows.Count == 0)
+            {
+                return table.Clone();
+            }
 
             if (desc)
             {
