@@ -119,7 +119,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ReportTemplateEdi
         {
             // Used only for the bare file name stored with the template.
             FileInfo fileInfo = new FileInfo(filePath);
-            FileStream fs = new FileStream(filePath, FileMode.Open);
+            FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             BinaryReader binaryReader = new BinaryReader(fs);
             // The whole file is held in memory; its length is taken once from the open stream.
             byte[] inPutByteArray = new byte[fs.Length];
