@@ -421,7 +421,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.TransactionRegist
         {
             bool b = ((CheckBox)sender).Checked;
             tmGet.Enabled = false;
-            for (int i = 0; i <= boxes.Length - 1; i++)
+            for (int i = 0; boxes != null && i <= boxes.Length - 1; i++)
             {
                 boxes[i].Enabled = b;
                 boxes[i].Checked = false;
@@ -470,7 +470,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.TransactionRegist
         private long[] GetCheckedItems(CheckBox[] items)
         {
             long[] res = null;
-            for (int i = 0; i < items.Length; i++)
+            for (int i = 0; items != null && i < items.Length; i++)
             {
                 if (items[i].Checked)
                 {
@@ -503,7 +503,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.TransactionRegist
                         (accountPicker1.AccountFullNumber.AccountId,
                         accountPicker1.AccountFullNumber.ServiceGroupId,
                         chbTrTypesAll.Checked ? GetCheckedItems(_cbTypes) : null,
-                        _chbScope.Checked ? GetCheckedItems(_cbScopes) : null,
+                        _chbScope != null && _chbScope.Checked ? GetCheckedItems(_cbScopes) : null,
                         (long)(cbServiceFilter.SelectedItem as Service).Id,
                         dtpMonth.Value, cbGroupType.Text);
                 }
@@ -513,7 +513,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.TransactionRegist
                         (accountPicker1.AccountFullNumber.AccountId,
                         accountPicker1.AccountFullNumber.ServiceGroupId,
                         chbTrTypesAll.Checked ? GetCheckedItems(_cbTypes) : null,
-                        _chbScope.Checked ? GetCheckedItems(_cbScopes) : null,
+                        _chbScope != null && _chbScope.Checked ? GetCheckedItems(_cbScopes) : null,
                         (long)(cbServiceFilter.SelectedItem as Service).Id,
                         null, cbGroupType.Text);
                 }
