@@ -331,7 +331,7 @@ namespace Solvotia.Prometheus.Infrastructure.Components
             _chButton.FlatAppearance.BorderSize = 0;
             _chButton.TabStop = false;
             _chButton.Click += OnButtonClick;
-            _chButton.TextChanged += _chButton_TextChanged;
+            TextChanged += _chButton_TextChanged;
             Controls.Add(_chButton);
             // The high word of lParam sets the right text margin in pixels, so typed text stops
             // short of the docked button instead of running under it. For example, a button 26
