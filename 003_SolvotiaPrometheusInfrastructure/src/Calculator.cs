@@ -679,13 +679,13 @@ namespace Solvotia.Prometheus.Infrastructure.Components
 					switch(_operation)
 					{
 						case 1: // +
-							_c = _a+_b;
+							try{_c = _a+_b;}catch(OverflowException){_c = 0;}
 							break;
 						case 2: // -
-							_c = _a-_b;
+							try{_c = _a-_b;}catch(OverflowException){_c = 0;}
 							break;
 						case 3: // *
-							_c = _a*_b;
+							try{_c = _a*_b;}catch(OverflowException){_c = 0;}
 							break;
 						case 4: // /
 							// Dividing a decimal by zero throws, and here that case gives 0.
@@ -693,7 +693,8 @@ namespace Solvotia.Prometheus.Infrastructure.Components
 							break;
 					}
 					Value = _c;
-					_newOperation = false;
+					_newOperation = true;
+					ожидаемВводЧисла = true;
 					_operation = -1;
 
 				}  
@@ -755,7 +756,7 @@ namespace Solvotia.Prometheus.Infrastructure.Components
 		 
 			// Zero is always written even when unchanged, so text such as "0," or "" is normalised
 			// back to "0".
-			if(_value!=value ||value.Equals(0))
+			if(_value!=value ||value.Equals(0) || !_display.Text.Equals(value.ToString()))
 			{	
 				_value = value;
 				_display.Text = _value.ToString();

@@ -56,6 +56,30 @@ namespace Solvotia.Prometheus.Tests.Part003
         }
 
         [Fact]
+        public void TheResultIsShownAndTheNextDigitStartsANewNumber()
+        {
+            WithCalculator(calculator =>
+            {
+                // 2 + 3 = then + 0 = : 5 again, and 4 then replaces it.
+                Press(calculator, 50, 43, 51, 187, 43, 48, 187);
+                Assert.Equal(5m, calculator.Value);
+                Press(calculator, 52);
+                Assert.Equal(4m, calculator.Value);
+            });
+        }
+
+        [Fact]
+        public void AnOverflowGivesZero()
+        {
+            WithCalculator(calculator =>
+            {
+                // 5 followed by 28 zeros, times 2, is past decimal's range.
+                Press(calculator, 53, 41, 41, 41, 41, 41, 41, 41, 41, 41, 41, 41, 41, 41, 41, 42, 50, 187);
+                Assert.Equal(0m, calculator.Value);
+            });
+        }
+
+        [Fact]
         public void ClearResetsThePendingOperation()
         {
             WithCalculator(calculator =>
