@@ -371,7 +371,10 @@ namespace Solvotia.Prometheus.Infrastructure.Components
             // If the day is not in the array, an equal copy is returned. If it appears more than
             // once, only the first occurrence is removed.
             List<int> list = new List<int>();
-            list.AddRange(array);
+            if (array != null)
+            {
+                list.AddRange(array);
+            }
             list.Remove(day);
             return list.ToArray();
         }
@@ -386,7 +389,10 @@ namespace Solvotia.Prometheus.Infrastructure.Components
         {
             // The result is kept sorted. A day already present is added again, not merged.
             List<int> list = new List<int>();
-            list.AddRange(array);
+            if (array != null)
+            {
+                list.AddRange(array);
+            }
             list.Add(day);
             list.Sort();
             return list.ToArray();
@@ -461,9 +467,9 @@ namespace Solvotia.Prometheus.Infrastructure.Components
 
                         // A day found in neither the holiday list nor the worker list is treated
                         // as pre-holiday.
-                        CalendarDayType from = _holidays.Contains(d)
+                        CalendarDayType from = (_holidays != null && _holidays.Contains(d))
                                                    ? CalendarDayType.dtHoliday
-                                                   : (_workers.Contains(d)
+                                                   : ((_workers != null && _workers.Contains(d))
                                                           ? CalendarDayType.dtWorker
                                                           : CalendarDayType.dtPreHoliday);
                         
