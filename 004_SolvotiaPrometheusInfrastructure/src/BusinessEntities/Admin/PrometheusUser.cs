@@ -278,7 +278,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
             // cleared, so construction counts as no change.
             is_new = true;
             user_name = userName;
-            this.role_name = userName;
+            this.role_name = user_name;
             this.role_type = ERoleType.rtLogin;
             is_new = false;
             HistoryClear();
