@@ -69,10 +69,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Admin
             switch (lastChange.field)
             {
                 case "accordance_role":
-                    accordance_role = (string)lastChange.value;
+                    _accordance_role = (string)lastChange.value;
                     break;
                 case "accordance_ad":
-                    accordance_ad = (string)lastChange.value;
+                    _accordance_ad = (string)lastChange.value;
                     break;
             }
             // Удалить отменённое изменение
