@@ -136,7 +136,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
         public override int GetHashCode()
         {
 
-            int hashCode = base.GetHashCode();
+            int hashCode = 0;
 
             // Each field is multiplied by 397 and XORed in turn, so the fields' order affects the
             // result. Products wrap in the default unchecked context.
@@ -160,9 +160,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
         public static bool operator ==(ChargePeriod obj1, ChargePeriod obj2)
         {
             if (ReferenceEquals(obj1, obj2))
+                return true;
+            if (!ReferenceEquals(null, obj1) && !ReferenceEquals(null, obj2))
             {
-                if (ReferenceEquals(null, obj1))
-                    return true;
                 return (
                         (obj1.year == obj2.year) &&
                         (obj1.month == obj2.month) &&
