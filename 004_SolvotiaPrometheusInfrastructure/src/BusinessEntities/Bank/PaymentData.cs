@@ -76,6 +76,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
             ChargePeriod = obj.ChargePeriod;
             Amount = obj.Amount;
             OnlineClosetTransactionId = obj.OnlineClosetTransactionId;
+            _qualitySurveyRating = obj._qualitySurveyRating;
             _fio = obj._fio;
         }
 
@@ -178,7 +179,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
         public override int GetHashCode()
         {
 
-            int hashCode = base.GetHashCode();
+            int hashCode = 0;
 
             // AccountFullNumber, the services array, ChargePeriod and the payer name are called on
             // directly here, so none of them may be null when hashing.
@@ -208,9 +209,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
         {
 
             if (ReferenceEquals(obj1, obj2))
+                return true;
+            if (!ReferenceEquals(null, obj1) && !ReferenceEquals(null, obj2))
             {
-                if (ReferenceEquals(null, obj1))
-                    return true;
                 return ( 
                         (obj1.AccountFullNumber == obj2.AccountFullNumber) && 
                         (obj1._services == obj2._services) && 
