@@ -7,6 +7,16 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank {
    public class ReturnPaymentItem {
       private DateTime _month        = DateTime.Now;
       private DateTime _version;
+      private static readonly object _versionLock = new object();
+      private static DateTime _lastVersion = DateTime.MinValue;
+
+      private static DateTime NextVersion() {
+         lock (_versionLock) {
+            var now = DateTime.Now;
+            _lastVersion = now > _lastVersion ? now : _lastVersion.AddTicks(1);
+            return _lastVersion;
+         }
+      }
 
 
       public Scope    payment_scope { get; set; }
@@ -24,7 +34,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank {
 
 
       public ReturnPaymentItem(Scope scope, DateTime month, Decimal amount, long suitId = -1) {
-         _version = DateTime.Now;
+         _version = NextVersion();
          payment_scope = scope;
          payment_month = month;
          payment_amount = amount;
@@ -35,14 +45,14 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank {
       /// Equal to its source.
       /// </summary>
       public ReturnPaymentItem(ReturnPaymentItem item) {
-         _version = DateTime.Now;
+         _version = NextVersion();
          payment_scope = item.payment_scope;
          payment_month = item.payment_month;
          payment_amount = item.payment_amount;
          payment_suit_id = item.payment_suit_id;
       }
       public ReturnPaymentItem() {
-         _version = DateTime.Now;
+         _version = NextVersion();
          payment_scope = new Scope(1) {Name = "Реализация"};
          payment_month = DateTime.Now;
          payment_amount = 0;
@@ -57,8 +67,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank {
 
          var returnPaymentItem = (ReturnPaymentItem)obj;
 
-         // Only the creation stamp is compared. Items created within the same clock tick count as
-         // equal.
+         // Only the creation stamp is compared. Each item gets a distinct stamp, even within the
+         // same clock tick.
          return (returnPaymentItem._version == _version);
       }
 
