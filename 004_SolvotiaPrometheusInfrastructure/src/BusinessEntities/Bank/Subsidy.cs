@@ -366,6 +366,18 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
             ImportPku = obj.ImportPku;
             ImportKodterotde = obj.ImportKodterotde;
 
+            Square = obj.Square;
+            Registration = obj.Registration;
+            Quota = obj.Quota;
+            ChargeAndRecalculation = obj.ChargeAndRecalculation;
+            QuantityWirhRecal = obj.QuantityWirhRecal;
+            Rate = obj.Rate;
+            Payment = obj.Payment;
+            Changed = obj.Changed;
+            Note = obj.Note;
+            CountMonthDebit = obj.CountMonthDebit;
+            DebitContract = obj.DebitContract;
+
             AccountFullNumber = obj.AccountFullNumber;
 
             Rowindex = obj.Rowindex;
