@@ -62,8 +62,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
 
         /// <summary>
         /// Shallow copy: PaymentWay, SanctionType, PaymentOrder and the PaymentGroups list are
-        /// shared with the source. AmountExpected stays 0 and HeatRegionName stays null in the
-        /// copy.
+        /// shared with the source. AmountExpected and HeatRegionName are copied as well.
         /// </summary>
         public PaymentRegister(PaymentRegister obj) : base(obj)
         {
@@ -74,9 +73,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
             SanctionType = obj.SanctionType;
             Note = obj.Note;
             Amount = obj.Amount;
+            AmountExpected = obj.AmountExpected;
             PaymentOrder = obj.PaymentOrder;
             TransactionRegisterType = obj.TransactionRegisterType;
             ImportOfdStatus = obj.ImportOfdStatus;
+            HeatRegionName = obj.HeatRegionName;
         }
 
         /// <summary>
