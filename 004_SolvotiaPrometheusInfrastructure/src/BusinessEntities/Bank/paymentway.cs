@@ -140,7 +140,6 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
             code = (code * 397) ^ Name.GetHashCode();
             code = (code * 397) ^ Description.GetHashCode();
             code = (code * 397) ^ FilePrefix.GetHashCode();
-            code = (code * 397) ^ RelationshipsQuantity.GetHashCode();
             code = (code * 397) ^ Editable.GetHashCode();
 
             return code;
