@@ -74,7 +74,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
         {
             // Each step computes code * 397 XOR the field's hash. For example, code 2 with
             // accountId 7 gives 794 ^ 7 = 797.
-            var code = base.GetHashCode();
+            var code = 0;
             code = (code * 397) ^ accountId.GetHashCode();
             code = (code * 397) ^ serviceId.GetHashCode();
             code = (code * 397) ^ serviceGroupId.GetHashCode();
@@ -87,10 +87,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Bank
 
         public static bool operator ==(ServicePayment obj1, ServicePayment obj2)
         {
-            if ((object)obj1 == (object)obj2)
+            // Two null operands, or the same instance, compare equal.
+            if ((object)obj1 == (object)obj2) return true;
+            if ((object)obj1 != null && (object)obj2 != null)
             {
-                // Two null operands compare equal.
-                if ((object)obj1 == null) return true;
                 return obj1.accountId == obj2.accountId &&
                     obj1.serviceId == obj2.serviceId &&
                     obj1.serviceGroupId == obj2.serviceGroupId &&
