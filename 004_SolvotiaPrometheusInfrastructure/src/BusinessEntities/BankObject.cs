@@ -220,7 +220,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities
         /// </summary>
         public override int GetHashCode()
         {
-            var hashCode = base.GetHashCode();
+            var hashCode = 0;
 
             hashCode = (hashCode * 397) ^ BankBic.GetHashCode();
             hashCode = (hashCode * 397) ^ BankName.GetHashCode();
