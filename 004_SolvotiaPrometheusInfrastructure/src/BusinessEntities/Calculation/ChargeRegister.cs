@@ -34,12 +34,16 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Calculat
         {
             Number = obj.Number;
             Date = obj.Date;
+            PeriodStartDate = obj.PeriodStartDate;
             PeriodEndDate = obj.PeriodEndDate;
             AddressObjectId = obj.AddressObjectId;
-            // List<T> is a reference type, so the clone holds the same list instances as the
-            // source. Adding or removing an item through either register shows in both.
-            charges = obj.charges;
-            payments = obj.payments;
+            Address = obj.Address;
+            Note = obj.Note;
+            RecalculationTransactionRegisterId = obj.RecalculationTransactionRegisterId;
+            // The clone gets its own list instances holding the same items as the source, so
+            // adding or removing an item through one register does not show in the other.
+            charges = new List<Charge>(obj.charges);
+            payments = new List<PaymentGroup>(obj.payments);
         }
 
         /// <summary>
@@ -70,9 +74,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Calculat
                         break;
 
                     case "note":
-                        // A direct cast, so a NULL in this column throws InvalidCastException. The
-                        // same holds for addressobjectid and address_text.
-                        result.Note = (string)dr[i];
+                        // NULL maps to an empty string. In addressobjectid and address_text NULL
+                        // maps to null.
+                        result.Note = dr[i] != DBNull.Value ? (string)dr[i] : string.Empty;
                         break;
 
                     case "version":
@@ -88,11 +92,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Calculat
                         break;
 
                     case "addressobjectid":
-                        result.AddressObjectId = (string)dr[i];
+                        result.AddressObjectId = dr[i] != DBNull.Value ? (string)dr[i] : null;
                         break;
 
                     case "address_text":
-                        result.Address = (string)dr[i];
+                        result.Address = dr[i] != DBNull.Value ? (string)dr[i] : null;
                         break;
 
                     case "recalculationtransactionregisterid":
