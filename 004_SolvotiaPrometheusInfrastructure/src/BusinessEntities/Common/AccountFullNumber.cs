@@ -291,7 +291,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         }
         public override int GetHashCode()
         {
-            int hash = base.GetHashCode();
+            int hash = 17;
             hash = (hash * 397) ^ AccountId.GetHashCode();
             hash = (hash * 397) ^ ServiceGroupId.GetHashCode();
             hash = (hash * 397) ^ (AddressObjectId == null ? 1 : AddressObjectId.GetHashCode());
