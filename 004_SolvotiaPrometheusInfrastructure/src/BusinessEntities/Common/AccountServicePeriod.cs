@@ -48,6 +48,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             HouseServiceId = obj.HouseServiceId;
             DocumentPeriod = obj.DocumentPeriod;
             ServiceCloseDocumentPeriod = obj.ServiceCloseDocumentPeriod;
+            IsSeasonOff = obj.IsSeasonOff;
+            NaturalNumber = obj.NaturalNumber;
+            ChangeComment = obj.ChangeComment;
+            EventUser = obj.EventUser;
         }
 
         public static AccountServicePeriod GetObjFromDataReader(IDataReader dr)
