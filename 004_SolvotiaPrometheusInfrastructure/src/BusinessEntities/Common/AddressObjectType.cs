@@ -141,7 +141,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         }
         public override int GetHashCode()
         {
-            int hash = base.GetHashCode();
+            int hash = 0;
             hash = (hash * 397) ^ AddressObjectTypeid.GetHashCode();
             hash = (hash * 397) ^ AddressObjectLevelId.GetHashCode();
             // Name, ShortName and Comma must not be null here, or hashing throws.
