@@ -30,8 +30,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             ChiefAccountantPosition = string.Empty;
             ChiefAccountantFio = string.Empty;
             OgrnAssigningOrganization = string.Empty;
-            // Base.DatePeriodMin stands for a date that has not been set. The reader path instead
-            // uses DateTime.Now when the value is NULL.
+            // Base.DatePeriodMin stands for a date that has not been set. The reader path also
+            // uses it when the value is NULL.
             UsrleRegistrationDate = Base.DatePeriodMin;
         }
 
@@ -138,10 +138,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
                         tmpEnt.OgrnAssigningOrganization = dr[i] != DBNull.Value ? (string)dr[i] : string.Empty;
                         break;
                     case "usrle_registration_date":
-                        // A NULL date becomes the current time, not Base.DatePeriodMin, so a
-                        // company read from the database without a date looks as if it was
-                        // registered at load time.
-                        tmpEnt.UsrleRegistrationDate = dr[i] != DBNull.Value ? (DateTime)dr[i] : DateTime.Now;
+                        // A NULL date becomes Base.DatePeriodMin, the marker for a date that
+                        // has not been set.
+                        tmpEnt.UsrleRegistrationDate = dr[i] != DBNull.Value ? (DateTime)dr[i] : Base.DatePeriodMin;
                         break;
                 }
             }
