@@ -168,7 +168,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         }
         public override int GetHashCode()
         {
-            int hash = base.GetHashCode();
+            int hash = 0;
             hash = (hash * 397) ^ CompanyObjectId.GetHashCode();
             hash = (hash * 397) ^ CompanyObjectType.Id.GetHashCode();
             hash = (hash * 397) ^ HeatRegion.Id.GetHashCode();
