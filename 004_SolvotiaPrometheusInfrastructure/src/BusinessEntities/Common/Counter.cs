@@ -12,8 +12,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
     {
         /// <summary>
         /// SortedList keeps registrations in ascending date order and throws ArgumentException on a
-        /// duplicate key, so there is at most one registration per date. The copy constructor hands
-        /// the same instance to the copy.
+        /// duplicate key, so there is at most one registration per date. The copy constructor gives
+        /// the copy its own list holding the same entries.
         /// </summary>
         private readonly SortedList<DateTime, CounterRegistration> _counterRegistrations = new SortedList<DateTime, CounterRegistration>();
 
@@ -53,8 +53,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         public Counter(Counter obj)
             : base(obj)
         {
-            // Shallow copy: CounterType and the registration list are the same instances as the
-            // source's.
+            // Shallow copy: CounterType and the registration entries are the same instances as the
+            // source's; the registration list itself is a new instance.
             Name = obj.Name;
             Number = obj.Number;
             CalibrationDate = obj.CalibrationDate;
@@ -63,7 +63,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             PeriodEndDate = obj.PeriodEndDate;
             UsagePercent = obj.UsagePercent;
             CounterType = obj.CounterType;
-            _counterRegistrations = obj._counterRegistrations;
+            _counterRegistrations = new SortedList<DateTime, CounterRegistration>(obj._counterRegistrations);
             IsAverage = obj.IsAverage;
             IsGroupBase = obj.IsGroupBase;
             IsGroupPart = obj.IsGroupPart;
@@ -239,8 +239,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         /// </summary>
         public SortedList<DateTime, CounterRegistration> CounterRegistrations
         {
-            // Read-only reference but a mutable list. Callers add and remove entries in place, and
-            // since copies share the list, the changes show in every copy.
+            // Read-only reference but a mutable list. Callers add and remove entries in place; each
+            // copy has its own list, so the changes show only in this instance.
             get { return _counterRegistrations; }
         }
 
@@ -307,8 +307,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             hash = (hash * 397) ^ PeriodStartDate.GetHashCode();
             hash = (hash * 397) ^ PeriodEndDate.GetHashCode();
             hash = (hash * 397) ^ UsagePercent.GetHashCode();
-            // The registration list contributes its reference-based hash, not its contents.
-            hash = (hash * 397) ^ _counterRegistrations.GetHashCode();
+            // The registration list does not contribute, matching the equality operator.
             return hash;
         }
 
