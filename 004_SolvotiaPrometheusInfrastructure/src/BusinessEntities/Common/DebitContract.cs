@@ -61,6 +61,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             FirstPaymentMonth = obj.FirstPaymentMonth;
             DebitContractPlanList = obj.DebitContractPlanList;
             IsManuallyClosed = obj.IsManuallyClosed;
+            PrePayment = obj.PrePayment;
         }
 
         // получить объект из dr
@@ -220,6 +221,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             // the list and stays equal.
             hash = (hash*397) ^ (DebitContractPlanList != null ? DebitContractPlanList.GetHashCode() : 0);
             hash = (hash * 397) ^ IsManuallyClosed.GetHashCode();
+            hash = (hash * 397) ^ PrePayment.GetHashCode();
             return hash;
         }
 
@@ -251,6 +253,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
                        obj1.FirstPaymentMonth == obj2.FirstPaymentMonth &&
                        obj1.DebitContractPlanList == obj2.DebitContractPlanList &&
                        obj1.IsManuallyClosed == obj2.IsManuallyClosed &&
+                       obj1.PrePayment == obj2.PrePayment &&
                        obj1.Version == obj2.Version;                
             }
             return false;
