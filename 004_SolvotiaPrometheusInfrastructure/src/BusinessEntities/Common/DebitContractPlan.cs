@@ -118,12 +118,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
                 if ((object)obj1 == null)
                     return true;
 
-                // After the base check, only dates and amounts are compared. The parent contract
-                // does not take part.
+                // After the base check, dates, amounts and the parent contract are compared.
                 return obj1.PlanDate == obj2.PlanDate &&
                     obj1.PlanAmount == obj2.PlanAmount &&
                     obj1.FactAmount == obj2.FactAmount &&
-                    obj1.FactAmount == obj2.FactAmount;
+                    Equals(obj1.DebitContract, obj2.DebitContract);
             }
             return false;
         }
