@@ -260,7 +260,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             hashCode = (hashCode * 397) ^ Type.GetHashCode();
             hashCode = (hashCode * 397) ^ Name.GetHashCode();
             hashCode = (hashCode * 397) ^ Number.GetHashCode();
-            hashCode = (hashCode * 397) ^ CreateMonth.GetHashCode();
+            hashCode = (hashCode * 397) ^ DocumentDate.GetHashCode();
             return hashCode;
         }
 
