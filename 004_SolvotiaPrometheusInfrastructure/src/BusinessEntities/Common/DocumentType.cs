@@ -56,13 +56,17 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         }
 
         /// <summary>
-        /// Only Name is copied from the type's own properties. The IsOnlyAccount,
-        /// IsChangeAccountFio, IsWriteoff and IsOwnership flags are false on the copy.
+        /// Name and the IsOnlyAccount, IsChangeAccountFio, IsWriteoff and IsOwnership
+        /// flags are copied from the type's own properties.
         /// </summary>
         public DocumentType(DocumentType obj)
             : base(obj)
         {
             Name = obj.Name;
+            IsOnlyAccount = obj.IsOnlyAccount;
+            IsChangeAccountFio = obj.IsChangeAccountFio;
+            IsWriteoff = obj.IsWriteoff;
+            IsOwnership = obj.IsOwnership;
         }
 
         /// <summary>
