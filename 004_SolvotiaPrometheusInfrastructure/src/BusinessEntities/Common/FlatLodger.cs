@@ -49,6 +49,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 			Opened = obj.Opened;
 			Closed = obj.Closed;
 			IsClosed = obj.IsClosed;
+			IsPhysicalPerson = obj.IsPhysicalPerson;
 			TimeComment = obj.TimeComment;
 			// The list is shared, not copied. Adding to one instance's accounts shows in the
 			// other, and Clone behaves the same.
@@ -209,7 +210,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 		{
 			// Strings are hashed without null checks, so AddressObject, Surname, Name, Middlename
 			// and TimeComment must not be null. The constructor and the reader keep them non-null.
-			var result = base.GetHashCode();
+			var result = 0;
 			result = (result * 397) ^ AccountId.GetHashCode();
 			result = (result * 397) ^ AddressObject.GetHashCode();
 			result = (result * 397) ^ Surname.GetHashCode();
