@@ -27,7 +27,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         
 
         /// <summary>
-        /// Copy constructor for the address fields, the period and the note.
+        /// Copy constructor for the address fields, the period, the note and the backdating flag.
         /// </summary>
         public HeatingSeason(HeatingSeason obj)
             : base(obj)
@@ -39,6 +39,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             PeriodStartDate = obj.PeriodStartDate;
             PeriodEndDate = obj.PeriodEndDate;
             Note = obj.Note;
+            CreatedAfterDbClose = obj.CreatedAfterDbClose;
         }
 
         /// <summary>
