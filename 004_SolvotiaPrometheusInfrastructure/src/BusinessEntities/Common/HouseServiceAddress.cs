@@ -26,7 +26,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             // houseserviceid to -1, so callers test against -1 rather than 0.
             HouseServiceId = -1;
             // Text fields start as empty strings, and the reader turns DBNull into "" too. Address
-            // therefore holds a string after either path, which GetHashCode relies on.
+            // therefore holds a string after either path.
             Address = string.Empty;
             AddressHouse = string.Empty;
             AddressFlat = string.Empty;
@@ -183,9 +183,6 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             // wraps because C# arithmetic is unchecked by default.
             var result = base.GetHashCode();
 
-            result = (result * 397) ^ (Address.GetHashCode());
-            result = (result * 397) ^ (PeriodStartDate.GetHashCode());
-            result = (result * 397) ^ (PeriodEndDate.GetHashCode());
             result = (result * 397) ^ (Id.GetHashCode());
 
             return result;
