@@ -11,10 +11,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         /// </summary>
         public HouseServicePeriod() : base()
         {
-            // Service and QuotaType get id -1 placeholders so their Id can be read without a null
-            // check. HeatRegion and Address are not set here, and GetHashCode and == read them, so
-            // they must be assigned first.
+            // Service, QuotaType and HeatRegion get id -1 placeholders so their Id can be read
+            // without a null check. Address may stay null.
             QuotaType = new QuotaType(-1);
+            HeatRegion = new HeatRegion(-1);
             // -1 means "no recalculation". IsRecalculation and CompareTo both key on this value.
             TransactionRegisterId = -1;
             Service = new Service(-1);
@@ -26,6 +26,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         public HouseServicePeriod(long id) : base(id)
         {
             QuotaType = new QuotaType(-1);
+            HeatRegion = new HeatRegion(-1);
             TransactionRegisterId = -1;
             Service = new Service(-1);
         }
@@ -242,7 +243,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             // compares them.
             var result = base.GetHashCode();
 
-            result = (result * 397) ^ (Address.GetHashCode());
+            result = (result * 397) ^ (Address != null ? Address.GetHashCode() : 0);
             result = (result * 397) ^ (Service.Id.GetHashCode());
             result = (result * 397) ^ (HeatRegion.Id.GetHashCode());
             result = (result * 397) ^ (QuotaType.Id.GetHashCode());
