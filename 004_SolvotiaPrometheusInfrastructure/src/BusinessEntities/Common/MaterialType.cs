@@ -129,9 +129,6 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             {
                 int result = base.GetHashCode();
                 result = (result * 397) ^ Id.GetHashCode();
-                // Name can be set to null through its setter; it then contributes 0 instead of
-                // throwing.
-                result = (result * 397) ^ (Name != null ? Name.GetHashCode() : 0);
                 return result;
             }
         }
