@@ -104,6 +104,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             CellPhoneNumber = obj.CellPhoneNumber;
             HomePhoneNumber = obj.HomePhoneNumber;
             WorkingPlace = obj.WorkingPlace;
+            DocumentPeriodId = obj.DocumentPeriodId;
             IsGovernment = obj.IsGovernment;
             Email = obj.Email;
         }
