@@ -101,5 +101,23 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                 }
             });
         }
+
+        [Fact]
+        public void AJobLinkWithoutADeclarationEndReadsAsOpenEnded()
+        {
+            ScreenWorld.Run(world =>
+            {
+                var presenter = Screens.Presenter<PhysicalPersonViewPresenter>((PhysicalPersonView)world.Open("ReferencesWorkItemController", "PhysicalPersonView"));
+                world.Scalar("UPDATE reference_books.physicalperson_job_links SET declaration_end = NULL WHERE physicalpersonid = 2");
+                try
+                {
+                    Assert.Equal(Infrastructure.Interface.Constants.Base.DatePeriodMax, presenter.GetPhysicalPersonService.GetPhysicalpersonJobLink(new PhysicalPerson(2)).DeclarationEnd);
+                }
+                finally
+                {
+                    world.Scalar("UPDATE reference_books.physicalperson_job_links SET declaration_end = '2024-12-31' WHERE physicalpersonid = 2");
+                }
+            });
+        }
     }
 }

@@ -78,9 +78,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
                         obj.DeclarationStart = dr[i] != DBNull.Value ? (DateTime) dr[i] : Base.DatePeriodStart;
                         break;
                     case "declaration_end":
-                        // A null end date becomes Base.DatePeriodStart, whereas the constructor
-                        // default is Base.DatePeriodMax.
-                        obj.DeclarationEnd = dr[i] != DBNull.Value ? (DateTime) dr[i] : Base.DatePeriodStart;
+                        // A null end date becomes Base.DatePeriodMax, matching the constructor
+                        // default.
+                        obj.DeclarationEnd = dr[i] != DBNull.Value ? (DateTime) dr[i] : Base.DatePeriodMax;
                         break;
                     case "declaration_amount":
                         // A null amount becomes -1, unlike the constructor default of 0.
