@@ -70,8 +70,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         public override int GetHashCode()
         {
             // Each step multiplies by 397 before XOR so field order affects the result;
-            // guard_comment must not be null or this throws.
-            var hash = base.GetHashCode();
+            // guard_comment must not be null or this throws. Of the inherited fields only Id takes
+            // part, as in Equals.
+            var hash = Id.GetHashCode();
             hash = hash * 397 ^ guard_event_month.GetHashCode();
             hash = hash * 397 ^ guard_id.GetHashCode();
             hash = hash * 397 ^ guard_physicalperson_id.GetHashCode();
@@ -83,10 +84,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         }
 
         /// <summary>
-        /// This hides object.Equals rather than overriding it, so calls through an object reference
-        /// do not reach it; inherited fields other than Id are not compared.
+        /// This overrides object.Equals, so calls through an object reference
+        /// reach it; inherited fields other than Id are not compared.
         /// </summary>
-        public bool Equals(object obj)
+        public override bool Equals(object obj)
         {
             var result = obj is PhysicalpersonGuardianship;
             if (result)
