@@ -230,6 +230,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             Service = obj.Service;
             Utility = obj.Utility;
             HeatRegion = obj.HeatRegion;
+            CreatedAfterDbClose = obj.CreatedAfterDbClose;
         }
 
 
@@ -404,7 +405,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
+            // Starts from Id, not the base hash, which adds Version that == does not compare.
+            int result = Id.GetHashCode();
             // Multiply-by-397-and-xor mixing. Int overflow wraps silently in the default unchecked
             // context.
             result = (result * 397) ^ (AddressObject != null ? AddressObject.GetHashCode() : 0);
@@ -412,10 +414,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             result = (result * 397) ^ Utility.Id.GetHashCode();
             result = (result * 397) ^ Service.Id.GetHashCode();
             result = (result * 397) ^ HeatRegion.Id.GetHashCode();
-            result = (result * 397) ^ UnitId.GetHashCode();
+            result = (result * 397) ^ TransactionRegisterId.GetHashCode();
             result = (result * 397) ^ StartDate.GetHashCode();
             result = (result * 397) ^ EndDate.GetHashCode();
-            result = (result * 397) ^ Note.GetHashCode();
+            result = (result * 397) ^ Quantity.GetHashCode();
 
             return result;
         }
