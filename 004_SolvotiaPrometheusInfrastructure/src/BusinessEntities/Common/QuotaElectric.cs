@@ -176,6 +176,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             RegCountMin = obj.RegCountMin;
             RegCountMax = obj.RegCountMax;
             Service = obj.Service;
+            Utility = obj.Utility;
+            UnitId = obj.UnitId;
+            CreatedAfterDbClose = obj.CreatedAfterDbClose;
         }
 
 
