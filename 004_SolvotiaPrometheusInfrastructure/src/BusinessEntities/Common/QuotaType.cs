@@ -27,6 +27,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             : base(obj)
         {
             Name = obj.Name;
+            NameForOSZNService1 = obj.NameForOSZNService1;
+            NameForOSZNService8 = obj.NameForOSZNService8;
         }
         #endregion Constructors
 
