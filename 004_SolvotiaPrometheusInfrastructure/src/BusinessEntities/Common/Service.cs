@@ -69,6 +69,12 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 			QuotaUnit = obj.QuotaUnit;
 			RateUnit = obj.RateUnit;
 			IsHigherQuotaPermit = obj.IsHigherQuotaPermit;
+			IsObsolete = obj.IsObsolete;
+			IsComputable = obj.IsComputable;
+			IsAnimal = obj.IsAnimal;
+			IsVirtual = obj.IsVirtual;
+			IsCoolWater = obj.IsCoolWater;
+			IsCounterInstallation = obj.IsCounterInstallation;
 		}
 		#endregion
 
