@@ -63,8 +63,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         }
 
         /// <summary>
-        /// Builds one volume from the current row. Ids and rate are written to the fields. "value"
-        /// and "date" go through the property setters, which also set State to Modified. "value",
+        /// Builds one volume from the current row. Ids, value, date and rate are written to the
+        /// fields, bypassing the setters, so State is not marked Modified. "value",
         /// "date" and "rate" are cast directly, so NULL throws InvalidCastException.
         /// </summary>
         public static ServiceUsageVolume GetObjFromDataReader(System.Data.IDataReader dr)
@@ -88,10 +88,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
                         obj.serviceGroupId = dr[j] != DBNull.Value ? (long)dr[j] : -1;
                         break;
                     case "value":
-                        obj.Value = (decimal)dr[j];
+                        obj.volume = (decimal)dr[j];
                         break;
                     case "date":
-                        obj.Date = (DateTime)dr[j];
+                        obj.date = (DateTime)dr[j];
                         break;
                     case "rate":
                         obj.rate = (decimal)dr[j];
