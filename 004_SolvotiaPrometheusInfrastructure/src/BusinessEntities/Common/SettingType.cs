@@ -174,12 +174,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         /// </summary>
         public override int GetHashCode()
         {
-            var hashCode = base.GetHashCode();
+            var hashCode = 0;
 
             hashCode = (hashCode * 397) ^ SettingId.GetHashCode();
             hashCode = (hashCode * 397) ^ NameShort.GetHashCode();
-            hashCode = (hashCode * 397) ^ NameFull.GetHashCode();
-            hashCode = (hashCode * 397) ^ Description.GetHashCode();
             hashCode = (hashCode * 397) ^ SettingCategory.SettingCategoryId.GetHashCode();
             hashCode = (hashCode * 397) ^ SettingValueType.SettingValueTypeId.GetHashCode();
             hashCode = (hashCode * 397) ^ ServiceGroup.Id.GetHashCode();
