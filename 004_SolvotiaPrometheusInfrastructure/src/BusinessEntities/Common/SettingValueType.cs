@@ -130,7 +130,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         /// </summary>
         public override int GetHashCode()
         {
-            var hashCode = base.GetHashCode();
+            var hashCode = 0;
 
             hashCode = (hashCode * 397) ^ SettingValueTypeId.GetHashCode();
             hashCode = (hashCode * 397) ^ Description.GetHashCode();
