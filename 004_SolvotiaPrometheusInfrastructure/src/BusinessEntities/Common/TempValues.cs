@@ -125,12 +125,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
                 switch (dr.GetName(i))
                 {
                     case "command":
-                        // Casting DBNull to string throws before the ?? is reached, so the
-                        // empty-string fallback applies only to a null reference.
-                        res.Command = (string)dr[i] ?? "";
+                        // A DBNull value is not a string, so it falls back to the empty string.
+                        res.Command = dr[i] as string ?? "";
                         break;
                     case "result":
-                        res.Result = (string)dr[i] ?? "";
+                        res.Result = dr[i] as string ?? "";
                         break;
                     case "o_address":
                         res.Address = (string)dr[i];
