@@ -20,7 +20,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 
             for (int j = 0; j < dr.FieldCount; j++)
             {
-                if (dr[j] != null)
+                if (dr[j] != null && !dr.IsDBNull(j))
                 {
                     switch (dr.GetName(j))
                     {
