@@ -157,7 +157,6 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Counter
             int hashCode = base.GetHashCode();
             hashCode = (hashCode*397) ^ AccountId.GetHashCode();
             hashCode = (hashCode*397) ^ Id.GetHashCode();
-            hashCode = (hashCode*397) ^ StartChargeMonth.GetHashCode();
             return hashCode;
         }
 
