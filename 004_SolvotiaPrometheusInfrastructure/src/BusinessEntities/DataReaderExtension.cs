@@ -23,21 +23,21 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities {
 
         /// <summary>
         /// Sets the decimal separator from the first "." or "," found after the first character.
-        /// For example, "12,5" parses as 12.5. The format is shared and static, so this is not
-        /// thread-safe, and the last separator set stays for the next call. Text that cannot be
-        /// parsed gives 0.
+        /// For example, "12,5" parses as 12.5. Each call sets it on its own copy of the shared
+        /// format, so calls on other threads do not disturb it. Text that cannot be parsed gives 0.
         /// </summary>
         private static decimal Convert2Decimal(string inValue) {
+            var numberFormat = (System.Globalization.NumberFormatInfo)NumberFormatInfo.Clone();
             if (inValue.IndexOf(".") > 0) {
-                NumberFormatInfo.NumberDecimalSeparator = ".";
+                numberFormat.NumberDecimalSeparator = ".";
             } else
             if (inValue.IndexOf(",") > 0)  {
-                NumberFormatInfo.NumberDecimalSeparator = ",";
+                numberFormat.NumberDecimalSeparator = ",";
             }
 
             // The Number style allows group separators, so "1.234,5" sets "." as the decimal
             // separator and fails to parse, which gives 0.
-            if (!decimal.TryParse( inValue, NumberStyles.Number, NumberFormatInfo, out decimal rez ))
+            if (!decimal.TryParse( inValue, NumberStyles.Number, numberFormat, out decimal rez ))
                 return 0;
             return rez;
         }
