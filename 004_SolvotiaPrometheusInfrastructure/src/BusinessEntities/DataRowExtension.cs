@@ -23,14 +23,15 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities {
         }
 
         private static decimal Convert2Decimal(string inValue) {
+            var numberFormat = (System.Globalization.NumberFormatInfo)NumberFormatInfo.Clone();
             if (inValue.IndexOf(".") > 0) {
-                NumberFormatInfo.NumberDecimalSeparator = ".";
+                numberFormat.NumberDecimalSeparator = ".";
             } else
             if (inValue.IndexOf(",") > 0)  {
-                NumberFormatInfo.NumberDecimalSeparator = ",";
+                numberFormat.NumberDecimalSeparator = ",";
             }
             // Unlike the reader version, text that cannot be parsed throws here.
-            return decimal.Parse( inValue, NumberFormatInfo );
+            return decimal.Parse( inValue, numberFormat );
         }
 
         /// <summary>
