@@ -126,6 +126,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public static bool operator ==(Autopay obj1, Autopay obj2)
         {
+            if (ReferenceEquals(obj1, obj2))
+                return true;
             if (ReferenceEquals(obj1, null) || ReferenceEquals(obj2, null))
                 return false;
 
@@ -151,10 +153,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
-            hashCode = (hashCode*397) ^ (Lchet != null ? Lchet.GetHashCode() : 0);
-            hashCode = (hashCode*397) ^ AttachmentDate.GetHashCode();
-            hashCode = (hashCode*397) ^ Amount.GetHashCode();
+            int hashCode = AttachmentDate.GetHashCode();
             hashCode = (hashCode*397) ^ TransactionRegisterID.GetHashCode();
             return hashCode;
         }
