@@ -142,8 +142,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
-            hashCode = (hashCode*397) ^ (SubdivisionName != null ? SubdivisionName.GetHashCode() : 0);
+            int hashCode = OrganizationCode != null ? OrganizationCode.GetHashCode() : 0;
             hashCode = (hashCode*397) ^ (SubdivisionCode != null ? SubdivisionCode.GetHashCode() : 0);
             hashCode = (hashCode*397) ^ (PartnerCode != null ? PartnerCode.GetHashCode() : 0);
             hashCode = (hashCode*397) ^ (ContractCode != null ? ContractCode.GetHashCode() : 0);
