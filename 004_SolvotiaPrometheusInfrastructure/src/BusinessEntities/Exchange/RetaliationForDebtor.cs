@@ -91,9 +91,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
-            hashCode = (hashCode*397) ^ AccountFullNumber.AccountId.GetHashCode();
-            hashCode = (hashCode*397) ^ AccountFullNumber.ServiceGroupId.GetHashCode();
+            int hashCode = AccountFullNumber.AccountId.GetHashCode();
+            hashCode = (hashCode*397) ^ RetaliationForDebtorQueryId.GetHashCode();
             return hashCode;
         }
 
