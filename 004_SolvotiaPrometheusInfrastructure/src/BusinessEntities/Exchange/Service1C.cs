@@ -124,7 +124,19 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override object Clone()
         {
-            return new Service1C();
+            return new Service1C
+                       {
+                           Id = Id,
+                           Service1CCode = Service1CCode,
+                           Service1CName = Service1CName,
+                           Service1CUnit = Service1CUnit,
+                           Service1CVat = Service1CVat,
+                           Service1CGroup = Service1CGroup,
+                           FileName = FileName,
+                           Service = Service,
+                           QuotaType = QuotaType,
+                           MultiflatFilter = MultiflatFilter
+                       };
         }
 
         #endregion
