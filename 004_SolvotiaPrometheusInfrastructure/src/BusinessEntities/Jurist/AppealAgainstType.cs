@@ -29,7 +29,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
+            int result = 0;
             // A null title throws here. The constructor sets it to empty.
             result = (result * 397) ^ appeal_against_title.GetHashCode();
             result = (result * 397) ^ appeal_against_type_id.GetHashCode();
