@@ -29,11 +29,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
-            // A null title throws here. The constructor sets it to empty.
-            result = (result * 397) ^ decision_title.GetHashCode();
+            int result = 0;
+            // Only the id is hashed, matching Equals.
             result = (result * 397) ^ decision_type_id.GetHashCode();
-            result = (result * 397) ^ in_our_favor.GetHashCode();
             return result;
         }
 
