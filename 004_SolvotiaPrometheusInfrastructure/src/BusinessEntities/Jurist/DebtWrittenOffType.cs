@@ -31,7 +31,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
+            int result = 0;
             // A null title throws here. The constructor sets it to empty.
             result = (result * 397) ^ debt_written_off_title.GetHashCode();
             result = (result * 397) ^ debt_written_off_type_id.GetHashCode();
