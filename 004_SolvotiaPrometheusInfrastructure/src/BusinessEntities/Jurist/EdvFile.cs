@@ -57,19 +57,15 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 		}
 
 		/// <summary>
-		/// Seeded from a fresh object's hash, so the result differs on every call even for the same
-		/// instance. It throws when edv_data is null, as it is after the default constructor.
+		/// Built from the hash and the name only, the same fields that Equals compares.
 		/// </summary>
 		public override int GetHashCode()
 		{
             unchecked
             {
-                var hashCode = new object().GetHashCode();
+                var hashCode = 0;
                 hashCode = (hashCode * 397) ^ edv_md5.GetHashCode();
                 hashCode = (hashCode * 397) ^ edv_name.GetHashCode();
-                hashCode = (hashCode * 397) ^ edv_user.GetHashCode();
-                hashCode = (hashCode * 397) ^ edv_time.GetHashCode();
-                hashCode = (hashCode * 397) ^ edv_data.GetHashCode();
                 return hashCode;
             }
 		}
@@ -78,7 +74,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 		{
 			string hash = string.Empty;
 			
-			FileStream file = new FileStream(fileName, FileMode.Open);
+			FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 			MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 			byte[] retVal = md5.ComputeHash(file);
 			file.Close();
