@@ -383,9 +383,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 
         public override int GetHashCode()
         {
-            var result = new object().GetHashCode();
-            // The hash is derived from parsing_string, so it throws when the comment is null. It
-            // also varies per call because of the new-object seed.
+            var result = 0;
+            // The hash is derived from parsing_string, so it throws when the comment is null.
             result = (result * 397) ^ parsing_string.GetHashCode();
             return result;
         }
