@@ -134,7 +134,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
         }
         
         /// <summary>
-        /// epr_status.Equals throws when this record has no status. The user, short name and
+        /// Statuses are compared with object.Equals, so a missing status is allowed. The user, short name and
         /// document count are not compared.
         /// </summary>
         public override bool Equals(object obj)
@@ -147,7 +147,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
                 ret = ( epr_id.Equals(objItem.epr_id)
 						&& epr_date.Equals(objItem.epr_date)
 						&& epr_status_id.Equals(objItem.epr_status_id)
-						&& epr_status.Equals(objItem.epr_status)
+						&& object.Equals(epr_status, objItem.epr_status)
 						&& epr_source_id.Equals(objItem.epr_source_id)
 						&& epr_comment.Equals(objItem.epr_comment)
 						&& epr_type_id.Equals(objItem.epr_type_id)
