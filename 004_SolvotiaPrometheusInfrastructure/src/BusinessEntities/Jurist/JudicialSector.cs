@@ -159,25 +159,22 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
          /// <result>Хэш-код объекта.</result>
        public override int GetHashCode()
         {
-            int result = base.GetHashCode();
+            int result = 0;
             result = (result * 397) ^ this.js_id.GetHashCode();
-            // These fields are dereferenced with no null check. The constructor sets them to empty
-            // strings, but setting any of them to null afterwards makes this throw
-            // NullReferenceException.
-            result = (result * 397) ^ this.js_description.GetHashCode();
-            result = (result * 397) ^ this.js_postal_address.GetHashCode();
-            result = (result * 397) ^ this.js_appeal.GetHashCode();
-            // The judge and the type enter the hash through their object hash codes, while Equals
-            // uses their ids.
-            result = (result * 397) ^ (this.judge != null ? this.judge.GetHashCode() : 0);
-            result = (result * 397) ^ (this.judicialSectorType != null ? this.judicialSectorType.GetHashCode() : 0);
-            result = (result * 397) ^ this.js_office_room.GetHashCode();
-            result = (result * 397) ^ this.js_email.GetHashCode();
-            result = (result * 397) ^ this.js_statement_signer.GetHashCode();
-            result = (result * 397) ^ this.js_debt_signer.GetHashCode();
-            result = (result * 397) ^ this.js_sity.GetHashCode();
-            result = (result * 397) ^ this.js_phone.GetHashCode();
-            result = (result * 397) ^ this.js_receipt.GetHashCode();
+            // A null string field contributes 0 to the hash.
+            result = (result * 397) ^ (this.js_description != null ? this.js_description.GetHashCode() : 0);
+            result = (result * 397) ^ (this.js_postal_address != null ? this.js_postal_address.GetHashCode() : 0);
+            result = (result * 397) ^ (this.js_appeal != null ? this.js_appeal.GetHashCode() : 0);
+            // The judge and the type enter the hash through their ids, as in Equals.
+            result = (result * 397) ^ this.js_judge_id.GetHashCode();
+            result = (result * 397) ^ this.js_type_id.GetHashCode();
+            result = (result * 397) ^ (this.js_office_room != null ? this.js_office_room.GetHashCode() : 0);
+            result = (result * 397) ^ (this.js_email != null ? this.js_email.GetHashCode() : 0);
+            result = (result * 397) ^ (this.js_statement_signer != null ? this.js_statement_signer.GetHashCode() : 0);
+            result = (result * 397) ^ (this.js_debt_signer != null ? this.js_debt_signer.GetHashCode() : 0);
+            result = (result * 397) ^ (this.js_sity != null ? this.js_sity.GetHashCode() : 0);
+            result = (result * 397) ^ (this.js_phone != null ? this.js_phone.GetHashCode() : 0);
+            result = (result * 397) ^ (this.js_receipt != null ? this.js_receipt.GetHashCode() : 0);
             return result;
         }
 
