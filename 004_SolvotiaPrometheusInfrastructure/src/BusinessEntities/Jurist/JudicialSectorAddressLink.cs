@@ -88,7 +88,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
          /// <result>Хэш-код объекта.</result>
        public override int GetHashCode()
         {
-            int result = base.GetHashCode();
+            int result = 0;
             // Each field is folded in with the common multiply-by-397-and-xor step. The int
             // multiplication wraps silently on overflow.
             result = (result * 397) ^ this.addrlink_id.GetHashCode();
