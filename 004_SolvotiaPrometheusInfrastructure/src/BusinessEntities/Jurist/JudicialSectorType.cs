@@ -70,8 +70,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
          /// <result>Хэш-код объекта.</result>
        public override int GetHashCode()
         {
-            int result = base.GetHashCode();
-            // jst_id is not part of the hash, while Equals does compare it. A null description
+            int result = this.jst_id.GetHashCode();
+            // jst_id is part of the hash, as Equals compares it. A null description
             // throws here.
             result = (result * 397) ^ this.jst_description.GetHashCode();
             result = (result * 397) ^ this.jst_is_peace.GetHashCode();
