@@ -34,7 +34,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
+            int result = 0;
             // A null description or string id throws here. The constructor sets both to empty so
             // that this does not happen by default.
             result = (result * 397) ^ punishment_type_description.GetHashCode();
