@@ -152,7 +152,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
         {
             // Each field is folded in with the common multiply-by-397-and-xor step. A null reason
             // contributes 0.
-            int result = base.GetHashCode();
+            int result = 0;
             result = (result * 397) ^ this.reservation_id.GetHashCode();
             result = (result * 397) ^ this.reservation_account_id.GetHashCode();
             result = (result * 397) ^ this.reservation_servicegroup_id.GetHashCode();
