@@ -185,9 +185,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
-            // The hash reads parsing_string, so it throws if the case number or comments are null.
-            result = (result*397) ^ this.parsing_string.GetHashCode();
+            int result = this.decision_id.GetHashCode();
+            // The hash reads only fields that Equals compares, so equal decisions hash alike.
+            result = (result*397) ^ this.decision_suit_id.GetHashCode();
             return result;
         }
     }
