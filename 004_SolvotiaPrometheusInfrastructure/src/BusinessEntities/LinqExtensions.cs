@@ -35,9 +35,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities
 
                 for (int part=1; part<maxPartCount; part++ )
                 {
-                    // The filter keeps parts with index equal to their length, so a shorter string
-                    // in the group throws IndexOutOfRangeException here.
-                    var distinctParts = lookup.Where(lp => lp.Count() >= part).Select(lp => lp[part]).Distinct();
+                    // The filter keeps only parts long enough to have an entry at this index.
+                    var distinctParts = lookup.Where(lp => lp.Count() > part).Select(lp => lp[part]).Distinct();
 
                     bool parDivTrue = distinctParts.Count() == 1;
 
@@ -73,10 +72,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities
         public static IEnumerable<string> Lca(this IEnumerable<string> source, char separator = ' ')
         {
             // Strings are first grouped by word count, so only strings with the same number of
-            // words are compared. The separator is not passed on, so grouping inside always splits
-            // on a space.
+            // words are compared. The separator is passed on, so grouping inside splits on it too.
             return from g in source.ToLookup(g => g.Split(separator).Length)
-                   from s in g.PrepareLca()
+                   from s in g.PrepareLca(separator)
                    select s;
         }
     }
