@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Penalty
 {
@@ -194,6 +195,16 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Penalty
             }
         }
 
+        /// <summary>
+        /// Сравнение массивов целых по значению
+        /// </summary>
+        private static bool ArraysEqual(int[] a, int[] b)
+        {
+            if (a == b) return true;
+            if (a == null || b == null) return false;
+            return a.SequenceEqual(b);
+        }
+
         //сравнение
         public override bool Equals(Object obj)
         {
@@ -202,13 +213,13 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Penalty
 
             ProductionCalendar pc = (ProductionCalendar)obj;
 
-            // Arrays are compared by reference, so two calendars with equal day lists but separate
-            // arrays are not equal. GetHashCode is not overridden here.
+            // Arrays are compared element by element, so two calendars with equal day lists are
+            // equal. GetHashCode is not overridden here.
             return (pc.Year == Year)
                 && (pc.Month == Month)
-                && (pc.Workers == Workers)
-                && (pc.Holidays == Holidays)
-                && (pc.PreHolidays == PreHolidays);
+                && ArraysEqual(pc.Workers, Workers)
+                && ArraysEqual(pc.Holidays, Holidays)
+                && ArraysEqual(pc.PreHolidays, PreHolidays);
         }
     }
 }
