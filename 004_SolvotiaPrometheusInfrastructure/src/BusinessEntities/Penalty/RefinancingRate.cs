@@ -154,9 +154,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Penalty
         //получение хеш-кода этого экземпляра класса (для использования в хеш-таблицах)
         public override int GetHashCode()
         {
-            // Starts from the reference-based hash, so two equal rates as judged by Equals almost
-            // always get different hashes, and hashed lookups by value do not find them.
-            int hash = base.GetHashCode();
+            // Built only from the fields that Equals compares, so equal rates get equal hashes.
+            int hash = 17;
             
             hash = hash*397 ^ Id.GetHashCode();
             hash = hash*397 ^ StartDate.GetHashCode();
