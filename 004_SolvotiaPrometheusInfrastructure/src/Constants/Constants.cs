@@ -60,10 +60,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
         {
             try
             {
-                // The path is built from the process working directory, not from the folder of the
-                // executable, so the lookup only finds the manual while the working directory is
-                // the program folder.
-                var fileName = $"{Directory.GetCurrentDirectory()}\\Resources\\Manuals\\{manualName}";
+                // The path is built from the folder of the executable, so the lookup does not depend
+                // on the process working directory.
+                var fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Manuals", manualName);
                 // A missing file gets a warning naming only the manual, not the full path, and no
                 // process is started.
                 if (File.Exists(fileName))
@@ -84,7 +83,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Constants
                 // can pass it to the administrator. Every other exception is shown as an error.
                 if (ex is UnauthorizedAccessException)
                 {
-                    Informant.ShowWarning($"Недостаточно прав доступа к файлу {manualName} по пути {string.Format("{0}\\Resources\\Manuals\\", Directory.GetCurrentDirectory())}!{Environment.NewLine}Обратитесь к системному администратору для урегулирования прав доступа по данному пути.", ButtonsSet.OK);
+                    Informant.ShowWarning($"Недостаточно прав доступа к файлу {manualName} по пути {string.Format("{0}\\Resources\\Manuals\\", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\'))}!{Environment.NewLine}Обратитесь к системному администратору для урегулирования прав доступа по данному пути.", ButtonsSet.OK);
                     return;
                 }
 
