@@ -893,10 +893,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.Services
 
 					foreach (PropertyInfo info in propertyList)
 					{
-						// The check uses the declared type, so DateTime? properties skip this
-						// branch. They are written as DateTime values into a column typed as their
-						// underlying type.
-						if (info.PropertyType == typeof (DateTime))
+						// The check covers both DateTime and DateTime? properties, whose columns
+						// were created as strings above.
+						if (info.PropertyType == typeof (DateTime) || info.PropertyType == typeof (DateTime?))
 						{
 							var strResult = "";
 							var result = info.GetValue(itemLst, null) == null ? DateTime.Now : (DateTime) info.GetValue(itemLst, null);
