@@ -97,7 +97,6 @@ namespace Solvotia.Prometheus.BillingCenterModule.Interface.BusinessEntities
         {
             int hashCode = base.GetHashCode();
             hashCode = (hashCode*397) ^ (Name != null ? Name.GetHashCode() : 0);
-            hashCode = (hashCode*397) ^ _services.GetHashCode();
 
             return hashCode;
         }
