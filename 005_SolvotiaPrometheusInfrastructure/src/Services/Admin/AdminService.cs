@@ -1044,7 +1044,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Admin
       
       CurrentUser.grant_level = GetMaximumGrantLevel(CurrentUser.user_name);
       bool isOk;
-      List<PrometheusRole> dbRoles = GetRoles(out isOk, CurrentUser.role_type, CurrentUser.user_name).ToList();
+      List<PrometheusRole> dbRoles = (GetRoles(out isOk, CurrentUser.role_type, CurrentUser.user_name) ?? Enumerable.Empty<PrometheusRole>()).ToList();
 
       if (isOk &&
         (dbRoles != null) && dbRoles.Any())
@@ -1062,7 +1062,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Admin
     public bool IsSuperUser(ERoleType roleType, string roleName)
     {
       bool ok;
-      List<PrometheusRole> dbRoles = GetRoles(out ok, roleType, roleName).ToList();
+      List<PrometheusRole> dbRoles = (GetRoles(out ok, roleType, roleName) ?? Enumerable.Empty<PrometheusRole>()).ToList();
       
       return ok && (dbRoles != null) && dbRoles.Any() && dbRoles.First().super_user;
     }
@@ -1088,10 +1088,10 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Admin
     {
       ok = false;
       bool retVal;
-      List<PrometheusRole> dbRoles = GetRoles(
+      List<PrometheusRole> dbRoles = (GetRoles(
         out retVal,
         user.role_type,
-        user.role_name).ToList();
+        user.role_name) ?? Enumerable.Empty<PrometheusRole>()).ToList();
 
       ok = retVal;
 
