@@ -7,6 +7,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
     using System.Linq;
     using System.Text;
     using System.Data.Common;
+    using System.Globalization;
     using System.Data.Odbc;
     using System.Configuration;
     using NpgsqlTypes;
@@ -242,10 +243,15 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
                         case NpgsqlDbType.TimeTZ:
                             {
                                 type = parameter.NpgsqlDbType.ToString();
+                                if (parameter.Value == null || parameter.Value is DBNull)
+                                {
+                                    value = "NULL";
+                                    break;
+                                }
                                 if (parameter.NpgsqlDbType.Equals(NpgsqlDbType.Date))
                                 {
                                     var valueToSerialize = (DateTime)parameter.Value;
-                                    value = valueToSerialize.ToShortDateString();
+                                    value = valueToSerialize.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                                 }
                                 else
                                 {
@@ -276,14 +282,14 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
                                             {
                                                 builder = new StringBuilder(enumerable.Cast<object>().Aggregate(builder.ToString(), (current, item) => current + (item + "\", \"")));
                                                 value = builder.ToString();
-                                                value = string.Format("{0}{1}{0}", '"', value.Remove(value.LastIndexOf("\", \"")));
+                                                value = value.Length == 0 ? value : string.Format("{0}{1}{0}", '"', value.Remove(value.LastIndexOf("\", \"")));
                                                 break;
                                             }
                                         default:
                                             {
                                                 builder = new StringBuilder(enumerable.Cast<object>().Aggregate(builder.ToString(), (current, item) => current + (item + ", ")));
                                                 value = builder.ToString();
-                                                value = value.Remove(value.LastIndexOf(", "));
+                                                value = value.Length == 0 ? value : value.Remove(value.LastIndexOf(", "));
                                                 break;
                                             }
                                     }
@@ -292,7 +298,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
                                 else // all other types
                                 {
                                     type = parameter.NpgsqlDbType.ToString();
-                                    value = parameter.Value.ToString().Replace(",", ".");
+                                    value = parameter.Value == null || parameter.Value is DBNull ? "NULL" : parameter.Value.ToString().Replace(",", ".");
                                 }
                                 break;
                             }
@@ -309,7 +315,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
             var cmd = new OdbcCommand();
             cmd.CommandText = NpgsqlCommandToString(command);
             var conn = command.Connection == null ? _connection : command.Connection;
-            OdbcConnection odbcConnection = new OdbcConnection(String.Format("Dsn=PostgreSQL;database={0};server={1};port=5432;uid={2};pwd={3}", conn.Database, conn.Host, CurrentUser == null ? string.Empty : CurrentUser.role_name, "PASSWORD_PLACEHOLDER"));
+            OdbcConnection odbcConnection = new OdbcConnection(String.Format("Dsn=PostgreSQL;database={0};server={1};port=5432;uid={2};pwd={3}", conn.Database, conn.Host, CurrentUser == null ? string.Empty : CurrentUser.role_name, CurrentUser == null ? string.Empty : CurrentUser.password));
             try
             {
                 odbcConnection.Open();
