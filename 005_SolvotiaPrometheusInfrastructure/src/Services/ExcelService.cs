@@ -86,6 +86,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services {
                     // ends up as the first sheet of the workbook.
                     ws = (Worksheet) sheets.Add(_missingValue, _missingValue, 1, XlSheetType.xlWorksheet);
                     ws.Name = dt.TableName;
+                    isRowStyled = false;
                     // With the text flag the array is typed string, so each stored value has to be
                     // a string or null; the extra first row is kept for column titles.
                     var cells = allCellsTypeText? 
@@ -105,7 +106,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services {
                             if(dt.Columns[z].ColumnName.Equals(ersColumnName)) {
                                 isRowStyled = true;
                             } else {
-                                cells[j + (showColumnNames ? 1 : 0), z] = dt.Rows[j][z];
+                                cells[j + (showColumnNames ? 1 : 0), z] = allCellsTypeText ? Convert.ToString(dt.Rows[j][z]) : dt.Rows[j][z];
                             }
                         }
                     }
@@ -114,8 +115,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services {
                     if(dt.Rows.Count > 0) {
                         rg = ws.get_Range(ws.Cells[1, 1], ws.Cells[dt.Rows.Count + (showColumnNames ? 1 : 0), dt.Columns.Count]);
                         rg.set_Value(XlRangeValueDataType.xlRangeValueDefault, cells);
-                        // Once set, this flag is never cleared for the later tables of the same
-                        // DataSet.
+                        // This flag is cleared at the start of each table of the same DataSet.
                         if(isRowStyled) {
                             for(int j = 0; j < dt.Rows.Count; j++) {
                                 DataRow dr = dt.Rows[j];
