@@ -39,9 +39,9 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services
     {
       try
       {
-        // The file name goes to LoadFile unchanged, so a relative path fails and, like any load
-        // error, yields an empty list.
-        Assembly assm = Assembly.LoadFile(assemblyFilename);
+        // LoadFile needs an absolute path, hence this step; any load error yields an empty list.
+        string strAssemblyPath = Path.GetFullPath(assemblyFilename);
+        Assembly assm = Assembly.LoadFile(strAssemblyPath);
 
         return GetModuleDependencies(assm);
       }
