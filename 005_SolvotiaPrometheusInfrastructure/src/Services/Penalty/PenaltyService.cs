@@ -619,9 +619,9 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Penalty
             try
             {
                 object data = this.ExecuteScalar(cmd);
-                // Success here means only that a non-null value came back; unlike the address
-                // overload, the value is not read as a boolean.
-                result = (data != null);
+                // Success here means that a value came back that is neither NULL nor false; unlike
+                // the address overload, other values are not required to be boolean.
+                result = (data != null) && (data != DBNull.Value) && !false.Equals(data);
             }
             catch (Exception e)
             {
@@ -832,7 +832,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Penalty
             try
             {
                 object data = this.ExecuteScalar(cmd);
-                if (data != null)
+                if ((data != null) && (data != DBNull.Value))
                 {
                     // An unboxing cast: the procedure must return numeric, which maps to decimal.
                     // Any other type throws and sets ok to false.
