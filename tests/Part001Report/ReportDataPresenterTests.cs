@@ -51,6 +51,13 @@ namespace Solvotia.Prometheus.Tests.Part001Report
         }
 
         [Fact]
+        public void ABillCodeWithAnOddNumberOfDigitsKeepsItsLastDigit()
+        {
+            // Start C, 12, switch to B, '3' (19), checksum (105 + 12 + 2 * 100 + 3 * 19) % 103 = 65, stop.
+            Assert.Equal("C05603250640=@", Barcode128.GetBarcodeValue("123"));
+        }
+
+        [Fact]
         public void TheRecalculationRegisterAddsThoseAtFaultAsItsThirdTable()
         {
             _world.Service<IUiDataSourceService>();

@@ -40,9 +40,9 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
             {
                 if (((ch >= 'A') && (ch <= 'Z')))
                 {
-                    // The first character alone picks the start code. After that, a letter met in
+                    // The first character that adds a value picks the start code. After that, a letter met in
                     // set C switches to set B with value 100.
-                    if (num == 0)
+                    if (collection.Count == 0)
                     {
                         fromCodeId = StartCodeB;
                         collection.Add(StartCodeB);
@@ -53,7 +53,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
                         collection.Add(CodeB);
                         if (num2 != 0x7fffffff)
                         {
-                            collection.Add(Convert.ToInt32(startString.Substring(num2, 1)));
+                            collection.Add(startString[num2] - 32);
                             num2 = 0x7fffffff;
                         }
                     }
@@ -63,7 +63,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
                 }
                 else if (((ch >= '0') && (ch <= '9')))
                 {
-                    if (num == 0)
+                    if (collection.Count == 0)
                     {
                         fromCodeId = StartCodeC;
                         collection.Add(StartCodeC);
@@ -76,6 +76,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
                         if ((num + 1) == startString.Length)
                         {
                             collection.Add(ch - 32);
+                            return collection;
                         }
                         else
                         {
@@ -95,6 +96,11 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
                     }
                 }
                 num++;
+            }
+            if (num2 != 0x7fffffff)
+            {
+                collection.Add(CodeB);
+                collection.Add(startString[num2] - 32);
             }
             return collection;
         }
