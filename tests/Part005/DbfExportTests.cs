@@ -82,5 +82,23 @@ namespace Solvotia.Prometheus.Tests.Part005
                 File.Delete(fileName);
             }
         }
+
+        [Fact]
+        public void ReadDbfReadsAnExportedTrueAsTrue()
+        {
+            var exporter = new DBFExporter<Payment>();
+            exporter.Rows.Add(new Payment { Id = 1, Famil = "Иванов", Summa = 1m, Paid = true });
+            string fileName = Path.GetTempFileName();
+            try
+            {
+                exporter.ExportToFile(fileName);
+
+                Assert.Equal(true, ParseDBF.ReadDBF(fileName, System.Text.Encoding.GetEncoding(866)).Rows[0]["PAID"]);
+            }
+            finally
+            {
+                File.Delete(fileName);
+            }
+        }
     }
 }

@@ -144,8 +144,10 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
 							dc = new DataColumn(fld.fieldName, typeof(double));
 							break;
 						case 'E':
+							dc = new DataColumn(fld.fieldName, typeof(string));
 							break;
 						case 'M':
+							dc = new DataColumn(fld.fieldName, typeof(string));
 							break;
 					}
 					source.Columns.Add(dc);
@@ -169,9 +171,11 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
 							switch (fld.fieldType)
 							{
 								case 'E':
+									rr.ReadBytes(fld.fieldLen);
 									break;
 
 								case 'M':
+									rr.ReadBytes(fld.fieldLen);
 									break;
 
 								case 'N':
@@ -259,8 +263,9 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
 									break;
 
 								case 'L':
-									// Only 'Y' counts as true; any other byte gives false.
-									if ('Y' == rr.ReadByte())
+									// 'Y', 'y', 'T' and 't' count as true; any other byte gives false.
+									byte logical = rr.ReadByte();
+									if ('Y' == logical || 'y' == logical || 'T' == logical || 't' == logical)
 									{
 										dr[ii] = true;
 									}
