@@ -233,6 +233,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI
                         break;
                     }
                 }
+                _companyObjectObtain = null;
             }
         }
 
