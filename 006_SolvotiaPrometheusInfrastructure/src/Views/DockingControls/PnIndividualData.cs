@@ -681,8 +681,8 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.DockingControls
                     psNode.NodeFont = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
                     // Only dropped-person nodes get the menu. miSubstitution_Click reads the
                     // record from the clicked menu item's Tag.
-                    psNode.ContextMenuStrip = _cmSubstitution;
-                    _cmSubstitution.Items[0].Tag = ps;
+                    psNode.ContextMenuStrip = new ContextMenuStrip();
+                    psNode.ContextMenuStrip.Items.Add(_cmSubstitution.Items[0].Text, null, miSubstitution_Click).Tag = ps;
                     foreach (var log in ps.SubstitutionLogs)
                     {
                         var logNode = psNode.Nodes.Add(string.Format("{0} {2} - {1}", log.SubstitutionType, log.SubstitutionRoute, log.SubstitutionRecDescription));
@@ -1254,9 +1254,9 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.DockingControls
         private void btbChoosePhysicalperson_ItemSelected(object sender, ItemSelectedEventArgs e)
         {
             if (e.Item == null) return;
-            // The new record is built from the person who becomes the guardian. The radio buttons
-            // decide which of the two persons that is.
-            var newGuard = new PhysicalpersonGuardianship((PhysicalPerson)(rbGuardian.Checked ? e.Item : _physicalperson));
+            // The new record is built from the chosen person. The radio buttons decide which of
+            // the two persons is the guardian.
+            var newGuard = new PhysicalpersonGuardianship((PhysicalPerson)e.Item);
             newGuard.guard_physicalperson_id = rbGuardian.Checked ? newGuard.Id : _physicalperson.Id;
             newGuard.guard_to_physicalperson_id = rbGuardian.Checked ? _physicalperson.Id : newGuard.Id;
             // The first day after the last charge is the earliest open date. For example,
@@ -1336,9 +1336,9 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.DockingControls
             if (zeroTime.Year <= birthDay.Year) return 0;
 
             int years = birthDay.Year - DateTime.Now.Year;
-            if (DateTime.Now.DayOfYear > birthDay.DayOfYear)
+            if (DateTime.Now.DayOfYear < birthDay.DayOfYear)
             {
-                years--;
+                years++;
             }
 
             return -years;
