@@ -462,7 +462,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewA
                     return;
 
                 //На данный момент тепловой район уже указан
-                if (_heatRegion.Id != heatRegionId)
+                if (_heatRegion == null || _heatRegion.Id != heatRegionId)
                 {
                     // Assigning HeatRegion clears _addressObjectId and raises HeatRegionChanged.
                     // That is why the pasted id is stored only after the region switch, and a
@@ -495,6 +495,10 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewA
                 btnStreet.Tag = _getEmptyAddressObject((btnStreet.Tag as AddressObject).Level);
                 btnHouse.Tag = _getEmptyAddressObject((btnHouse.Tag as AddressObject).Level);
                 btnFlat.Tag = _getEmptyAddressObject((btnFlat.Tag as AddressObject).Level);
+                btnSity.DropDown.Items.Clear();
+                btnStreet.DropDown.Items.Clear();
+                btnHouse.DropDown.Items.Clear();
+                btnFlat.DropDown.Items.Clear();
 
                 if (sityObject != null)
                 {
