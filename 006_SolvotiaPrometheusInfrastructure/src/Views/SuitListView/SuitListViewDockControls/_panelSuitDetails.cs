@@ -22,7 +22,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewD
         private void OnSuitAttributeChange(object sender, AttributeUpdateEventArgs e)
         {
             // Nothing is refreshed unless the presenter reports the value as saved.
-            if (ViewPresenter.UpdateSuitAttrbuteValue(_suit.SuitId, e.attributeStrId, e.attributeValue))
+            if (ViewPresenter != null && ViewPresenter.UpdateSuitAttrbuteValue(_suit.SuitId, e.attributeStrId, e.attributeValue))
             {
                 // Only the case number is held in court info; any other attribute, such as the
                 // comment, is reread from other info.
