@@ -128,9 +128,8 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView {
                     var dutyOvt = ovts.FirstOrDefault(Item => Item.ovt_name.Equals("Госпошлина"));
                     if (dutyOvt != null) {
                         var rowOverhead = suitOverheadTurns.FirstOrDefault(o => o.ovt_id.Equals(dutyOvt.ovt_id));
-                        // This assumes every suit that has overhead turns has a state duty turn.
-                        // If it does not, rowOverhead is null and the export throws.
-                        dailyOverhead = rowOverhead.claimed_amount;
+                        // A suit that has overhead turns but no state duty turn exports 0 as duty.
+                        dailyOverhead = rowOverhead != null ? rowOverhead.claimed_amount : 0;
 
                         var dailyOvts = ovts.Where(Item => !Item.ovt_name.Equals("Госпошлина"));
                         if (dailyOvts != null && dailyOvts.Count() > 0) {
@@ -247,9 +246,10 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView {
                         var dutyOvt = ovts.FirstOrDefault(Item => Item.ovt_name.Equals("Госпошлина"));
                         if (dutyOvt != null) {
                             var rowOverhead = suitOverheadTurns.FirstOrDefault(item => item.ovt_id.Equals(dutyOvt.ovt_id));
-                            // This has the same assumption as the Ex export: a suit with turns
-                            // must have a duty turn, or rowOverhead is null.
-                            row.SetField("Госпошлина", rowOverhead.claimed_amount);
+                            // A suit with turns but no duty turn leaves the duty cell empty.
+                            if (rowOverhead != null) {
+                                row.SetField("Госпошлина", rowOverhead.claimed_amount);
+                            }
 
                             var dailyOvts = ovts.Where(Item => !Item.ovt_name.Equals("Госпошлина"));
                             if (dailyOvts != null && dailyOvts.Count() > 0) {
