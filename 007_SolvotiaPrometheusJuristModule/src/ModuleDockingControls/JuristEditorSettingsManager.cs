@@ -164,9 +164,9 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls {
                     control.AutoHide = dcData.DcAutoHide;
                     // A stored dimension of zero keeps the current width.
                     control.DockedDimension = dcData.DockedDimension == 0 ? control.DockedDimension : dcData.DockedDimension;
-                    // A saved closed state is restored only while the dock tabs are visible;
-                    // otherwise the control stays open.
-                    control.Cancelled = this._dockTabsVisible && dcData.DcCancelled;
+                    // A saved closed state is restored while the dock tabs are visible;
+                    // otherwise the control stays closed.
+                    control.Cancelled = !this._dockTabsVisible || dcData.DcCancelled;
                 }
             }
         }
