@@ -382,11 +382,17 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
 
                 if (saved)
                     tr.Commit();
+                else
+                    tr.Rollback();
             }
             catch (Exception ex)
             {
                 tr.Rollback();
                 Informant.ShowError(ex);
+            }
+            finally
+            {
+                tr.Dispose();
             }
 
             // After a successful commit the district is reloaded through the selection handler,
