@@ -661,17 +661,20 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             NpgsqlTransaction _transaction = _suitService.BeginTransaction();
 
             bool _result = false;
+            bool _dropFailed = false;
             try
             {
                 // ReSharper disable PossibleMultipleEnumeration
                 foreach (JuristSettingValue _value in _setting.RemovedValues())
                 {
                     _result = _suitService.DropSettingValue(_value.msv_id);
+                    _dropFailed = !_result;
                     if (!_result)
                         break;
                 }
 
                 IEnumerable<JuristSettingValue> _modifed = _setting.Values.Where(a => a.is_modify.Equals(true));
+                if (!_dropFailed)
                 foreach (JuristSettingValue _value in _modifed)
                 {
                     _suitService.ApplySettingValue(_value, out _result);
