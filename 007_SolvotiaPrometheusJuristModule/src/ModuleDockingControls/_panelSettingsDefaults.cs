@@ -346,7 +346,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
 
                     // The new template starts as a copy of the value currently shown, including
                     // its text. It is marked non-default and gets id −1 until saved.
-                    JuristSettingValue _new_v = _jsv.Clone();
+                    JuristSettingValue _new_v = (_jsv ?? (JuristSettingValue)dlvValues.SelectedItem.RowObject).Clone();
                     _new_v.msv_is_default = false;
                     _new_v.msv_id = -1;
                     _jsv = _new_v;
@@ -1440,7 +1440,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 
                 // Changing the type of a stored value asks for confirmation first, because the
                 // values may be reset below.
-                if (!value.ValueType.Equals((Item as JuristSettingValue).ValueType) && !value.is_new)
+                if (!value.is_new && !value.ValueType.Equals((Item as JuristSettingValue).ValueType))
                 {
                     if (Informant.ShowQuestion("Внимание!","Вы изменили тип параметра, далее все значения будут обнулены. Вы уверены во внесении таких изменений?", DialogType.YesNo) != DialogResult.Yes)
                         return;
@@ -1489,6 +1489,15 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                     {
                         var _source = (List<JuristSettingValue>)dlvValues.Objects;
                         int index = _source.IndexOf((Item as JuristSettingValue));
+                        if (index < 0)
+                        {
+                            // A non-default member of a set lives only in _jsvl and is swapped there.
+                            int _i = _jsvl == null ? -1 : _jsvl.IndexOf(Item as JuristSettingValue);
+                            if (_i >= 0)
+                                _jsvl[_i] = _jsv = value;
+                            DesignEditorPanel();
+                            return;
+                        }
                         dlvValues.BeginUpdate();
                         _source.RemoveAt(index);
                         _source.Insert(index, value);
