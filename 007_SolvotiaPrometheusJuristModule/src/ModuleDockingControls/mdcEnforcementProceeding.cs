@@ -512,7 +512,8 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 _enpItem.proceeding_debt = nudDebt.Value;
                 _enpItem.proceeding_penalty = nudPenalty.Value;
                 _enpItem.proceeding_duty = nudDuty.Value;
-                _enpItem.proceeding_performer_id = ((SanctionType)cbHistoryValue.SelectedItem).Id;
+                if (cbHistoryValue.SelectedItem != null)
+                    _enpItem.proceeding_performer_id = ((SanctionType)cbHistoryValue.SelectedItem).Id;
 
                 if (_extended)
                 {
