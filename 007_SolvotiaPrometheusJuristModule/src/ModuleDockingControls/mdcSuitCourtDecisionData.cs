@@ -514,7 +514,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
         private void OnDecisionTypeChanged()
         {
             // Получаем признак типа решения в нашу пользу
-            Boolean theOurFavor = ((CourtDecisionType)cbDecisionTypes.SelectedItem).in_our_favor;
+            Boolean theOurFavor = cbDecisionTypes.SelectedItem != null && ((CourtDecisionType)cbDecisionTypes.SelectedItem).in_our_favor;
 
             // Скрываем/открываем панели сумм
             foreach (Control control in gbCourtResult.Controls)
@@ -572,9 +572,33 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 _statesNotAllovedToChange.Exists(s => s.suit_state_id == _suit.SuitStateId))
             {
                 Informant.ShowWarning("Данный реквизит изменять запрещено!");
-                // Reloads the stored decision under _puttingMode, which undoes the user's edit
-                // without re-entering this handler.
-                SetCourtValues();
+                // Reloads the stored decision (defaults for a new one) under _puttingMode, which
+                // undoes the user's edit without re-entering this handler, then puts back the
+                // always-editable fields.
+                var number = tbNumberCaseCourt.Text;
+                var comment = tbDecisionComment.Text;
+                var obtained = dtpDecisionObtained.Value;
+                var court = dtpDateCourt.Value;
+                if (_courtDecision.is_new)
+                {
+                    SetDefaultValues();
+                    _puttingMode = true;
+                    if (_courtDecision.decision_type != null)
+                    {
+                        cbDecisionTypes.SelectedItem = _decisionTypes.Find(_dt => _dt.decision_type_id == _courtDecision.decision_type_id);
+                    }
+                    OnDecisionTypeChanged();
+                }
+                else
+                {
+                    SetCourtValues();
+                }
+                _puttingMode = true;
+                tbNumberCaseCourt.Text = number;
+                tbDecisionComment.Text = comment;
+                dtpDecisionObtained.Value = obtained;
+                dtpDateCourt.Value = court;
+                _puttingMode = false;
                 return;
             }
 
