@@ -983,6 +983,10 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
 				// UsePart is. is_manual marks the defendant as added by hand, and btRefresh_Click
 				// carries the flag over.
 				defendant = SuitService.GetAccountDefendantByPhysicalPerson(_accountId, defendant.Id, SuitService.EndOfMonth(_endDate), false);
+				if (defendant == null)
+				{
+					return;
+				}
 				defendant.is_manual = true;
 				AddItem(defendant);
 
