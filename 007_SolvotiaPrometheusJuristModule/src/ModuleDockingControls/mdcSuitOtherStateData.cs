@@ -160,8 +160,8 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             lvModInfo.Items[3].SubItems[1].Text = _suitHistory.history_removed ? _suitHistory.history_date_removed.ToLongDateString() : "";
             lvModInfo.Items[4].SubItems[1].Text = _suitHistory.history_removed ? _suitHistory.history_user_removed : "";
 
-            // SetControlsEnabled reads Visible, so it must run after the optional rows have been
-            // shown or hidden.
+            // SetControlsEnabled runs after the optional rows have been filled and shown or
+            // hidden.
             SetControlsEnabled();
 
             // Clear the flag before computing the button states, or IsModified would always read
@@ -176,14 +176,14 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
 
         private void SetControlsEnabled()
         {
-            if (dtpHistoryValueDate.Visible)
+            if (!String.IsNullOrEmpty(_suitHistory.history_value_date_caption))
             {
                 // The value date and the list value can be changed only on a new entry. On an
                 // existing entry only the comment is editable, and the state change date is
                 // disabled in the designer.
                 dtpHistoryValueDate.Enabled = _suitHistory.is_new;
             }
-            if (cbHistoryValue.Visible)
+            if (!String.IsNullOrEmpty(_suitHistory.history_value_caption))
             {
                 cbHistoryValue.Enabled = _suitHistory.is_new;
             }
@@ -352,6 +352,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 result.history_value_date = dtpHistoryValueDate.Visible ? dtpHistoryValueDate.Value : new DateTime(1900, 1, 1);
                 if (cbHistoryValue.Visible)
                 {
+                    if (cbHistoryValue.SelectedItem != null || _suitHistory.is_new)
                     switch (_objChoosingType)
                     {
                         case ChoosingObjType.eotAganist:
