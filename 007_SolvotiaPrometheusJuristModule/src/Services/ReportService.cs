@@ -633,7 +633,11 @@ namespace Solvotia.Prometheus.JuristModule.Services
                             {
                                 case 3: obj.number_ex = (string)rng.get_Value(Missing.Value); break;
                                 case 6: obj.debtor_fio = (string)rng.get_Value(Missing.Value); break;
-                                case 7: obj.debtor_born = (DateTime)rng.get_Value(Missing.Value); break;
+                                case 7:
+                                    object bornValue = rng.get_Value(Missing.Value);
+                                    DateTime born;
+                                    obj.debtor_born = (bornValue is DateTime) ? (DateTime)bornValue : (bornValue != null && DateTime.TryParse(bornValue.ToString(), out born)) ? born : default(DateTime);
+                                    break;
                             }
                         }
 
@@ -707,7 +711,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
 
             public override string ToString()
             {
-                return string.Format("number_ex = {0}~ debtor_fio = {1}~ debtor_born = {2}", this.number_ex, this.debtor_fio, this.debtor_born.ToShortDateString());
+                return string.Format("number_ex = {0}~ debtor_fio = {1}~ debtor_born = {2}", this.number_ex, this.debtor_fio, this.debtor_born == default(DateTime) ? "" : this.debtor_born.ToShortDateString());
             }
         }
         #endregion Processing Excel Registry
