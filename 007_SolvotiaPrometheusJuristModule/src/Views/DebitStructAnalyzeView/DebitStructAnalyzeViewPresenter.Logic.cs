@@ -113,7 +113,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebitStructAnalyzeView
             // Only the first row's name is changed, and a null or empty table is left as it is.
             if ((null != account_info) && (0 < account_info.Rows.Count))
                 // удаляем из ФИО все, содержащее html
-                account_info.Rows[0]["account_fio"] = ((string)account_info.Rows[0]["account_fio"]).Replace("/", "").Replace("<", "").Replace(">", "").Replace("b", "");
+                account_info.Rows[0]["account_fio"] = ((string)account_info.Rows[0]["account_fio"]).Replace("<b>", "").Replace("</b>", "").Replace("/", "").Replace("<", "").Replace(">", "");
 
             // The tables are added in this order: charges and payments, then account details, then
             // the header table named "tCommon".
