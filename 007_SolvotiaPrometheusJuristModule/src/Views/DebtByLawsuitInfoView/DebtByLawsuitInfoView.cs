@@ -202,6 +202,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtByLawsuitInfoView {
                 _CheckedDebitTypes = checkValueDialog.CheckedObjects.Cast<DebitType>().Where(Item => !Item.Id.Equals(-1)).ToList();
                 SetBtbDebtTypesText();
             }
+            _CheckedDebitTypes.RemoveAll(Item => Item.Id.Equals(-1));
             checkValueDialog.Dispose();
         }
 
