@@ -477,11 +477,14 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtWriteoffView {
                     //установка признака списания приказа
                     // и обновление статуса в списке приказов
                     _writeoffOrder.IsDidWriteoff = true;
-                    // Column 5 of the orders list is the write-off flag column. The code takes the
-                    // first selected row as the row for _writeoffOrder. This holds because the
-                    // start button is only enabled while one order is selected.
-                    lvWriteoffOrders.SelectedItems[0].SubItems[ColumnIndex4IsDidWriteoff].Text =
-                        Base.RusNameYes;
+                    // Column 5 of the orders list is the write-off flag column. The row for
+                    // _writeoffOrder is the one whose Tag holds that order.
+                    foreach (ListViewItem orderItem in lvWriteoffOrders.Items) {
+                        if (orderItem.Tag == _writeoffOrder) {
+                            orderItem.SubItems[ColumnIndex4IsDidWriteoff].Text =
+                                Base.RusNameYes;
+                        }
+                    }
 
                     //блокировка кнопки списания для списанного приказа:
                     btnDebtWriteoffStart.Enabled = false;
