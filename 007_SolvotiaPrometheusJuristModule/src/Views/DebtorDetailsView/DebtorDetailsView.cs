@@ -95,10 +95,15 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorDetailsView
                 item.Tag = p;
             }
 
-            // Checkboxes are set again after reload. The selection itself is not reset here, only
-            // the label text.
+            // Checkboxes are set again after reload. The selection, the label text and the action
+            // buttons are reset here.
             lvDebtPeriods.CheckBoxes = true;
             lblNewSuitInfo.Text = string.Empty;
+            _nFirst = _nLast = -1;
+            _bCheck = false;
+            _debtPeriod = null;
+            btnCreateSuit.Enabled = false;
+            btnClear.Enabled = false;
         }
 
         private void LoadAccountSuitHistory()
