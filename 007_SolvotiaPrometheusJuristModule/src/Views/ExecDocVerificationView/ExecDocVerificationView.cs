@@ -1382,7 +1382,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView
             frReport.Refresh();
 
             string resourcePath = string.Format("{0}.{1}.frx", "Solvotia.Prometheus.JuristModule.ReportTemplates", resourceName);
-            Stream stream = Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll").GetManifestResourceStream(resourcePath);
+            Stream stream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll")).GetManifestResourceStream(resourcePath);
 
             frReport.Load(stream);
             frReport.RegisterData(repTable, "Report");
