@@ -420,7 +420,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
             if (dBNameIndex >= 0)
             {
                 var subLine = Environment.CommandLine.Substring(dBNameIndex);
-                databaseName = subLine.Split('=').Last();
+                databaseName = subLine.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)[0].Substring("database=".Length);
             }
             var connectionSettings = ConfigurationManager.ConnectionStrings[databaseName];
             if (connectionSettings == null)
