@@ -941,7 +941,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculat
             // AddMonths(1).AddDays(-1). For example, 01.03 becomes 31.03.
             dtStartDate.Value = new DateTime(dtStartDate.Value.Year, dtStartDate.Value.Month, 1);
             dtEndDate.Value = new DateTime(dtEndDate.Value.Year, dtEndDate.Value.Month, 1);
-            if (dtDateOfRegister.Value <= _lastChargeDate)
+            if (dtDateOfRegister.Value.Date <= _lastChargeDate)
             {
                 _messages += String.Format("Дата реестра перерасчетов должна быть больше даты последнего начисления - {1}{0}",
                     "\r\n",
