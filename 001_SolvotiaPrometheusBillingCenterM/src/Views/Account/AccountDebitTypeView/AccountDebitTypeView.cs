@@ -156,7 +156,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountDebitType
 
 			// The start date must be strictly later than the last charge date. A date equal to it
 			// is rejected too.
-			if (dtStartDate.Value <= _presenter.GetSettingService.GetLastChargeDate) {
+			if (dtStartDate.Value.Date <= _presenter.GetSettingService.GetLastChargeDate) {
 				msg += string.Format("'{1}' меньше допустимой даты{2}{0}", "\n\r", this.labelStartDate.Text, _presenter.GetSettingService.GetLastChargeDate.ToShortDateString());
 			}
 			// The 250-character limit is counted on the trimmed text.
