@@ -176,7 +176,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.BankExportView
             {
                 // The path always ends in one backslash; a doubled separator is collapsed, e.g. a
                 // root "C:\" would otherwise become "C:\\".
-                _exportDirectory = (dialog.SelectedPath + "\\").Replace("\\\\", "\\");
+                _exportDirectory = (dialog.SelectedPath.StartsWith("\\\\") ? "\\" : "") + (dialog.SelectedPath + "\\").Replace("\\\\", "\\");
                 tbFolderPath.Text = _exportDirectory;
             }
         }
@@ -203,7 +203,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.BankExportView
         {
             // Typing in the folder box resets the path, which also drops any "yyyy-MM" suffix
             // added by an earlier export.
-            _exportDirectory = (tbFolderPath.Text + "\\").Replace("\\\\", "\\");
+            _exportDirectory = (tbFolderPath.Text.StartsWith("\\\\") ? "\\" : "") + (tbFolderPath.Text + "\\").Replace("\\\\", "\\");
         }
 
         private void btnFolderPathBaseFile_Click(object sender, EventArgs e)
@@ -299,7 +299,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.BankExportView
                 // Appends a "yyyy-MM" subfolder to the folder box path once per export; starting
                 // from that path stops a repeat export from nesting it again. Example: "C:\Exp\"
                 // with March 2024 becomes "C:\Exp\2024-03\".
-                _exportDirectory = (tbFolderPath.Text + "\\").Replace("\\\\", "\\");
+                _exportDirectory = (tbFolderPath.Text.StartsWith("\\\\") ? "\\" : "") + (tbFolderPath.Text + "\\").Replace("\\\\", "\\");
                 if (!_exportDirectory.Contains(@"\" + date.ToString("yyyy-MM") + @"\"))
                     _exportDirectory = _exportDirectory + date.ToString("yyyy-MM") + @"\";
 
