@@ -328,7 +328,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 
         public override int GetHashCode()
         {
-            int result = base.GetHashCode();
+            // Starts from Id, not the base hash, which adds Version that == does not compare.
+            int result = Id.GetHashCode();
             // Multiply-by-397-and-xor mixing; overflow wraps in the default unchecked context.
             result = (result * 397) ^ (AddressObject != null ? AddressObject.GetHashCode() : 0);
             result = (result * 397) ^ StartDate.GetHashCode();
@@ -336,7 +337,6 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             result = (result * 397) ^ RegCountMax.GetHashCode();
             result = (result * 397) ^ FlatCountMin.GetHashCode();
             result = (result * 397) ^ FlatCountMax.GetHashCode();
-            result = (result * 397) ^ ServiceGroupId.GetHashCode();
 
             return result;
         }
