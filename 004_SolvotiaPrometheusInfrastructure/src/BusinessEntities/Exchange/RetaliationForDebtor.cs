@@ -67,6 +67,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public static bool operator ==(RetaliationForDebtor obj1, RetaliationForDebtor obj2)
         {
+            if (ReferenceEquals(obj1, obj2))
+                return true;
             if (ReferenceEquals(obj1, null) || ReferenceEquals(obj2, null))
                 return false;
 
