@@ -152,8 +152,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public static bool operator ==(CompanyObject1C obj1, CompanyObject1C obj2)
         {
-            // A null on either side gives false, even when both are null, so "x == null" is false
-            // for a null x. Test with a cast to object instead.
+            // Two nulls are equal; a null on one side only gives false.
+            if (ReferenceEquals(obj1, obj2))
+                return true;
             if ((object)obj1 == null || (object)obj2 == null)
                 return false;
 
