@@ -160,7 +160,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public static bool operator ==(Service1C obj1, Service1C obj2)
         {
-            // A null on either side gives false, even for two nulls.
+            // Two nulls are equal; a null on one side only gives false.
+            if (ReferenceEquals(obj1, obj2))
+                return true;
             if ((object)obj1 == null || (object)obj2 == null)
                 return false;
 
