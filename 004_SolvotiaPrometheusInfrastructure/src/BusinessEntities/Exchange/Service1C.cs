@@ -150,7 +150,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
+            int hashCode = 0;
 
             hashCode = (hashCode*397)
                        ^ (Service1CName != null ? Service1CName.GetHashCode() : 0);
