@@ -128,7 +128,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override object Clone()
         {
-            return new CompanyObject1C();
+            return MemberwiseClone();
         }
 
         #endregion
