@@ -514,7 +514,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
         private string CalculateFileMD5(string fileName)
         {
             string result = string.Empty;
-            var file = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
+            var file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             var md5 = new MD5CryptoServiceProvider();
             byte[] retVal = md5.ComputeHash(file);
             file.Close();
