@@ -63,9 +63,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // The seed from a new object makes hashes differ between equal instances. A null
-            // string field throws.
-            var result = new object().GetHashCode();
+            // A null string field throws.
+            var result = 0;
             result = (result * 397) ^ mssc_id.GetHashCode();
             result = (result * 397) ^ mssc_description.GetHashCode();
             result = (result * 397) ^ mssc_slave_description.GetHashCode();
