@@ -120,14 +120,13 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
         }
 
         /// <summary>
-        /// Starts from a new object's hash, so equal records get different hash codes. A null user
-        /// string throws here.
+        /// A null user string throws here.
         /// </summary>
         public override int GetHashCode()
         {
             unchecked
             {
-                var hashCode = new object().GetHashCode();
+                var hashCode = 0;
                 
                 hashCode = (hashCode * 397) ^ eph_id.GetHashCode();
                 hashCode = (hashCode * 397) ^ eph_event_date.GetHashCode();
