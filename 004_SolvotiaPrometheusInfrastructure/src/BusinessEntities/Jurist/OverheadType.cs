@@ -294,9 +294,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 
         public override int GetHashCode()
         {
-            // The seed comes from a new object each time, so equal rates generally hash
-            // differently. A null ovc_suit_type throws.
-            var result = new object().GetHashCode();
+            // A null ovc_suit_type throws.
+            var result = 0;
             result = (result * 397) ^ ovc_id.GetHashCode();
             result = (result * 397) ^ ovc_ovt_id.GetHashCode();
             result = (result * 397) ^ ovc_heatregion_id.GetHashCode();
