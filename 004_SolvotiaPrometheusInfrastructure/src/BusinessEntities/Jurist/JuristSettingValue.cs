@@ -569,9 +569,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // The seed comes from a new object each time, so equal instances generally get
-            // different hash codes.
-            var result = new object().GetHashCode();
+            var result = 0;
             result = (result * 397) ^ msv_id.GetHashCode();
             result = (result * 397) ^ msv_msc_id.GetHashCode();
             result = (result * 397) ^ msv_source_id.GetHashCode();
