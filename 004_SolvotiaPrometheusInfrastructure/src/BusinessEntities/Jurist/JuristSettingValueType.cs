@@ -35,8 +35,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // The new-object seed gives equal types different hashes. A null field throws.
-            var result = new object().GetHashCode();
+            // A null field throws.
+            var result = 0;
             result = (result * 397) ^ msvt_type.GetHashCode();
             result = (result * 397) ^ msvt_type_caption.GetHashCode();
             return result;
