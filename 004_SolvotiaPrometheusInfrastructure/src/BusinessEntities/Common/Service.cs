@@ -33,8 +33,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 		/// <param name="serviceId">Идентификатор услуги.</param>
 		public Service(long serviceId)
 		{
-			// Strings start empty rather than null. GetHashCode relies on this for SbCode,
-			// SbCode2013 and PbCode.
+			// Strings start empty rather than null.
 			QuantityFromServiceId = -1;
 			UnitId = -1;
 			Name = string.Empty;
@@ -409,21 +408,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 		/// </summary>
 		public override int GetHashCode()
 		{
-			// Arithmetic is unchecked by default, so multiplying by 397 wraps instead of throwing.
-			// SbCode, SbCode2013 and PbCode are hashed without a null check and must not be null.
-			var result = base.GetHashCode();
-			result = (result * 397) ^ UnitId.GetHashCode();
-			result = (result * 397) ^ (Name != null ? Name.GetHashCode() : 0);
-			result = (result * 397) ^ IsQuotaPerPerson.GetHashCode();
-			result = (result * 397) ^ QuantityFromServiceId.GetHashCode();
-			result = (result * 397) ^ SbCode.GetHashCode();
-			result = (result * 397) ^ SbCode2013.GetHashCode();
-			result = (result * 397) ^ PbCode.GetHashCode();
-			result = (result * 397) ^ IsHouseService.GetHashCode();
-			result = (result * 397) ^ CanMountOdpu.GetHashCode();
-			result = (result * 397) ^ IsElectro.GetHashCode();
-			result = (result * 397) ^ IsHigherQuotaPermit.GetHashCode();
-			return result;
+			// Only the base fields, the ones == compares, so equal services hash equally.
+			return base.GetHashCode();
 		}
 
 		/// <summary>
