@@ -124,7 +124,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Admin
 
           foreach (PropertyInfo info in pi)
           {
-            if (info.PropertyType == typeof(DateTime))
+            if (info.PropertyType == typeof(DateTime) || info.PropertyType == typeof(DateTime?))
             {
               string v = "";
               DateTime dtValue = (DateTime)(info.GetValue(item, null) == null ? DateTime.Now : info.GetValue(item, null));
