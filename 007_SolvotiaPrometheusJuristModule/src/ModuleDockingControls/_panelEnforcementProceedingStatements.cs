@@ -686,6 +686,8 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 // committed only when that step succeeded.
                 if (_result)
                     _transaction.Commit();
+                else
+                    _transaction.Rollback();
 
                 // ReSharper restore PossibleMultipleEnumeration
             }
