@@ -781,6 +781,8 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
                 // Commit happens only when ApplySettingValue reports success through req.
                 if (req)
                     _transaction.Commit();
+                else
+                    _transaction.Rollback();
 
                 // Only single values and the default of a set are rows of dlvValues. Other members
                 // of a set live only in _jsvl and are swapped there.
