@@ -169,6 +169,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
                     .Where(Item => !Item.Id.Equals(-1)).ToList();
                 SetBtbDebtTypesText();
             }
+            _CheckedDebitTypes.RemoveAll(Item => Item.Id.Equals(-1));
             dlg.Dispose();
         }
         #endregion Типы долгов
