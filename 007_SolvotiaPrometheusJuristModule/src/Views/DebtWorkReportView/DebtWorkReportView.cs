@@ -132,6 +132,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtWorkReportView
                 _CheckedDebitTypes = cvDialog.CheckedObjects.Cast<DebitType>().Where(Item => !Item.Id.Equals(-1)).ToList();
                 SetBtbDebtTypesText();
             }
+            _CheckedDebitTypes.RemoveAll(Item => Item.Id.Equals(-1));
             // The dialog is disposed on every outcome. CheckedObjects is read before this point.
             cvDialog.Dispose();
         }
