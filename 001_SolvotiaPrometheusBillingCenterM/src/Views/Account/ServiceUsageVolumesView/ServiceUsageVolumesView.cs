@@ -441,15 +441,15 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServiceUsageVolu
                 rvBill.ProcessingMode = ProcessingMode.Local;
 
                 // The report definitions are read as embedded resources of the module assembly,
-                // loaded by file name, so that DLL must be present in the working directory. The
+                // loaded from the application's base directory. The
                 // subreport name passed to LoadSubreportDefinition must match the name the main
                 // report uses for it.
-                using (Stream manifestResourceStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill", "BillOneShot")))
+                using (Stream manifestResourceStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill", "BillOneShot")))
                 {
                     // The stream is rewound before being handed to LoadReportDefinition.
                     manifestResourceStream.Position = 0L;
                     rvBill.LocalReport.LoadReportDefinition(manifestResourceStream);
-                    using (Stream manifestResourceStream2 = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill", "BillOneShot_base")))
+                    using (Stream manifestResourceStream2 = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill", "BillOneShot_base")))
                     {
                         rvBill.LocalReport.LoadSubreportDefinition("BillOneShot_base", manifestResourceStream2);
                     }
