@@ -698,7 +698,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister
             _reportFr = new FastReport.Report();
             _reportFr.Refresh();
             var reportResource = ReportConstants.GetReportLocationFr("Penalty", "PenaltyChargedExclusionByAccount");
-            var fileStream = System.Reflection.Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(reportResource);
+            var fileStream = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportResource);
             _reportFr.Load(fileStream);
 
             var reportData = this._presenter.GetPenaltyService.GetPenaltyChargedExclusionByAccount(this.dtChargedExclusionReportDate.Value);
