@@ -142,7 +142,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExportQuotaType
 
                 // Loads the assembly by file name from the process's probing location and reads
                 // the template as an embedded resource. A null stream here makes Load fail.
-                Stream rs = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(nevin);
+                Stream rs = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(nevin);
                 reportFR.Load(rs);
                 reportFR.RegisterData(balanceTable, "Balance");
                 
