@@ -376,7 +376,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
                             for (int i = 0; i < dataTables.Count; i++)
                             {
                                 // выгружаем отчёт, из размещённого в файловой системе файла
-                                Stream rdlStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(reportFileName);
+                                Stream rdlStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportFileName);
                                 report2017 = new FastReport.Report();
                                 report2017.Refresh();
                                 report2017.Load(rdlStream);
@@ -424,7 +424,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
                         else
                         {
                             // выгружаем отчёт, из размещённого в файловой системе файла
-                            Stream rdlStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(reportFileName);
+                            Stream rdlStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportFileName);
                             report2017 = new FastReport.Report();
                             report2017.Refresh();
                             report2017.Load(rdlStream);
@@ -455,7 +455,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
                         report2017_protocol = new FastReport.Report();
                         report2017_protocol.Refresh();
 
-                        Stream rdlStreamProtocol = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocationFr("Bill", "Bill2017_protocol"));
+                        Stream rdlStreamProtocol = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocationFr("Bill", "Bill2017_protocol"));
                         report2017_protocol.Load(rdlStreamProtocol);
                         report2017_protocol.RegisterData(dataTableAccount, "BillAccount");
                         DataTable dataTableCommon = ReportCommonTable.GetTitle3(string.Format("Протокол печати квитанций за {0}.{1}", dtReportMonth.Value.Month, dtReportMonth.Value.Year),
@@ -704,7 +704,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
             reportViewer.ProcessingMode = ProcessingMode.Local;
 
             // выгружаем отчёт, из размещённого в файловой системе файла
-            using (_rdlc = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
+            using (_rdlc = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
                 _requestedReportName + "mc" + ( (_presenter.GetSettingService.GetHeatRegion().IsTerney) ? "_terney" : ""))))
             {
                 // The definition is read from the start of the stream.
@@ -715,12 +715,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
                 // loading goes on without them.
                 try
                 {
-                    Stream baseStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
+                    Stream baseStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
                         _requestedReportName + "mc_base"));
                     if (baseStream != null)
                         reportViewer.LocalReport.LoadSubreportDefinition(_requestedReportName + "mc_base", baseStream);
 
-                    Stream baseUpStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
+                    Stream baseUpStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
                         _requestedReportName + "mc_baseUp"));
                     if (baseUpStream != null)
                         reportViewer.LocalReport.LoadSubreportDefinition(_requestedReportName + "mc_baseUp", baseUpStream);
@@ -733,7 +733,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
                 //Загружаем подгружаемые части отчёта
                 if (_presenter.GetSettingService.GetHeatRegion().IsTerney)
                 {
-                    using (Stream rdlStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
+                    using (Stream rdlStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
                     _requestedReportName + "_terney_base")))
                     {
                         reportViewer.LocalReport.LoadSubreportDefinition(_requestedReportName + "_terney_base", rdlStream);
@@ -741,19 +741,19 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
                 }
                 else
                 {
-                    using (Stream rdlStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
+                    using (Stream rdlStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
                     _requestedReportName + "_base")))
                     {
                         reportViewer.LocalReport.LoadSubreportDefinition(_requestedReportName + "_base", rdlStream);
                     }
                 }
-                using (Stream rdlStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
+                using (Stream rdlStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
                     _requestedReportName + "_baseUp")))
                 {
                     reportViewer.LocalReport.LoadSubreportDefinition(_requestedReportName + "_baseUp", rdlStream);
                 }
 
-                using (Stream rdlStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
+                using (Stream rdlStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
                     _requestedReportName + "mc_poster")))
                 {
                     reportViewer.LocalReport.LoadSubreportDefinition(_requestedReportName + "mc_poster", rdlStream);
@@ -762,7 +762,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
                 // Months before December 2012 use the older poster subreport.
                 if (dtReportMonth.Value < new DateTime(2012, 12, 1))
                 {
-                    using (Stream rdlStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
+                    using (Stream rdlStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
                         _requestedReportName + "_poster201211")))
                     {
                         reportViewer.LocalReport.LoadSubreportDefinition(_requestedReportName + "_poster201211", rdlStream);
@@ -770,7 +770,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
                 }
                 else
                 {
-                    using (Stream rdlStream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
+                    using (Stream rdlStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(ReportConstants.GetReportLocation("Bill",
                         _requestedReportName + "_poster")))
                     {
                         reportViewer.LocalReport.LoadSubreportDefinition(_requestedReportName + "_poster", rdlStream);
