@@ -164,7 +164,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.CurrentYearRecalc
                         "CurrentMonth4BoilerServiceQuotatypeRateAccount" :
                         "CurrentMonth4BoilerServiceQuotatypeQuotaRate"
                         ));
-                    var assembly = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll");
+                    var assembly = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll"));
                     var stream = assembly.GetManifestResourceStream(reportLocation);
 
                     _reportFr.Load(stream);
