@@ -167,7 +167,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorAggView
                 // The template is an embedded resource of the module assembly, which is loaded by
                 // file name. The names "Balance" and "Common" passed to RegisterData must match
                 // the data source names in that template.
-                Stream tableTemplate = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(reportLocationFr);
+                Stream tableTemplate = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportLocationFr);
                 reportFR.Load(tableTemplate);
                 reportFR.RegisterData(table, "Balance");
                 reportFR.RegisterData(reportTable, "Common");
