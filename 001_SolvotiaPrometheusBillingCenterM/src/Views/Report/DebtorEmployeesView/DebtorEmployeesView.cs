@@ -219,10 +219,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorEmployeesVi
                 _reportFr = new FastReport.Report { };
                 _reportFr.Refresh();
                 var path = ReportConstants.GetReportLocationFr("Debtor", _requestedReportName);
-                // The template is read from an embedded resource. Assembly.LoadFrom resolves the
-                // file name against the process's current directory, so that DLL must be reachable
-                // from there.
-                var strm = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(path);
+                // The template is read from an embedded resource of the module DLL, loaded from the
+                // application's base directory.
+                var strm = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(path);
                 _reportFr.Load(strm);
                 _reportFr.RegisterData(reportDataTable, "Balance");
                 _reportFr.RegisterData(reportDataTableTitle, "Common");
