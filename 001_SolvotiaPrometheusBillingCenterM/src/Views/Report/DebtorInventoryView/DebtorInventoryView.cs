@@ -496,7 +496,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorInventoryVi
             string reportLocation = ReportConstants.GetReportLocationFr("", ExecutiveEndRequestedReportName);
             // The FastReport template is read from the module assembly's embedded resources; the
             // assembly is loaded by file name from the load path.
-            Stream reportStream = System.Reflection.Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(reportLocation);
+            Stream reportStream = System.Reflection.Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportLocation);
             
             FastReport.Report report = new FastReport.Report();
             report.Refresh();
