@@ -176,11 +176,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorView
                     reportFR = new FastReport.Report();
                     reportFR.Refresh();
                     string nameRequestedReport = ReportConstants.GetReportLocationFr("Debtor", _requestedReportName);
-                    // The template is an embedded resource. Assembly.LoadFrom resolves the DLL by
-                    // file name relative to the current directory. GetManifestResourceStream
+                    // The template is an embedded resource. Assembly.LoadFrom loads the DLL from
+                    // the application's base directory. GetManifestResourceStream
                     // returns null when the name from GetReportLocationFr does not match a
                     // resource.
-                    Stream streamReport = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(nameRequestedReport);
+                    Stream streamReport = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(nameRequestedReport);
                     reportFR.Load(streamReport);
                     // The names "Balance" and "Common" must match the data source names used
                     // inside the .frx templates.
@@ -215,7 +215,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.DebtorView
                     reportFR = new FastReport.Report();
                     reportFR.Refresh();
                     string nameRequestedReport = ReportConstants.GetReportLocationFr("Debtor", _requestedReportName);
-                    Stream streamReport = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(nameRequestedReport);
+                    Stream streamReport = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(nameRequestedReport);
                     reportFR.Load(streamReport);
                     reportFR.RegisterData(dt, "Balance");
                     reportFR.RegisterData(dtReport, "Common");
