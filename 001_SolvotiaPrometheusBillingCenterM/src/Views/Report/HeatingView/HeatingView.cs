@@ -254,7 +254,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.HeatingView
                 // The template is read from an embedded resource of the module DLL, so every name
                 // chosen above must exist there as a resource.
                 string reportPath = ReportConstants.GetReportLocationFr("Heating", _requestedReportName);
-                Stream fs = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(reportPath);
+                Stream fs = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportPath);
                 reportFR.Load(fs);
                 reportFR.RegisterData(dtSource, "List");
                 reportFR.RegisterData(parameters, "Common");
