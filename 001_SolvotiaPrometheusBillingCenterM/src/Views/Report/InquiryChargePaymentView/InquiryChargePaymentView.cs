@@ -906,7 +906,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.InquiryChargePaym
 
             // The report template is read from the module DLL's embedded resources. The resource
             // name comes from ReportConstants.
-            System.IO.Stream inputStream = System.Reflection.Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream
+            System.IO.Stream inputStream = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream
                 (ReportConstants.GetReportLocationFr("", "OverheadCostBalanceReport"));
 
             frrDutyInfo.Load(inputStream);
@@ -1319,7 +1319,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.InquiryChargePaym
             frrPenaltyInfo = new FastReport.Report();
             frrPenaltyInfo.Refresh();
 
-            System.IO.Stream inputStream = System.Reflection.Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream
+            System.IO.Stream inputStream = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream
                 (ReportConstants.GetReportLocationFr("Penalty", reportSourceName));
 
             // When the template resource is not found, the method returns before switching tabs,
