@@ -171,7 +171,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.PaymentAggView
                 reportFR.Refresh();
 
                 String reportName = ReportConstants.GetReportLocationFr("Payment", _requestedReportName);
-                Stream fs = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(reportName);
+                Stream fs = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportName);
                 reportFR.Load(fs);
 
                 string filters = string.Format("{4}{5}; дата реестра оплаты с {0} по {1}; {2}; {3}",
