@@ -159,8 +159,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.PhysicalPersonAnd
 
                 var reportPath = ReportConstants.GetReportLocationFr("PhysicalPerson", RequestedReportName);
                 // The template is read from an embedded resource in the module assembly, found by
-                // file name relative to the working directory; a wrong path gives a null stream.
-                var stream = Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(reportPath);
+                // file name in the application's base directory; a wrong name gives a null stream.
+                var stream = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportPath);
                 _reportFr.Load(stream);
                 // The data source names must match those used inside the report template, or its
                 // bands find no data.
