@@ -177,7 +177,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.QuotaView {
                 string reportFr = ReportConstants.GetReportLocationFr("Charge", _requestedReportName);
                 // The assembly is loaded by file name, and the template is read as an embedded
                 // resource named by GetReportLocationFr.
-                System.IO.Stream fr = System.Reflection.Assembly.LoadFrom("Solvotia.Prometheus.BillingCenterModule.dll").GetManifestResourceStream(reportFr);
+                System.IO.Stream fr = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportFr);
                 chargeFastReport.Load(fr);
 
                 //загрузка данных отчета
