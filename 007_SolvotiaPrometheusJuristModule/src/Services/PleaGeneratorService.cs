@@ -407,7 +407,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
 
             this._currentDataSet = dataSet;
 
-            Assembly assembly = Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll");
+            Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll"));
             Stream reportFilestream = assembly.GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.PleaFrx.Plea.frx");
             report.Load(reportFilestream);
 
@@ -517,7 +517,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
 
             this._currentDataSet = dataSet;
 
-            Assembly assembly = Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll");
+            Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll"));
             Stream reportFilestream = assembly.GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.PleaFrx.Plea.frx");
             report.Load(reportFilestream);
 
