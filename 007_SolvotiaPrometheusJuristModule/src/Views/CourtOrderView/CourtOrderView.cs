@@ -62,7 +62,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.CourtOrderView
             frReport.Refresh();
             // The template is read from an embedded resource of the module assembly, so the
             // resource name must match the file's namespace path.
-            Stream rptStream = Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll").GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.CourtOrder.frx");
+            Stream rptStream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll")).GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.CourtOrder.frx");
             frReport.Load(rptStream);
             // "edData" must match the data source name used inside CourtOrder.frx, or the template
             // binds no rows.
