@@ -286,7 +286,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtByLawsuitInfoView {
             frReport.Refresh();
             // The template is read from the module assembly's embedded resources; the resource
             // name must match the .frx path inside the project.
-            var reportStream = Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll").GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.DebtByLawsuitInfoReport.frx");
+            var reportStream = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll")).GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.DebtByLawsuitInfoReport.frx");
             frReport.Load(reportStream);
             // The template holds one page per report type, named "repVer0", "repVer1"... All but
             // the one for the chosen type are deleted. The list is copied first because Delete
