@@ -1020,9 +1020,9 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
         {
             frReport = new Report();
             frReport.Refresh();
-            // The template is an embedded resource of the module assembly, loaded by file name
-            // from the working path.
-            Stream repFile = Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll").GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.EnforcementProceedingsRegister.frx");
+            // The template is an embedded resource of the module assembly, loaded from the
+            // application's base directory.
+            Stream repFile = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll")).GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.EnforcementProceedingsRegister.frx");
             frReport.Load(repFile);
             List<ReportPage> repPageLst = frReport.Pages.Cast<ReportPage>().ToList();
             // A single-document print drops all three total pages. Otherwise OSSP registers drop
