@@ -156,7 +156,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.PaymentsBySanctionTypeReportVie
             // The summary radio button picks between two embedded templates; both must be compiled
             // as resources under this exact name pattern or the stream is null.
             var resource = string.Format("Solvotia.Prometheus.JuristModule.ReportTemplates.{0}.frx", rbModeTotal.Checked ? "PaymentsBySanctionTypeReport" : "PaymentsBySanctionTypeOnAddressReport");
-            var stream = Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll").GetManifestResourceStream(resource);
+            var stream = Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll")).GetManifestResourceStream(resource);
             frPaymentsBySanctionTypeReport.Load(stream);
 
             // Load data
