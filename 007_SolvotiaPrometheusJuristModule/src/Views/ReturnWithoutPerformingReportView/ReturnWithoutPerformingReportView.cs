@@ -147,7 +147,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ReturnWithoutPerformingReportVi
             // The template and the save file name both follow the selected form variant.
             string resourceSName = rbNormal.Checked ? "Solvotia.Prometheus.JuristModule.ReportTemplates.ReturnWithoutPerformingReport.frx" : "Solvotia.Prometheus.JuristModule.ReportTemplates.ReturnWithoutPerforming4Report.frx";
             Stream resourceStream =
-                Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll").GetManifestResourceStream(resourceSName);
+                Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll")).GetManifestResourceStream(resourceSName);
             frReturnWithoutPerformingReport.Load(resourceStream);
 
             frReturnWithoutPerformingReport.RegisterData(reportTable, "Report");
