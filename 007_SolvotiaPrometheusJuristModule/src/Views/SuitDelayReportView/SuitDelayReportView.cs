@@ -92,7 +92,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitDelayReportView
             frReport.Refresh();
             // The template is an embedded resource of the module assembly. It holds both the
             // summary and detailed pages, named pageConsolidated and pageDetailed.
-            Stream stream = Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll").GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.SuitDelayReport.frx");
+            Stream stream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll")).GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.SuitDelayReport.frx");
             frReport.Load(stream);
             
             var pages = frReport.Pages.Cast<ReportPage>().ToList();
@@ -147,7 +147,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitDelayReportView
 
             frReport = new Report();
             frReport.Refresh();
-            Stream stream = Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll").GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.SuitDelayReport.frx");
+            Stream stream = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll")).GetManifestResourceStream("Solvotia.Prometheus.JuristModule.ReportTemplates.SuitDelayReport.frx");
             frReport.Load(stream);
 
             var pages = frReport.Pages.Cast<ReportPage>().ToList();
