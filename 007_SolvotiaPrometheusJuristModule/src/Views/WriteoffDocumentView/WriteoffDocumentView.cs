@@ -776,11 +776,11 @@ namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
             // which makes this line throw. The caller catches that error and shows it.
             var debtType = _writeoffDocumentTypes.Find(docType => docType.Id == _writeoffDocument.Type.Id).Name;
 
-            // The assembly is loaded by file name from the working directory, and the template is
+            // The assembly is loaded from the application's base directory, and the template is
             // taken from its embedded resources. A null stream from an unknown resource name makes
             // Load fail.
             var assemblyFile =
-                Assembly.LoadFrom("Solvotia.Prometheus.JuristModule.dll");
+                Assembly.LoadFrom(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.JuristModule.dll"));
 
             var sReadStream =
               assemblyFile.GetManifestResourceStream(EmbeddedReportPath +
