@@ -126,6 +126,21 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
         }
 
         [Fact]
+        public void ASoleOwnersShareOtherThanAWholeIsRefused()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = world.OpenFrom(AccountEditorTests.OpenFor(world, "AccountEditorOpen", 2), "lblOwners");
+                var owner = ((System.Collections.Generic.List<ApartmentOwner>)ScreenWorld.Find<BrightIdeasSoftware.ObjectListView>(screen, "dlvData").Objects).Single();
+                owner.own_numerator_property = 1;
+                owner.own_denominator_property = 3;
+                owner.is_modify = true;
+                Assert.False((bool)typeof(ApartmentOwnersView).GetMethod("Verified", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null));
+            });
+            Assert.Contains(dialogs.Texts, text => text.Contains("для единственного собственника доля должна быть равна 1"));
+        }
+
+        [Fact]
         public void AServiceIsSwitchedOffForTheAccountsOfAnAddressFromADateAndFoundSwitchedOff()
         {
             const string flat = AccountEditorTests.Mira17 + ",кв. 12";
@@ -150,6 +165,29 @@ namespace Solvotia.Prometheus.Tests.Db21Accounts
                 Assert.Equal(new[] { "Выключена" }, found.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
             });
             Assert.Equal(new[] { "Внимание!" }, dialogs.Closed);
+        }
+
+        [Fact]
+        public void ColdWaterIsNotSwitchedOffOnTheLastChargeDayWhateverItsTimeOfDay()
+        {
+            const string flat = "Компания-пример,Приморский край,г. Энск,ул. Мира,д. 21,кв. 2";
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                world.Dialogs.Answer = DialogResult.Yes;
+                var screen = world.Open("AccountWorkItemController", "ServicesTriggerView");
+                ScreenWorld.Find<RadioButton>(screen, "rbAddress").Checked = true;
+                ScreenWorld.Find<AddressPanel>(screen, "addressPanel").SelectedText = flat;
+                AccountScreensTests.Choose(screen, "cbFilterService", "Холодное водоснабжение");
+                AccountScreensTests.Choose(screen, "cbFilterServiceStatus", "Включена");
+                ScreenWorld.Find<DateTimePicker>(screen, "dtFilterDate").Value = new DateTime(2024, 5, 31, 10, 0, 0);
+                ScreenWorld.Click(screen, "buttonFilter");
+                Assert.Equal(1, ScreenWorld.Find<ListView>(screen, "olAccountServicePeriod").Items.Count);
+                ScreenWorld.Find<ComboBox>(screen, "cbServicesTriggerDocument").SelectedIndex = 0;
+                ScreenWorld.Click(screen, "btnSetNewStatusForService");
+                Assert.Equal("true 2019-01-01 9998-12-01", world.Scalar("SELECT string_agg(isactive || ' ' || periodstartdate || ' ' || periodenddate, ', ' ORDER BY periodstartdate) " +
+                    "FROM public.account_service_periods WHERE accountid = 3102 AND serviceid = 3"));
+            });
+            Assert.Contains(dialogs.Texts, text => text.Contains("Невозможно выключение услуги"));
         }
 
         [Fact]

@@ -48,6 +48,20 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
         }
 
         [Fact]
+        public void AFutureDeathDateIsRefused()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var view = (PhysicalPersonView)world.Open("ReferencesWorkItemController", "PhysicalPersonView");
+                ScreenWorld.Find<SearchObjectPanel>(view, "searchObjectPanel1").SearchObjectByText("Кузнецова Мария");
+                ScreenWorld.Find<DateTimePicker>(view, "dtDeathDate").Value = DateTime.Today.AddYears(1);
+                Screens.Click(view, "btnSave_Click");
+                Assert.Equal(0L, world.Scalar("SELECT count(*) FROM public.physical_persons WHERE physicalpersonid = 2203 AND deathdate IS NOT NULL"));
+            });
+            Assert.Contains(dialogs.Texts, text => text.Contains("смерти' должно быть меньше текущего дня"));
+        }
+
+        [Fact]
         public void APersonsDeathIsKeptWithItsCertificateAndEndsTheirRegistrations()
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "db22-death.pdf");
@@ -84,6 +98,24 @@ namespace Solvotia.Prometheus.Tests.Db22Persons
                 finally
                 {
                     world.Scalar("UPDATE public.registrations SET periodenddate = '2024-12-31', document_period_id_4close = NULL WHERE physicalpersonid = 2203");
+                }
+            });
+        }
+
+        [Fact]
+        public void AJobLinkWithoutADeclarationEndReadsAsOpenEnded()
+        {
+            ScreenWorld.Run(world =>
+            {
+                var presenter = Screens.Presenter<PhysicalPersonViewPresenter>((PhysicalPersonView)world.Open("ReferencesWorkItemController", "PhysicalPersonView"));
+                world.Scalar("UPDATE reference_books.physicalperson_job_links SET declaration_end = NULL WHERE physicalpersonid = 2");
+                try
+                {
+                    Assert.Equal(Infrastructure.Interface.Constants.Base.DatePeriodMax, presenter.GetPhysicalPersonService.GetPhysicalpersonJobLink(new PhysicalPerson(2)).DeclarationEnd);
+                }
+                finally
+                {
+                    world.Scalar("UPDATE reference_books.physicalperson_job_links SET declaration_end = '2024-12-31' WHERE physicalpersonid = 2");
                 }
             });
         }

@@ -128,7 +128,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override object Clone()
         {
-            return new CompanyObject1C();
+            return MemberwiseClone();
         }
 
         #endregion
@@ -142,8 +142,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
-            hashCode = (hashCode*397) ^ (SubdivisionName != null ? SubdivisionName.GetHashCode() : 0);
+            int hashCode = OrganizationCode != null ? OrganizationCode.GetHashCode() : 0;
             hashCode = (hashCode*397) ^ (SubdivisionCode != null ? SubdivisionCode.GetHashCode() : 0);
             hashCode = (hashCode*397) ^ (PartnerCode != null ? PartnerCode.GetHashCode() : 0);
             hashCode = (hashCode*397) ^ (ContractCode != null ? ContractCode.GetHashCode() : 0);
@@ -153,8 +152,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public static bool operator ==(CompanyObject1C obj1, CompanyObject1C obj2)
         {
-            // A null on either side gives false, even when both are null, so "x == null" is false
-            // for a null x. Test with a cast to object instead.
+            // Two nulls are equal; a null on one side only gives false.
+            if (ReferenceEquals(obj1, obj2))
+                return true;
             if ((object)obj1 == null || (object)obj2 == null)
                 return false;
 

@@ -67,6 +67,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public static bool operator ==(RetaliationForDebtor obj1, RetaliationForDebtor obj2)
         {
+            if (ReferenceEquals(obj1, obj2))
+                return true;
             if (ReferenceEquals(obj1, null) || ReferenceEquals(obj2, null))
                 return false;
 
@@ -91,9 +93,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
-            hashCode = (hashCode*397) ^ AccountFullNumber.AccountId.GetHashCode();
-            hashCode = (hashCode*397) ^ AccountFullNumber.ServiceGroupId.GetHashCode();
+            int hashCode = AccountFullNumber.AccountId.GetHashCode();
+            hashCode = (hashCode*397) ^ RetaliationForDebtorQueryId.GetHashCode();
             return hashCode;
         }
 

@@ -124,7 +124,19 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override object Clone()
         {
-            return new Service1C();
+            return new Service1C
+                       {
+                           Id = Id,
+                           Service1CCode = Service1CCode,
+                           Service1CName = Service1CName,
+                           Service1CUnit = Service1CUnit,
+                           Service1CVat = Service1CVat,
+                           Service1CGroup = Service1CGroup,
+                           FileName = FileName,
+                           Service = Service,
+                           QuotaType = QuotaType,
+                           MultiflatFilter = MultiflatFilter
+                       };
         }
 
         #endregion
@@ -138,7 +150,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
+            int hashCode = 0;
 
             hashCode = (hashCode*397)
                        ^ (Service1CName != null ? Service1CName.GetHashCode() : 0);
@@ -148,7 +160,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Exchange
 
         public static bool operator ==(Service1C obj1, Service1C obj2)
         {
-            // A null on either side gives false, even for two nulls.
+            // Two nulls are equal; a null on one side only gives false.
+            if (ReferenceEquals(obj1, obj2))
+                return true;
             if ((object)obj1 == null || (object)obj2 == null)
                 return false;
 
