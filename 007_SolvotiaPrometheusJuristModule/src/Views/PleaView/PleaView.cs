@@ -216,7 +216,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.PleaView
             // otherwise they stay empty.
             var judAttributes = new string[4] { string.Empty, string.Empty, string.Empty, string.Empty };
             judAttributes[0] = cmbJudges.SelectedIndex <= 0 ? string.Empty : ((Judge)cmbJudges.SelectedItem).judge_name;
-            judAttributes[1] = _currJudicialSector == null ? string.Empty : _currJudicialSector.js_appeal;
+            judAttributes[1] = _currJudicialSector == null ? string.Empty : (_currJudicialSector.js_appeal ?? string.Empty);
             if (!string.IsNullOrEmpty(judAttributes[1]))
             {
                 judAttributes[2] = _currJudicialSector == null ? string.Empty : _currJudicialSector.js_statement_signer;
