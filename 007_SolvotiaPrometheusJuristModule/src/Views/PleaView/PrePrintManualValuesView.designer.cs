@@ -54,6 +54,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.PleaView
 			_currentViewName = EViewNames.None;
 			_reportViewer = reportViewer;
 			_manualDataSet = initialDs;
+			listBox1.SelectedIndex = -1;
 			listBox1.SelectedIndex = 0;
 			_presenter = presenter;
 		}
