@@ -231,7 +231,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.ReservationToCourtView
             // 
             // saveFileDialog
             // 
-            saveFileDialog.DefaultExt = "Файлы Excel (*.xlsx;*.xls)|*.xlsx;*.xls";
+            saveFileDialog.DefaultExt = "xlsx";
             saveFileDialog.FileName = "Реестр карантина.xlsx";
             saveFileDialog.Filter = "Файлы Excel (*.xlsx;*.xls)|*.xlsx;*.xls";
             // 
