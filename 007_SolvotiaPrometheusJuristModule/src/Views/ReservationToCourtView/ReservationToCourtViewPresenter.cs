@@ -64,8 +64,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.ReservationToCourtView
         internal void SwitchContent(string view)
         {
             object section = WorkItem.Items.Get(view);
-            // The view is shown only when it exists and IsAllowedAccess is false.
-            if (section != null && !((PrometheusView)section).IsAllowedAccess)
+            // The view is shown only when it exists and IsAllowedAccess is true.
+            if (section != null && ((PrometheusView)section).IsAllowedAccess)
                 WorkItem.Workspaces["ContentWorkspace"].Show(section);
         }
 
