@@ -6,7 +6,9 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
+using Solvotia.Prometheus.JuristModule.Views.SuitRegistryView;
 using Solvotia.Prometheus.Tests.Db23Addresses;
+using Solvotia.Prometheus.Tests.Db33Jurist;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Db32Jurist
@@ -56,8 +58,16 @@ namespace Solvotia.Prometheus.Tests.Db32Jurist
                 ScreenWorld.Click(suit, "btApplySuitComment");
                 Assert.Equal("Должник просит рассрочку", world.Scalar("SELECT comments FROM jurist.suits WHERE suit_id = 1"));
                 world.Scalar("UPDATE jurist.suits SET comments = '' WHERE suit_id = 1");
+
+                // A suit deleted while its screen is open: Refresh tells so and goes back to the registry.
+                long deleted = (long)world.Scalar("INSERT INTO jurist.suits (account_id, account_number, servicegroupid, period_start, period_end, first_period_start, first_period_end) " +
+                                                  "SELECT account_id, account_number, servicegroupid, period_start, period_end, first_period_start, first_period_end FROM jurist.suits WHERE suit_id = 1 RETURNING suit_id");
+                JuristScreens.Field<SuitRegistryViewPresenter>(registry, "_presenter").OnSuitListDoubleClick(list, new Suit { SuitId = deleted });
+                world.Scalar("DELETE FROM jurist.suits WHERE suit_id = @p0", deleted);
+                ScreenWorld.Click(suit, "btnRefresh");
+                Assert.Same(registry, ((IWorkspace)world.RootWorkItem.Workspaces["ContentWorkspace"]).ActiveSmartPart);
             });
-            Assert.Empty(dialogs.Closed);
+            Assert.Equal(new[] { "Запись не найдена" }, dialogs.Closed);
         }
     }
 }

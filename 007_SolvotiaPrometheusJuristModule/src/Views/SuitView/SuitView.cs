@@ -633,8 +633,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                 ViewNames.ViewId("SuitRegistryView|Реестр исков") : this.Tag.ToString()
                 );
             // The calling view reloads this suit only if something was saved here.
-            if (_isChanged)
-                _presenter.ReloadSuitItem(_suit.SuitId, this.Tag.ToString());
+            if (_isChanged && _suit != null)
+                _presenter.ReloadSuitItem(_suit.SuitId, this.Tag == null ? String.Empty : this.Tag.ToString());
             HideView();
         }
 
@@ -721,7 +721,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                 // for the deleted state.
                 if (ok)
                 {
-                    if (String.IsNullOrEmpty(this.Tag.ToString()))
+                    if (this.Tag == null || String.IsNullOrEmpty(this.Tag.ToString()))
                     {
                         _presenter.SwitchContent(ViewNames.ViewId("SuitRegistryView|Реестр исков"));
                         // When the view was opened from the registry, the suit is taken out of the
