@@ -23,6 +23,7 @@ using Solvotia.Prometheus.JuristModule.Views.DebitStructAnalyzeView;
 using Solvotia.Prometheus.JuristModule.Views.DebtWorkReportView;
 using Solvotia.Prometheus.JuristModule.Views.DebtorsView;
 using Solvotia.Prometheus.JuristModule.Views.ExecDocVerificationView;
+using Solvotia.Prometheus.JuristModule.Views.SuitView;
 using Solvotia.Prometheus.Tests.Part001Core;
 using Solvotia.Prometheus.Tests.Part006;
 using Xunit;
@@ -284,6 +285,25 @@ namespace Solvotia.Prometheus.Tests.Part007Views
             presenter.OpenPhysicalPersonView(new PhysicalPerson(42));
 
             Assert.Equal(new[] { "42/ExecDocVerificationViewOpen" }, _calls);
+        }
+
+        [Fact]
+        public void ACourtDecisionTheDatabaseGaveNoIdForIsNotReportedSavedAndStaysAsEntered()
+        {
+            var database = new Fake<IDataAccessService>()
+                .On("get_CurrentUser", args => new PrometheusUser("jurist"))
+                .On("GetStoredProcCommand", args => new NpgsqlCommand((string)args[0]));
+            WorkItem workItem = JuristWorkItem(new SuitService(), new Fake<IReportService>().Object, database: database.Object);
+            var presenter = new SuitViewPresenter { WorkItem = workItem, SuitService = (SuitService)workItem.Services.Get<ISuitService>() };
+            var decision = new SuitCourtDecision { decision_suit_id = 7, decision_number_case_court = "2-1045/2023" };
+            SuitCourtDecision result;
+
+            using (var closer = new DialogCloser())
+            {
+                Assert.False(presenter.ApplyCourtDecision(decision, out result));
+                Assert.Empty(closer.Closed);
+            }
+            Assert.Equal("2-1045/2023", result.decision_number_case_court);
         }
 
         [Fact]

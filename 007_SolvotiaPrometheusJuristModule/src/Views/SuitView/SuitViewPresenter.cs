@@ -422,6 +422,11 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                     {
                         createdSuitCourtDecision = SuitService.GetSuitCourtDecision(newCourtDecisionId);
                     }
+                    else
+                    {
+                        createdSuitCourtDecision = null;
+                        Cursor.Current = Cursors.Default;
+                    }
 
                     if (createdSuitCourtDecision != null)
                     {
