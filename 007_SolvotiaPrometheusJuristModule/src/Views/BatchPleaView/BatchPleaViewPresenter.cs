@@ -318,7 +318,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.BatchPleaView
                 {
                     judgeInfo[0] = judge.judge.judge_name;
                 }
-                judgeInfo[1] = judge.js_appeal;
+                judgeInfo[1] = judge.js_appeal ?? string.Empty;
                 judgeInfo[2] = judge.js_statement_signer;
                 judgeInfo[3] = judge.js_debt_signer;
             }

@@ -250,7 +250,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.RequestTakingEvidenceView
             
             // Index 0 (the placeholder) and no selection (-1) both mean no judge is printed.
             string judge = cmbJudges.SelectedIndex <= 0 ? string.Empty : ((Judge)cmbJudges.SelectedItem).judge_name;
-            string destination = _currJudicialSector == null ? string.Empty : _currJudicialSector.js_appeal;
+            string destination = _currJudicialSector == null ? string.Empty : (_currJudicialSector.js_appeal ?? string.Empty);
 
             try
             {
