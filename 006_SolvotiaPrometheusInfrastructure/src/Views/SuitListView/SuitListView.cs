@@ -1323,7 +1323,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView
             // 
             // saveFileDialog1
             // 
-            this.saveFileDialog1.DefaultExt = "Файлы Excel (*.xlsx;*.xls)|*.xlsx;*.xls";
+            this.saveFileDialog1.DefaultExt = "xlsx";
             this.saveFileDialog1.FileName = "реестр исков.xlsx";
             this.saveFileDialog1.Filter = "Файлы Excel (*.xlsx;*.xls)|*.xlsx;*.xls";
             // 
