@@ -1,4 +1,5 @@
--- The billing reports of 001's ReportService.6, .7 and .8: the custom reports and the database jobs, the versions of
+-- The billing reports of the billing module's ReportService.ChargesAndCustomReports.cs, ReportService.DebtorInventories.cs
+-- and ReportService.InventoryAndOverheads.cs: the custom reports and the database jobs, the versions of
 -- the database, the certificates of no debt, the warnings before a service is cut off (4 ГВС), the debtor inventories,
 -- the reports on recalculations, penalties, instalment agreements, houses, persons and services. Each computes its
 -- rows from the accounts and persons (100, 110), addresses (040, 200), services, rates and quotas (210), charges (400),

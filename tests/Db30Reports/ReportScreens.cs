@@ -8,7 +8,8 @@ using Solvotia.Prometheus.Tests.Db23Addresses;
 namespace Solvotia.Prometheus.Tests.Db30Reports
 {
     /// <summary>
-    /// The report screens of ReportService.4 and .5 as the program opens them (Отчеты › Список, or their own menu), on the
+    /// The report screens of ReportService.NoticesAndPayments.cs and ReportService.CountersAndQuotas.cs as the program opens them
+    /// (Отчеты › Список, or their own menu), on the
     /// database of database/setup.sh with the sample data (last charge date 31.05.2024).
     /// </summary>
     internal static class ReportScreens
