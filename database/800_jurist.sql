@@ -1,5 +1,7 @@
--- The lawyers' debtors and suits (005's SuitService.cs to SuitService.6.cs, with the module's settings of
--- SuitService.8/.9 and the overheads of SuitService.11 that the suit screens read): the suits' states, histories,
+-- The lawyers' debtors and suits (Infrastructure.Library's SuitService.cs, .DebtsAndJudges.cs, .DebtorListAndPersons.cs,
+-- .DefendantsAndTypes.cs, .HistoriesAndWrits.cs and .ReservationsAndSectors.cs, with the module's settings of
+-- SuitService.Settings.cs/.SettingValuesAndRegisters.cs and the overheads of SuitService.Overheads.cs that the suit
+-- screens read): the suits' states, histories,
 -- defendants, court decisions and writs, the debtors' list, the judicial sectors, the reservations, the joins of
 -- persons, the write-off links. The suits, defendants, enforcement proceedings and suit payments are 070's tables.
 -- An account's debt is its charges (400) less its payments (500, scopes 1, 3, 6), the payments paying the oldest
@@ -2220,7 +2222,8 @@ END
 $$;
 
 ------------------------------------------------------------------------------------------------------------------------
--- The lawyers' module settings (SuitService.8/.9: JuristEditorSettingsView, PleaSettings): categories of values by
+-- The lawyers' module settings (SuitService.Settings.cs/.SettingValuesAndRegisters.cs: JuristEditorSettingsView,
+-- PleaSettings): categories of values by
 -- heat region, the kinds of values, the sub-categories a value belongs to and the templates a text may use
 
 -- The kinds of values (JuristSettingValue.Parce reads msv_type: "string", "integer", "decimal[10.2]",
@@ -2418,7 +2421,7 @@ END
 $$;
 
 ------------------------------------------------------------------------------------------------------------------------
--- Overheads (SuitService.11): the kinds (500's jurist.overhead_types; the system one is the state duty) and their
+-- Overheads (SuitService.Overheads.cs): the kinds (500's jurist.overhead_types; the system one is the state duty) and their
 -- costs in force from a date, by heat region (-1 all) and kind of statement ('all' both)
 
 CREATE TABLE jurist.overhead_costs (

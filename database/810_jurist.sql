@@ -1,4 +1,6 @@
--- The lawyers' court documents after the suit (005's SuitService.7 to SuitService.12, 007's ReportService): the
+-- The lawyers' court documents after the suit (Infrastructure.Library's SuitService.BailiffExchange.cs, .Settings.cs,
+-- .SettingValuesAndRegisters.cs, .EnforcementProceedings.cs, .Overheads.cs and .ChecksAndReports.cs, JuristModule's
+-- ReportService): the
 -- enforcement proceedings of court orders and writs, the registers of statements handed to bailiffs, banks and
 -- employers, the bailiffs' exchange files checked against the documents, the write-off documents' details, and the
 -- lawyers' reports. The suits, defendants, writs and histories are 070's and 800's; an account's debt is 800's
