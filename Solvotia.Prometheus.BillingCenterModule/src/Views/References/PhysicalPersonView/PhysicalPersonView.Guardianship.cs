@@ -37,7 +37,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
             newGuard.guard_physicalperson_id = rbGuardian.Checked ? newGuard.Id : this._physicalPerson.Id;
             newGuard.guard_to_physicalperson_id = rbGuardian.Checked ? this._physicalPerson.Id : newGuard.Id;
             // The event month is the day after the last charge date, so the link falls in the
-            // first open billing period. Removal (line 222) and the Drop button (line 388) use the
+            // first open billing period. Removal (btDropGuard_Click) and the Drop button's state (SetButtonsEnabled) use the
             // same boundary, so a newly added link can still be removed.
             newGuard.guard_event_month = this._presenter.GetSettingService.GetLastChargeDate.AddDays(1);
             
