@@ -1,0 +1,65 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
+using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
+using Solvotia.Prometheus.Infrastructure.UI;
+using Solvotia.Prometheus.JuristModule.ModuleDockingControls;
+using Solvotia.Prometheus.Tests.Addresses;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.JuristSuits
+{
+    /// <summary>
+    /// Юрист › Формирование исков (ручной режим) on DebtorWorld's account: a court order's statement over its free
+    /// months, its debt, penalty, duty, defendants and court taken from the account; then the same months refused.
+    /// </summary>
+    public class CreateSuitTests
+    {
+        private static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
+
+        [Fact]
+        public void AStatementIsMadeOverAnAccountsFreeMonthsAndTheSameMonthsAreRefusedThen()
+        {
+            using (new DebtorWorld())
+            {
+                var dialogs = ScreenWorld.Run(world =>
+                {
+                    var screen = world.Open("SuitWorkItemController", "CreateSuitManualView");
+                    ScreenWorld.Find<AccountPicker>(screen, "apAddress").SetByFullNumberId = "010320100001";
+                    Application.DoEvents();
+                    ScreenWorld.Find<ComboBox>(screen, "cbSuitType").SelectedIndex = 1;
+                    ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodBeg").Value = new DateTime(2023, 8, 1);
+                    ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 4, 1);
+                    Application.DoEvents();
+                    object penalty = world.Scalar("SELECT jurist.get_penalty_for_period(3201, 1, '2023-08-01', '2024-04-30', 1, 1, current_date)");
+                    object duty = world.Scalar("SELECT jurist.get_duty('writ statement', 13500 + @p0, 0, current_date)", penalty);
+                    Assert.Equal(new[] { 13500m, (decimal)penalty }, new[] { "numDebt", "numPenalty" }.Select(name => ScreenWorld.Find<NumericEdit>(screen, name).Value));
+                    Assert.Equal(new[] { 3211L }, ScreenWorld.Find<mdcSuitDefendantesList>(screen, "pnAccountDefendantes").Items.Select(d => d.Id));
+                    Assert.Equal(new[] { "Госпошлина " + ((decimal)duty).ToString("0.00", Invariant) + " True", "Почтовые расходы 120.00 False", "Выписка из ЕГРН 0.00 False" },
+                        ScreenWorld.Find<ObjectListView>(screen, "olvCostValues").Items.Cast<OLVListItem>().Select(item => ((OverheadType)item.RowObject).ovt_name + " "
+                            + ((OverheadType)item.RowObject).ovt_cost_value.ToString("0.00", Invariant) + " " + item.Checked));
+                    ScreenWorld.Click(screen, "btCheck");
+                    Assert.Equal("writ statement 2023-08-01 2024-04-30 9 13500.00 " + ((decimal)duty).ToString("0.00", Invariant) + " Создан 3211 Судебный участок № 1 Энского судебного района",
+                        world.Scalar(@"SELECT concat_ws(' ', s.suit_type, s.period_start, s.period_end, s.debt_month_count, s.suit_debt, s.suit_duty, c.state_description,
+                            (SELECT string_agg(d.physicalperson_id::text, ', ') FROM jurist.suit_defendants d WHERE d.suit_id = s.suit_id), j.js_description)
+                          FROM jurist.suits s JOIN jurist.suit_current c ON c.suit_id = s.suit_id LEFT JOIN jurist.judicial_sectors j ON j.js_id = s.court_department_id
+                          WHERE s.account_id = 3201"));
+
+                    ScreenWorld.Find<AccountPicker>(screen, "apAddress").SetByFullNumberId = "010320100001";
+                    Application.DoEvents();
+                    ScreenWorld.Find<ComboBox>(screen, "cbSuitType").SelectedIndex = 0;
+                    ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodBeg").Value = new DateTime(2024, 3, 1);
+                    ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value = new DateTime(2024, 4, 1);
+                    ScreenWorld.Click(screen, "btCheck");
+                    Assert.Contains("имеется пересечение!", ScreenWorld.Find<RichTextBox>(screen, "rboxErrorList").Text);
+                    Assert.Equal(1L, world.Scalar("SELECT count(*) FROM jurist.suits WHERE account_id = 3201"));
+                });
+                Assert.Equal(new[] { "Выполнено" }, dialogs.Closed);
+                Assert.StartsWith("Заявление успешно создано (ID = ", dialogs.Texts[0]);
+            }
+        }
+    }
+}
