@@ -9,7 +9,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Solvotia.Prometheus.Infrastructure.UI;
-using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Solvotia.Prometheus.Tests.Addresses;
 using Xunit;
 

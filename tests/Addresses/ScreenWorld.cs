@@ -7,12 +7,12 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Npgsql;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
-using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 
 namespace Solvotia.Prometheus.Tests.Addresses
 {
     /// <summary>
-    /// The program's start with the database of database/setup.sh (Part001Core's started shell), its shell shown; the
+    /// The program's start with the database of database/setup.sh (BillingCenterModuleCore's started shell), its shell shown; the
     /// test's steps go as a user would: a screen opened from its menu, its controls filled and its buttons clicked, the
     /// message boxes answered and noted; and what landed in the database read back.
     /// </summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
-using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Bank

@@ -8,7 +8,7 @@ using Solvotia.Prometheus.BillingCenterModule.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
-using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Charges

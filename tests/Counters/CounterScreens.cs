@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
-using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Counters

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using Solvotia.Prometheus.Infrastructure.Library.Utility.DBFViewer.DBFTools;
 using Solvotia.Prometheus.Tests.Addresses;
-using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 
 namespace Solvotia.Prometheus.Tests.Exchange
 {

@@ -14,7 +14,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
 using Solvotia.Prometheus.Infrastructure.UI;
-using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Solvotia.Prometheus.Tests.Addresses;
 using Xunit;
 

@@ -6,7 +6,7 @@ using Solvotia.Prometheus.BillingCenterModule.Views.References.ProductionCalenda
 using Solvotia.Prometheus.BillingCenterModule.Views.References.RefinancingRatesView;
 using Solvotia.Prometheus.Infrastructure.Components.Structures;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Penalty;
-using Solvotia.Prometheus.Tests.Part006;
+using Solvotia.Prometheus.Tests.InfrastructureUI;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Settings

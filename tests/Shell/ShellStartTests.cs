@@ -19,7 +19,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Shell;
-using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Shell

@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
+using Xunit;
+
+namespace Solvotia.Prometheus.Tests.InfrastructureInterface
+{
+    public class EntityParsingTests
+    {
+        private static IDataReader Row(params object[] columnsAndValues)
+        {
+            var table = new DataTable();
+            for (int i = 0; i < columnsAndValues.Length; i += 2)
+            {
+                object value = columnsAndValues[i + 1];
+                table.Columns.Add((string)columnsAndValues[i], value == DBNull.Value ? typeof(DateTime) : value.GetType());
+            }
+            var row = table.NewRow();
+            for (int i = 0; i < columnsAndValues.Length; i += 2)
+            {
+                row[i / 2] = columnsAndValues[i + 1];
+            }
+            table.Rows.Add(row);
+            var reader = table.CreateDataReader();
+            reader.Read();
+            return reader;
+        }
+
+        [Fact]
+        public void PhysicalPersonRowFillsDatesWithTheMarkersForUnsetValues()
+        {
+            var person = PhysicalPerson.GetObjFromDataReader(Row(
+                "physicalpersonid", 42L,
+                "surname", "Иванов",
+                "birthday", new DateTime(1850, 5, 1),
+                "deathdate", DBNull.Value,
+                "passportgavedate", new DateTime(1700, 1, 1)));
+
+            Assert.Equal(42L, person.Id);
+            Assert.Equal("Иванов", person.Surname);
+            Assert.Equal(new DateTime(1900, 1, 1), person.Birthday);
+            Assert.Equal(Base.DatePeriodMax, person.DeathDate);
+            Assert.Equal(Base.DatePeriodMin, person.PassportGaveDate);
+            Assert.Equal(string.Empty, Base.GetShortDateByDispayLimit(person.DeathDate));
+        }
+
+        [Fact]
+        public void RecalculationRegisterRowCarriesTheRegisterAndTheTypeFlags()
+        {
+            var details = RecalculationRegisterDetails.GetObjFromDataReader(Row(
+                "transactionregisterid", 7L,
+                "number", 3,
+                "recalculationtypeid", (long)RecalculationTypeValue.RecalcToAccrualPenalty19,
+                "recalculationreasonid", RecalculationReason.ReasonByOldYears,
+                "periodstartdate", new DateTime(2024, 1, 1),
+                "isact", true));
+
+            Assert.Equal(7L, details.TransactionRegister.Id);
+            Assert.False(details.IsNew);
+            Assert.True(details.RecalculationType.IsRecalcToAccrualPenalty);
+            Assert.False(details.RecalculationType.IsRecalcToPaymentPenalty);
+            Assert.Equal(RecalculationReason.ReasonByOldYears, details.RecalculationReason.Id);
+            Assert.Equal(new DateTime(2024, 1, 1), details.PeriodStartDate);
+            Assert.True(details.IsAct);
+        }
+    }
+}
