@@ -35,7 +35,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleViews
     /// The rules that the lawyers' debtor and suit screens rest on, through their presenters as the program joins
     /// them to the two modules' work items.
     /// </summary>
-    public class Jv1ScreenPresenterTests
+    public class ScreenPresenterTests
     {
         private readonly List<string> _calls = new List<string>();
 

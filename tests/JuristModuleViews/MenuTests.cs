@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Solvotia.Prometheus.Tests.JuristModuleViews
 {
-    public class Jv1MenuTests
+    public class MenuTests
     {
         /// <summary>
         /// The program's start with the database of database/setup.sh; instead of running the shell form it shows

@@ -25,7 +25,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleViews
     /// The lawyers' report screens: what their presenters ask the report and suit services for, and what they add
     /// to the data before the report is drawn.
     /// </summary>
-    public class Jv2ReportPresenterTests
+    public class ReportPresenterTests
     {
         private readonly List<string> _calls = new List<string>();
 
@@ -39,7 +39,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleViews
             });
             var presenter = new SuitWorkReportPresenter
             {
-                WorkItem = Jv1ScreenPresenterTests.JuristWorkItem(new Fake<ISuitService>().Object, reports.Object),
+                WorkItem = ScreenPresenterTests.JuristWorkItem(new Fake<ISuitService>().Object, reports.Object),
                 GetSettingService = new Fake<ISettingService>().On("GetHeatRegionList", args => new List<HeatRegion>()).Object
             };
             presenter.OnViewReady();
@@ -65,7 +65,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleViews
                 _calls.Add(string.Join(",", (long[])args[2]));
                 return payments;
             });
-            var presenter = new SuitPaymentsReportViewPresenter { WorkItem = Jv1ScreenPresenterTests.JuristWorkItem(new Fake<ISuitService>().Object, reports.Object) };
+            var presenter = new SuitPaymentsReportViewPresenter { WorkItem = ScreenPresenterTests.JuristWorkItem(new Fake<ISuitService>().Object, reports.Object) };
             presenter.OnViewReady();
 
             DataSet report = presenter.GenerateReport(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), new long[] { 15, 16 });
@@ -85,7 +85,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleViews
                     _calls.Add("subsidy " + args[0] + " " + args[1] + " " + ((DateTime)args[2]).ToString("yyyy-MM-dd") + " " + ((DateTime)args[3]).ToString("yyyy-MM-dd"));
                     return new DataTable();
                 });
-            var presenter = new ReturnWithoutPerformingReportViewPresenter { WorkItem = Jv1ScreenPresenterTests.JuristWorkItem(new SuitService(), reports.Object) };
+            var presenter = new ReturnWithoutPerformingReportViewPresenter { WorkItem = ScreenPresenterTests.JuristWorkItem(new SuitService(), reports.Object) };
             presenter.OnViewReady();
 
             Assert.Single(presenter.GenerateReport("г. Город", true, true, new DateTime(2024, 1, 17), new DateTime(2024, 3, 3)).Tables);
@@ -104,7 +104,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleViews
                     _calls.Add("detail " + args[1] + " " + args[2] + " " + ((bool[])args[3]).Length + " " + string.Join(",", (string[])args[4]));
                     return new DataTable();
                 });
-            var presenter = new SuitDelayReportViewPresenter { WorkItem = Jv1ScreenPresenterTests.JuristWorkItem(suits.Object, new Fake<IReportService>().Object) };
+            var presenter = new SuitDelayReportViewPresenter { WorkItem = ScreenPresenterTests.JuristWorkItem(suits.Object, new Fake<IReportService>().Object) };
             presenter.OnViewReady();
             bool ok;
 
