@@ -46,7 +46,7 @@ namespace Solvotia.Prometheus.Tests.Bank
                 presenter.RemoveSuitLink(counted);
                 Assert.Equal(linked, presenter.GetLinkedPaymentsAmount(payment));
             });
-            // The screen's list of suits is the lawyers' (issue 32): its functions may still be missing.
+            // The screen's list of suits is the lawyers': its functions may still be missing.
             Assert.Equal("ВНИМАНИЕ!: P0001\nсодержание:\nСвободный остаток платежа 2711 (171.20) меньше привязываемой суммы 500", closed.Last());
         }
     }

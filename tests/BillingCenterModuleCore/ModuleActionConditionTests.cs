@@ -10,7 +10,7 @@ namespace Solvotia.Prometheus.Tests.BillingCenterModuleCore
 {
     /// <summary>
     /// The condition the billing module puts on every action of the catalog, built on the program's
-    /// authentication service (005's AdminService).
+    /// authentication service (Infrastructure.Library's AdminService).
     /// </summary>
     public class ModuleActionConditionTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Solvotia.Prometheus.Tests.BillingCenterModuleCore
 {
     /// <summary>
-    /// 001's ServiceService reads the rows of public.get_services (database/030_services.sql, created by
+    /// BillingCenterModule's ServiceService reads the rows of public.get_services (database/030_services.sql, created by
     /// database/setup.sh) into Service entities, built in a work item as the controllers build it.
     /// </summary>
     public class ServiceServiceTests

@@ -19,7 +19,7 @@ namespace Solvotia.Prometheus.Tests.BillingCenterModuleExchange
 {
     /// <summary>
     /// The bank register import: file name rules, the checks of each row and the payments the
-    /// presenter hands to the bank service, with the registers parsed by 005's CSVImportService.
+    /// presenter hands to the bank service, with the registers parsed by Infrastructure.Library's CSVImportService.
     /// </summary>
     public class SbImportPresenterTests : IDisposable
     {

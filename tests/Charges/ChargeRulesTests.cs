@@ -14,7 +14,7 @@ using Xunit;
 namespace Solvotia.Prometheus.Tests.Charges
 {
     /// <summary>
-    /// The rules the charges' screens rest on, through 001's CalculationService, RecalculationService and
+    /// The rules the charges' screens rest on, through BillingCenterModule's CalculationService, RecalculationService and
     /// RegisterService built in a work item as the banking controller builds them, on the sample of
     /// database/940_sample_charges.sql (the last charge date 31.05.2024).
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace Solvotia.Prometheus.Tests.CompositeUI
 {
     /// <summary>
-    /// The work item jobs the modules rest on, run through 004's WorkItemController and
+    /// The work item jobs the modules rest on, run through Infrastructure.Interface's WorkItemController and
     /// ControlledWorkItem as a module's Load starts them.
     /// </summary>
     public class WorkItemControllerTests

@@ -10,7 +10,7 @@ using Xunit;
 namespace Solvotia.Prometheus.Tests.JuristModuleCore
 {
     /// <summary>
-    /// The lawyers' two processings of the bailiffs' debtor lists, through 005's SuitService on the sample suits of
+    /// The lawyers' two processings of the bailiffs' debtor lists, through Infrastructure.Library's SuitService on the sample suits of
     /// database/070_jurist_processings.sql, the accounts' other suits of 981_sample_jurist.sql counted in their debt.
     /// </summary>
     public class ProcessingsTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace Solvotia.Prometheus.Tests.JuristSuits
 {
     /// <summary>
-    /// The rules of a suit's claim through 005's SuitService on the database (DebtorWorld's account): the debt of its
+    /// The rules of a suit's claim through Infrastructure.Library's SuitService on the database (DebtorWorld's account): the debt of its
     /// months (the payments pay the oldest months first) and its penalty from the months' due dates, in the share claimed;
     /// the state duty by the tax code's scale; a defendant's share of the flat (the tenant's, without owners); the months a
     /// suit claims no longer free, until it is deleted.

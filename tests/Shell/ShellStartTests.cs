@@ -46,7 +46,7 @@ namespace Solvotia.Prometheus.Tests.Shell
                 LoadedModules = RootWorkItem.Services.Get<IModuleLoaderService>().LoadedModules.Select(assembly => assembly.GetName().Name).ToList();
                 Menus = RootWorkItem.Items.Get<MenuStrip>("MainMenu").Items.Cast<ToolStripItem>().Select(item => item.Text).ToList();
                 CurrentHeatRegion = RootWorkItem.Services.Get<ISettingService>().GetHeatRegion();
-                // The account editor that 001's start opens, loaded in the shown shell.
+                // The account editor that BillingCenterModule's start opens, loaded in the shown shell.
                 var editor = RootWorkItem.Workspaces["ContentWorkspace"].SmartParts.OfType<AccountEditorView>().FirstOrDefault();
                 if (editor != null)
                 {
