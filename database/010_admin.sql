@@ -1,5 +1,5 @@
--- The users, roles and access rights that the program checks at its start (005's AdminService and
--- DataAccessService, 004's PrometheusView and BasePrometheusService), and the sample user.
+-- The users, roles and access rights that the program checks at its start (Infrastructure.Library's AdminService and
+-- DataAccessService, Infrastructure.Interface's PrometheusView and BasePrometheusService), and the sample user.
 -- Roles are PostgreSQL's own: a user is a login role, a group of users a role without login.
 -- Parameters are named as the calling code names its NpgsqlParameters.
 CREATE SCHEMA admin;
@@ -150,7 +150,7 @@ SELECT format('CREATE ROLE %I LOGIN SUPERUSER', :'login')
 WHERE NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = :'login') \gexec
 SELECT format('ALTER ROLE %I LOGIN SUPERUSER', :'login') \gexec
 
--- The events that the screens record (005's SettingService.LogEvents): what was done, by whom and when, on which
+-- The events that the screens record (Infrastructure.Library's SettingService.LogEvents): what was done, by whom and when, on which
 -- account (null for none).
 CREATE TABLE public.event_log (
   id bigserial PRIMARY KEY,
@@ -184,7 +184,7 @@ RETURNS integer LANGUAGE sql STABLE AS $$
 $$;
 
 -- The tables and views (kind 1), the functions (kind 2) or both (0) of the schema ('' for every one), or those
--- of the ids given, with the privileges the role holds on each (004's GrantRelation): granted to it by name in
+-- of the ids given, with the privileges the role holds on each (Infrastructure.Interface's GrantRelation): granted to it by name in
 -- grant_select … grant_references, held at all (also through the roles it is a member of) in grant_exists, in
 -- the order of EGrantType (select, update, delete, insert, execute, trigger, truncate, references).
 CREATE TYPE admin.grant_relation AS (rel_oid bigint, relation_type integer, schema_name text, table_name text,
@@ -273,14 +273,14 @@ BEGIN
 END
 $$;
 
--- A function's options (004's FuncOption).
+-- A function's options (Infrastructure.Interface's FuncOption).
 CREATE FUNCTION admin.func_options_get(_funcoid bigint)
 RETURNS TABLE (fn_volatile text, fn_security boolean, fn_strict boolean) LANGUAGE sql STABLE AS $$
   SELECT CASE provolatile WHEN 'i' THEN 'IMMUTABLE' WHEN 's' THEN 'STABLE' ELSE 'VOLATILE' END, prosecdef, proisstrict
   FROM pg_proc WHERE oid = $1::oid
 $$;
 
--- Which of the role and the roles it is a member of hold each privilege on the object by name (004's
+-- Which of the role and the roles it is a member of hold each privilege on the object by name (Infrastructure.Interface's
 -- HasPrivilege); for the id -1, which of them may open the screen of the name (in grant_select).
 CREATE FUNCTION admin.exists_grant_to_meta(_rolename text, _oid bigint, _view_name text)
 RETURNS TABLE (role_name text, grant_select integer, grant_update integer, grant_insert integer, grant_delete integer,
@@ -302,7 +302,7 @@ LANGUAGE sql STABLE AS $$
   ORDER BY 1
 $$;
 
--- Runs the script that creates or changes a role (004's PrometheusRole.SQLUpdateRoleString); the roles it is a
+-- Runs the script that creates or changes a role (Infrastructure.Interface's PrometheusRole.SQLUpdateRoleString); the roles it is a
 -- member of are those the script grants. The role as it is then.
 CREATE FUNCTION admin.role_apply("text" text, _script text, "boolean" boolean)
 RETURNS SETOF admin.role LANGUAGE plpgsql AS $$

@@ -1,5 +1,5 @@
--- The heat regions (the sources of charges) with their companies and the start of the accounting (005's
--- SettingService, read through 004's HeatRegion and Company). The program sets the first heat region current
+-- The heat regions (the sources of charges) with their companies and the start of the accounting (Infrastructure.Library's
+-- SettingService, read through Infrastructure.Interface's HeatRegion and Company). The program sets the first heat region current
 -- at its start.
 CREATE SCHEMA settings;
 CREATE SCHEMA version;
@@ -49,7 +49,7 @@ RETURNS date LANGUAGE sql STABLE AS $$
   SELECT min(start_date) FROM version.start_prometheus
 $$;
 
--- The groups of services a heat region charges under its own account numbers (004's ServiceGroup); the account
+-- The groups of services a heat region charges under its own account numbers (Infrastructure.Interface's ServiceGroup); the account
 -- numbers name theirs.
 CREATE TABLE settings.service_groups (
   servicegroupid bigint PRIMARY KEY,
@@ -64,7 +64,7 @@ CREATE FUNCTION public.getservicegroups(_sourceid bigint)
   RETURNS SETOF settings.service_groups LANGUAGE sql STABLE AS
 $$ SELECT * FROM settings.service_groups WHERE sourceid = $1 ORDER BY sortid, servicegroupid $$;
 
--- The program's settings (005's SettingService, read through 004's SettingCategory, SettingValueType,
+-- The program's settings (Infrastructure.Library's SettingService, read through Infrastructure.Interface's SettingCategory, SettingValueType,
 -- SettingType and SettingValue): a setting of a heat region (and of one of its service groups, or common to
 -- them all) has values that each hold from a date on. Other areas read a setting through
 -- settings.get_setting_current (the value of a heat region's common setting on a date).
@@ -74,7 +74,7 @@ CREATE TABLE settings.setting_categories (
   only_admin_edit boolean NOT NULL DEFAULT false
 );
 
--- The kinds of a value, as 004's SettingValueType tells them: BOOL, INT, DATE, TEXT, REGIONCODEAUTOFILL.
+-- The kinds of a value, as Infrastructure.Interface's SettingValueType tells them: BOOL, INT, DATE, TEXT, REGIONCODEAUTOFILL.
 CREATE TABLE settings.setting_value_types (
   settingtypeid text PRIMARY KEY,
   typedescription text NOT NULL

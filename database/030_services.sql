@@ -1,4 +1,4 @@
--- The services that charges are made for (001's ServiceService, read through 004's Service.GetObjFromDataReader),
+-- The services that charges are made for (BillingCenterModule's ServiceService, read through Infrastructure.Interface's Service.GetObjFromDataReader),
 -- with a few sample rows: flat and house services, one no longer in use.
 CREATE TABLE public.services (
   service_id bigserial PRIMARY KEY,
@@ -33,7 +33,7 @@ CREATE FUNCTION public.get_services(_is_used boolean, _ishouseservice boolean) R
   ORDER BY name;
 $$ LANGUAGE sql STABLE;
 
--- Ids as 004's Service names them (1 heating, 3 cold water, 9 hot water, 50 sewage); the others are free.
+-- Ids as Infrastructure.Interface's Service names them (1 heating, 3 cold water, 9 hot water, 50 sewage); the others are free.
 INSERT INTO public.services (service_id, name, service_unit, quota_unit, rate_unit, isquotaperperson, ishouseservice, is_obsolete, can_mount_odpu, is_cool_water, is_electro) VALUES
   (1, 'Отопление', 'Гкал', 'Гкал/м2', 'руб./Гкал', false, false, false, true, false, false),
   (3, 'Холодное водоснабжение', 'м3', 'м3/чел.', 'руб./м3', true, false, false, true, true, false),

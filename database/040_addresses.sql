@@ -1,6 +1,6 @@
 -- The address reference book that the address panels walk, the personal accounts at its flats and houses
--- with their numbers and responsible tenants, as the account picker finds them (005's SettingService, 001's
--- AddressObjectService, AccountNumberService and AccountService, read through 004's Address,
+-- with their numbers and responsible tenants, as the account picker finds them (Infrastructure.Library's SettingService, BillingCenterModule's
+-- AddressObjectService, AccountNumberService and AccountService, read through Infrastructure.Interface's Address,
 -- AccountFullNumber, FlatLodger, OwnershipForm and RegistrationType). Arguments arrive by position.
 -- An address object: its full address (its parts from the company down, joined by commas) and its own part.
 -- Levels: 1 the company, 2 the region, 3 the town, 5 the street, 6 a house or a flat; the type tells a house of
@@ -224,7 +224,7 @@ RETURNS SETOF public.registration_types LANGUAGE sql STABLE AS $$
   SELECT * FROM public.registration_types ORDER BY registrationtypeid
 $$;
 
--- The kinds of address parameters (areas, counts, marks) that the areas editor sets per period (004's
+-- The kinds of address parameters (areas, counts, marks) that the areas editor sets per period (Infrastructure.Interface's
 -- AddressParameterType, whose constants name the first ones); -1 asks for all.
 CREATE TABLE public.address_parameter_types (
   address_parameter_type_id bigint PRIMARY KEY,
@@ -243,7 +243,7 @@ CREATE FUNCTION public.get_address_parameter_types(_id bigint)
   RETURNS SETOF public.address_parameter_types LANGUAGE sql STABLE AS
 $$ SELECT * FROM public.address_parameter_types WHERE $1 = -1 OR address_parameter_type_id = $1 ORDER BY 1 $$;
 
--- The kinds of additional attributes an account may carry per period (004's AccountAdditionalParameter),
+-- The kinds of additional attributes an account may carry per period (Infrastructure.Interface's AccountAdditionalParameter),
 -- for the account's additional attributes screen.
 CREATE TABLE public.account_additional_parameters (
   account_additional_parameter_id bigserial PRIMARY KEY,
@@ -258,7 +258,7 @@ CREATE FUNCTION public.get_account_additional_parameters()
   RETURNS SETOF public.account_additional_parameters LANGUAGE sql STABLE AS
 $$ SELECT * FROM public.account_additional_parameters ORDER BY namefull $$;
 
--- The ways a house of flats is managed (004's HouseAdministrationType), for the house description editor.
+-- The ways a house of flats is managed (Infrastructure.Interface's HouseAdministrationType), for the house description editor.
 CREATE TABLE public.house_administration_types (
   house_administration_type_id bigint PRIMARY KEY,
   house_administration_type_name text NOT NULL

@@ -1,6 +1,6 @@
--- The company's own objects (boiler houses, wells, walking routes, address groups …) by their types, as 001's
--- AddressObjectService reads them through 004's CompanyObjectType and CompanyObject. Arguments arrive by position.
--- The types that 004's CompanyObjectType names by id.
+-- The company's own objects (boiler houses, wells, walking routes, address groups …) by their types, as BillingCenterModule's
+-- AddressObjectService reads them through Infrastructure.Interface's CompanyObjectType and CompanyObject. Arguments arrive by position.
+-- The types that Infrastructure.Interface's CompanyObjectType names by id.
 CREATE TABLE public.company_object_types (
   companyobjecttypeid bigint PRIMARY KEY,
   name text NOT NULL,
@@ -13,7 +13,7 @@ INSERT INTO public.company_object_types (companyobjecttypeid, name, isinsider) V
   (2, 'Скважины', true), (4, 'Котельные', true), (7, 'Группы адресов для отчетов', true), (8, 'Маршруты обхода', true),
   (9, 'Обходные листы', true), (11, 'Муниципальные образования', true), (30, 'Управляющие компании', false);
 
--- An object: its full name (its id: "<type>, <heat region's composite name>, <name>", as 004's CompanyObject reads
+-- An object: its full name (its id: "<type>, <heat region's composite name>, <name>", as Infrastructure.Interface's CompanyObject reads
 -- it), its type, the heat region it serves and its own name.
 CREATE TABLE public.company_objects (
   companyobjectid text PRIMARY KEY,

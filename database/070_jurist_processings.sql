@@ -1,4 +1,4 @@
--- The lawyers' processings of the bailiffs' debtor lists (007's menu Юрист / Обработки, run by 005's
+-- The lawyers' processings of the bailiffs' debtor lists (JuristModule's menu Юрист / Обработки, run by Infrastructure.Library's
 -- SuitService.AddressesSearchOfDebtorsList and ShowCurrentDebtOfDebtorsList), with the suits, defendants,
 -- enforcement proceedings and suit payments they read, and a few sample rows.
 -- Parameters are named as the calling code names its NpgsqlParameters.

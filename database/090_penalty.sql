@@ -1,16 +1,16 @@
--- The penalties (005's PenaltyService): the production calendar and the refinancing (key) rates they are
+-- The penalties (Infrastructure.Library's PenaltyService): the production calendar and the refinancing (key) rates they are
 -- computed by, the overdue debts of the accounts and the penalty on each, the penalty registers and reports.
 -- The debts come from the charges (400_charges.sql) and the payments (500_bank.sql).
 CREATE SCHEMA penalty;
 
--- The production calendar: the type of each day (003's CalendarDayType: 0 working, 1 a day off or holiday,
+-- The production calendar: the type of each day (Infrastructure.Components' CalendarDayType: 0 working, 1 a day off or holiday,
 -- 2 a shortened day before a holiday).
 CREATE TABLE penalty.calendar_days (
   day date PRIMARY KEY,
   day_type integer NOT NULL CHECK (day_type IN (0, 1, 2))
 );
 
--- The calendar by month (004's ProductionCalendar): of a year (or every one for -1), of a month (or every one
+-- The calendar by month (Infrastructure.Interface's ProductionCalendar): of a year (or every one for -1), of a month (or every one
 -- for -1), or with a date, of that day alone.
 CREATE FUNCTION penalty.calendar_get(_year integer, _month integer, _date date DEFAULT NULL)
 RETURNS TABLE (year integer, month integer, workers integer[], holidays integer[], pre_holidays integer[])
@@ -273,7 +273,7 @@ RETURNS text LANGUAGE sql STABLE AS $$
 $$;
 
 -- The overdue debts' periods of a month's penalty (all, or those not charged yet for the tuning "not_charged"), or
--- (for an id above 0) the period of the id, with the account's number (004's OverdueDebt).
+-- (for an id above 0) the period of the id, with the account's number (Infrastructure.Interface's OverdueDebt).
 CREATE FUNCTION penalty.get_overdue_debt_list(_month date, _tuning text, _id bigint)
 RETURNS TABLE (id bigint, overdue_debt_id bigint, debt_month date, fio text, accountid bigint, servicegroupid bigint,
   sourceid bigint, mask text, fullnumber text, fullnumberformatted text, gkh_unified_account_number text,
@@ -351,7 +351,7 @@ BEGIN
 END
 $$;
 
--- The charges of a penalty register (004's PenaltyChargeTransaction).
+-- The charges of a penalty register (Infrastructure.Interface's PenaltyChargeTransaction).
 CREATE FUNCTION penalty.get_charge_transactions(_transactionregisterid bigint)
 RETURNS TABLE (transactionid bigint, date date, physicalpersonid bigint, accountid bigint, servicegroupid bigint,
   sourceid bigint, mask text, fullnumber text, fullnumberformatted text, gkh_unified_account_number text,

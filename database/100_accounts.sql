@@ -1,6 +1,6 @@
--- The account editor and the Абоненты screens (001's AccountService and AccountNumberService): an account's squares,
+-- The account editor and the Абоненты screens (BillingCenterModule's AccountService and AccountNumberService): an account's squares,
 -- services and utilities over time, its ownership form, additional attributes, owners, changes of tenant and the
--- volumes entered by hand. Arguments arrive by position. A period's open end is 9998-12-01 (004's
+-- volumes entered by hand. Arguments arrive by position. A period's open end is 9998-12-01 (Infrastructure.Interface's
 -- Base.DatePeriodMax); a document is one of public.document_periods (110), -1 or NULL for none; a register is a
 -- recalculation register (400) that made the change, NULL for a plain edit.
 
@@ -185,7 +185,7 @@ CREATE FUNCTION audit.get_period_history_address_parameter(_address text)
 RETURNS TABLE (period_id bigint, event_time text, event_user text, period_status text, changes text)
 LANGUAGE sql STABLE AS $$ SELECT * FROM audit.period_history_of('address_parameter_periods', NULL, NULL, $1) $$;
 
--- An account as the program reads it (004's Account): its current tenant, whether closed (the close date, 9998-12-01
+-- An account as the program reads it (Infrastructure.Interface's Account): its current tenant, whether closed (the close date, 9998-12-01
 -- while open).
 CREATE TYPE public.account_row AS (accountid bigint, addressobjectid text, physicalpersonid bigint, importednumber text,
   isclosed boolean, isphysicalperson boolean, note text, time_comment text, opened date, closed date,

@@ -1,6 +1,6 @@
--- Persons, registrations, debit types, contracts and documents (001's PhysicalPersonService, the registration and
+-- Persons, registrations, debit types, contracts and documents (BillingCenterModule's PhysicalPersonService, the registration and
 -- guardianship calls of AccountService, DebitTypeService, DebitContractService and DocumentService, read through
--- 004's PhysicalPerson, Registration, DebitType, AccountDebitTypePeriod, DebitContract, CollectorAgencyContractPeriod,
+-- Infrastructure.Interface's PhysicalPerson, Registration, DebitType, AccountDebitTypePeriod, DebitContract, CollectorAgencyContractPeriod,
 -- DocumentPeriod and DocumentType). Arguments arrive by position. The program's open end of a period is
 -- 9998-12-01 (Base.DatePeriodMax); a text answer is empty when all went well, else the reason shown to the user.
 -- Read from other areas: public.account_last_charge_date and public.culture_date (100), the charges and change
@@ -22,7 +22,7 @@ CREATE TABLE contract.document_types (
   is_ownership boolean NOT NULL DEFAULT false,
   version timestamp NOT NULL DEFAULT now()
 );
--- The kinds the code names by their ids (004's DocumentType, CollectorAgencyContractPeriod, RateView).
+-- The kinds the code names by their ids (Infrastructure.Interface's DocumentType, CollectorAgencyContractPeriod, RateView).
 INSERT INTO contract.document_types (document_type_id, document_type_name, is_only_account, is_change_account_fio, is_writeoff, is_ownership) VALUES
   (0, 'Тип документа по умолчанию', false, false, false, false),
   (1, 'Приказ об утверждении тарифов', false, false, false, false),
@@ -47,7 +47,7 @@ INSERT INTO contract.document_types (document_type_id, document_type_name, is_on
   (46, 'Протокол общего собрания собственников МКД', false, false, false, false),
   (47, 'Приказ департамента по тарифам', false, false, false, false);
 
--- The events a document justifies (004's DocumentPeriod.DocumentEventType…) and the kinds that justify each.
+-- The events a document justifies (Infrastructure.Interface's DocumentPeriod.DocumentEventType…) and the kinds that justify each.
 CREATE TABLE contract.document_events (
   document_event_id bigint PRIMARY KEY,
   document_event_name text NOT NULL,

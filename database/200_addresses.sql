@@ -1,7 +1,7 @@
 -- The address reference book as the address editor changes it, the houses' descriptions and parameters, the links of
--- houses to the company's objects, the outside temperatures and the closing of a month (001's AddressObjectService,
+-- houses to the company's objects, the outside temperatures and the closing of a month (BillingCenterModule's AddressObjectService,
 -- CompanyObjectService, HouseRegionTempValuesService and AdministrativeService). Arguments arrive by position, as
--- the calling code adds its parameters. A period's open end is 9998-12-01 (004's Base.DatePeriodMax). An address
+-- the calling code adds its parameters. A period's open end is 9998-12-01 (Infrastructure.Interface's Base.DatePeriodMax). An address
 -- covers those below it: x = a OR x LIKE a || ',%'. A text answer is empty on success, else the reason shown.
 
 -- The kinds of address objects by level: 2 region, 3 town, 4 district of a town, 5 street, 6 house, 7 flat. The

@@ -1,11 +1,11 @@
--- The services' reference books (001's ServiceService, ServiceGroupService, UtilityService, RateService,
+-- The services' reference books (BillingCenterModule's ServiceService, ServiceGroupService, UtilityService, RateService,
 -- QuotaService and ReportTemplateService): the services a service group charges, the utilities (the kinds of
 -- flats' amenities that quotas are set for) and those of each account, the rates and the quotas (consumption
 -- norms) by address and period, the heating seasons, the services of houses, the archival services, the
 -- addresses excluded from a heat region's bill settings and the report templates. Arguments arrive by position.
 -- An address applies to the objects below it: an address object's id is the full address, its parts from the
 -- company down joined by commas, so "a applies to x" reads: x is a, or x begins with a and a comma. Open periods end
--- on 9998-12-01 (004's Base.DatePeriodMax).
+-- on 9998-12-01 (Infrastructure.Interface's Base.DatePeriodMax).
 
 -- Whether the address a is the address x or lies above it.
 CREATE FUNCTION public.address_covers(a text, x text)
@@ -55,7 +55,7 @@ CREATE TABLE public.rates (
   CHECK (periodstartdate <= periodenddate)
 );
 
--- The kinds of quotas (004's QuotaType names 4 the counter, 5 the one-shot, 14 the seasonal calculated one) and
+-- The kinds of quotas (Infrastructure.Interface's QuotaType names 4 the counter, 5 the one-shot, 14 the seasonal calculated one) and
 -- the services each kind is offered for.
 CREATE TABLE public.quota_types (
   quotatypeid bigint PRIMARY KEY,

@@ -1,7 +1,7 @@
 -- Flat and house counters (meters), their readings, counter groups, house counter details and the installations of
--- house counters (001's CounterService, the Счётчики screens, the account's counter editors, the readings' import
+-- house counters (BillingCenterModule's CounterService, the Счётчики screens, the account's counter editors, the readings' import
 -- and export of the Обмен screens). Arguments arrive by position, as the calling code adds its parameters.
--- A period's open end is 9998-12-01 (004's Base.DatePeriodMax). A reading dated on or before the last charge date of
+-- A period's open end is 9998-12-01 (Infrastructure.Interface's Base.DatePeriodMax). A reading dated on or before the last charge date of
 -- its heat region (settings.heat_regions.last_charge_date) belongs to a closed month.
 
 -- Counter models: the digits of the integer and the fractional part, for flat or house counters.
@@ -249,7 +249,7 @@ RETURNS numeric LANGUAGE sql STABLE AS $$
   WHERE d.counterid = $1 AND d.date BETWEEN $2 AND $3
 $$;
 
--- A counter as the program reads it (004's Counter, FlatCounter): its address is its account's (or, for a group
+-- A counter as the program reads it (Infrastructure.Interface's Counter, FlatCounter): its address is its account's (or, for a group
 -- counter, its first flat's), count_person the people of a group part.
 CREATE VIEW public.counter_list AS
   SELECT c.counterid, c.countertypeid, c.number, c.name, c.usagepercent, c.calibrationdate, c.releasedate,
@@ -402,7 +402,7 @@ BEGIN
 END
 $$;
 
--- A reading as the program reads it (004's CounterRegistration), with its consumption.
+-- A reading as the program reads it (Infrastructure.Interface's CounterRegistration), with its consumption.
 CREATE VIEW public.counter_registration_list AS
   SELECT r.counterregistrationid, r.counterid, r.value, d.delta, r.date, r.note, r.gkh_import_result,
     r.transactionregisterid, r.irregular_days, r.version, r.open_heat_delta,
@@ -421,7 +421,7 @@ RETURNS SETOF public.counter_registration_list LANGUAGE sql STABLE AS $$
   SELECT * FROM public.getcounterregistrations($1) LIMIT 1
 $$;
 
--- What is wrong with a reading of a counter (p_id: the reading it replaces, -1 for a new one), in the words of 004's
+-- What is wrong with a reading of a counter (p_id: the reading it replaces, -1 for a new one), in the words of Infrastructure.Interface's
 -- CounterRegistration; '' when it may be saved. A reading of a charged month (on or before the last charge date) is
 -- a recalculation: it corrects a reading of that date.
 CREATE FUNCTION public.counter_registration_errors(p_counterid bigint, p_id bigint, p_value numeric, p_date date)
@@ -670,7 +670,7 @@ RETURNS text LANGUAGE sql IMMUTABLE AS $$
   SELECT array_to_string((string_to_array($1, ','))[3:], ', ')
 $$;
 
--- A house counter as the program reads it (004's HouseCounter): its house, the addresses it covers, its installation,
+-- A house counter as the program reads it (Infrastructure.Interface's HouseCounter): its house, the addresses it covers, its installation,
 -- its last initial reading and, for an interactive counter, whether the month after the last charge has its initial
 -- reading.
 CREATE VIEW public.house_counter_list AS
@@ -1402,7 +1402,7 @@ LANGUAGE sql STABLE AS $$
   ORDER BY s.account_address
 $$;
 
--- A line of a readings' file as the program reads it (004's CounterRegistrationImport): -1 for no account, counter or
+-- A line of a readings' file as the program reads it (Infrastructure.Interface's CounterRegistrationImport): -1 for no account, counter or
 -- reading.
 CREATE VIEW exchange.counter_registration_import_list AS
   SELECT i.counter_registration_import_id, i.import_database_name, i.import_ordinal_number, i.import_place,

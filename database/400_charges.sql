@@ -1,6 +1,6 @@
 -- The charges of the accounts' services per month, their registers, the recalculations of charged months and the
--- recalculation acts by a factor (001's CalculationService, RecalculationService and RegisterService, read through
--- 004's ChargeRegister, TransactionRegister, RecalculationRegisterDetails and RecalculationAct). A charge is the
+-- recalculation acts by a factor (BillingCenterModule's CalculationService, RecalculationService and RegisterService, read through
+-- Infrastructure.Interface's ChargeRegister, TransactionRegister, RecalculationRegisterDetails and RecalculationAct). A charge is the
 -- service's volume (from the counters' readings, the quota and the number of people, or the square) times its rate.
 -- A month up to the heat region's last charge date (settings.heat_regions.last_charge_date) is closed: its charges
 -- are neither made again nor deleted; a change that reaches into it is booked as a recalculation in an open month.
@@ -10,7 +10,7 @@ CREATE SCHEMA IF NOT EXISTS calculations;
 CREATE SCHEMA IF NOT EXISTS recalculations;
 CREATE SCHEMA IF NOT EXISTS reports;
 
--- The kinds of registers (004's TransactionRegisterType names 1 to 4).
+-- The kinds of registers (Infrastructure.Interface's TransactionRegisterType names 1 to 4).
 CREATE TABLE registers.transaction_register_types (
   transactionregistertypeid bigint PRIMARY KEY,
   name text NOT NULL,
@@ -49,7 +49,7 @@ CREATE TABLE registers.charge_register_acts (
   PRIMARY KEY (transactionregisterid, serviceid)
 );
 
--- The kinds of recalculations (ids of 004's RecalculationTypeValue); those editable by hand are the ones the
+-- The kinds of recalculations (ids of Infrastructure.Interface's RecalculationTypeValue); those editable by hand are the ones the
 -- registers' screen may delete.
 CREATE TABLE registers.recalculation_types (
   recalculationtypeid bigint PRIMARY KEY,
@@ -68,7 +68,7 @@ INSERT INTO registers.recalculation_types VALUES
   (21, 'Перерасчёт по показаниям при отключении услуги', false), (31, 'Удаление среднего по счётчику', true),
   (36, 'Списание кредита', true);
 
--- The reasons of recalculations (004's RecalculationReason names 1 to 4); those for a factor are offered in the acts.
+-- The reasons of recalculations (Infrastructure.Interface's RecalculationReason names 1 to 4); those for a factor are offered in the acts.
 CREATE TABLE registers.recalculation_reasons (
   recalculationreasonid bigint PRIMARY KEY,
   name text NOT NULL,
@@ -816,7 +816,7 @@ LANGUAGE sql STABLE AS $$
   ORDER BY a.addressobjectid, c.target_month, s.name
 $$;
 
--- Every register as 004's TransactionRegister reads it: its sum (its charges, recalculations, penalties and the
+-- Every register as Infrastructure.Interface's TransactionRegister reads it: its sum (its charges, recalculations, penalties and the
 -- bank's transactions), its address (of a charge register, or of a change's account or address) and heat region.
 CREATE TYPE registers.register_row AS (transactionregisterid bigint, transactionregistertypeid bigint, number integer,
   date date, note text, sum_amount numeric, address text, heatregion_name text, event_user text, sourceid bigint);

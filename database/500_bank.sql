@@ -1,7 +1,7 @@
 -- Payments: the ways payments come in, payment registers with their payment orders, the payments of an account
 -- (a group per receipt, split into one transaction per service), their distribution over the services' debts,
 -- returns and moves of wrong payments, the payment gateway's receipts, the bank exports of accounts and debts, and
--- the references the payment screens read (scopes, transaction types, sanction and overhead types), as 001's
+-- the references the payment screens read (scopes, transaction types, sanction and overhead types), as BillingCenterModule's
 -- BankService and the payment part of RegisterService call them. Arguments arrive by position.
 -- An account's debt of a service = the charges of 400 (calculations.charges) and the recalculations booked here
 -- (bank.transactions of type 2) less the payments that pay for services (type 3 of scopes 1, 3 and 6).
@@ -10,7 +10,7 @@ CREATE SCHEMA IF NOT EXISTS bank;
 CREATE SCHEMA IF NOT EXISTS olap;
 CREATE SCHEMA IF NOT EXISTS change_person;
 
--- What a payment pays for (004's Scope names the ids).
+-- What a payment pays for (Infrastructure.Interface's Scope names the ids).
 CREATE TABLE bank.scopes (
   scopeid bigint PRIMARY KEY,
   name text NOT NULL
@@ -18,7 +18,7 @@ CREATE TABLE bank.scopes (
 INSERT INTO bank.scopes VALUES (1, 'Реализация'), (2, 'Пеня'), (3, 'Социальные Выплаты'), (4, 'Судебные расходы'),
   (5, 'Забалансовый учёт'), (6, 'Списание задолженности');
 
--- The kinds of ledger entries (004's TransactionType names 1, 2, 3 and 7).
+-- The kinds of ledger entries (Infrastructure.Interface's TransactionType names 1, 2, 3 and 7).
 CREATE TABLE bank.transaction_types (
   id bigint PRIMARY KEY,
   name text NOT NULL,
@@ -50,7 +50,7 @@ INSERT INTO jurist.overhead_types VALUES
   (15, 'Почтовые расходы', 'почтовые расходы', 'Отправка документов сторонам', 0, false),
   (16, 'Выписка из ЕГРН', 'расходы на выписку из ЕГРН', 'Сведения о собственниках', 0, false);
 
--- The ways payments come in (004's PaymentWay names 1 the cash desk, 8 and 9 the social charges and payments,
+-- The ways payments come in (Infrastructure.Interface's PaymentWay names 1 the cash desk, 8 and 9 the social charges and payments,
 -- 11 the internet, 65 the supplier's discount); the file prefix names a bank's payment files.
 CREATE TABLE registers.payment_ways (
   paymentwayid bigserial PRIMARY KEY,
@@ -1693,7 +1693,7 @@ BEGIN
 END
 $$;
 
--- Payments and suits (Payment2SuitLinkView through 005's SuitService) --------------------------------------------------
+-- Payments and suits (Payment2SuitLinkView through Infrastructure.Library's SuitService) -------------------------------
 
 -- The payments of an account's group in the scopes given (all for NULL), or the one transaction given: how much of
 -- each is counted against suits (the suits' ids) and how much is free. The screen sends {-1} for all scopes too.

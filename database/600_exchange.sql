@@ -1,4 +1,4 @@
--- The exchanges with the social protection office (ОСЗН), the banks' autopays and the GIS ЖКХ templates, as 001's
+-- The exchanges with the social protection office (ОСЗН), the banks' autopays and the GIS ЖКХ templates, as BillingCenterModule's
 -- SocialPaymentService and ExchangeService call them: the directions of the social payments, the files of social
 -- charges (SZN) and payments (SZP) read into the tables before they are booked, the verification of a booked file,
 -- the debtors who paid or agreed on their debt (Приложение №4), the teachers' exchange, the autopays and the data

@@ -1,4 +1,4 @@
--- The billing reports of 001's ReportService.4 and .5: the payments (by register, way, account, service, suit; their
+-- The billing reports of BillingCenterModule's ReportService.4 and .5: the payments (by register, way, account, service, suit; their
 -- aggregates and accumulation, the honest payers), the charges by quota and the people they were charged for, the
 -- higher quotas, the charges and payments of a month, the plan of collecting funds, the flat and house counters and
 -- a house counter's factor, the subsidies, the social benefits, the collector agency's notices and the efficiency of

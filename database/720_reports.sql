@@ -1,4 +1,4 @@
--- The billing reports of 001's ReportService.6, .7 and .8: the custom reports and the database jobs, the versions of
+-- The billing reports of BillingCenterModule's ReportService.6, .7 and .8: the custom reports and the database jobs, the versions of
 -- the database, the certificates of no debt, the warnings before a service is cut off (4 ГВС), the debtor inventories,
 -- the reports on recalculations, penalties, instalment agreements, houses, persons and services. Each computes its
 -- rows from the accounts and persons (100, 110), addresses (040, 200), services, rates and quotas (210), charges (400),
@@ -11,7 +11,7 @@ CREATE SCHEMA IF NOT EXISTS version;
 -- Custom reports and database jobs (CustomReportView, DatabaseJobView) ----------------------------------------------
 
 -- A stored query with marks $1, $2 … that its parameters fill in their order: a report of the generator, or a job of
--- the database jobs' screen (category 'CustomReport', 004's Base.CustomReportDatabaseJobCategoryName).
+-- the database jobs' screen (category 'CustomReport', Infrastructure.Interface's Base.CustomReportDatabaseJobCategoryName).
 CREATE TABLE reports.custom_report_categories (
   categoryid text PRIMARY KEY,
   categoryname text NOT NULL
@@ -224,7 +224,7 @@ CREATE TABLE reports.filters_groups (
   debtmonthcountmax integer NOT NULL DEFAULT 0,
   debittypeids bigint[] NOT NULL DEFAULT '{}',
   isincludelastcharge boolean NOT NULL DEFAULT false,
-  accountsparam integer NOT NULL DEFAULT 3,              -- 004's AccountsParam: 1 with suits, 2 without, 3 all
+  accountsparam integer NOT NULL DEFAULT 3,              -- Infrastructure.Interface's AccountsParam: 1 with suits, 2 without, 3 all
   sourceid bigint,
   physicalfilter text NOT NULL DEFAULT 'all',
   tuning text NOT NULL DEFAULT '',
@@ -1248,7 +1248,7 @@ RETURNS SETOF reports.inventory_row LANGUAGE sql STABLE AS $$
   SELECT * FROM reports.inventory_rows(reports.subsidy_inventory_accounts($1, $2, $3, $4), $2, true)
 $$;
 
--- Those accounts as the screen lists them (004's AccountDebtorInventory): each with the months of its debt.
+-- Those accounts as the screen lists them (Infrastructure.Interface's AccountDebtorInventory): each with the months of its debt.
 CREATE FUNCTION reports.get_debtor_inventory_4subsidy_group(_regioncode text, _date date, _is_active boolean, _is_null_offbalance boolean)
 RETURNS TABLE (account_debtor_inventory_id bigint, accountid bigint, servicegroupid bigint, sourceid bigint, fullnumber text,
   addressobjectid text, periodstartdate date, periodenddate date, version timestamp)

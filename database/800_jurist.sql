@@ -1,4 +1,4 @@
--- The lawyers' debtors and suits (005's SuitService.cs to SuitService.6.cs, with the module's settings of
+-- The lawyers' debtors and suits (Infrastructure.Library's SuitService.cs to SuitService.6.cs, with the module's settings of
 -- SuitService.8/.9 and the overheads of SuitService.11 that the suit screens read): the suits' states, histories,
 -- defendants, court decisions and writs, the debtors' list, the judicial sectors, the reservations, the joins of
 -- persons, the write-off links. The suits, defendants, enforcement proceedings and suit payments are 070's tables.

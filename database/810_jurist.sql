@@ -1,4 +1,4 @@
--- The lawyers' court documents after the suit (005's SuitService.7 to SuitService.12, 007's ReportService): the
+-- The lawyers' court documents after the suit (Infrastructure.Library's SuitService.7 to SuitService.12, JuristModule's ReportService): the
 -- enforcement proceedings of court orders and writs, the registers of statements handed to bailiffs, banks and
 -- employers, the bailiffs' exchange files checked against the documents, the write-off documents' details, and the
 -- lawyers' reports. The suits, defendants, writs and histories are 070's and 800's; an account's debt is 800's
@@ -921,7 +921,7 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 ------------------------------------------------------------------------------------------------------------------------
--- Reports (007's Юрист › Отчёты)
+-- Reports (JuristModule's Юрист › Отчёты)
 
 -- Whether an address lies at (or below) the address given ('' any).
 CREATE FUNCTION jurist.in_address(p_addressobjectid text, p_filter text)
@@ -1584,7 +1584,7 @@ RETURNS TABLE (period_begin date, period_end date) LANGUAGE sql STABLE AS $$
   GROUP BY s.suit_id, s.period_start, s.period_end
 $$;
 
--- The penalty of an account's group over a period as the statements print it (007's ReportService): 090's
+-- The penalty of an account's group over a period as the statements print it (JuristModule's ReportService): 090's
 -- calculation, the share of the flat claimed applied.
 CREATE FUNCTION penalty.penalty_calculations_get(_accountid bigint, _servicegroupid bigint, _datefrom date, _dateto date,
   _numerator integer, _denominator integer, _suitid bigint DEFAULT -1)
