@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.Tests.Addresses;
 using Xunit;
@@ -92,7 +93,7 @@ namespace Solvotia.Prometheus.Tests.Accounts
                 {
                     Press(screen, "btnNew");
                     Choose(screen, "cbOwnerforms", "Муниципальная собственность");
-                    Dates(screen, "dtStartDate", from, "dtEndDate", new DateTime(9998, 12, 1));
+                    Dates(screen, "dtStartDate", from, "dtEndDate", Base.DatePeriodMax);
                     Press(screen, "btnSave");
                 }
                 Assert.Equal(new[] { "Муниципальная собственность" }, Column(screen, "olvOwnershipformPeriod", 2));
@@ -117,7 +118,7 @@ namespace Solvotia.Prometheus.Tests.Accounts
                     Press(screen, "btnNew");
                     Choose(screen, "cbAccountAdditionalParameter", "Процент льготы");
                     ScreenWorld.Find<TextBox>(screen, "tbAccountAdditionalValue").Text = value;
-                    Dates(screen, "dtValuePeriodStart", new DateTime(2024, 6, 1), "dtValuePeriodEnd", new DateTime(9998, 12, 1));
+                    Dates(screen, "dtValuePeriodStart", new DateTime(2024, 6, 1), "dtValuePeriodEnd", Base.DatePeriodMax);
                     Press(screen, "btnSave");
                 }
                 Assert.Equal(new[] { "50" }, Column(screen, "lvAdditionalValues", 3));
@@ -139,7 +140,7 @@ namespace Solvotia.Prometheus.Tests.Accounts
                 Choose(screen, "cbService", "Горячее водоснабжение");
                 Choose(screen, "cbQuotaType", "Норматив");
                 ScreenWorld.Find<CheckBox>(screen, "chbServiceActive").Checked = false;
-                Dates(screen, "dtServiceStart", new DateTime(2024, 9, 1), "dtServiceEnd", new DateTime(9998, 12, 1));
+                Dates(screen, "dtServiceStart", new DateTime(2024, 9, 1), "dtServiceEnd", Base.DatePeriodMax);
                 ScreenWorld.Click(screen, "btnAddService");
                 Func<string> hotWater = () => string.Join(" ", Convert.ToString(world.Scalar("SELECT string_agg(isactive || ' ' || periodstartdate || ' ' || periodenddate, ', ' ORDER BY periodstartdate) " +
                     "FROM public.account_service_periods WHERE accountid = @p0 AND serviceid = 9", id)));

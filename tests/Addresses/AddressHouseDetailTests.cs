@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Xunit;
 
@@ -61,7 +62,7 @@ namespace Solvotia.Prometheus.Tests.Addresses
                 Application.DoEvents();
                 world.Dialogs.Answer = DialogResult.Yes;
                 ScreenWorld.Click(screen, "btnDelete");
-                Assert.Equal(new DateTime(9998, 12, 1), world.Scalar("SELECT max(periodenddate) FROM public.address_house_details WHERE addressobjectid = @p0", House));
+                Assert.Equal(Base.DatePeriodMax, world.Scalar("SELECT max(periodenddate) FROM public.address_house_details WHERE addressobjectid = @p0", House));
                 Assert.Equal(1L, world.Scalar("SELECT count(*) FROM public.address_house_details WHERE addressobjectid = @p0", House));
             });
             Assert.Equal(new[] { "Внимание", "Сохранение завершено", "Удалить?", "Удаление завершено" }, dialogs.Closed);

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
 using Xunit;
 
@@ -29,7 +30,7 @@ namespace Solvotia.Prometheus.Tests.Addresses
                     service.GetAddressParameterPeriods(1, "", -1).Select(p => p.AddressParameterType.Name + " " + p.Quantity.ToString("0.#", System.Globalization.CultureInfo.InvariantCulture)));
 
                 var type = service.GetAddressParameterType(AddressParameterType.IdForSquareLand);
-                var added = new AddressParameterPeriod { Address = Flat, AddressParameterType = type, Quantity = 55.5m, PeriodStart = new DateTime(2025, 1, 1), PeriodEnd = new DateTime(9998, 12, 1) };
+                var added = new AddressParameterPeriod { Address = Flat, AddressParameterType = type, Quantity = 55.5m, PeriodStart = new DateTime(2025, 1, 1), PeriodEnd = Base.DatePeriodMax };
                 Assert.Equal("", service.SaveAddressParameterPeriod(added));
                 Assert.Equal(new[] { "2025-01-01 9998-12-01 55.5", "2015-01-01 2024-12-31 52.4" }, squares());
                 Assert.Equal("Период пересекается с периодом с 01.01.2025", service.SaveAddressParameterPeriod(

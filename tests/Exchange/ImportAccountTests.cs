@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Tests.Addresses;
 using Xunit;
 
@@ -43,7 +44,7 @@ namespace Solvotia.Prometheus.Tests.Exchange
                     ExchangeFiles.Choose(world, file, () => ScreenWorld.Click(screen, "OpenFileDialogButton"));
                     Assert.Equal("Всего строк 5: из них для данного ТР 2, из них подключенных 2 и оплаченных 1", ScreenWorld.Find<Label>(screen, "labelStatistica").Text);
                     Assert.Equal(string.Join("|", "01-0000-1000-01", new DateTime(2024, 2, 1).ToShortDateString(), new DateTime(2024, 7, 20).ToShortDateString(),
-                        new DateTime(9998, 12, 1).ToShortDateString(), new DateTime(2024, 6, 20).ToShortDateString(), 3100.50m), Rows(screen)[0]);
+                        Base.DatePeriodMax.ToShortDateString(), new DateTime(2024, 6, 20).ToShortDateString(), 3100.50m), Rows(screen)[0]);
                     Assert.Equal("010000200001:2024-06-15:0.00", world.Scalar("SELECT lchet || ':' || closed_date || ':' || amount FROM exchange.autopays WHERE filename = 'autopay_062024.xlsx' AND accountid = 2"));
                     Assert.Equal("2024-06-01", world.Scalar("SELECT max(target_month)::text FROM exchange.autopays WHERE filename = 'autopay_062024.xlsx'"));
 

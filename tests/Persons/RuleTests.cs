@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Solvotia.Prometheus.BillingCenterModule.Views.Account.RegistrationView;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Solvotia.Prometheus.Tests.Addresses;
 using Xunit;
 
@@ -37,7 +38,7 @@ namespace Solvotia.Prometheus.Tests.Persons
                 };
 
                 Assert.Equal("Периоды регистрации пересекаются: Кузнецова Мария Олеговна уже зарегистрирован(а) по лицевому счету с 01.01.2023 по 31.12.2024",
-                    Error(accounts.AddRegistration(registration(1, new DateTime(2024, 6, 1), new DateTime(9998, 12, 1)))));
+                    Error(accounts.AddRegistration(registration(1, new DateTime(2024, 6, 1), Base.DatePeriodMax))));
                 var absence = registration(3, new DateTime(2024, 7, 1), new DateTime(2024, 8, 31));
                 DataTable added = accounts.AddRegistration(absence);
                 Assert.Equal("", Error(added));
