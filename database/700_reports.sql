@@ -1,4 +1,4 @@
--- The billing reports of the billing module's ReportService.cs, ReportService.HousingAndInquiries.cs and
+-- The billing reports of BillingCenterModule's ReportService.cs, ReportService.HousingAndInquiries.cs and
 -- ReportService.Debtors.cs: the bills, the trial balance, the inquiries on an account's
 -- charges and payments, heating, boiler houses, empty flats, sewage, social payments, recalculations, debtors and their
 -- notices, the exports to the social office. Each computes its rows from the charges (400), the payments (500), the

@@ -923,7 +923,7 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 ------------------------------------------------------------------------------------------------------------------------
--- Reports (007's Юрист › Отчёты)
+-- Reports (JuristModule's Юрист › Отчёты)
 
 -- Whether an address lies at (or below) the address given ('' any).
 CREATE FUNCTION jurist.in_address(p_addressobjectid text, p_filter text)
@@ -1586,7 +1586,7 @@ RETURNS TABLE (period_begin date, period_end date) LANGUAGE sql STABLE AS $$
   GROUP BY s.suit_id, s.period_start, s.period_end
 $$;
 
--- The penalty of an account's group over a period as the statements print it (007's ReportService): 090's
+-- The penalty of an account's group over a period as the statements print it (JuristModule's ReportService): 090's
 -- calculation, the share of the flat claimed applied.
 CREATE FUNCTION penalty.penalty_calculations_get(_accountid bigint, _servicegroupid bigint, _datefrom date, _dateto date,
   _numerator integer, _denominator integer, _suitid bigint DEFAULT -1)

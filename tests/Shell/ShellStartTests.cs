@@ -19,7 +19,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Admin;
 using Solvotia.Prometheus.Infrastructure.Library.Services.Database;
 using Solvotia.Prometheus.Infrastructure.Shell;
-using Solvotia.Prometheus.Tests.Part001Core;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.Shell
@@ -46,7 +46,7 @@ namespace Solvotia.Prometheus.Tests.Shell
                 LoadedModules = RootWorkItem.Services.Get<IModuleLoaderService>().LoadedModules.Select(assembly => assembly.GetName().Name).ToList();
                 Menus = RootWorkItem.Items.Get<MenuStrip>("MainMenu").Items.Cast<ToolStripItem>().Select(item => item.Text).ToList();
                 CurrentHeatRegion = RootWorkItem.Services.Get<ISettingService>().GetHeatRegion();
-                // The account editor that 001's start opens, loaded in the shown shell.
+                // The account editor that BillingCenterModule's start opens, loaded in the shown shell.
                 var editor = RootWorkItem.Workspaces["ContentWorkspace"].SmartParts.OfType<AccountEditorView>().FirstOrDefault();
                 if (editor != null)
                 {
