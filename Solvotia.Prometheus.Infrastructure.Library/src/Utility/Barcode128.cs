@@ -28,11 +28,11 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
         /// </summary>
         private static List<int> GetCodesForInput(string startString)
         {
-            List<int> collection = new List<int>();
+            List<int> codes = new List<int>();
             // Position in the input. It also advances on characters that add no value.
-            int num = 0;
+            int position = 0;
             // Position of a digit still waiting for its pair. int.MaxValue means none is waiting.
-            int num2 = 0x7fffffff;
+            int pendingDigitPosition = int.MaxValue;
 
             int fromCodeId = StartCodeB;
 
@@ -42,92 +42,92 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
                 {
                     // The first character that adds a value picks the start code. After that, a letter met in
                     // set C switches to set B with value 100.
-                    if (collection.Count == 0)
+                    if (codes.Count == 0)
                     {
                         fromCodeId = StartCodeB;
-                        collection.Add(StartCodeB);
+                        codes.Add(StartCodeB);
                     }
                     else if (fromCodeId == StartCodeC || fromCodeId == CodeC)
                     {
                         fromCodeId = CodeB;
-                        collection.Add(CodeB);
-                        if (num2 != 0x7fffffff)
+                        codes.Add(CodeB);
+                        if (pendingDigitPosition != int.MaxValue)
                         {
-                            collection.Add(startString[num2] - 32);
-                            num2 = 0x7fffffff;
+                            codes.Add(startString[pendingDigitPosition] - 32);
+                            pendingDigitPosition = int.MaxValue;
                         }
                     }
                     // A set B value is the character code minus 32: 'A' (65) gives 33 and 'Z'
                     // gives 58.
-                    collection.Add(ch - 32);
+                    codes.Add(ch - 32);
                 }
                 else if (((ch >= '0') && (ch <= '9')))
                 {
-                    if (collection.Count == 0)
+                    if (codes.Count == 0)
                     {
                         fromCodeId = StartCodeC;
-                        collection.Add(StartCodeC);
+                        codes.Add(StartCodeC);
                     }
                     else if (fromCodeId == StartCodeB || fromCodeId == CodeB)
                     {
                         fromCodeId = CodeC;
                         // A single digit at the very end, after letters, is written as a set B
                         // character rather than switching sets for one digit: '5' gives 21.
-                        if ((num + 1) == startString.Length)
+                        if ((position + 1) == startString.Length)
                         {
-                            collection.Add(ch - 32);
-                            return collection;
+                            codes.Add(ch - 32);
+                            return codes;
                         }
                         else
                         {
-                            collection.Add(CodeC);
+                            codes.Add(CodeC);
                         }
                     }
                     // A digit is held until the next position is also a digit. Then both go out as
                     // one set C value: "42" gives 42.
-                    if (num2 == 0x7fffffff)
+                    if (pendingDigitPosition == int.MaxValue)
                     {
-                        num2 = num;
+                        pendingDigitPosition = position;
                     }
-                    else if (num == (num2 + 1))
+                    else if (position == (pendingDigitPosition + 1))
                     {
-                        collection.Add(Convert.ToInt32(startString.Substring(num2, 2)));
-                        num2 = 0x7fffffff;
+                        codes.Add(Convert.ToInt32(startString.Substring(pendingDigitPosition, 2)));
+                        pendingDigitPosition = int.MaxValue;
                     }
                 }
-                num++;
+                position++;
             }
-            if (num2 != 0x7fffffff)
+            if (pendingDigitPosition != int.MaxValue)
             {
-                collection.Add(CodeB);
-                collection.Add(startString[num2] - 32);
+                codes.Add(CodeB);
+                codes.Add(startString[pendingDigitPosition] - 32);
             }
-            return collection;
+            return codes;
         }
 
         public static string GetBarcodeValue(string startString)
         {
-            string str = "";
+            string barcodeText = "";
             // Upper-casing lets lower-case letters take the A–Z branch. A null input throws here,
             // and an empty one throws at codesForInput[0].
             startString = startString.ToUpper();
             List<int> codesForInput = GetCodesForInput(startString);
             // The checksum is the start value plus each later value times its position, modulo 103
             // (the value of StartCodeA). For "AB": 104 + 33×1 + 34×2 = 205, and 205 % 103 = 102.
-            int num = Convert.ToInt32(codesForInput[0]);
+            int checksum = Convert.ToInt32(codesForInput[0]);
             for (int i = 1; i < codesForInput.Count; i++)
             {
-                num += Convert.ToInt32(codesForInput[i]) * i;
+                checksum += Convert.ToInt32(codesForInput[i]) * i;
             }
-            codesForInput.Add(num % StartCodeA);
+            codesForInput.Add(checksum % StartCodeA);
             codesForInput.Add(StopCode);
-            foreach (int num3 in codesForInput)
+            foreach (int code in codesForInput)
             {
                 // Every value must be 0 to 106. Any other value gets a null pattern, and CodeChar
                 // then throws.
-                str = str + CodeChar(Code128Id(num3));
+                barcodeText = barcodeText + CodeChar(Code128Id(code));
             }
-            return str;
+            return barcodeText;
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
                 case "2331112":
                     return "@";
             }
-            string str = "";
+            string glyphs = "";
             // Each bar and space width pair, each from 1 to 4, becomes one glyph: '0' + (bar − 1)
             // + 4 × (space − 1). "212222" gives "155". A pair outside the table adds nothing.
             for (int i = 0; i <= ((code128Id.Length / 2) - 1); i++)
@@ -159,74 +159,74 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
                 switch (code128Id.Substring(2 * i, 2))
                 {
                     case "11":
-                        str = str + "0";
+                        glyphs = glyphs + "0";
                         break;
 
                     case "21":
-                        str = str + "1";
+                        glyphs = glyphs + "1";
                         break;
 
                     case "31":
-                        str = str + "2";
+                        glyphs = glyphs + "2";
                         break;
 
                     case "41":
-                        str = str + "3";
+                        glyphs = glyphs + "3";
                         break;
 
                     case "12":
-                        str = str + "4";
+                        glyphs = glyphs + "4";
                         break;
 
                     case "22":
-                        str = str + "5";
+                        glyphs = glyphs + "5";
                         break;
 
                     case "32":
-                        str = str + "6";
+                        glyphs = glyphs + "6";
                         break;
 
                     case "42":
-                        str = str + "7";
+                        glyphs = glyphs + "7";
                         break;
 
                     case "13":
-                        str = str + "8";
+                        glyphs = glyphs + "8";
                         break;
 
                     case "23":
-                        str = str + "9";
+                        glyphs = glyphs + "9";
                         break;
 
                     case "33":
-                        str = str + ":";
+                        glyphs = glyphs + ":";
                         break;
 
                     case "43":
-                        str = str + ";";
+                        glyphs = glyphs + ";";
                         break;
 
                     case "14":
-                        str = str + "<";
+                        glyphs = glyphs + "<";
                         break;
 
                     case "24":
-                        str = str + "=";
+                        glyphs = glyphs + "=";
                         break;
 
                     case "34":
-                        str = str + ">";
+                        glyphs = glyphs + ">";
                         break;
 
                     case "44":
-                        str = str + "?";
+                        glyphs = glyphs + "?";
                         break;
 
                     default:
                         break;
                 }
             }
-            return str;
+            return glyphs;
         }
 
         /// <summary>
