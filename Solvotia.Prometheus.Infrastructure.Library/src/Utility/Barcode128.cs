@@ -286,277 +286,277 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
                 case 15:
                     return "113222";
 
-                case 0x10:
+                case 16:
                     return "123122";
 
-                case 0x11:
+                case 17:
                     return "123221";
 
-                case 0x12:
+                case 18:
                     return "223211";
 
-                case 0x13:
+                case 19:
                     return "221132";
 
                 case 20:
                     return "221231";
 
-                case 0x15:
+                case 21:
                     return "213212";
 
-                case 0x16:
+                case 22:
                     return "223112";
 
-                case 0x17:
+                case 23:
                     return "312131";
 
-                case 0x18:
+                case 24:
                     return "311222";
 
-                case 0x19:
+                case 25:
                     return "321122";
 
-                case 0x1a:
+                case 26:
                     return "321221";
 
-                case 0x1b:
+                case 27:
                     return "312212";
 
-                case 0x1c:
+                case 28:
                     return "322112";
 
-                case 0x1d:
+                case 29:
                     return "322211";
 
                 case 30:
                     return "212123";
 
-                case 0x1f:
+                case 31:
                     return "212321";
 
-                case 0x20:
+                case 32:
                     return "232121";
 
-                case 0x21:
+                case 33:
                     return "111323";
 
-                case 0x22:
+                case 34:
                     return "131123";
 
-                case 0x23:
+                case 35:
                     return "131321";
 
-                case 0x24:
+                case 36:
                     return "112313";
 
-                case 0x25:
+                case 37:
                     return "132113";
 
-                case 0x26:
+                case 38:
                     return "132311";
 
-                case 0x27:
+                case 39:
                     return "211313";
 
                 case 40:
                     return "231113";
 
-                case 0x29:
+                case 41:
                     return "231311";
 
-                case 0x2a:
+                case 42:
                     return "112133";
 
-                case 0x2b:
+                case 43:
                     return "112331";
 
-                case 0x2c:
+                case 44:
                     return "132131";
 
-                case 0x2d:
+                case 45:
                     return "113123";
 
-                case 0x2e:
+                case 46:
                     return "113321";
 
-                case 0x2f:
+                case 47:
                     return "133121";
 
-                case 0x30:
+                case 48:
                     return "313121";
 
-                case 0x31:
+                case 49:
                     return "211331";
 
                 case 50:
                     return "231131";
 
-                case 0x33:
+                case 51:
                     return "213113";
 
-                case 0x34:
+                case 52:
                     return "213311";
 
-                case 0x35:
+                case 53:
                     return "213131";
 
-                case 0x36:
+                case 54:
                     return "311123";
 
-                case 0x37:
+                case 55:
                     return "311321";
 
-                case 0x38:
+                case 56:
                     return "331121";
 
-                case 0x39:
+                case 57:
                     return "312113";
 
-                case 0x3a:
+                case 58:
                     return "312311";
 
-                case 0x3b:
+                case 59:
                     return "332111";
 
                 case 60:
                     return "314111";
 
-                case 0x3d:
+                case 61:
                     return "221411";
 
-                case 0x3e:
+                case 62:
                     return "431111";
 
-                case 0x3f:
+                case 63:
                     return "111224";
 
-                case 0x40:
+                case 64:
                     return "111422";
 
-                case 0x41:
+                case 65:
                     return "121124";
 
-                case 0x42:
+                case 66:
                     return "121421";
 
-                case 0x43:
+                case 67:
                     return "141122";
 
-                case 0x44:
+                case 68:
                     return "141221";
 
-                case 0x45:
+                case 69:
                     return "112214";
 
                 case 70:
                     return "112412";
 
-                case 0x47:
+                case 71:
                     return "122114";
 
-                case 0x48:
+                case 72:
                     return "122411";
 
-                case 0x49:
+                case 73:
                     return "142112";
 
-                case 0x4a:
+                case 74:
                     return "142211";
 
-                case 0x4b:
+                case 75:
                     return "241211";
 
-                case 0x4c:
+                case 76:
                     return "221114";
 
-                case 0x4d:
+                case 77:
                     return "413111";
 
-                case 0x4e:
+                case 78:
                     return "241112";
 
-                case 0x4f:
+                case 79:
                     return "134111";
 
                 case 80:
                     return "111242";
 
-                case 0x51:
+                case 81:
                     return "121142";
 
-                case 0x52:
+                case 82:
                     return "121241";
 
-                case 0x53:
+                case 83:
                     return "114212";
 
-                case 0x54:
+                case 84:
                     return "124112";
 
-                case 0x55:
+                case 85:
                     return "124211";
 
-                case 0x56:
+                case 86:
                     return "411212";
 
-                case 0x57:
+                case 87:
                     return "421112";
 
-                case 0x58:
+                case 88:
                     return "421211";
 
-                case 0x59:
+                case 89:
                     return "212141";
 
                 case 90:
                     return "214121";
 
-                case 0x5b:
+                case 91:
                     return "412121";
 
-                case 0x5c:
+                case 92:
                     return "111143";
 
-                case 0x5d:
+                case 93:
                     return "111341";
 
-                case 0x5e:
+                case 94:
                     return "131141";
 
-                case 0x5f:
+                case 95:
                     return "114113";
 
-                case 0x60:
+                case 96:
                     return "114311";
 
-                case 0x61:
+                case 97:
                     return "411113";
 
-                case 0x62:
+                case 98:
                     return "411311";
 
-                case 0x63:
+                case 99:
                     return "113141";
 
                 case 100:
                     return "114131";
 
-                case 0x65:
+                case 101:
                     return "311141";
 
-                case 0x66:
+                case 102:
                     return "411131";
 
-                case 0x67:
+                case 103:
                     return "211412";
 
-                case 0x68:
+                case 104:
                     return "211214";
 
-                case 0x69:
+                case 105:
                     return "211232";
 
-                case 0x6a:
+                case 106:
                     return "2331112";
             }
             return str;
