@@ -114,10 +114,10 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
             List<int> codesForInput = GetCodesForInput(startString);
             // The checksum is the start value plus each later value times its position, modulo 103
             // (the value of StartCodeA). For "AB": 104 + 33×1 + 34×2 = 205, and 205 % 103 = 102.
-            int checksum = Convert.ToInt32(codesForInput[0]);
+            int checksum = codesForInput[0];
             for (int i = 1; i < codesForInput.Count; i++)
             {
-                checksum += Convert.ToInt32(codesForInput[i]) * i;
+                checksum += codesForInput[i] * i;
             }
             codesForInput.Add(checksum % StartCodeA);
             codesForInput.Add(StopCode);
