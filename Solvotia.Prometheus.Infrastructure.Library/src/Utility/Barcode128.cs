@@ -235,7 +235,6 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
         /// </summary>
         private static string Code128Id(int id)
         {
-            string str = null;
             switch (id)
             {
                 case 0:
@@ -559,7 +558,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Utility
                 case 106:
                     return "2331112";
             }
-            return str;
+            return null;
         }
     }
 }
