@@ -137,12 +137,12 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         public override int GetHashCode()
         {
             // Mixes the same fields that == compares (id, Name, Code) into the base hash,
-            // multiplying by 0x18d (397) between steps.
-            var num = base.GetHashCode();
-            num = (num * 0x18d) ^ base.Id.GetHashCode();
+            // multiplying by 397 between steps.
+            var hashCode = base.GetHashCode();
+            hashCode = (hashCode * 397) ^ base.Id.GetHashCode();
             // Name must not be null or this throws; the constructors set it to "".
-            num = (num * 0x18d) ^ this.Name.GetHashCode();
-            return ((num * 0x18d) ^ this.Code.GetHashCode());
+            hashCode = (hashCode * 397) ^ this.Name.GetHashCode();
+            return ((hashCode * 397) ^ this.Code.GetHashCode());
         }
 
         public static bool operator ==(DebitType obj1, DebitType obj2)
