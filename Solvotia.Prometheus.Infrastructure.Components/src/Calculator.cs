@@ -299,69 +299,69 @@ namespace Solvotia.Prometheus.Infrastructure.Components
 						_buttons[i].Text = "1";
 						_buttons[i].Left = 9;
 						_buttons[i].Top = 36;	  
-						_buttons[i].Tag = (int)49;
+						_buttons[i].Tag = 49;
 						break;
 					case 1:
 						_buttons[i].Text = "2";
 						_buttons[i].Left = 49;
 						_buttons[i].Top = 36;    
-						_buttons[i].Tag = (int)50;
+						_buttons[i].Tag = 50;
 						break;
 					case 2:
 						_buttons[i].Text = "3";
 						_buttons[i].Left = 89;
 						_buttons[i].Top = 36;  
-						_buttons[i].Tag = (int)51;
+						_buttons[i].Tag = 51;
 						break;
 
 					case 3:
 						_buttons[i].Text = "4";
 						_buttons[i].Left = 9;
 						_buttons[i].Top = 60;    
-						_buttons[i].Tag = (int)52;
+						_buttons[i].Tag = 52;
 						break;
 					case 4:
 						_buttons[i].Text = "5";
 						_buttons[i].Left = 49;
 						_buttons[i].Top = 60;   
-						_buttons[i].Tag = (int)53;
+						_buttons[i].Tag = 53;
 						break;
 					case 5:
 						_buttons[i].Text = "6";
 						_buttons[i].Left = 89;
 						_buttons[i].Top = 60;
-						_buttons[i].Tag = (int)54;
+						_buttons[i].Tag = 54;
 						break;
 
 					case 6:
 						_buttons[i].Text = "7";
 						_buttons[i].Left = 9;
 						_buttons[i].Top = 84;
-						_buttons[i].Tag = (int)55;
+						_buttons[i].Tag = 55;
 						break;
 					case 7:
 						_buttons[i].Text = "8";
 						_buttons[i].Left = 49;
 						_buttons[i].Top = 84;
-						_buttons[i].Tag = (int)56;
+						_buttons[i].Tag = 56;
 						break;
 					case 8:
 						_buttons[i].Text = "9";
 						_buttons[i].Left = 89;
 						_buttons[i].Top = 84;
-						_buttons[i].Tag = (int)57;
+						_buttons[i].Tag = 57;
 						break;
 					case 9:
 						_buttons[i].Text = "0";
 						_buttons[i].Left = 9;
 						_buttons[i].Top = 108;
-						_buttons[i].Tag = (int)48;
+						_buttons[i].Tag = 48;
 						break;
 					case 10:
 						_buttons[i].Text = "00";
 						_buttons[i].Left = 49;
 						_buttons[i].Top = 108;
-						_buttons[i].Tag =  (int)41;
+						_buttons[i].Tag =  41;
 						break;
 					case 11:
 						_buttons[i].Text = "•";
@@ -375,49 +375,49 @@ namespace Solvotia.Prometheus.Infrastructure.Components
 						_buttons[i].Text = "+";
 						_buttons[i].Left = 137;
 						_buttons[i].Top = 36;
-						_buttons[i].Tag = (int)43;
+						_buttons[i].Tag = 43;
 						break;
 					case 13:
 						_buttons[i].Text = "—";
 						_buttons[i].Left = 137;
 						_buttons[i].Top = 60;
-						_buttons[i].Tag = (int)45;
+						_buttons[i].Tag = 45;
 						break;
 					case 14:
 						_buttons[i].Text = "x";
 						_buttons[i].Left = 137;
 						_buttons[i].Top = 84;
-						_buttons[i].Tag = (int)42;
+						_buttons[i].Tag = 42;
 						break;
 					case 15:
 						_buttons[i].Text = "/";
 						_buttons[i].Left = 137;
 						_buttons[i].Top = 108;
-						_buttons[i].Tag = (int)47;
+						_buttons[i].Tag = 47;
 						break;
 					case 16:
 						_buttons[i].Text = "CE";
 						_buttons[i].Left = 177;
 						_buttons[i].Top = 36;
-						_buttons[i].Tag = (int)67;
+						_buttons[i].Tag = 67;
 						break;
 					case 17:
 						_buttons[i].Text = "←";
 						_buttons[i].Left = 177;
 						_buttons[i].Top = 60;
-						_buttons[i].Tag = (int)8;
+						_buttons[i].Tag = 8;
 						break;
 					case 18:
 						_buttons[i].Text = "=";
 						_buttons[i].Left = 177;
 						_buttons[i].Top = 84;
-						_buttons[i].Tag = (int)187;
+						_buttons[i].Tag = 187;
 						break;
 					case 19:
 						_buttons[i].Text = "OK";
 						_buttons[i].Left = 177;
 						_buttons[i].Top = 108;
-						_buttons[i].Tag = (int)10;
+						_buttons[i].Tag = 10;
 						break;
 				}
 				// Only the OK button (index 19) follows ButtonOkVisible. All the others are always
@@ -798,10 +798,10 @@ namespace Solvotia.Prometheus.Infrastructure.Components
 			{
 				case 13: // Enter
 					// Enter and the '=' character both press the "=" button.
-					btnName = string.Format("{0}{1}",btnPrefix,(int)(187)); // = 					
+					btnName = string.Format("{0}{1}",btnPrefix,187); // = 					
 					break;			
 				case 61: // знак равно (требуется при имитация wheel)
-					btnName = string.Format("{0}{1}",btnPrefix,(int)(187)); // = 					
+					btnName = string.Format("{0}{1}",btnPrefix,187); // = 					
 					break;			
 				case 8:   // BS <-
 				case 10:  // перевод строки
@@ -825,19 +825,19 @@ namespace Solvotia.Prometheus.Infrastructure.Components
 					btnName = string.Format("{0}{1}",btnPrefix,CharCode.ToString());
 					break;			
 				case 106: // *
-					btnName = string.Format("{0}{1}",btnPrefix,(int)(42)); // * 
+					btnName = string.Format("{0}{1}",btnPrefix,42); // * 
 					break;
 				case 107:// +
-					btnName = string.Format("{0}{1}",btnPrefix,(int)(43)); // + 
+					btnName = string.Format("{0}{1}",btnPrefix,43); // + 
 					break;
 				case 109:case 189: // -
-					btnName = string.Format("{0}{1}",btnPrefix,(int)(45)); // - 
+					btnName = string.Format("{0}{1}",btnPrefix,45); // - 
 					break;
 				case 111: // /
-					btnName = string.Format("{0}{1}",btnPrefix,(int)(47)); // / 
+					btnName = string.Format("{0}{1}",btnPrefix,47); // / 
 					break;
 				case 99:// C
-					btnName = string.Format("{0}{1}",btnPrefix,(int)(67)); // C 
+					btnName = string.Format("{0}{1}",btnPrefix,67); // C 
 					break;
 					// decimal separator
 				case 44:  // ,
