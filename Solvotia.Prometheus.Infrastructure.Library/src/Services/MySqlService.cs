@@ -85,8 +85,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services
                 Value = dataBaseName
             });
 
-            DataTable dataTable = ExecuteMySqlDataTable(command);
-            return dataTable;
+            return ExecuteMySqlDataTable(command);
         }
     }
 }

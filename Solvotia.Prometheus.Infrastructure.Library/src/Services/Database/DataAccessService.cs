@@ -363,16 +363,14 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Database
         {
             LogSqlCommand();
             OpenConnection(command);
-            var result = command.ExecuteNonQuery();
-            return result;
+            return command.ExecuteNonQuery();
         }
 
         public object ExecuteScalar(DbCommand command)
         {
             LogSqlCommand();
             OpenConnection(command);
-            var result = command.ExecuteScalar();
-            return result;
+            return command.ExecuteScalar();
         }
 
         public void OpenConnection(DbCommand command)

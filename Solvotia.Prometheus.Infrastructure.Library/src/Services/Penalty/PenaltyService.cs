@@ -93,8 +93,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Penalty
             // Prefixes the function with the "penalty" schema, so "calendar_get" becomes
             // "penalty.calendar_get". Methods that call other schemas ("reports", "jurist") build
             // their commands directly instead.
-            var cmd = base.GetStoredProcCommand(String.Format("{0}.{1}", PsqlModuleName, funcName));
-            return cmd;
+            return base.GetStoredProcCommand(String.Format("{0}.{1}", PsqlModuleName, funcName));
         }
 
         /// <summary>
@@ -113,8 +112,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Penalty
             cmd.Parameters.Add(SqlParameters.AddId(-1));
             try
             {
-                var result = base.GetObjectsFromDataReaderList<OverdueDebt>(cmd, OverdueDebt.GetObjFromDataReader);
-                return result;
+                return base.GetObjectsFromDataReaderList<OverdueDebt>(cmd, OverdueDebt.GetObjFromDataReader);
             }
             catch (Exception e)
             {
@@ -187,8 +185,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Penalty
             cmd.Parameters.Add(SqlParameters.AddTransactionregisterId(transactionRegisterId));
             try
             {
-                var result = base.GetObjectsFromDataReaderList<PenaltyChargeTransaction>(cmd, PenaltyChargeTransaction.GetObjFromDataReader);
-                return result;
+                return base.GetObjectsFromDataReaderList<PenaltyChargeTransaction>(cmd, PenaltyChargeTransaction.GetObjFromDataReader);
             }
             catch (Exception e)
             {
