@@ -641,8 +641,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
             {
                 // A NULL result from the function is DBNull and fails this cast, so the method
                 // falls back to DateTime.Now.
-                var res = (DateTime)command.ExecuteScalar();
-                return res;
+                return (DateTime)command.ExecuteScalar();
             }
             catch (Exception ex)
             {

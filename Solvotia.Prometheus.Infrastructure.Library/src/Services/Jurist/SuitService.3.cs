@@ -191,8 +191,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
                 // A DBNull or non-decimal scalar makes this cast throw. The catch then reports the
                 // error and the method returns 0, so 0 can mean either no linked amount or a
                 // failure.
-                decimal amount = (decimal)base.ExecuteScalar(cmd);
-                return amount;
+                return (decimal)base.ExecuteScalar(cmd);
             }
             catch(Exception e)
             {
@@ -388,8 +387,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
             NpgsqlTransaction trans = cmd.Connection.BeginTransaction();
             try
             {
-                DataTable dtSuits = base.ExecuteDataTable(cmd);
-                return dtSuits;
+                return base.ExecuteDataTable(cmd);
             }
             catch(Exception ex)
             {
@@ -564,9 +562,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
             {
                 // Only the first matching person is taken. With no rows the index throws, and the
                 // method returns null through the catch.
-                PhysicalPerson res =
-                    base.GetObjectsFromDataReader(cmd, PhysicalPerson.GetObjFromDataReader)[0];
-                return res;
+                return base.GetObjectsFromDataReader(cmd, PhysicalPerson.GetObjFromDataReader)[0];
             }
             catch (Exception excepion)
             {

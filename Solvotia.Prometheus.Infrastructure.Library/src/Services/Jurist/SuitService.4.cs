@@ -504,8 +504,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
                 cmd.Parameters.Add(NVcall.SqlParameters.AddBooleanValue(fromExecutionWritOnly));
             try
             {
-                var res = GetObjectsFromDataReader(cmd, GetJuristObjectFromDataReader<SuitState>);
-                return res;
+                return GetObjectsFromDataReader(cmd, GetJuristObjectFromDataReader<SuitState>);
             }
             catch (Exception ex)
             {

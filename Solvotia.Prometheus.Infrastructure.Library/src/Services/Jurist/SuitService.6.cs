@@ -97,8 +97,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
       NpgsqlCommand cm = GetSqlStringCommand("SELECT * FROM jurist.judicial_sector_type ORDER BY jst_id;");
       try
       {
-        ReadOnlyCollection<JudicialSectorType> result = GetObjectsFromDataReader<JudicialSectorType>(cm, GetJuristObjectFromDataReader<JudicialSectorType>, true);
-        return result;
+        return GetObjectsFromDataReader<JudicialSectorType>(cm, GetJuristObjectFromDataReader<JudicialSectorType>, true);
       }
       catch (Exception ex)
       {

@@ -207,8 +207,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
             var cmd = GetSqlStringCommand(qstr);
             try
             {
-                var collection = GetObjectsFromDataReader(cmd, GetStateDelayFromDataReader);
-                return collection;
+                return GetObjectsFromDataReader(cmd, GetStateDelayFromDataReader);
             }
             catch (Exception ex)
             {
