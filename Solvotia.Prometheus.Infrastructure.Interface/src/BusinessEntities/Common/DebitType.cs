@@ -35,7 +35,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         /// </summary>
         public static DebitType GetObjFromDataReader(IDataReader dr)
         {
-            var obj2 = new DebitType();
+            var debitType = new DebitType();
             for (var i = 0; i < dr.FieldCount; i++)
             {
                 string name;
@@ -43,47 +43,47 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
                 {
                     if (name == "debittypeid")
                     {
-                        obj2.Id = (long) dr[i];
+                        debitType.Id = (long) dr[i];
                         continue;
                     }
                     if (name == "name")
                     {
-                        obj2.Name = (string)dr[i];
+                        debitType.Name = (string)dr[i];
                         continue;
                     }
                     if (name == "note")
                     {
-                        obj2.Note = (string)dr[i];
+                        debitType.Note = (string)dr[i];
                         continue;
                     }
                     if (name == "code")
                     {
-                        obj2.Code = (long) dr[i];
+                        debitType.Code = (long) dr[i];
                         continue;
                     }
                     if (name == "is_base")
                     {
-                        obj2.IsBase = (bool) dr[i];
+                        debitType.IsBase = (bool) dr[i];
                         continue;
                     }
                     if (name == "group_id")
                     {
-                        obj2.GroupId = (long) dr[i];
+                        debitType.GroupId = (long) dr[i];
                         continue;
                     }
                     if (name == "ishasrelationship")
                     {
-                        obj2.IsHasRelationship = (bool) dr[i];
+                        debitType.IsHasRelationship = (bool) dr[i];
                         continue;
                     }
                     if (name == "debittype_relationships_quantity")
                     {
-                        obj2._debittypeRelationshipsQuantity = (long) dr[i];
+                        debitType._debittypeRelationshipsQuantity = (long) dr[i];
                         continue;
                     }
                 }
             }
-            return obj2;
+            return debitType;
         }
 
         public string Name { get; set; }
