@@ -116,11 +116,10 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         {
             get
             {
-                var type1 = new DebitType
+                return new DebitType
                 {
                     Name = "Без типа"
                 };
-                return type1;
             }
         }
 
