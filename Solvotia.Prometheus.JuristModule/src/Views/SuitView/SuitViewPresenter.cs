@@ -321,16 +321,16 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
         public bool ApplySuitDefendants(long suitId, List<SuitDefendant> defList)
         {
             // Returns false if the service throws. The error has already been shown to the user.
-            bool flag = false;
+            bool isApplied = false;
             try
             {
-                flag = SuitService.ApplySuitDefendants(suitId, defList);
+                isApplied = SuitService.ApplySuitDefendants(suitId, defList);
             }
             catch (Exception error)
             {
                 ShowErrorMessage(error);
             }
-            return flag;
+            return isApplied;
         }
 
         public SuitCourtDecision GetSuitCourtDecision(long id, bool currentItem = false)
@@ -353,12 +353,12 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             var result = SuitService.SavePhysicalPerson(person);
             // Success is any reply that contains "OK;" anywhere. Otherwise the full reply text is
             // shown to the user as the error.
-            var flag = result.Contains("OK;");
-            if (!flag)
+            var isSaved = result.Contains("OK;");
+            if (!isSaved)
             {
                 Informant.ShowCancel("Ошибка при сохранении", result);
             }
-            return flag;
+            return isSaved;
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
         /// <returns></returns>
         public bool ApplySuitState(SuitHistory suitHistory,out SuitHistory result,DocumentPeriod document = null)
         {
-            bool flag = false;
+            bool isSaved = false;
             var createdSuitHistory = new SuitHistory();
             if (SuitService != null)
             {
@@ -380,7 +380,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                     createdSuitHistory = SuitService.ApplySuitHistory(suitHistory, document);
                     if (createdSuitHistory != null)
                     {
-                        flag = true;
+                        isSaved = true;
                         Cursor.Current = Cursors.Default;
                         Informant.ShowApply("Изменения сохранены успешно.");
                     }
@@ -397,7 +397,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             // one passed in. If the service returns null, the caller gets a copy of its own input,
             // so its edits are kept and it can retry.
             result = (createdSuitHistory != null ? (SuitHistory) createdSuitHistory.Clone() : (SuitHistory) suitHistory.Clone());
-            return flag;
+            return isSaved;
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
         /// <returns></returns>
         public bool ApplyCourtDecision(SuitCourtDecision courtDecision, out SuitCourtDecision result)
         {
-            bool flag = false;
+            bool isSaved = false;
             var createdSuitCourtDecision = new SuitCourtDecision();
             if (SuitService != null)
             {
@@ -430,7 +430,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
 
                     if (createdSuitCourtDecision != null)
                     {
-                        flag = true;
+                        isSaved = true;
                         Cursor.Current = Cursors.Default;
                         Informant.ShowApply("Изменения сохранены успешно.");
                     }
@@ -445,7 +445,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             // The result is handed back as a copy, like in ApplySuitState. If the service returns
             // null, the caller gets a copy of the decision it submitted.
             result = createdSuitCourtDecision != null ? (SuitCourtDecision)createdSuitCourtDecision.Clone() : (SuitCourtDecision)courtDecision.Clone();
-            return flag;
+            return isSaved;
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
         /// </summary>
         public bool ChooseDocumentPeriod(List<DocumentPeriod> docList, out DocumentPeriod choosingDocument)
         {
-            var flag = false;
+            var isChosen = false;
             choosingDocument = null;
             // If the list is null or empty, no dialog is shown, the method returns false and
             // choosingDocument stays null.
@@ -553,13 +553,13 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                     if (result != null)
                     {
                         choosingDocument = result;
-                        flag = true;
+                        isChosen = true;
                     }
                 }
                 item.Dispose();
                 GC.Collect();
             }
-            return flag;
+            return isChosen;
         }
 
         void chForm_Deactivate(object sender, EventArgs e)
