@@ -518,7 +518,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
             // choosingDocument stays null.
             if (docList != null && docList.Count > 0)
             {
-                var item = new Form
+                var pickerForm = new Form
                 {
                     Owner = Application.OpenForms[0],
                     FormBorderStyle = FormBorderStyle.FixedToolWindow,
@@ -532,12 +532,12 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                 };
                 // Clicking outside the picker closes it. The dialog then ends with
                 // DialogResult.Cancel, so nothing is chosen.
-                item.Deactivate += chForm_Deactivate;
+                pickerForm.Deactivate += chForm_Deactivate;
 
                 var lb = new System.Windows.Forms.ListBox();
                 lb.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 lb.BackColor = System.Drawing.Color.WhiteSmoke;
-                lb.Parent = item;
+                lb.Parent = pickerForm;
                 lb.Dock = DockStyle.Fill;
                 lb.DoubleClick += lb_DoubleClick;
                 lb.KeyDown += lb_KeyDown;
@@ -547,7 +547,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                 lb.SelectedIndex = 0;
                 // ShowDialog returns when a handler below sets the form's DialogResult, or when
                 // the form is closed. Only OK reads the selection.
-                if (item.ShowDialog() == DialogResult.OK)
+                if (pickerForm.ShowDialog() == DialogResult.OK)
                 {
                     var result = (DocumentPeriod)lb.SelectedItem;
                     if (result != null)
@@ -556,7 +556,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitView
                         isChosen = true;
                     }
                 }
-                item.Dispose();
+                pickerForm.Dispose();
                 GC.Collect();
             }
             return isChosen;
