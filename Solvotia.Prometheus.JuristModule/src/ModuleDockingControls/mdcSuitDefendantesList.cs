@@ -568,13 +568,13 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             // Every button is disabled while no account is set, whatever its own enable flag says.
             // Beyond that, Editor needs a subscriber and a selection, Drop needs a selection, and
             // Clear needs at least one item.
-            bool flag = _accountId != 0;
+            bool hasAccount = _accountId != 0;
 
-            btRefresh.Enabled = (_btRefreshEnable ? (flag) : false);
-            btAdd.Enabled = (_btAddEnable ? (flag) : false);
-            btOpenEditor.Enabled = (_btEditorEnable ? (flag ? _onOpenEditorClick != null && CurrentItem != null : flag) : false);
-            btDrop.Enabled = (_btDropEnable ? (flag ? CurrentItem != null : flag) : false);
-            btClear.Enabled = (_btClearEnable ? (flag ? Items.Count > 0 : flag) : false);
+            btRefresh.Enabled = (_btRefreshEnable ? (hasAccount) : false);
+            btAdd.Enabled = (_btAddEnable ? (hasAccount) : false);
+            btOpenEditor.Enabled = (_btEditorEnable ? (hasAccount ? _onOpenEditorClick != null && CurrentItem != null : hasAccount) : false);
+            btDrop.Enabled = (_btDropEnable ? (hasAccount ? CurrentItem != null : hasAccount) : false);
+            btClear.Enabled = (_btClearEnable ? (hasAccount ? Items.Count > 0 : hasAccount) : false);
         }
         // Установить стиль кнопок
         private void SetFlatStyle()
@@ -816,27 +816,27 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
 		// Очистить список ответчиков
 		private void btClear_Click(object sender, EventArgs e)
 		{
-            // flag stays true while every item may be removed, and an empty list always clears. An
+            // canClear stays true while every item may be removed, and an empty list always clears. An
             // item blocks clearing when writ_id is not -1, or when the suit has a partial share
             // and the item holds exactly that share. For example, with a suit of 1/3, an item of
             // 1/3 blocks and an item of 2/3 does not. When the suit fraction is whole, no share
             // check applies.
-            bool flag = true;
+            bool canClear = true;
             foreach (SuitDefendant item in _items)
             {
-                flag = (item.writ_id == -1);
-                if (flag && _suit != null)
+                canClear = (item.writ_id == -1);
+                if (canClear && _suit != null)
                 {
-                    flag = (_suit.Numerator != _suit.Denominator
+                    canClear = (_suit.Numerator != _suit.Denominator
                         ? (item.numerator_property.Equals(_suit.Numerator) && item.denominator_property.Equals(_suit.Denominator) ? false : true)
                         : true);
                 }
-                if (!flag)
+                if (!canClear)
                 {
                     break;
                 }
             }
-            if (!flag)
+            if (!canClear)
             {
                 Informant.ShowCancel("В Н И М А Н И Е!!!", string.Format("Невозможно очистить ответчиков, так как один или несколько из них является(ются) должником(ами) в исполнительном произвостве,{0}или является владельцем части доли долга по данному документу!", Environment.NewLine), ButtonsSet.Ok);
                 return;
