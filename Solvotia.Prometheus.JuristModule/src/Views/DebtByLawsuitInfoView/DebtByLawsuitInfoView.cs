@@ -168,8 +168,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtByLawsuitInfoView {
         /// joined by ", ", e.g. "A, B".
         /// </summary>
         private void SetBtbDebtTypesText() {
-            int flag = _CheckedDebitTypes.Count;
-            if (flag.Equals(0)) {
+            int checkedCount = _CheckedDebitTypes.Count;
+            if (checkedCount.Equals(0)) {
                 btbDebtTypes.Text = "Все";
                 return;
             }
