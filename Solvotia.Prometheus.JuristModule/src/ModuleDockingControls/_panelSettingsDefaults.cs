@@ -88,15 +88,15 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
         #region Работа с категориями
         private void cbHeatRegion_SelectedIndexChanged(object sender, EventArgs e)
         {
-            object obj = cbHeatRegion.SelectedItem;
-            if (obj == null)
+            object selectedRegion = cbHeatRegion.SelectedItem;
+            if (selectedRegion == null)
             {
                 dlvCategories.ClearObjects();
                 _jsc = null;
                 btNewValue.Enabled = btDropSetting.Enabled = btScriptGet.Enabled = btEditSetting.Enabled = false;
                 return;
             }
-            List<JuristSettingCategory> categories = _suitService.GetJuristSettingCategories(((HeatRegion)obj).Id, String.Empty, String.Empty);
+            List<JuristSettingCategory> categories = _suitService.GetJuristSettingCategories(((HeatRegion)selectedRegion).Id, String.Empty, String.Empty);
             if (categories != null && categories.Count > 0)
             {
                 // если не разработчик - ограничим категории

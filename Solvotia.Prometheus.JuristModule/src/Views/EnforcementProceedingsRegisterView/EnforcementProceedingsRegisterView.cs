@@ -809,8 +809,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
             };
             col.ImageGetter = delegate (object x)
             {
-                var obj = (EnforcementProceedingDocument)x;
-                if(obj == null)
+                var document = (EnforcementProceedingDocument)x;
+                if(document == null)
                     return -1;
                 bool isWarning = false;
                 if (_register.is_ossp)
@@ -818,13 +818,13 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
                     switch (_register.epr_status.status_description)
                     {
                         case "Сформирован":
-                            isWarning = obj.doc_status_id == 21 || obj.doc_status_id == 14;
+                            isWarning = document.doc_status_id == 21 || document.doc_status_id == 14;
                             break;
                         case "Передан исполнителю":
-                            isWarning = obj.doc_status_id == 16;
+                            isWarning = document.doc_status_id == 16;
                             break;
                         case "Открыто исполнительное производство":
-                            isWarning = obj.doc_status_id == 18;
+                            isWarning = document.doc_status_id == 18;
                             break;
                     } 
                 }
@@ -834,10 +834,10 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
                     switch (_register.epr_status.status_description)
                     {
                         case "Сформирован":
-                            isWarning = obj.doc_status_id == 21 || obj.doc_status_id == 14;
+                            isWarning = document.doc_status_id == 21 || document.doc_status_id == 14;
                             break;
                         case "Передан на удержание":
-                            isWarning = obj.doc_status_id == 15;
+                            isWarning = document.doc_status_id == 15;
                             break;
                     }
                 }
