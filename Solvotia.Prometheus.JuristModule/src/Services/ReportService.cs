@@ -624,25 +624,25 @@ namespace Solvotia.Prometheus.JuristModule.Services
 
                     for (int i = 3; i <= xls_count; i++)
                     {
-                        var obj = new bookStructure();
+                        var debtor = new bookStructure();
 
                         for (byte j = 0; j < c_st.Length; j++)
                         {
                             var rng = (Excel.Range)obook.Cells[i, c_st[j]];
                             switch (c_st[j])
                             {
-                                case 3: obj.number_ex = (string)rng.get_Value(Missing.Value); break;
-                                case 6: obj.debtor_fio = (string)rng.get_Value(Missing.Value); break;
+                                case 3: debtor.number_ex = (string)rng.get_Value(Missing.Value); break;
+                                case 6: debtor.debtor_fio = (string)rng.get_Value(Missing.Value); break;
                                 case 7:
                                     object bornValue = rng.get_Value(Missing.Value);
                                     DateTime born;
-                                    obj.debtor_born = (bornValue is DateTime) ? (DateTime)bornValue : (bornValue != null && DateTime.TryParse(bornValue.ToString(), out born)) ? born : default(DateTime);
+                                    debtor.debtor_born = (bornValue is DateTime) ? (DateTime)bornValue : (bornValue != null && DateTime.TryParse(bornValue.ToString(), out born)) ? born : default(DateTime);
                                     break;
                             }
                         }
 
                         Array.Resize(ref debtorRows, debtorRows.Length + 1);
-                        debtorRows[debtorRows.Length - 1] = obj.ToString();
+                        debtorRows[debtorRows.Length - 1] = debtor.ToString();
                     }
 
                     if (debtorRows.Length <= 0)
