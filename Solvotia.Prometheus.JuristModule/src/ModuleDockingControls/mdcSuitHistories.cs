@@ -128,8 +128,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
         /// <returns>Ссылка на объект состояния документа, если такой есть, или null</returns>
         private BrightIdeasSoftware.OLVListItem GetCurrentHistoryRow()
         {
-            BrightIdeasSoftware.OLVListItem currentRow = dlvSuitHistories.SelectedItem as BrightIdeasSoftware.OLVListItem;
-            return currentRow;
+            return dlvSuitHistories.SelectedItem;
         }
 
         /// <summary>
