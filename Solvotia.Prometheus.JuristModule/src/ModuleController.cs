@@ -98,13 +98,11 @@ namespace Solvotia.Prometheus.JuristModule
         /// </summary>
         private ToolStripMenuItem CreateProcessingMenuItem(string processingFunctionName)
         {
-            ToolStripMenuItem toolStripMenuItem = null;
             string processingFunction = ProcessingsFunctionNames.ProcessingFunctionName(processingFunctionName);
             string processingDescription = ProcessingsFunctionNames.ProcessingDescription(processingFunctionName);
             // The Tag holds the processing function name. The menu shows the description, or the
             // raw argument if the description is empty.
-            toolStripMenuItem = new ToolStripMenuItem(string.IsNullOrEmpty(processingDescription) ? processingFunctionName : processingDescription) { Tag = processingFunction };
-            return toolStripMenuItem;
+            return new ToolStripMenuItem(string.IsNullOrEmpty(processingDescription) ? processingFunctionName : processingDescription) { Tag = processingFunction };
         }
 
         private void FillNavigationMenu()

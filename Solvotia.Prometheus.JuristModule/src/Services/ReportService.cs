@@ -97,8 +97,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
             }
             try
             {
-                var dt = ExecuteDataTable(cmd);
-                return dt;
+                return ExecuteDataTable(cmd);
             }
             catch (Exception ex)
             {
@@ -513,7 +512,6 @@ namespace Solvotia.Prometheus.JuristModule.Services
         }
         private string CalculateFileMD5(string fileName)
         {
-            string result = string.Empty;
             var file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             var md5 = new MD5CryptoServiceProvider();
             byte[] retVal = md5.ComputeHash(file);
@@ -524,8 +522,7 @@ namespace Solvotia.Prometheus.JuristModule.Services
             {
                 sb.Append(retVal[i].ToString("x2"));
             }
-            result = sb.ToString();
-            return result;
+            return sb.ToString();
         }
         private void WaitSeconds(int seconds)
         {

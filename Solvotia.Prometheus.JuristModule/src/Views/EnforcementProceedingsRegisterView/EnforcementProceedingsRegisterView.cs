@@ -135,8 +135,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
                 if (Control.ModifierKeys == Keys.Control)
                 {
                     var i = (EnforcementProceedingsRegister)x;
-                    var str = $"Реестр создал: {i.epr_user}";
-                    return str;
+                    return $"Реестр создал: {i.epr_user}";
                 }
                 return null;
             };
