@@ -15,7 +15,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
     {
         #region private fields
         /// <summary>
-        /// Карантин для редактирования. Task #7068
+        /// Карантин для редактирования.
         /// </summary>
         private ReservationToCourt _curRes;
 
@@ -163,7 +163,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
         }
 
         /// <summary>
-        /// Редактируемый карантин. Task #7068.
+        /// Редактируемый карантин.
         /// </summary>
         public ReservationToCourt CurrentReservation
         {
