@@ -552,7 +552,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.WriteoffDocumentView
                     var item = new ListViewItem(row["row_number"].ToString());
                     // The debt-link id sits on subitem 0, per SubItemIndex4WriteoffDocDebtLinkId.
                     // The delete action reads it from there.
-                    item.SubItems[0].Tag = (long) row["writeoff_document_debt_link_id"];
+                    item.SubItems[SubItemIndex4WriteoffDocDebtLinkId].Tag = (long) row["writeoff_document_debt_link_id"];
                     item.SubItems.Add(row["fullnumber"].ToString());
                     item.SubItems.Add(row["address"].ToString());
                     item.SubItems.Add(row["writeoff_period"].ToString());
