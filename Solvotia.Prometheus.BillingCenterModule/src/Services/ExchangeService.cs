@@ -59,11 +59,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
 			try
 			{
-				var obj = GetObjectsFromDataReaderList(dbCommand, CounterRegistrationImport.GetObjFromDataReader);
+				var rows = GetObjectsFromDataReaderList(dbCommand, CounterRegistrationImport.GetObjFromDataReader);
 				// When the procedure returns no row, the caller gets back the same object it
 				// passed in, unchanged. The same happens after a failure, so a caller cannot tell
 				// from the return value alone whether the import row was stored.
-				return obj.Count > 0 ? obj[0] : counterRegistrationImport;
+				return rows.Count > 0 ? rows[0] : counterRegistrationImport;
 			}
 			catch (Exception ex)
 			{
@@ -159,10 +159,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
 			try
 			{
-				var obj = GetObjectsFromDataReaderList(dbCommand, CounterRegistrationImport.GetObjFromDataReader);
+				var rows = GetObjectsFromDataReaderList(dbCommand, CounterRegistrationImport.GetObjFromDataReader);
 				// With no rows, the caller gets a new empty list, never null. The same holds after
 				// a failure.
-				return obj.Count > 0 ? obj : new List<CounterRegistrationImport>();
+				return rows.Count > 0 ? rows : new List<CounterRegistrationImport>();
 			}
 			catch (Exception ex)
 			{
@@ -294,12 +294,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			// This call is not wrapped in try/catch, so a database failure reaches the caller as
 			// an exception rather than through ShowError. When no row comes back, the result is a
 			// new empty Autopay, not the object that was passed in.
-			var obj = GetObjectsFromDataReaderList(dbCommand, Autopay.GetObjFromDataReader);
-			if (obj.Count <= 0)
+			var rows = GetObjectsFromDataReaderList(dbCommand, Autopay.GetObjFromDataReader);
+			if (rows.Count <= 0)
 			{
 				return new Autopay();
 			}
-			return obj[0];
+			return rows[0];
 		}
 
 
@@ -377,11 +377,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			try
 			{
 				List<GisAccountImport> gisAccountImports;
-				var obj = GetObjectsFromDataReaderList(dbCommand, GisAccountImport.GetObjFromDataReader);
+				var rows = GetObjectsFromDataReaderList(dbCommand, GisAccountImport.GetObjFromDataReader);
 
-				if (obj.Count > 0)
+				if (rows.Count > 0)
 				{
-					gisAccountImports = obj;
+					gisAccountImports = rows;
 				}
 				else
 				{
@@ -412,11 +412,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			try
 			{
 				List<GisAccountCounter> gisAccountCounters;
-				var obj = GetObjectsFromDataReaderList(dbCommand, GisAccountCounter.GetObjFromDataReader);
+				var rows = GetObjectsFromDataReaderList(dbCommand, GisAccountCounter.GetObjFromDataReader);
 
-				if (obj.Count > 0)
+				if (rows.Count > 0)
 				{
-					gisAccountCounters = obj;
+					gisAccountCounters = rows;
 				}
 				else
 				{
@@ -447,11 +447,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			try
 			{
 				List<GisAccountPayment> gisAccountPayments;
-				var obj = GetObjectsFromDataReaderList(dbCommand, GisAccountPayment.GetObjFromDataReader);
+				var rows = GetObjectsFromDataReaderList(dbCommand, GisAccountPayment.GetObjFromDataReader);
 
-				if (obj.Count > 0)
+				if (rows.Count > 0)
 				{
-					gisAccountPayments = obj;
+					gisAccountPayments = rows;
 				}
 				else
 				{
@@ -482,11 +482,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			try
 			{
 				List<GisAccountCounter> gisAccountCounters;
-				var obj = GetObjectsFromDataReaderList(dbCommand, GisAccountCounter.GetObjFromDataReader);
+				var rows = GetObjectsFromDataReaderList(dbCommand, GisAccountCounter.GetObjFromDataReader);
 
-				if (obj.Count > 0)
+				if (rows.Count > 0)
 				{
-					gisAccountCounters = obj;
+					gisAccountCounters = rows;
 				}
 				else
 				{
@@ -517,11 +517,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			try
 			{
 				List<GisAccountCharge> gisAccountCharges;
-				var obj = GetObjectsFromDataReaderList(dbCommand, GisAccountCharge.GetObjFromDataReader);
+				var rows = GetObjectsFromDataReaderList(dbCommand, GisAccountCharge.GetObjFromDataReader);
 
-				if (obj.Count > 0)
+				if (rows.Count > 0)
 				{
-					gisAccountCharges = obj;
+					gisAccountCharges = rows;
 				}
 				else
 				{
@@ -552,11 +552,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			try
 			{
 				List<GisAccountChargeService> gisAccountChargeServices;
-				var obj = GetObjectsFromDataReaderList(dbCommand, GisAccountChargeService.GetObjFromDataReader);
+				var rows = GetObjectsFromDataReaderList(dbCommand, GisAccountChargeService.GetObjFromDataReader);
 
-				if (obj.Count > 0)
+				if (rows.Count > 0)
 				{
-					gisAccountChargeServices = obj;
+					gisAccountChargeServices = rows;
 				}
 				else
 				{
