@@ -338,8 +338,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
 			// As in SaveAutopay, failures are not caught here and reach the caller as exceptions.
 			// With no rows, the caller gets whatever list the helper builds.
-			var obj = GetObjectsFromDataReaderList(dbCommand, Autopay.GetObjFromDataReader);
-			return obj;
+			return GetObjectsFromDataReaderList(dbCommand, Autopay.GetObjFromDataReader);
 		}
 
 
