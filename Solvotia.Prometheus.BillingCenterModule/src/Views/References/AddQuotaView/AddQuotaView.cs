@@ -720,20 +720,20 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.AddQuotaView
             // Both inputs are rounded to their own DecimalPlaces (8 and 1), using decimal.Round's
             // default round-half-to-even. Example: quota 0.123456789 becomes 0.12345679, and
             // factor 1.25 becomes 1.2. The higher quota is then 0.148148148.
-            decimal value1 = decimal.Round(nudQuotaValue.Value, nudQuotaValue.DecimalPlaces);
-            decimal value2 = decimal.Round(nudIncreasingFactor.Value, nudIncreasingFactor.DecimalPlaces);
+            decimal quotaValue = decimal.Round(nudQuotaValue.Value, nudQuotaValue.DecimalPlaces);
+            decimal increasingFactor = decimal.Round(nudIncreasingFactor.Value, nudIncreasingFactor.DecimalPlaces);
 
             // When the factor box is read-only, its value is pinned to the minimum.
             decimal set = numericEdit == nudIncreasingFactor
-                ? ((nudIncreasingFactor.ReadOnly) ? nudIncreasingFactor.Minimum : value2)
-                : value1;
+                ? ((nudIncreasingFactor.ReadOnly) ? nudIncreasingFactor.Minimum : increasingFactor)
+                : quotaValue;
 
             // The value is written back only when it differs, so the ValueChanged raised by the
             // write does not repeat endlessly.
             if(!(numericEdit.Value.Equals(set)))
                 numericEdit.Value = set;
 
-            nudQuotaValueHigher.Value = value1*(value2);
+            nudQuotaValueHigher.Value = quotaValue*(increasingFactor);
         }
 
         private void btnRec4HeatQuotatype3_Click(object sender, EventArgs e)
