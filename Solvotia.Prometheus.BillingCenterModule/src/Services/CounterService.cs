@@ -899,8 +899,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddCounterId(houseCounter.Id));
             try
             {
-                var temp = GetObjectsFromDataReaderL(command, CounterInstallation.GetObjFromDataReader);
-                var counterInstallationDetail = temp.Count > 0 ? temp[0] : new CounterInstallation();
+                var installations = GetObjectsFromDataReaderL(command, CounterInstallation.GetObjFromDataReader);
+                var counterInstallationDetail = installations.Count > 0 ? installations[0] : new CounterInstallation();
                 // The supplied house counter is attached even to the empty CounterInstallation
                 // made when no row was found, so SaveCounterInstallation can still read
                 // HouseCounter.Id from it.
