@@ -746,14 +746,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             // The register service returns the new register id as text. Any text that does not
             // parse as a number is its error message.
             var resultString = registerService.AddPaymentRegister(reg);
-            long tmp;
-            if (!long.TryParse(resultString, out tmp))
+            long registerId;
+            if (!long.TryParse(resultString, out registerId))
             {
                 MessageBoxConstant.AddAbort("реестра оплат", resultString);
-                tmp = -1;
+                registerId = -1;
                 return resultString;
             }
-            addPayments(paymentList, registerDate, tmp);
+            addPayments(paymentList, registerDate, registerId);
             return string.Empty;
         }
 
