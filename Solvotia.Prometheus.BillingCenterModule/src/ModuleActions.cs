@@ -167,7 +167,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
             WorkItem.Items.Add(eventArg, "PaymentRegisterOpen");
 
             // The banking controller must already be registered; this action never creates it.
-            var view = (object)WorkItem.WorkItems.Get("BankingWorkItemController").SmartParts.Get(ViewNames.ViewId("PaymentRegisterView|Реестр оплат"));
+            var view = WorkItem.WorkItems.Get("BankingWorkItemController").SmartParts.Get(ViewNames.ViewId("PaymentRegisterView|Реестр оплат"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -199,7 +199,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
             // the same time.
             workItem.Items.Add(eventArg, "AccountSquareOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("SquareEditorView|Площади"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("SquareEditorView|Площади"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -222,7 +222,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ChangeAccountPersonOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ChangeAccountPersonView|Смена отв. кв.съемщика"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("ChangeAccountPersonView|Смена отв. кв.съемщика"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -245,7 +245,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ChangeAccountPersonSameAccountOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ChangeAccountPersonSameAccountView|Смена ФИО отв. кв.съемщика"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("ChangeAccountPersonSameAccountView|Смена ФИО отв. кв.съемщика"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -268,7 +268,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "CounterEditOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("CounterEditView|ИПУ"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("CounterEditView|ИПУ"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -291,7 +291,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ServiceUsageVolumesOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ServiceUsageVolumesView|Объемы потребления услуг"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("ServiceUsageVolumesView|Объемы потребления услуг"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -314,7 +314,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "OwnershipformViewOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("OwnershipformView|Форма собственности"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("OwnershipformView|Форма собственности"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -337,7 +337,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "DebitContractViewOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("DebitContractView|Соглашение о рассрочке"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("DebitContractView|Соглашение о рассрочке"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -361,7 +361,6 @@ namespace Solvotia.Prometheus.BillingCenterModule
             workItem.Items.Add(eventArg, "CollectorAgencyContractPeriodViewOpen");
 
             var view =
-                (object)
                 workItem.SmartParts.Get(
                     ViewNames.ViewId("CollectorAgencyContractPeriodView|Долг в коллекторском агентстве"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
@@ -386,7 +385,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "DebitTypeViewOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("AccountDebitTypeView|Дебиторская задолженность"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("AccountDebitTypeView|Дебиторская задолженность"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -420,7 +419,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
                 workItem.Items.Add(eventArg, "AccountEditorOpen");                
             }
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("AccountEditorView|Редактор ЛС"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("AccountEditorView|Редактор ЛС"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -443,7 +442,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "AccountRegistrationOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("RegistrationView|Регистрация"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("RegistrationView|Регистрация"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -466,7 +465,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "BillOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("BillView|Квитанция"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("BillView|Квитанция"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -489,7 +488,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
             }
 
             workItem.Items.Add(eventArg, "ServicesAndUtilitiesOpen");
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ServicesAndUtilitiesEditorView|Услуги и Благоустройства"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("ServicesAndUtilitiesEditorView|Услуги и Благоустройства"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -515,7 +514,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ManualRecalculationOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("ManualRecalculationView|Ручной перерасчет"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("ManualRecalculationView|Ручной перерасчет"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -541,7 +540,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
                 workItem = reportWorkItem;
             }
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("InquiryChargePaymentView|Справка о начислении и оплатах"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("InquiryChargePaymentView|Справка о начислении и оплатах"));
             // Shown first, then the event fires, so the view is already active when the account
             // arrives. These report views get their input through the event rather than a keyed
             // item.
@@ -583,7 +582,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
                 workItem = referencesWorkItem;
             }
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("PhysicalPersonView|Физ. лица"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("PhysicalPersonView|Физ. лица"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
             var topic = workItem.RootWorkItem.EventTopics["PhysicalPersonViewSetAccount"];
             // A person payload takes precedence over an account one. The parent view name is
@@ -613,7 +612,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "PublicHouseCounterOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("PublicHouseCounterView|ОДПУ"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("PublicHouseCounterView|ОДПУ"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -636,7 +635,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "PublicHouseCounterDetailsOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("PublicHouseCounterDetailsView|Редактор общедомовых счетчиков"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("PublicHouseCounterDetailsView|Редактор общедомовых счетчиков"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -659,7 +658,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "ShowCounterInstallationOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("CounterInstallationView|Редактор услуги «Установка ОДПУ»"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("CounterInstallationView|Редактор услуги «Установка ОДПУ»"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -682,7 +681,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "TransactionRegisterOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("TransactionRegisterView|Журнал документов"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("TransactionRegisterView|Журнал документов"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
 
@@ -708,7 +707,6 @@ namespace Solvotia.Prometheus.BillingCenterModule
             workItem.Items.Add(eventArg, "ReturnTransactionGroupViewOpen");
 
             var view =
-                (object)
                 workItem.SmartParts.Get(ViewNames.ViewId("ReturnTransactionGroupView|Возврат оплаты"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
         }
@@ -735,7 +733,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
                 workItem = reportWorkItem;
             }
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("DebtAbsenceInformationView|Справка о незадолженности"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("DebtAbsenceInformationView|Справка о незадолженности"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
             // Fired after Show, so the report view is already active when it receives the account.
             var topic = workItem.RootWorkItem.EventTopics["DebtAbsenceInformationViewSetAccount"];
@@ -762,7 +760,7 @@ namespace Solvotia.Prometheus.BillingCenterModule
 
             workItem.Items.Add(eventArg, "AccountAdditionalInfoViewOpen");
 
-            var view = (object)workItem.SmartParts.Get(ViewNames.ViewId("AccountAdditionalInfoView|Дополнительные атрибуты"));
+            var view = workItem.SmartParts.Get(ViewNames.ViewId("AccountAdditionalInfoView|Дополнительные атрибуты"));
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
             // Besides the keyed item, this view is also sent the account through an event, so it
             // receives the same value both ways.
