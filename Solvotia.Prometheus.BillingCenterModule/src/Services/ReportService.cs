@@ -371,13 +371,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 ParameterName = "_companypath",
                 NpgsqlDbType = NpgsqlDbType.Text,
-                Value = (object)string.Empty
+                Value = string.Empty
             });
             npgSqlCommand.Parameters.Add(new NpgsqlParameter()
             {
                 ParameterName = "_periodstart",
                 NpgsqlDbType = NpgsqlDbType.Date,
-                Value = (object)dateStart
+                Value = dateStart
             });
             // Fixed flags: group members are left out, null rows are included, and address
             // exclusion, skipping unchanged accounts and XML output are all turned off.
@@ -385,31 +385,31 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 ParameterName = "_iswithoutgroupmember",
                 NpgsqlDbType = NpgsqlDbType.Boolean,
-                Value = (object)true
+                Value = true
             });
             npgSqlCommand.Parameters.Add(new NpgsqlParameter()
             {
                 ParameterName = "_isincludenull",
                 NpgsqlDbType = NpgsqlDbType.Boolean,
-                Value = (object)true
+                Value = true
             });
             npgSqlCommand.Parameters.Add(new NpgsqlParameter()
             {
                 ParameterName = "_isexclusionaddress",
                 NpgsqlDbType = NpgsqlDbType.Boolean,
-                Value = (object)false
+                Value = false
             });
             npgSqlCommand.Parameters.Add(new NpgsqlParameter()
             {
                 ParameterName = "_isexcludewithoutchange",
                 NpgsqlDbType = NpgsqlDbType.Boolean,
-                Value = (object)false
+                Value = false
             });
             npgSqlCommand.Parameters.Add(new NpgsqlParameter()
             {
                 ParameterName = "_isxml",
                 NpgsqlDbType = NpgsqlDbType.Boolean,
-                Value = (object)false
+                Value = false
             });
             // heatRegion is dereferenced here, outside the try block, so a null region throws to
             // the caller instead of being shown.
@@ -417,7 +417,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 ParameterName = "_heatregionid",
                 NpgsqlDbType = NpgsqlDbType.Bigint,
-                Value = (object)heatRegion.Id
+                Value = heatRegion.Id
             });
             try
             {
