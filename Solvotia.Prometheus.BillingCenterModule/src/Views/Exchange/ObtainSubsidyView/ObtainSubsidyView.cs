@@ -681,7 +681,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
                 // Each service group in the file takes 23 columns after 19 leading columns. With
                 // 65 file columns, i=1 needs 42 and i=2 needs 65, so two groups are scanned. The
                 // loop also stops as soon as a 12-character account number is found.
-                for (int i = 1; _dt.Columns.Count - _spareColumnCount >= 19 + 23 * i && rowLchet.Length < 12; i++)
+                for (int i = 1; _dt.Columns.Count - _spareColumnCount >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i && rowLchet.Length < 12; i++)
                 {
                     rowLchet = SubsidyUtility.GetStringValue(row, string.Format("LCHET_{0}", i));
                     // Numbers of 5 to 11 characters are left-padded with zeros to 12, so "12345"
@@ -1371,9 +1371,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
 
             // At most 7 service groups are read. Here the column count includes the four spare
             // columns already added.
-            for (int i = 1; i <= 7; ++i)
+            for (int i = 1; i <= SubsidyUtility.ServiceCountMax; ++i)
             {
-                if (_dt.Columns.Count >= 19 + 23 * i)
+                if (_dt.Columns.Count >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i)
                 {
                     string obtainName = SubsidyUtility.GetStringValue(_row, string.Format("GKYSL_{0}", i));
                     cbObtainService.Items.Add(obtainName);
@@ -1433,7 +1433,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
             {
                 string rowName3 = "";
                 //Собираем названия услуг из файла (максимально возможное количество услуг в одном счете).
-                for (int i = 1; _dt.Columns.Count - _spareColumnCount >= 19 + 23 * i; i++)
+                for (int i = 1; _dt.Columns.Count - _spareColumnCount >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i; i++)
                 {
                     // The service names of each row are concatenated into one string. Rows are
                     // compared by that string.
@@ -1561,7 +1561,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
             // "0" stays as the record id if no service group produced a lookup result.
             string obtainsubsidyid = "0";
             bool isChecked = true;
-            for (int i = 1; _dt.Columns.Count - _spareColumnCount >= 19 + 23 * i; i++)
+            for (int i = 1; _dt.Columns.Count - _spareColumnCount >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i; i++)
             {
                 string rowLchetNew = SubsidyUtility.GetStringValue(row, string.Format("LCHET_{0}", i));
                 // If no account number is known yet, the number from the first non-empty LCHET_i
@@ -1645,7 +1645,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
 
             // The per-service result fields are reset for every group present. PRIZN and SUMLGT go
             // to 0, and the rest to DBNull.
-            for (int i = 1; _dt.Columns.Count - _spareColumnCount >= 19 + 23 * i; i++)
+            for (int i = 1; _dt.Columns.Count - _spareColumnCount >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i; i++)
             {
                 _dt.Rows[rowTableIndex][string.Format("FAKT_{0}", i)] = DBNull.Value;
                 _dt.Rows[rowTableIndex][string.Format("SUMTAR_{0}", i)] = DBNull.Value;
