@@ -1424,20 +1424,20 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
         {
             //Каждый файл содержит услуги ЖКХ которые он может выставить = определенной организации.
             //Эта строка содержит названия данных услуг. Если в конкретном файле есть разница то дальше работать не можем - возвращаем файл.
-            string rowName = "";
+            string firstRowServiceNames = "";
             // Лицевые строк, в которых набор услуг отличается от первой строки
-            List<string> rowName2 = new List<string>();
-            string errorString2 = "";
+            List<string> differingAccounts = new List<string>();
+            string differingAccountsText = "";
             DateTime? dateIntenvalDate = null;
             foreach (DataRow row in _dt.Rows)
             {
-                string rowName3 = "";
+                string rowServiceNames = "";
                 //Собираем названия услуг из файла (максимально возможное количество услуг в одном счете).
                 for (int i = 1; _dt.Columns.Count - _spareColumnCount >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i; i++)
                 {
                     // The service names of each row are concatenated into one string. Rows are
                     // compared by that string.
-                    rowName3 = rowName3 + SubsidyUtility.GetStringValue(row, string.Format("GKYSL_{0}", i));
+                    rowServiceNames = rowServiceNames + SubsidyUtility.GetStringValue(row, string.Format("GKYSL_{0}", i));
 
                     // Если лицевой не указан - файл дальше не обрабатываем
                     if (string.IsNullOrEmpty(SubsidyUtility.GetStringValue(row, string.Format("LCHET_{0}", i))))
@@ -1470,29 +1470,29 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
 
 
                 //Запоминаем набор услуг первой строки, остальные сравниваем с ним
-                if (string.IsNullOrEmpty(rowName) && !string.IsNullOrEmpty(rowName3))
+                if (string.IsNullOrEmpty(firstRowServiceNames) && !string.IsNullOrEmpty(rowServiceNames))
                 {
-                    rowName = rowName3;
+                    firstRowServiceNames = rowServiceNames;
                 }
-                else if (rowName3 != rowName) //При отличии набора услуг запоминаем лицевой строки
+                else if (rowServiceNames != firstRowServiceNames) //При отличии набора услуг запоминаем лицевой строки
                 {
-                    rowName2.Add(SubsidyUtility.GetStringValue(row, "LCHET_1"));
+                    differingAccounts.Add(SubsidyUtility.GetStringValue(row, "LCHET_1"));
                     // Collection stops after 7 differing rows to keep the message short.
-                    if (rowName2.Count >= 7)
+                    if (differingAccounts.Count >= 7)
                     {
                         break;
                     }
                 }
             }
-            foreach (string item in rowName2)
+            foreach (string item in differingAccounts)
             {
-                errorString2 = errorString2 + string.Format(" LCHET_1: {1}{0}", "\r\n", item);
+                differingAccountsText = differingAccountsText + string.Format(" LCHET_1: {1}{0}", "\r\n", item);
             }
         
             // Any difference blocks loading. The service links are then not loaded.
-            if (!string.IsNullOrEmpty(errorString2))
+            if (!string.IsNullOrEmpty(differingAccountsText))
             {
-                Informant.ShowCancel("Ошибка в файле", string.Format("В файле есть отличие в названии услуг. название услуги в колонке должно совпадать для всех строк. {0}{1}", "\r\n", errorString2));
+                Informant.ShowCancel("Ошибка в файле", string.Format("В файле есть отличие в названии услуг. название услуги в колонке должно совпадать для всех строк. {0}{1}", "\r\n", differingAccountsText));
                 _isAllServiceValid = false;
                 return;
             }
