@@ -556,8 +556,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                     {
                         errorMessage += $"Код услуги {servCodeString} имеет неверный формат";
                     }
-                    else if (serviceId != 16
-                             && serviceId != 999
+                    else if (serviceId != ImportFileType.SbPenyServiceId
+                             && serviceId != ImportFileType.SbDutyServiceId
                              && !GetAccountService.GetServiceIdList4Account(row.FinedAccountFullNumber.AccountId)
                                                     .Exists(sId => sId == serviceId || _serviceIdMemberLinks.ContainsKey(serviceId) && _serviceIdMemberLinks[serviceId].Contains(sId)))
                     {
@@ -743,8 +743,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                     {
                         errorMessage += $"Код услуги {servCodeString} имеет неверный формат";
                     }
-                    else if (serviceId != 16
-                             && serviceId != 999
+                    else if (serviceId != ImportFileType.SbPenyServiceId
+                             && serviceId != ImportFileType.SbDutyServiceId
                              && !GetAccountService.GetServiceIdList4Account(row.FinedAccountFullNumber.AccountId)
                                                     .Exists(sId => sId == serviceId || _serviceIdMemberLinks.ContainsKey(serviceId) && _serviceIdMemberLinks[serviceId].Contains(sId)))
                     {
@@ -1799,7 +1799,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         // Service 16 becomes payment type 2 and 999 becomes type 4. Everything
                         // else is type 1, the same types the penalty and legal-cost branches use
                         // elsewhere.
-                        long paymentType = serviceId == 16 ? 2 : serviceId == 999 ? 4 : 1;
+                        long paymentType = serviceId == ImportFileType.SbPenyServiceId ? 2 : serviceId == ImportFileType.SbDutyServiceId ? 4 : 1;
                         paymentList.Add(new PaymentData(row.FinedAccountFullNumber, paymentType, servicesIdList, serviceSum, chargePeriod, registerDate, operationDate, -1, string.Empty, payerName));
                     }
                 }
@@ -1862,7 +1862,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SbImportView
                         long serviceId = long.Parse(row.Fields[serviceField.Key.Replace(ImportFileType.VtbServicesColumns.USLSUM.ToString(), ImportFileType.VtbServicesColumns.USLKOD.ToString())].Value);
                         long[] memberServiceIds = _serviceIdMemberLinks.ContainsKey(serviceId) ? _serviceIdMemberLinks[serviceId].ToArray() : new[] { serviceId };
                         long?[] servicesIdList = memberServiceIds.Select(id => (long?)id).ToArray();
-                        long paymentType = serviceId == 16 ? 2 : serviceId == 999 ? 4 : 1;
+                        long paymentType = serviceId == ImportFileType.SbPenyServiceId ? 2 : serviceId == ImportFileType.SbDutyServiceId ? 4 : 1;
                         paymentList.Add(new PaymentData(row.FinedAccountFullNumber, paymentType, servicesIdList, serviceSum, chargePeriod, registerDate, operationDate, -1, string.Empty, payerName));
                     }
                 }
