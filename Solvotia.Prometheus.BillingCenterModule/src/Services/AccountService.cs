@@ -941,8 +941,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
             try
             {
-                IEnumerable<AccountServicePeriod> buffAccountServicePeriods = GetObjectsFromDataReader(command, AccountServicePeriod.GetObjFromDataReader, true);
-                return buffAccountServicePeriods;
+                return GetObjectsFromDataReader(command, AccountServicePeriod.GetObjFromDataReader, true);
             }
             catch (Exception ex)
             {
@@ -1026,8 +1025,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
             try
             {
-                List<AccountServicePeriod> accountServicePeriods = GetObjectsFromDataReaderL(command, AccountServicePeriod.GetObjFromDataReader);
-                return accountServicePeriods;
+                return GetObjectsFromDataReaderL(command, AccountServicePeriod.GetObjFromDataReader);
             }
             catch (Exception ex)
             {
