@@ -295,8 +295,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                     NpgsqlDbType = NpgsqlDbType.Bigint,
                     Value = transactionGroupId
                 });
-                ReadOnlyCollection<Payment> payments = GetObjectsFromDataReader(command, Payment.GetObjFromDataReader, true);
-                return payments;
+                return GetObjectsFromDataReader(command, Payment.GetObjFromDataReader, true);
             }
             catch (NpgsqlException ex)
             {
@@ -2495,8 +2494,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddNote(noteTransfer));
             try
             {
-                var result = (string) ExecuteScalar(command);
-                return result;
+                return (string) ExecuteScalar(command);
             }
             catch (Exception ex)
             {
