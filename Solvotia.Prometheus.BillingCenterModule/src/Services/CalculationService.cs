@@ -47,8 +47,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             
             try
             {
-                var result = ExecuteDataTable(cmd);
-                return result;
+                return ExecuteDataTable(cmd);
             }
             catch (Exception e)
             {
@@ -154,8 +153,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
             try
             {
-                var result = ExecuteDataTable(cmd);
-                return result;
+                return ExecuteDataTable(cmd);
             }
             catch (Exception e)
             {
@@ -269,8 +267,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
             try
             {
-                var result = GetObjectsFromDataReaderL(cmd, ChargeRegister.GetObjFromDataReader);
-                return result;
+                return GetObjectsFromDataReaderL(cmd, ChargeRegister.GetObjFromDataReader);
             }
             catch (Exception e)
             {
@@ -325,8 +322,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             cmd.Parameters.Add(Constants.SqlParameters.AddDateMonth(monthDate));
             try
             {
-                var result = ExecuteDataTable(cmd);
-                return result;
+                return ExecuteDataTable(cmd);
             }
             catch (Exception e)
             {
@@ -346,8 +342,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             cmd.Parameters.Add(Constants.SqlParameters.AddDateMonth(monthDate));
             try
             {
-                var result = ExecuteDataTable(cmd);
-                return result;
+                return ExecuteDataTable(cmd);
             }
             catch (Exception e)
             {
@@ -366,8 +361,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             cmd.Parameters.Add(Constants.SqlParameters.AddDateMonth(monthDate));
             try
             {
-                var result = ExecuteDataTable(cmd);
-                return result;
+                return ExecuteDataTable(cmd);
             }
             catch (Exception e)
             {
@@ -386,8 +380,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             cmd.Parameters.Add(Constants.SqlParameters.AddDateMonth(monthDate));
             try
             {
-                var result = ExecuteDataTable(cmd);
-                return result;
+                return ExecuteDataTable(cmd);
             }
             catch (Exception e)
             {
