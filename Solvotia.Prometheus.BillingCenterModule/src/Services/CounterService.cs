@@ -602,8 +602,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 				// A result with no rows returns HouseCounter(-1), but an exception returns the
 				// parameterless HouseCounter. Callers can use this to tell "not found" from a
 				// failure.
-				var result = list.Count > 0 ? list[0] : new HouseCounter(-1);
-				return result;
+				return list.Count > 0 ? list[0] : new HouseCounter(-1);
 			}
 			catch (Exception ex)
 			{
