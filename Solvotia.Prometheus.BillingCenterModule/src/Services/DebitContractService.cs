@@ -203,8 +203,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddFileName(filename));
             try
             {
-                var items = GetObjectsFromDataReaderL(command, OutCompanyAccountDebit.GetObjFromDataReader);
-                return items;
+                return GetObjectsFromDataReaderL(command, OutCompanyAccountDebit.GetObjFromDataReader);
             }
             catch (Exception ex)
             {
