@@ -97,8 +97,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             query.Parameters.Add(SqlParameters.AddDateMonth(monthDate));
             try
             {
-                string result = (string)ExecuteScalar(query);
-                return result;
+                return (string)ExecuteScalar(query);
             }
             catch (Exception dbException)
             {
