@@ -94,8 +94,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -123,8 +122,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -152,8 +150,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
         #region Отчеты по начислениям
@@ -187,8 +184,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -212,8 +208,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -240,8 +235,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -271,8 +265,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -306,8 +299,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -333,8 +325,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -365,8 +356,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -390,8 +380,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -417,8 +406,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -444,8 +432,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
         /// <summary>
@@ -466,8 +453,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -488,15 +474,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             try
             {
                 // ReSharper disable once RedundantArgumentName
-                var data = ExecuteDataTable(command, null, useShedulerLog: true);
-                return data;
+                return ExecuteDataTable(command, null, useShedulerLog: true);
             }
             catch (Exception exception)
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -522,8 +506,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
         #endregion
@@ -547,8 +530,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -568,8 +550,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -591,8 +572,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
@@ -623,8 +603,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             {
                 // ReSharper disable once RedundantArgumentName
                 ShowError(exception, sqlCommand: null);
-                var result = new DataTable();
-                return result;
+                return new DataTable();
             }
         }
 
