@@ -26,8 +26,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			command.Parameters.Add(SqlParameters.AddIsNullOffbalance(filtersGroup.IsNullOffbalance));
 			try
 			{
-				var table = ExecuteDataTable(command);
-				return table;
+				return ExecuteDataTable(command);
 			}
 			catch (Exception ex)
 			{
@@ -49,8 +48,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			command.Parameters.Add(SqlParameters.AddHeatRegionId(heatRegion));
 			try
 			{
-				var table = ExecuteDataTable(command);
-				return table;
+				return ExecuteDataTable(command);
 			}
 			catch (Exception ex)
 			{
