@@ -91,8 +91,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             var ds = ExecuteDataTable(sqlCommand, null, true);
             transaction.Commit();
             // Throws when no row comes back; the catch then shows the error and returns null.
-            var reportTemplateItem = new ReportTemplateItem(ds.Rows[0]);
-            return reportTemplateItem;
+            return new ReportTemplateItem(ds.Rows[0]);
          }
          catch (Exception ex)
          {
@@ -116,8 +115,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             transaction.Commit();
             // When no stored template matches, a new item holding just the type and address is
             // returned, so callers get null only on an error.
-            var reportTemplateItem = ds.Rows.Count>0? new ReportTemplateItem(ds.Rows[0]): new ReportTemplateItem(templateType, addressObject);
-            return reportTemplateItem;
+            return ds.Rows.Count>0? new ReportTemplateItem(ds.Rows[0]): new ReportTemplateItem(templateType, addressObject);
          }
          catch (Exception ex)
          {
@@ -143,8 +141,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             transaction.Commit();
             // An empty result gives a new item carrying the type, address and date asked for, not
             // null.
-            var reportTemplateItem = ds.Rows.Count>0? new ReportTemplateItem(ds.Rows[0]): new ReportTemplateItem(templateType, addressObject, workdate);
-            return reportTemplateItem;
+            return ds.Rows.Count>0? new ReportTemplateItem(ds.Rows[0]): new ReportTemplateItem(templateType, addressObject, workdate);
          }
          catch (Exception ex)
          {
