@@ -73,8 +73,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 				});
 			try
 			{
-				var table = ExecuteDataTable(command);
-				return table;
+				return ExecuteDataTable(command);
 			}
 			catch (Exception ex)
 			{
@@ -91,8 +90,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			var command = GetStoredProcCommand("servicegroup_list");
 			try
 			{
-				var table = ExecuteDataTable(command);
-				return table;
+				return ExecuteDataTable(command);
 			}
 			catch (Exception ex)
 			{
@@ -164,8 +162,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 		/// </summary>
 		private static long GetInt64FromDataReader(IDataReader reader)
 		{
-			var res = (long)reader[0];
-			return res;
+			return (long)reader[0];
 		}
 
 		#endregion
@@ -177,8 +174,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			command.Parameters.Add(new NpgsqlParameter { ParameterName = "_sourceId", NpgsqlDbType = NpgsqlDbType.Bigint, Value = sourceId });
 			try
 			{
-				var table = ExecuteDataTable(command);
-				return table;
+				return ExecuteDataTable(command);
 			}
 			catch (Exception ex)
 			{
@@ -200,8 +196,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			command.Parameters.Add(new NpgsqlParameter { ParameterName = "_address", NpgsqlDbType = NpgsqlDbType.Text, Value = address });
 			try
 			{
-				var result = (string)ExecuteScalar(command);
-				return result;
+				return (string)ExecuteScalar(command);
 			}
 			catch (Exception ex)
 			{
@@ -220,8 +215,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 			{
 				// A null scalar casts to a null string, while a DBNull value throws and returns
 				// the exception message.
-				var result = (string)ExecuteScalar(command);
-				return result;
+				return (string)ExecuteScalar(command);
 			}
 			catch (Exception ex)
 			{
