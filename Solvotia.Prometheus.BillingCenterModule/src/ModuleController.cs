@@ -109,10 +109,10 @@ namespace Solvotia.Prometheus.BillingCenterModule
             var viewTitle = ViewNames.ViewTitle(viewConstName);
             // Falls back to the view's ClassName when no title follows the pipe; Find cannot
             // return null here because Exists passed just above.
-            var verNum = string.IsNullOrEmpty(viewTitle) ? _fullViewNames.Find(s => s.Name == viewId).ClassName : viewTitle;
+            var menuText = string.IsNullOrEmpty(viewTitle) ? _fullViewNames.Find(s => s.Name == viewId).ClassName : viewTitle;
             var mi = new ToolStripMenuItem
             {
-                Text = verNum,
+                Text = menuText,
                 ForeColor = PrometheusColor.NavigationMenuForeColor,
                 Tag = viewId,
             };
