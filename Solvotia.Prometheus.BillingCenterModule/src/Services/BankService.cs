@@ -1045,13 +1045,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                         // Services that received nothing get no transaction.
                         if (paymentDistribution.Payments[service] != 0)
                         {
-                            var xxt = addTransaction(3, paymentDistribution.AccountId, service.Id, paymentDistribution.ServiceGroupId, 
+                            var transactionId = addTransaction(3, paymentDistribution.AccountId, service.Id, paymentDistribution.ServiceGroupId, 
                                 paymentRegisterId, transactionGroupId, paymentDistribution.Scope.Id, paymentDate,
                                 paymentDistribution.Payments[service]);
                             // When a dictionary is passed in, it collects each new transaction id
                             // with its amount for the caller.
                             if (Transactions != null)                            
-                                Transactions.Add(xxt, paymentDistribution.Payments[service]);                        
+                                Transactions.Add(transactionId, paymentDistribution.Payments[service]);                        
                         }
                     }
                 }
@@ -1059,10 +1059,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                 {
                     // Penalty (scope 2) and duty (scope 4) are booked as one transaction for the
                     // whole amount. The service id is -1 for penalty and 14 for duty.
-                    long xxt = addTransaction(3, paymentDistribution.AccountId, paymentDistribution.Scope.Id == 2 ? -1 : 14, paymentDistribution.ServiceGroupId,
+                    long transactionId = addTransaction(3, paymentDistribution.AccountId, paymentDistribution.Scope.Id == 2 ? -1 : 14, paymentDistribution.ServiceGroupId,
                         paymentRegisterId, transactionGroupId, paymentDistribution.Scope.Id, paymentDate, amountToSave);
                     if (Transactions != null)
-                        Transactions.Add(xxt, amountToSave);
+                        Transactions.Add(transactionId, amountToSave);
                 }
                 // The debt structure is rebuilt inside the same database transaction, so a
                 // rollback also discards the rebuild.
