@@ -138,11 +138,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExportQuotaType
                 DataTable dt = ReportCommonTable.GetFastReportTitle(_filtersGroup.ReportTitleName);
                 reportFR = new FastReport.Report();
                 reportFR.Refresh();
-                string nevin = ReportConstants.GetReportLocationFr("", _requestedReportName);
+                string reportLocation = ReportConstants.GetReportLocationFr("", _requestedReportName);
 
                 // Loads the assembly by file name from the process's probing location and reads
                 // the template as an embedded resource. A null stream here makes Load fail.
-                Stream rs = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(nevin);
+                Stream rs = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Solvotia.Prometheus.BillingCenterModule.dll")).GetManifestResourceStream(reportLocation);
                 reportFR.Load(rs);
                 reportFR.RegisterData(balanceTable, "Balance");
                 
