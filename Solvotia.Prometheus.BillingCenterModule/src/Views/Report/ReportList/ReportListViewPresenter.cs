@@ -22,10 +22,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ReportList
 
         public void SwitchContent(string view)
         {
-            var vie = WorkItem.Items.Get(view);
+            var registeredView = WorkItem.Items.Get(view);
             // Nothing is shown when the item is missing or access is denied; a non-PrometheusView
             // item makes the cast throw.
-            if (vie != null && ((PrometheusView)vie).IsAllowedAccess)
+            if (registeredView != null && ((PrometheusView)registeredView).IsAllowedAccess)
                 WorkItem.Workspaces["ContentWorkspace"].Show(WorkItem.Items.Get(view));
         }
     }

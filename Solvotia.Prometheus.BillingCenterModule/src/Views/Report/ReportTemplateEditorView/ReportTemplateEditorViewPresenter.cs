@@ -35,8 +35,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.ReportTemplateEdi
         /// </summary>
         public void SwitchContent(string view)
         {
-            var vie = WorkItem.Items.Get(view);
-            if (vie != null && ((PrometheusView)vie).IsAllowedAccess)
+            var registeredView = WorkItem.Items.Get(view);
+            if (registeredView != null && ((PrometheusView)registeredView).IsAllowedAccess)
                 WorkItem.Workspaces["ContentWorkspace"].Show(WorkItem.Items.Get(view));
         }
 
