@@ -74,7 +74,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                 var result = address4Print == null ? null : address4Print[0];
                 if (result == null)
                 {
-                    Informant.ShowWarning(RuPgErrors.ErrorMessage("42601|Oшибка синтаксиса"), string.Format
+                    Informant.ShowWarning(RuPgErrors.ErrorMessage(RuPgErrors.ERRCODE_SYNTAX_ERROR), string.Format
 ("Строка: \'{0}\'{1}Не является строкой адреса!", address, Environment.NewLine), ButtonsSet.Ok);
                 }
                 return result;
@@ -92,9 +92,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                     // string" warning; any other PostgreSQL error code is swallowed silently and
                     // the method still returns null.
                     if (RuPgErrors.GetErrorConstant((pge as PostgresException)?.SqlState ?? string.Empty).
-Equals("42601|Oшибка синтаксиса"))
+Equals(RuPgErrors.ERRCODE_SYNTAX_ERROR))
                     {
-                        Informant.ShowWarning(RuPgErrors.ErrorMessage("42601|Oшибка синтаксиса"), string.Format
+                        Informant.ShowWarning(RuPgErrors.ErrorMessage(RuPgErrors.ERRCODE_SYNTAX_ERROR), string.Format
 ("Строка: \'{0}\'{1}Не является строкой адреса!", address, Environment.NewLine), ButtonsSet.Ok);
                     }
                 }
