@@ -551,7 +551,7 @@ Equals(RuPgErrors.ERRCODE_SYNTAX_ERROR))
             // A result table with no columns is taken to mean the procedure did not report its
             // outcome, so a single generic error entry with code 0 is returned in its place. The
             // list is therefore never empty.
-            var ersp = dataTable.Columns.Count > 0
+            var errors = dataTable.Columns.Count > 0
                            ? ErrorObjectFromDb.GetErrorObjectFromDb(dataTable, string.Empty)
                            : new List<ErrorObjectFromDb>
                                  {
@@ -559,7 +559,7 @@ Equals(RuPgErrors.ERRCODE_SYNTAX_ERROR))
                                                            0)
                                  };
             tran.Commit();
-            return ersp;
+            return errors;
         }
         public List<MaterialType> GetMaterialType()
         {
