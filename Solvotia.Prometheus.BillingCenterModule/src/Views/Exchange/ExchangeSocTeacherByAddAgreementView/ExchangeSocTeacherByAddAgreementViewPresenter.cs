@@ -406,7 +406,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocTeac
 
         private void LoadDataToDb(long sourceId, DateTime monthdate, string filename, List<OsznTeacherImportLine> teachers)
         {
-            int tt = 0;
+            int rowsInBatch = 0;
             var sql = new StringBuilder();
             // dmy date style makes PostgreSQL read the dd.MM.yyyy literal below as day first. It
             // is sent only with the first batch, and later batches rely on the same session
@@ -442,16 +442,16 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ExchangeSocTeac
                 // OsznTeacherTryToSetLinkForAll or by hand.
                 sql.Append("null, null),");
                 
-                tt++;
-                if(tt == 100)
+                rowsInBatch++;
+                if(rowsInBatch == 100)
                 {
-                    tt = 0;
+                    rowsInBatch = 0;
                     WorkItem.Services.Get<IDataAccessService>().GetSqlStringCommand(sql.ToString().TrimEnd(new char[] { ',' })).ExecuteNonQuery();
                     sql = new StringBuilder();
                     sql.Append("insert into bank.osznteachertoaccountidlink (sourceid, monthdate, filename, lchet, famil, imja, otch, drog, nasp, ylic, dom, korp, kw, first_obtain_service_name, second_obtain_service_name, third_obtain_service_name, first_obtain_service_social_payment, second_obtain_service_social_payment, third_obtain_service_social_payment, accountid, servicegroupid ) values ");
                 }
             }
-            if(tt >= 1)
+            if(rowsInBatch >= 1)
             {
                 WorkItem.Services.Get<IDataAccessService>().GetSqlStringCommand(sql.ToString().TrimEnd(new char[] { ',' })).ExecuteNonQuery();
             }
