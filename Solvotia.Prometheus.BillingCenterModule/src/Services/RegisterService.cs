@@ -469,22 +469,22 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 
             // This command is only used for new registers. The else branch replaces it with the
             // update procedure before adding any parameters.
-            NpgsqlCommand command2 = GetStoredProcCommand("registers.addPaymentRegister");
+            NpgsqlCommand registerCommand = GetStoredProcCommand("registers.addPaymentRegister");
             // New registers go through the insert procedure, which takes the register type and
             // assigns the id. Existing registers go through the update procedure, which also takes
             // the number but not the type.
             if (paymentRegister.IsNew)
             {
-                command2.Parameters.Add(SqlParameters.AddDate(paymentRegister.Date));
-                command2.Parameters.Add(SqlParameters.AddNote(paymentRegister.Note));
-                command2.Parameters.Add(SqlParameters.AddPaymentWay(paymentRegister.PaymentWay.Id));
-                command2.Parameters.Add(SqlParameters.AddSanctionType(paymentRegister.SanctionType.Id));
-                command2.Parameters.Add(SqlParameters.AddAmountExpected(paymentRegister.AmountExpected));
-                command2.Parameters.Add(SqlParameters.AddPaymentOrderID(paymentRegister.PaymentOrder.Id));
-                command2.Parameters.Add(SqlParameters.AddTransactionregisterType(paymentRegister.TransactionRegisterType.Id));
+                registerCommand.Parameters.Add(SqlParameters.AddDate(paymentRegister.Date));
+                registerCommand.Parameters.Add(SqlParameters.AddNote(paymentRegister.Note));
+                registerCommand.Parameters.Add(SqlParameters.AddPaymentWay(paymentRegister.PaymentWay.Id));
+                registerCommand.Parameters.Add(SqlParameters.AddSanctionType(paymentRegister.SanctionType.Id));
+                registerCommand.Parameters.Add(SqlParameters.AddAmountExpected(paymentRegister.AmountExpected));
+                registerCommand.Parameters.Add(SqlParameters.AddPaymentOrderID(paymentRegister.PaymentOrder.Id));
+                registerCommand.Parameters.Add(SqlParameters.AddTransactionregisterType(paymentRegister.TransactionRegisterType.Id));
                 try
                 {
-                    string registerId = (string)ExecuteScalar(command2);
+                    string registerId = (string)ExecuteScalar(registerCommand);
                     // The insert procedure reports the new id as text. Text that does not parse is
                     // its error message.
                     if (long.TryParse(registerId, out var transactionregisterId))
@@ -507,18 +507,18 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             }
             else
             {
-                command2 = GetStoredProcCommand("registers.updatePaymentRegister");
-                command2.Parameters.Add(SqlParameters.AddTransactionregisterId(paymentRegister.Id));
-                command2.Parameters.Add(SqlParameters.AddNumberBigint(paymentRegister.Number));
-                command2.Parameters.Add(SqlParameters.AddSanctionType(paymentRegister.SanctionType.Id));
-                command2.Parameters.Add(SqlParameters.AddDate(paymentRegister.Date));
-                command2.Parameters.Add(SqlParameters.AddNote(paymentRegister.Note));
-                command2.Parameters.Add(SqlParameters.AddAmountExpected(paymentRegister.AmountExpected));
-                command2.Parameters.Add(SqlParameters.AddPaymentOrderID(paymentRegister.PaymentOrder.Id));
-                command2.Parameters.Add(SqlParameters.AddPaymentWay(paymentRegister.PaymentWay.Id));
+                registerCommand = GetStoredProcCommand("registers.updatePaymentRegister");
+                registerCommand.Parameters.Add(SqlParameters.AddTransactionregisterId(paymentRegister.Id));
+                registerCommand.Parameters.Add(SqlParameters.AddNumberBigint(paymentRegister.Number));
+                registerCommand.Parameters.Add(SqlParameters.AddSanctionType(paymentRegister.SanctionType.Id));
+                registerCommand.Parameters.Add(SqlParameters.AddDate(paymentRegister.Date));
+                registerCommand.Parameters.Add(SqlParameters.AddNote(paymentRegister.Note));
+                registerCommand.Parameters.Add(SqlParameters.AddAmountExpected(paymentRegister.AmountExpected));
+                registerCommand.Parameters.Add(SqlParameters.AddPaymentOrderID(paymentRegister.PaymentOrder.Id));
+                registerCommand.Parameters.Add(SqlParameters.AddPaymentWay(paymentRegister.PaymentWay.Id));
                 try
                 {
-                    string result2 = (string)ExecuteScalar(command2);
+                    string result2 = (string)ExecuteScalar(registerCommand);
                     // The update procedure returns empty text or null on success, and any other
                     // text is an error message for the user. Either way the register is returned
                     // unchanged.
