@@ -795,13 +795,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CounterRegistra
                 var databaseMonthWeb = new DataBaseMonthWeb(databaseName, dtpFoundDate.Value.ToShortDateString().Substring(3, 7).Replace(".", "-"));
                 // The portal call can take up to the ten-minute timeouts set above, and the UI
                 // thread waits the whole time.
-                var coundRegStiesFromSite = client.Post<List<CounterRegistrationWeb>>("/api/get_counter_registrations/", databaseMonthWeb);
-                var result = _presenter.GetCounterService.AddCounterRegistrationWeb(coundRegStiesFromSite, "Импорт из личного кабинета.");
+                var counterRegistrationsFromSite = client.Post<List<CounterRegistrationWeb>>("/api/get_counter_registrations/", databaseMonthWeb);
+                var result = _presenter.GetCounterService.AddCounterRegistrationWeb(counterRegistrationsFromSite, "Импорт из личного кабинета.");
                 // Each service result row holds the counter id in column 0 and either the new
                 // reading id or an error text in column 1. Results are matched to the portal
                 // records by counter id, so two records for one counter both get the last matching
                 // result.
-                foreach (CounterRegistrationWeb cRW in coundRegStiesFromSite)
+                foreach (CounterRegistrationWeb cRW in counterRegistrationsFromSite)
                 {
                     foreach (DataRow row in result.Rows)
                     {
@@ -825,9 +825,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.CounterRegistra
                 olCounterRegistrationFromSite.ClearObjects();
                 olCounterRegistrationFromSite.Refresh();
                 olCounterRegistrationFromSite.BeginUpdate();
-                olCounterRegistrationFromSite.Objects = coundRegStiesFromSite;
+                olCounterRegistrationFromSite.Objects = counterRegistrationsFromSite;
                 olCounterRegistrationFromSite.EndUpdate();
-                if (coundRegStiesFromSite.Count < 1)
+                if (counterRegistrationsFromSite.Count < 1)
                 {
                     Informant.ShowInformation("В личном кабинете нет показаний счетчиков для импорта.");
                 }
