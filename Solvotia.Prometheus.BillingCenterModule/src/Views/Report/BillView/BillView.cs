@@ -64,7 +64,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
         private Stream _rdlc;
         private DateTime _lastChargeDate;
         private DataTable _reportTablle = new DataTable();
-        private DataTable t;
+        private DataTable _subreportTable;
         #endregion
 
         #region Конструкторы.
@@ -968,10 +968,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
 		/// </summary>
 		private void LocalReport_SubreportProcessing(object sender, SubreportProcessingEventArgs e)
 		{
-            t = new DataTable();
+            _subreportTable = new DataTable();
             for (int i = 0; i < _reportTablle.Columns.Count; i++)
             {
-                t.Columns.Add(_reportTablle.Columns[i].ColumnName, _reportTablle.Columns[i].DataType);
+                _subreportTable.Columns.Add(_reportTablle.Columns[i].ColumnName, _reportTablle.Columns[i].DataType);
             }
 
             long acc = 0;
@@ -981,19 +981,19 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.BillView
                 // The subreport parameter arrives as text and is converted before the comparison.
                 if ((long)row[ParameterName] == Convert.ToInt64(e.Parameters[ParameterName].Values[0]))
                 {
-                    DataRow workRow = t.NewRow();
+                    DataRow workRow = _subreportTable.NewRow();
                     for (int i = 0; i < _reportTablle.Columns.Count; i++)
                     {
                         workRow[_reportTablle.Columns[i].ColumnName] = row[_reportTablle.Columns[i].ColumnName];
                     }
-                    t.Rows.Add(workRow);
+                    _subreportTable.Rows.Add(workRow);
                     acc = (long)row[ParameterName];
                 }
                 else if (acc > 0)
                     break;
             }
 
-            e.DataSources.Add(new ReportDataSource(_requestedReportName, t));
+            e.DataSources.Add(new ReportDataSource(_requestedReportName, _subreportTable));
 		}
 
         #endregion
