@@ -23,7 +23,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAccountVi
 
         private FileInfo _fileInfo;
         private DateTime _lcd;
-        private List<Autopay> _list;
+        private List<Autopay> _autopays;
         public string[] Files;
         private ImportAccountViewPresenter _presenter;
 
@@ -107,7 +107,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAccountVi
             lvAccountList.Items.Clear();
             int payemntAccountsCount = 0;
             int allAccountsCount = 0;
-            foreach (Autopay autopay in _list)
+            foreach (Autopay autopay in _autopays)
             {
                 ListViewItem lvi = lvAccountList.Items.Add(autopay.AccountFullNumber.FullNumberFormatted);
                 lvi.SubItems.Add(autopay.AttachmentDate.ToShortDateString());
@@ -127,7 +127,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAccountVi
             // those with a positive amount. For a file just imported {1} and {2} are equal, since
             // only matched rows are added.
             labelStatistica.Text = String.Format("Всего строк {0}: из них для данного ТР {1}, из них подключенных {2} и оплаченных {3}",
-                rowNumber, _list.Count, allAccountsCount, payemntAccountsCount);    
+                rowNumber, _autopays.Count, allAccountsCount, payemntAccountsCount);    
         }
 
 
@@ -151,7 +151,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAccountVi
 
                 int rowIndex = 2;
 
-                _list = new List<Autopay>();
+                _autopays = new List<Autopay>();
                 // UsedRange.Rows.Count > rowIndex stops one row early, so the last used row is
                 // never read; with a header in row 1 and data in rows 2..10 (Count 10), rows 2..9
                 // are imported. An empty sheet or one with only a header imports nothing.
@@ -216,7 +216,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAccountVi
                                 // database.
                                 return;
                             }
-                            _list.Add(autopay);
+                            _autopays.Add(autopay);
                         }
                     }
                     catch (Exception ex)
@@ -302,11 +302,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ImportAccountVi
 
                 Cursor.Current = Cursors.WaitCursor;
 
-                _list = _presenter.GetExchangeService.GetAutopay(fileName);               
+                _autopays = _presenter.GetExchangeService.GetAutopay(fileName);               
                 tbImportFile.Text = fileName;
                 // Reopening from the database passes the list size as the row count, so the first
                 // two numbers in the status line are equal here.
-                FillAutopay(_list.Count);
+                FillAutopay(_autopays.Count);
                 MessageBoxConstant.ExportFromDataBaseComplete();
                 tcSubsidyCharge.SelectTab(0);
                 Cursor.Current = Cursors.Default;
