@@ -107,11 +107,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Constants
         /// <summary>
         /// Подтверждение сохранения выбранного объекта с предварительным удалением исходного объекта
         /// </summary>
-        public static bool SaveConfirm(string obj, string warning)
+        public static bool SaveConfirm(string objectName, string warning)
         {
-            // Trim runs before the null check, so a null obj throws; this asks to confirm deleting
+            // Trim runs before the null check, so a null objectName throws; this asks to confirm deleting
             // the original before saving, and a Yes answer is the only way to get true.
-            return Informant.ShowQuestion("Выполнить?", warning + " Вы уверены, что хотите сначала удалить " + obj.Trim() + (string.IsNullOrEmpty(obj) ? "" : " ") + "?")
+            return Informant.ShowQuestion("Выполнить?", warning + " Вы уверены, что хотите сначала удалить " + objectName.Trim() + (string.IsNullOrEmpty(objectName) ? "" : " ") + "?")
                 == System.Windows.Forms.DialogResult.Yes;
         }
 
