@@ -295,8 +295,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                     NpgsqlDbType = NpgsqlDbType.Bigint,
                     Value = transactionGroupId
                 });
-                ReadOnlyCollection<Payment> payments = GetObjectsFromDataReader(command, Payment.GetObjFromDataReader, true);
-                return payments;
+                return GetObjectsFromDataReader(command, Payment.GetObjFromDataReader, true);
             }
             catch (NpgsqlException ex)
             {
@@ -746,14 +745,14 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             // The register service returns the new register id as text. Any text that does not
             // parse as a number is its error message.
             var resultString = registerService.AddPaymentRegister(reg);
-            long tmp;
-            if (!long.TryParse(resultString, out tmp))
+            long registerId;
+            if (!long.TryParse(resultString, out registerId))
             {
                 MessageBoxConstant.AddAbort("реестра оплат", resultString);
-                tmp = -1;
+                registerId = -1;
                 return resultString;
             }
-            addPayments(paymentList, registerDate, tmp);
+            addPayments(paymentList, registerDate, registerId);
             return string.Empty;
         }
 
@@ -1046,13 +1045,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                         // Services that received nothing get no transaction.
                         if (paymentDistribution.Payments[service] != 0)
                         {
-                            var xxt = addTransaction(3, paymentDistribution.AccountId, service.Id, paymentDistribution.ServiceGroupId, 
+                            var transactionId = addTransaction(3, paymentDistribution.AccountId, service.Id, paymentDistribution.ServiceGroupId, 
                                 paymentRegisterId, transactionGroupId, paymentDistribution.Scope.Id, paymentDate,
                                 paymentDistribution.Payments[service]);
                             // When a dictionary is passed in, it collects each new transaction id
                             // with its amount for the caller.
                             if (Transactions != null)                            
-                                Transactions.Add(xxt, paymentDistribution.Payments[service]);                        
+                                Transactions.Add(transactionId, paymentDistribution.Payments[service]);                        
                         }
                     }
                 }
@@ -1060,10 +1059,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
                 {
                     // Penalty (scope 2) and duty (scope 4) are booked as one transaction for the
                     // whole amount. The service id is -1 for penalty and 14 for duty.
-                    long xxt = addTransaction(3, paymentDistribution.AccountId, paymentDistribution.Scope.Id == 2 ? -1 : 14, paymentDistribution.ServiceGroupId,
+                    long transactionId = addTransaction(3, paymentDistribution.AccountId, paymentDistribution.Scope.Id == 2 ? -1 : 14, paymentDistribution.ServiceGroupId,
                         paymentRegisterId, transactionGroupId, paymentDistribution.Scope.Id, paymentDate, amountToSave);
                     if (Transactions != null)
-                        Transactions.Add(xxt, amountToSave);
+                        Transactions.Add(transactionId, amountToSave);
                 }
                 // The debt structure is rebuilt inside the same database transaction, so a
                 // rollback also discards the rebuild.
@@ -2495,8 +2494,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddNote(noteTransfer));
             try
             {
-                var result = (string) ExecuteScalar(command);
-                return result;
+                return (string) ExecuteScalar(command);
             }
             catch (Exception ex)
             {

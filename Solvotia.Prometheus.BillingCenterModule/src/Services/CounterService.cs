@@ -602,8 +602,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
 				// A result with no rows returns HouseCounter(-1), but an exception returns the
 				// parameterless HouseCounter. Callers can use this to tell "not found" from a
 				// failure.
-				var result = list.Count > 0 ? list[0] : new HouseCounter(-1);
-				return result;
+				return list.Count > 0 ? list[0] : new HouseCounter(-1);
 			}
 			catch (Exception ex)
 			{
@@ -899,8 +898,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Services
             command.Parameters.Add(SqlParameters.AddCounterId(houseCounter.Id));
             try
             {
-                var temp = GetObjectsFromDataReaderL(command, CounterInstallation.GetObjFromDataReader);
-                var counterInstallationDetail = temp.Count > 0 ? temp[0] : new CounterInstallation();
+                var installations = GetObjectsFromDataReaderL(command, CounterInstallation.GetObjFromDataReader);
+                var counterInstallationDetail = installations.Count > 0 ? installations[0] : new CounterInstallation();
                 // The supplied house counter is attached even to the empty CounterInstallation
                 // made when no row was found, so SaveCounterInstallation can still read
                 // HouseCounter.Id from it.

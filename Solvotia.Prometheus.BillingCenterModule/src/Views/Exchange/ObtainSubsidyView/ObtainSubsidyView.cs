@@ -681,7 +681,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
                 // Each service group in the file takes 23 columns after 19 leading columns. With
                 // 65 file columns, i=1 needs 42 and i=2 needs 65, so two groups are scanned. The
                 // loop also stops as soon as a 12-character account number is found.
-                for (int i = 1; _dt.Columns.Count - _spareColumnCount >= 19 + 23 * i && rowLchet.Length < 12; i++)
+                for (int i = 1; _dt.Columns.Count - _spareColumnCount >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i && rowLchet.Length < 12; i++)
                 {
                     rowLchet = SubsidyUtility.GetStringValue(row, string.Format("LCHET_{0}", i));
                     // Numbers of 5 to 11 characters are left-padded with zeros to 12, so "12345"
@@ -1371,9 +1371,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
 
             // At most 7 service groups are read. Here the column count includes the four spare
             // columns already added.
-            for (int i = 1; i <= 7; ++i)
+            for (int i = 1; i <= SubsidyUtility.ServiceCountMax; ++i)
             {
-                if (_dt.Columns.Count >= 19 + 23 * i)
+                if (_dt.Columns.Count >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i)
                 {
                     string obtainName = SubsidyUtility.GetStringValue(_row, string.Format("GKYSL_{0}", i));
                     cbObtainService.Items.Add(obtainName);
@@ -1424,20 +1424,20 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
         {
             //Каждый файл содержит услуги ЖКХ которые он может выставить = определенной организации.
             //Эта строка содержит названия данных услуг. Если в конкретном файле есть разница то дальше работать не можем - возвращаем файл.
-            string rowName = "";
+            string firstRowServiceNames = "";
             // Лицевые строк, в которых набор услуг отличается от первой строки
-            List<string> rowName2 = new List<string>();
-            string errorString2 = "";
+            List<string> differingAccounts = new List<string>();
+            string differingAccountsText = "";
             DateTime? dateIntenvalDate = null;
             foreach (DataRow row in _dt.Rows)
             {
-                string rowName3 = "";
+                string rowServiceNames = "";
                 //Собираем названия услуг из файла (максимально возможное количество услуг в одном счете).
-                for (int i = 1; _dt.Columns.Count - _spareColumnCount >= 19 + 23 * i; i++)
+                for (int i = 1; _dt.Columns.Count - _spareColumnCount >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i; i++)
                 {
                     // The service names of each row are concatenated into one string. Rows are
                     // compared by that string.
-                    rowName3 = rowName3 + SubsidyUtility.GetStringValue(row, string.Format("GKYSL_{0}", i));
+                    rowServiceNames = rowServiceNames + SubsidyUtility.GetStringValue(row, string.Format("GKYSL_{0}", i));
 
                     // Если лицевой не указан - файл дальше не обрабатываем
                     if (string.IsNullOrEmpty(SubsidyUtility.GetStringValue(row, string.Format("LCHET_{0}", i))))
@@ -1470,29 +1470,29 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
 
 
                 //Запоминаем набор услуг первой строки, остальные сравниваем с ним
-                if (string.IsNullOrEmpty(rowName) && !string.IsNullOrEmpty(rowName3))
+                if (string.IsNullOrEmpty(firstRowServiceNames) && !string.IsNullOrEmpty(rowServiceNames))
                 {
-                    rowName = rowName3;
+                    firstRowServiceNames = rowServiceNames;
                 }
-                else if (rowName3 != rowName) //При отличии набора услуг запоминаем лицевой строки
+                else if (rowServiceNames != firstRowServiceNames) //При отличии набора услуг запоминаем лицевой строки
                 {
-                    rowName2.Add(SubsidyUtility.GetStringValue(row, "LCHET_1"));
+                    differingAccounts.Add(SubsidyUtility.GetStringValue(row, "LCHET_1"));
                     // Collection stops after 7 differing rows to keep the message short.
-                    if (rowName2.Count >= 7)
+                    if (differingAccounts.Count >= 7)
                     {
                         break;
                     }
                 }
             }
-            foreach (string item in rowName2)
+            foreach (string item in differingAccounts)
             {
-                errorString2 = errorString2 + string.Format(" LCHET_1: {1}{0}", "\r\n", item);
+                differingAccountsText = differingAccountsText + string.Format(" LCHET_1: {1}{0}", "\r\n", item);
             }
         
             // Any difference blocks loading. The service links are then not loaded.
-            if (!string.IsNullOrEmpty(errorString2))
+            if (!string.IsNullOrEmpty(differingAccountsText))
             {
-                Informant.ShowCancel("Ошибка в файле", string.Format("В файле есть отличие в названии услуг. название услуги в колонке должно совпадать для всех строк. {0}{1}", "\r\n", errorString2));
+                Informant.ShowCancel("Ошибка в файле", string.Format("В файле есть отличие в названии услуг. название услуги в колонке должно совпадать для всех строк. {0}{1}", "\r\n", differingAccountsText));
                 _isAllServiceValid = false;
                 return;
             }
@@ -1561,7 +1561,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
             // "0" stays as the record id if no service group produced a lookup result.
             string obtainsubsidyid = "0";
             bool isChecked = true;
-            for (int i = 1; _dt.Columns.Count - _spareColumnCount >= 19 + 23 * i; i++)
+            for (int i = 1; _dt.Columns.Count - _spareColumnCount >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i; i++)
             {
                 string rowLchetNew = SubsidyUtility.GetStringValue(row, string.Format("LCHET_{0}", i));
                 // If no account number is known yet, the number from the first non-empty LCHET_i
@@ -1645,7 +1645,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.ObtainSubsidyVi
 
             // The per-service result fields are reset for every group present. PRIZN and SUMLGT go
             // to 0, and the rest to DBNull.
-            for (int i = 1; _dt.Columns.Count - _spareColumnCount >= 19 + 23 * i; i++)
+            for (int i = 1; _dt.Columns.Count - _spareColumnCount >= SubsidyUtility.BaseFieldCount + SubsidyUtility.ServiceFieldCount * i; i++)
             {
                 _dt.Rows[rowTableIndex][string.Format("FAKT_{0}", i)] = DBNull.Value;
                 _dt.Rows[rowTableIndex][string.Format("SUMTAR_{0}", i)] = DBNull.Value;
