@@ -475,35 +475,35 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                         c.AspectGetter = delegate(object x) { return ((GrantRelation)x).grant_select; };
                         // Image getters are cached in fields on first use. Every grid passed here
                         // then shares the same delegate for a privilege column.
-                        c.ImageGetter = sr ?? (sr = delegate(object x) { return ((GrantRelation)x).grant_select; });
+                        c.ImageGetter = _selectImageGetter ?? (_selectImageGetter = delegate(object x) { return ((GrantRelation)x).grant_select; });
                         break;
                     case "grant_update":
                         c.AspectGetter = delegate(object x) { return ((GrantRelation)x).grant_update; };
-                        c.ImageGetter = st ?? (st = delegate(object x) { return ((GrantRelation)x).grant_update; });
+                        c.ImageGetter = _updateImageGetter ?? (_updateImageGetter = delegate(object x) { return ((GrantRelation)x).grant_update; });
                         break;
                     case "grant_insert":
                         c.AspectGetter = delegate(object x) { return ((GrantRelation)x).grant_insert; };
-                        c.ImageGetter = sv ?? (sv = delegate(object x) { return ((GrantRelation)x).grant_insert; });
+                        c.ImageGetter = _insertImageGetter ?? (_insertImageGetter = delegate(object x) { return ((GrantRelation)x).grant_insert; });
                         break;
                     case "grant_delete":
                         c.AspectGetter = delegate(object x) { return ((GrantRelation)x).grant_delete; };
-                        c.ImageGetter = sx ?? (sx = delegate(object x) { return ((GrantRelation)x).grant_delete; });
+                        c.ImageGetter = _deleteImageGetter ?? (_deleteImageGetter = delegate(object x) { return ((GrantRelation)x).grant_delete; });
                         break;
                     case "grant_execute":
                         c.AspectGetter = delegate(object x) { return ((GrantRelation)x).grant_execute; };
-                        c.ImageGetter = sz ?? (sz = delegate(object x) { return ((GrantRelation)x).grant_execute; });
+                        c.ImageGetter = _executeImageGetter ?? (_executeImageGetter = delegate(object x) { return ((GrantRelation)x).grant_execute; });
                         break;
                     case "grant_references":
                         c.AspectGetter = delegate(object x) { return ((GrantRelation)x).grant_references; };
-                        c.ImageGetter = tb ?? (tb = delegate(object x) { return ((GrantRelation)x).grant_references; });
+                        c.ImageGetter = _referencesImageGetter ?? (_referencesImageGetter = delegate(object x) { return ((GrantRelation)x).grant_references; });
                         break;
                     case "grant_trigger":
                         c.AspectGetter = delegate(object x) { return ((GrantRelation)x).grant_trigger; };
-                        c.ImageGetter = td ?? (td = delegate(object x) { return ((GrantRelation)x).grant_trigger; });
+                        c.ImageGetter = _triggerImageGetter ?? (_triggerImageGetter = delegate(object x) { return ((GrantRelation)x).grant_trigger; });
                         break;
                     case "grant_truncate":
                         c.AspectGetter = delegate(object x) { return ((GrantRelation)x).grant_truncate; };
-                        c.ImageGetter = tf ?? (tf = delegate(object x) { return ((GrantRelation)x).grant_truncate; });
+                        c.ImageGetter = _truncateImageGetter ?? (_truncateImageGetter = delegate(object x) { return ((GrantRelation)x).grant_truncate; });
                         break;
                 }
             }

@@ -52,7 +52,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
         private bool _IsFormActivate;                                                               // Признак активации формы: пока установлен, права не загружаются
 
         // Получатели картинок колонок прав, общие для всех списков прав
-        private static ImageGetterDelegate sr, st, sv, sx, sz, tb, td, tf;
+        private static ImageGetterDelegate _selectImageGetter, _updateImageGetter, _insertImageGetter, _deleteImageGetter, _executeImageGetter, _referencesImageGetter, _triggerImageGetter, _truncateImageGetter;
 
         #endregion
 
