@@ -457,12 +457,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                 {
                     c.AspectToStringConverter = delegate(object x)
                     {
-                        string obj = x.ToString();
-                        if (string.IsNullOrEmpty(obj)) return string.Empty;
+                        string arguments = x.ToString();
+                        if (string.IsNullOrEmpty(arguments)) return string.Empty;
                         // Arguments are prefixed with their count, which is the number of commas
                         // plus one. For example, "int, text" is shown as "(2) int, text".
-                        return string.Format(@"({1}) {0}", obj,
-                            new System.Text.RegularExpressions.Regex(",").Matches(obj).Count + 1);
+                        return string.Format(@"({1}) {0}", arguments,
+                            new System.Text.RegularExpressions.Regex(",").Matches(arguments).Count + 1);
                     };
                 }
                 // Скрыть описания таблиц
