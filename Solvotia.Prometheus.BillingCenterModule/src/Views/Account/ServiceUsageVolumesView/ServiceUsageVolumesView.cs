@@ -486,26 +486,26 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServiceUsageVolu
             {
                 _subreportData.Columns.Add(_billData.Columns[j].ColumnName, _billData.Columns[j].DataType);
             }
-            // flag holds the last matched bill_accountId. Once a match has been seen, the first
+            // matchedAccountId holds the last matched bill_accountId. Once a match has been seen, the first
             // non-matching row ends the scan, which assumes rows for one account are contiguous in
             // _billData. If they are not, later rows for that account are never copied.
-            long flag = 0;
+            long matchedAccountId = 0;
             foreach (DataRow datarow in _billData.Rows)
             {
                 // Casting the cell straight to long requires the column to hold Int64 values. Any
                 // other stored type throws InvalidCastException during report rendering.
                 if ((long)datarow["bill_accountId"] == Convert.ToInt64(e.Parameters["bill_accountId"].Values[0]))
                 {
-                    DataRow datarow2 = _subreportData.NewRow();
+                    DataRow subreportRow = _subreportData.NewRow();
                     for (int j = 0; j < _billData.Columns.Count; j++)
                     {
-                        datarow2[_billData.Columns[j].ColumnName] = datarow[_billData.Columns[j].ColumnName];
+                        subreportRow[_billData.Columns[j].ColumnName] = datarow[_billData.Columns[j].ColumnName];
                     }
-                    _subreportData.Rows.Add(datarow2);
-                    flag = (long)datarow["bill_accountId"];
+                    _subreportData.Rows.Add(subreportRow);
+                    matchedAccountId = (long)datarow["bill_accountId"];
                     
                 }
-                else if (flag > 0)
+                else if (matchedAccountId > 0)
                 {
                     break;
                 }
