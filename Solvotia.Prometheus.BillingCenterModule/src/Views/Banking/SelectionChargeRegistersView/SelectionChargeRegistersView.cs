@@ -225,9 +225,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.SelectionChargeR
             // when the service reports success through the flag.
             if (_selectedChargeRegister.Id > 0 && MessageBoxConstant.DeleteConfirm("реестр"))
             {
-                bool flag = false;
-                _presenter.GetRegisterService.DeleteChargeRegister(_selectedChargeRegister.Id, out flag);
-                if (flag == true)
+                bool isDeleted = false;
+                _presenter.GetRegisterService.DeleteChargeRegister(_selectedChargeRegister.Id, out isDeleted);
+                if (isDeleted == true)
                 {
                     _selectedChargeRegister = new ChargeRegister();
                     StateRegisterEdit(false);
