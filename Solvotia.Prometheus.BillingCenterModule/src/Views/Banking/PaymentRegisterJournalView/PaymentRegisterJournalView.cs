@@ -268,19 +268,19 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterJ
                 var deleteRejectedNumbers = new int[] { }; 
                 var deleteObjects =
                     lvPaymentRegisters.SelectedItems.Cast<ListViewItem>().Where(item => item.Tag != null).Select(item => (PaymentRegister)item.Tag);
-                foreach (var obj in deleteObjects)
+                foreach (var register in deleteObjects)
                 {
                     // A register is deleted only when its date is strictly after the last charge
                     // date; a register dated on that day is rejected too.
-                    if (obj.Date > lastChargeDate)
-                        _presenter.GetBankService.DeletePaymentRegister(obj);
+                    if (register.Date > lastChargeDate)
+                        _presenter.GetBankService.DeletePaymentRegister(register);
                     else
                         //если дата объекта БО меньше даты последнего начисления, то не удаляем его, а добавляем в массив для дальнейшего сообщения пользователю о неудалившихся объектах БО
                     {
                         // The array grows by one for each rejected register, so the warning can
                         // list every number that was kept.
                         Array.Resize(ref deleteRejectedNumbers, deleteRejectedNumbers.Length + 1);
-                        deleteRejectedNumbers[deleteRejectedNumbers.Length - 1] = obj.Number;  
+                        deleteRejectedNumbers[deleteRejectedNumbers.Length - 1] = register.Number;  
                     }
                         
                 }
