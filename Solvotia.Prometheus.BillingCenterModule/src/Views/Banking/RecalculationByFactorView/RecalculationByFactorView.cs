@@ -191,8 +191,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationByF
                         Service serv = _services.Find(s => s.Id == act.Service.Id);
                         if (serv == null)
                         {
-                            List<Service> list2 = _presenter.GetServiceService.GetServiceses().ToList();
-                            serv = list2.Find(s => s.Id == act.Service.Id);
+                            List<Service> allServices = _presenter.GetServiceService.GetServiceses().ToList();
+                            serv = allServices.Find(s => s.Id == act.Service.Id);
                         }
                         lv.SubItems.Add(serv.Name);
                     }
