@@ -309,15 +309,15 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersV
 				return;
 
 			// ищем окно в "рабочей области"
-			Object obj = base.WorkItem.Items.Get(name);
-			if (obj == null)
+			Object previousView = base.WorkItem.Items.Get(name);
+			if (previousView == null)
 				return;
 
 			// если представление найдено
 			if (name.Equals(ViewNames.ViewId("AccountEditorView|Редактор ЛС")))
 			{
 				// сначала заполняем данными
-				((Account.AccountEditorView.AccountEditorView)obj).ShowAccountEditor(base.View.CurrentAccount);
+				((Account.AccountEditorView.AccountEditorView)previousView).ShowAccountEditor(base.View.CurrentAccount);
 			}
 
 			// очищаем текущее представление
@@ -332,7 +332,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersV
 			}
 
 			// отображаем найденное окно
-			base.WorkItem.Workspaces["ContentWorkspace"].Show(obj);
+			base.WorkItem.Workspaces["ContentWorkspace"].Show(previousView);
 		}
 		#endregion
 
