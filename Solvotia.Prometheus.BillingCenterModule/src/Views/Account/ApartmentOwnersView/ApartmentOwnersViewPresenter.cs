@@ -299,11 +299,11 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersV
 		public void GoToPreviousView()
 		{
 			// если не найден тэг, то возвращаемся
-			if (((PrometheusView)(object)base.View).Tag == null)
+			if (((PrometheusView)base.View).Tag == null)
 				return;
 
 			// проверяем права доступа
-			String name = (String)((PrometheusView)(object)base.View).Tag;
+			String name = (String)((PrometheusView)base.View).Tag;
 			// GetAdminService is used without a null check, so a missing admin service throws.
 			if (!GetAdminService.IsAllowedAccessToView(name))
 				return;
