@@ -589,16 +589,16 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PaymentRegisterV
             this.btSuitPay.Enabled = (tbPaymentSum.Value > 0);
         }
 
-        private void PrintLegendAction(Object obj)
+        private void PrintLegendAction(Object legend)
         {
-            if (obj == null)
+            if (legend == null)
             {
                 label_legendAction.Text = "Ожидается поиск нового решения";
                 return;
             }
-            if (!string.IsNullOrEmpty(obj.ToString()))
+            if (!string.IsNullOrEmpty(legend.ToString()))
             {
-                label_legendAction.Text = obj.ToString();
+                label_legendAction.Text = legend.ToString();
             }
         }
 
