@@ -63,8 +63,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.RegistrationView
         {
             // Publishes globally so the account editor can open even when it lives outside this
             // WorkItem.
-            EventTopic eventTopic1 = base.WorkItem.EventTopics["AccountEditorOpen"];
-            eventTopic1.Fire(this, new Infrastructure.Interface.EventArgs<AccountFullNumber>(account), null, PublicationScope.Global);
+            EventTopic eventTopic = base.WorkItem.EventTopics["AccountEditorOpen"];
+            eventTopic.Fire(this, new Infrastructure.Interface.EventArgs<AccountFullNumber>(account), null, PublicationScope.Global);
         }
 
         public string DefaultAddressCompany
