@@ -34,7 +34,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersV
             set
             {
                 _presenter = value;
-                _presenter.View = (IApartmentOwnersView)this;
+                _presenter.View = this;
             }
         }
 
