@@ -440,7 +440,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.RecalculationVie
             reportViewer.LocalReport.EnableExternalImages = true;
             // The same DataTable instance is bound to all three viewers; changing its rows after
             // this call affects every report at its next render.
-            reportViewer.LocalReport.DataSources.Add(new ReportDataSource(_requestedReportName, (DataTable)table));
+            reportViewer.LocalReport.DataSources.Add(new ReportDataSource(_requestedReportName, table));
             reportViewer.LocalReport.DataSources.Add(
                 new ReportDataSource("tCommon", ReportCommonTable.GetTitle(reportSaveAsName)));
             reportViewer.RefreshReport();

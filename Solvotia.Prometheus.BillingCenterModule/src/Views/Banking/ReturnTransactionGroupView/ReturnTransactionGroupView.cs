@@ -928,7 +928,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                                            {
                                                Bounds = e.CellBounds,
                                                DropDownStyle = ComboBoxStyle.DropDownList,
-                                               Parent = (Control)olvNewGroups
+                                               Parent = olvNewGroups
                                            };
                         cbScope.Items.AddRange(_scopes.ToArray());
                         // The current scope is preselected by matching its display text against
@@ -947,7 +947,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                         NumericEdit neAmount = new NumericEdit
                                                {
                                                    Bounds = e.CellBounds,
-                                                   Parent = (Control)olvNewGroups,
+                                                   Parent = olvNewGroups,
                                                    DecimalPlaces = 2,
                                                    Maximum = 1000000M,
                                                    Minimum = 0,
@@ -973,7 +973,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.ReturnTransactio
                         DateTimePicker dpPayment_month = new DateTimePicker
                                                      {
                                                          Bounds = e.CellBounds,
-                                                         Parent = (Control)olvNewGroups,
+                                                         Parent = olvNewGroups,
                                                          Format = DateTimePickerFormat.Custom,
                                                          CustomFormat = "MMMM yyyy",
                                                          ShowUpDown = true,
