@@ -55,8 +55,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.NewAccountView
             // Services are requested from the day after the last charge date, so only services
             // valid for the period not yet charged are listed; a charge date of the 31st asks from
             // the 1st.
-            var services = GetServiceService.GetServicesBySourceId(heatRegion.Id, GetSettingService.GetLastChargeDate.AddDays(1));
-            return services;
+            return GetServiceService.GetServicesBySourceId(heatRegion.Id, GetSettingService.GetLastChargeDate.AddDays(1));
         }
 
         [Dependency]
