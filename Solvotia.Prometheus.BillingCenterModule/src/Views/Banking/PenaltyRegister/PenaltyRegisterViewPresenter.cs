@@ -87,15 +87,15 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister
                 TotalPenaltyAmount = 0.0M
             };
 
-            var accountIds1 = new List<long>();
-            var accountIds2 = new List<long>();
+            var penaltyAccountIds = new List<long>();
+            var closedAccountIds = new List<long>();
 
             foreach (OverdueDebt overdueDebt in overdueDebtData)
             {
                 // Accounts are counted only if some row has a non-zero penalty, including negative
                 // amounts. Rows with zero penalty do not make an account count.
                 if (overdueDebt.PenaltyAmount != 0.0M)
-                    accountIds1.Add(overdueDebt.AccountFullNumber.AccountId);
+                    penaltyAccountIds.Add(overdueDebt.AccountFullNumber.AccountId);
 
                 // Если периодов просрочки для этого литерного счета больше одного, 
                 // то для него необходимо приплюсовывать только первую просроченную задолженность (чтобы не дублировалась сумма)
@@ -112,7 +112,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister
                 // Every closed row adds its account id, and duplicates are removed at the end by
                 // Distinct.
                 if (overdueDebt.IsClosed)
-                    accountIds2.Add(overdueDebt.AccountFullNumber.AccountId);
+                    closedAccountIds.Add(overdueDebt.AccountFullNumber.AccountId);
 
                 // Paid debt follows the same rule as the start amount: only the first period's
                 // FirstOverdueDebt of a closed row is added, so multi-period accounts are not
@@ -127,8 +127,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Banking.PenaltyRegister
             // Both counts are distinct accounts, so several periods of one account count once. An
             // account with periods 1 and 2 that both carry penalty adds two ids to the list but
             // counts as 1.
-            aggregateInfo.NumberOfAccounts = accountIds1.Distinct().Count();
-            aggregateInfo.NumberOfPaidOverdueDebtAccounts = accountIds2.Distinct().Count();
+            aggregateInfo.NumberOfAccounts = penaltyAccountIds.Distinct().Count();
+            aggregateInfo.NumberOfPaidOverdueDebtAccounts = closedAccountIds.Distinct().Count();
 
             return aggregateInfo;
         }
