@@ -493,12 +493,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                     {
                         if ((!pu.DisplayName.Equals(string.Empty)) && (!pu.role_name.Equals("postgres")))
                         {
-                            string iu1 = string.Empty;
+                            string roleList = string.Empty;
                             foreach (string s in pu.participation)
                             {
                                 // "public" is written as an empty entry, but the ", " separator is
                                 // still added, so the sets public and billing give ", billing".
-                                iu1 = iu1 + (iu1.Length == 0 ? "" : ", ") + (s.Equals("public") ? "" : s);
+                                roleList = roleList + (roleList.Length == 0 ? "" : ", ") + (s.Equals("public") ? "" : s);
                             }
 
                             DataRow drow1 = dt1.NewRow();
@@ -506,7 +506,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                             drow1[1] = pu.DisplayName;
                             drow1[2] = pu.Title;
                             drow1[3] = pu.UserGroupsToString();
-                            drow1[4] = iu1;
+                            drow1[4] = roleList;
                             drow1[5] = ExcelRowStyle.ersDefault;
                             dt1.Rows.Add(drow1);
                         }
@@ -518,10 +518,10 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                     {
                         if ((pu.DisplayName.Equals(string.Empty)) && (!pu.role_name.Equals("postgres")))
                         {
-                            string iu1 = string.Empty;
+                            string roleList = string.Empty;
                             foreach (string s in pu.participation)
                             {
-                                iu1 = iu1 + (iu1.Length == 0 ? "" : ", ") + (s.Equals("public") ? "" : s);
+                                roleList = roleList + (roleList.Length == 0 ? "" : ", ") + (s.Equals("public") ? "" : s);
                             }
 
                             DataRow drow1 = dt1.NewRow();
@@ -529,7 +529,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Administration.UsersView
                             drow1[1] = pu.DisplayName;
                             drow1[2] = pu.Title;
                             drow1[3] = pu.UserGroupsToString();
-                            drow1[4] = iu1;
+                            drow1[4] = roleList;
                             drow1[5] = ExcelRowStyle.ersBad;
                             dt1.Rows.Add(drow1);
                         }
