@@ -299,25 +299,25 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersV
 		public void GoToPreviousView()
 		{
 			// если не найден тэг, то возвращаемся
-			if (((PrometheusView)(object)base.View).Tag == null)
+			if (((PrometheusView)base.View).Tag == null)
 				return;
 
 			// проверяем права доступа
-			String name = (String)((PrometheusView)(object)base.View).Tag;
+			String name = (String)((PrometheusView)base.View).Tag;
 			// GetAdminService is used without a null check, so a missing admin service throws.
 			if (!GetAdminService.IsAllowedAccessToView(name))
 				return;
 
 			// ищем окно в "рабочей области"
-			Object obj = base.WorkItem.Items.Get(name);
-			if (obj == null)
+			Object previousView = base.WorkItem.Items.Get(name);
+			if (previousView == null)
 				return;
 
 			// если представление найдено
 			if (name.Equals(ViewNames.ViewId("AccountEditorView|Редактор ЛС")))
 			{
 				// сначала заполняем данными
-				((Account.AccountEditorView.AccountEditorView)obj).ShowAccountEditor(base.View.CurrentAccount);
+				((Account.AccountEditorView.AccountEditorView)previousView).ShowAccountEditor(base.View.CurrentAccount);
 			}
 
 			// очищаем текущее представление
@@ -332,7 +332,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersV
 			}
 
 			// отображаем найденное окно
-			base.WorkItem.Workspaces["ContentWorkspace"].Show(obj);
+			base.WorkItem.Workspaces["ContentWorkspace"].Show(previousView);
 		}
 		#endregion
 
