@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
+using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.JuristModule.Views.DebitStructAnalyzeView;
 using Solvotia.Prometheus.JuristModule.Views.DebtByLawsuitInfoView;
 using Solvotia.Prometheus.JuristModule.Views.DebtWorkReportView;
@@ -83,6 +84,15 @@ namespace Solvotia.Prometheus.Tests.JuristCourtDocuments
                 DataTable acts = returns.GenerateReport("Компания-пример,Приморский край,г. Энск,ул. Мира", true, true, DateTime.Today, DateTime.Today).Tables[0];
                 Assert.Equal(new object[] { "2-3303/2024", "28555/24/25001-ИП", 10315.46m }, new[] { acts.Rows[0]["suit_number"], acts.Rows[0]["proceeding_number"], acts.Rows[0]["total"] });
                 Assert.Empty(returns.GenerateReport("Компания-пример,Приморский край,г. Энск", false, false, new DateTime(2024, 6, 1), new DateTime(2024, 6, 1)).Tables[0].Rows);
+
+                // Форма 4 для субсидий (rbComplicated): the returns of May 2024 in its own template.
+                var form4 = JuristScreens.Open<ReturnWithoutPerformingReportView>(world);
+                ScreenWorld.Find<AddressPanel>(form4, "addressPanel").SelectedText = "Компания-пример,Приморский край,г. Энск,ул. Мира";
+                JuristScreens.Field<ComboBox>(form4, "cbUseCurrBalance").SelectedIndex = 1;
+                JuristScreens.Field<DateTimePicker>(form4, "dtPeriodBeg").Value = JuristScreens.Field<DateTimePicker>(form4, "dtPeriodEnd").Value = new DateTime(2024, 5, 1);
+                JuristScreens.Field<RadioButton>(form4, "rbComplicated").Checked = true;
+                JuristScreens.Handle(form4, "btGenerateReport_Click");
+                Assert.Equal("Форма_4(для субсидий)", (string)JuristScreens.Field<dynamic>(form4, "frReturnWithoutPerformingReport").FileName);
             });
         }
 
