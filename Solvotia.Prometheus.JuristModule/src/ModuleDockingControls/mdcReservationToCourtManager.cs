@@ -15,7 +15,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
     {
         #region private fields
         /// <summary>
-        /// Карантин для редактирования.
+        /// Карантин для редактирования. Task #7068
         /// </summary>
         private ReservationToCourt _curRes;
 
@@ -163,7 +163,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
         }
 
         /// <summary>
-        /// Редактируемый карантин.
+        /// Редактируемый карантин. Task #7068.
         /// </summary>
         public ReservationToCourt CurrentReservation
         {
