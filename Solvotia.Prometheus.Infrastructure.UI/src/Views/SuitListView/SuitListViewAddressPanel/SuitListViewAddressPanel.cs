@@ -323,9 +323,9 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewA
             //Строка поиска пустая 
             if (string.IsNullOrEmpty(_filterStr.Trim()))
             {
-                foreach (ToolStripMenuItem enumerable in _filteringButton.Items)
+                foreach (ToolStripMenuItem menuItem in _filteringButton.Items)
                 {
-                    enumerable.Visible = true;
+                    menuItem.Visible = true;
                 }
             }
             else //Что-то уже ввели - необходимо фильтровать
@@ -334,9 +334,9 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewA
                 // contains the filter, visibility is not touched, so a mistyped key never hides
                 // the whole list. The typed character still stays in the filter.
                 bool visibility = false;
-                foreach (ToolStripMenuItem enumerable in _filteringButton.Items)
+                foreach (ToolStripMenuItem menuItem in _filteringButton.Items)
                 {
-                    AddressObject _item = (AddressObject)enumerable.Tag;
+                    AddressObject _item = (AddressObject)menuItem.Tag;
                     visibility = _item.Description.IndexOf(_filterStr, 0, StringComparison.InvariantCultureIgnoreCase) >= 0;
                     if (visibility)
                         break;
@@ -344,13 +344,13 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewA
 
                 if (visibility)
                 {
-                    foreach (ToolStripMenuItem enumerable in _filteringButton.Items)
+                    foreach (ToolStripMenuItem menuItem in _filteringButton.Items)
                     {
-                        AddressObject _item = (AddressObject)enumerable.Tag;
+                        AddressObject _item = (AddressObject)menuItem.Tag;
                         // The match is a case-insensitive substring search on Description, not the
                         // FullDescription shown. For example, the filter "ле" keeps "Ленина" and
                         // "Полевая" visible.
-                        enumerable.Visible = _item.Description.IndexOf(_filterStr, 0, StringComparison.InvariantCultureIgnoreCase) >= 0;
+                        menuItem.Visible = _item.Description.IndexOf(_filterStr, 0, StringComparison.InvariantCultureIgnoreCase) >= 0;
                     }
                 }
             }
