@@ -398,7 +398,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView {
             Suit suit = _suitService.GetSuit(_suitsIdArray[0]);
             if (suit == null) { return false; }
             HeatRegion hr = _settingService.GetHeatRegion(new ServiceGroup(suit.ServiceGroupId));
-            if (hr == (BusinessObject)null) { return false; }
+            if (hr == null) { return false; }
 
             List<EnforcementProceedingsRegisterStatus> epsList = _suitService.GetEnforcementProceedingsRegisterStatuses(-1, -1, true);
             if (epsList == null) { return false; }
