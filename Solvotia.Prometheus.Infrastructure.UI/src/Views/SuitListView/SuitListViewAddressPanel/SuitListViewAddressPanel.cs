@@ -436,8 +436,6 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewA
             // Pasting the id already shown does nothing and makes no service call.
             if (s == _addressObjectId) return;
 
-            string _s = s;
-
             //Получение иерархического списка AddressObject из буфера обмена
             Cursor.Current = Cursors.WaitCursor;
             string addressStr;
@@ -447,7 +445,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView.SuitListViewA
             string[] sityObject, streetObject, houseObject, flatObject;
             // Each returned part is either null or an array holding id, description and short name
             // at indexes 0, 1 and 2.
-            var result = SuitService.ReadAddressString(_s, out addressStr, out level, out heatRegionId, out heatRegionName, out sityObject, out streetObject, out houseObject, out flatObject);
+            var result = SuitService.ReadAddressString(s, out addressStr, out level, out heatRegionId, out heatRegionName, out sityObject, out streetObject, out houseObject, out flatObject);
             Cursor.Current = Cursors.Default;
 
             //при чтении буфера данные были успешно считаны 
