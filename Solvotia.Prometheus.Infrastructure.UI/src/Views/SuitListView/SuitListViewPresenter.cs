@@ -449,26 +449,26 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView {
                     return retVal;
             }
 
-            List<SuitDefendantToSelect> suitDefendantList1 = new List<SuitDefendantToSelect>();
-            List<SuitDefendantToSelect> suitDefendantList2 = new List<SuitDefendantToSelect>();
+            List<SuitDefendantToSelect> suitDefendantsToLink = new List<SuitDefendantToSelect>();
+            List<SuitDefendantToSelect> suitDefendantsToChoose = new List<SuitDefendantToSelect>();
             foreach (SuitDefendantToSelect sd in suitDefendantList) {
                 // Suits with exactly one defendant are linked as they are. Any other count,
                 // including zero, is sent to the user to choose.
                 switch (sd.count) {
                     case 1:
-                        suitDefendantList1.Add(sd);
+                        suitDefendantsToLink.Add(sd);
                         break;
                     default:
-                        suitDefendantList2.Add(sd);
+                        suitDefendantsToChoose.Add(sd);
                         break;
                 }
             }
 
             // Only ambiguous suits open the defendant dialog, so when each suit has one defendant
             // no window appears.
-            if (suitDefendantList2.Count != 0) {
+            if (suitDefendantsToChoose.Count != 0) {
                 var fmChooseRegister = new fmChooseDefendant();
-                fmChooseRegister.SuitDefendantList = suitDefendantList2;
+                fmChooseRegister.SuitDefendantList = suitDefendantsToChoose;
                 fmChooseRegister.ShowDialog(Application.OpenForms[0]);
                 if (fmChooseRegister.SuitDefendantList == null) {
                     // Handing the dialog's list back into SuitDefendantList and reading null here
@@ -478,12 +478,12 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView {
                     Informant.ShowWarning(String.Format("{0}{1}{2}", "Выбор не выполнен!", Environment.NewLine, "Добавление отменено..."));
                     return retVal;
                 }
-                suitDefendantList1.AddRange(fmChooseRegister.SuitDefendantList.ToArray());
+                suitDefendantsToLink.AddRange(fmChooseRegister.SuitDefendantList.ToArray());
             }
 
             // Every resolved defendant is linked to the register chosen earlier, which must be set
             // before this call.
-            retVal = _suitService.LinkDefendantsCollectionToEnforcementRegistry(_register.epr_id, suitDefendantList1);
+            retVal = _suitService.LinkDefendantsCollectionToEnforcementRegistry(_register.epr_id, suitDefendantsToLink);
 
             return retVal;
         }
