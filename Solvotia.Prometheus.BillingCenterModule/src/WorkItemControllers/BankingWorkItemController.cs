@@ -147,7 +147,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.WorkItemControllers
 
             // Opening goes through the action catalog. The shown code never builds the editor
             // here, so the action name must match a registered "ShowPaymentRegisterEditor" action.
-            IActionCatalogService ACS = (IActionCatalogService)WorkItem.Services.Get<IActionCatalogService>();
+            IActionCatalogService ACS = WorkItem.Services.Get<IActionCatalogService>();
             // args.Data, the PaymentRegister from the event, is passed on unchanged to the action.
             ACS.Execute("ShowPaymentRegisterEditor", WorkItem, this, args.Data);
         }

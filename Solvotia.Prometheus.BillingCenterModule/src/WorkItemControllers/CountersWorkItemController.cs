@@ -119,7 +119,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.WorkItemControllers
 
             // The screen is opened through the action catalog by name, so
             // "ShowPublicHouseCounterView" must be a registered action.
-            IActionCatalogService ACS = (IActionCatalogService)WorkItem.Services.Get<IActionCatalogService>();
+            IActionCatalogService ACS = WorkItem.Services.Get<IActionCatalogService>();
             ACS.Execute("ShowPublicHouseCounterView", WorkItem, this, args.Data);
         }
 
@@ -134,7 +134,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.WorkItemControllers
             // ОДПУ view permission.
             if (!IsAllowedAccessToView(ViewNames.ViewId("PublicHouseCounterView|ОДПУ"))) return;
 
-            IActionCatalogService ACS = (IActionCatalogService)WorkItem.Services.Get<IActionCatalogService>();
+            IActionCatalogService ACS = WorkItem.Services.Get<IActionCatalogService>();
             // The HouseCounter from the event goes to the action as its data.
             ACS.Execute("ShowPublicHouseCounterDetailsView", WorkItem, this, args.Data);
         }
@@ -149,7 +149,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.WorkItemControllers
             // will not match.
             if (!IsAllowedAccessToView(ViewNames.ViewId("CounterInstallationView|Редактор услуги «Установка ОДПУ»"))) return;
 
-            IActionCatalogService ACS = (IActionCatalogService)WorkItem.Services.Get<IActionCatalogService>();
+            IActionCatalogService ACS = WorkItem.Services.Get<IActionCatalogService>();
             // Action name and event data work as in the other handlers. The action must exist in
             // the catalog.
             ACS.Execute("ShowCounterInstallationView", WorkItem, this, args.Data);
