@@ -115,9 +115,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ChangeAccountPer
 			// without data opens nothing.
 			if (args.Data != null)
 			{
-				AccountFullNumber account = (AccountFullNumber)args.Data;
+				AccountFullNumber account = args.Data;
 				
-				// The cast of a non-null value never yields null, so this second check only guards
+				// Data was checked for null above, so this second check only guards
 				// against a changed event argument type.
 				if(account != null){
 					View.ShowChangeAccountPersonSameAccount(account);

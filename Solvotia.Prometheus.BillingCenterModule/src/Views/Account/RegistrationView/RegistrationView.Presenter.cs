@@ -41,13 +41,13 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.RegistrationView
         }
 
         /// <summary>
-        /// Runs on the UI thread because it touches the view. A payload that is not an
-        /// AccountFullNumber is ignored.
+        /// Runs on the UI thread because it touches the view. A null payload is
+        /// ignored.
         /// </summary>
         [EventSubscription("AccountRegistrationOpen", ThreadOption = ThreadOption.UserInterface)]
         public void OpenAccountSquareForm(object sender, EventArgs<AccountFullNumber> args)
         {
-            AccountFullNumber account = args.Data as AccountFullNumber;
+            AccountFullNumber account = args.Data;
             if (account != null)
             {
                 View.ShowAccountRegistration(account);
