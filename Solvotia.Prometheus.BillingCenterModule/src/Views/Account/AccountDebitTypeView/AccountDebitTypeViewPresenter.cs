@@ -18,7 +18,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.AccountDebitType
         /// from another thread.
         /// </summary>
         [EventSubscription("DebitTypeViewOpen", ThreadOption.UserInterface)]
-        public void OpenDebitContractOpenForm(object sender, EventArgs<Infrastructure.Interface.BusinessEntities.Common.AccountFullNumber> args)
+        public void OpenAccountDebitTypeForm(object sender, EventArgs<Infrastructure.Interface.BusinessEntities.Common.AccountFullNumber> args)
         {
             var account = args.Data;
 

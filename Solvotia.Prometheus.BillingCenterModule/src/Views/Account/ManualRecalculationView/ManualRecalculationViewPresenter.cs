@@ -32,7 +32,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ManualRecalculat
 
 		//---------------------------------------------------------------------
 		[EventSubscription("ManualRecalculationOpen", ThreadOption.UserInterface)]
-        public void OpenAccountEditorForm(object sender, EventArgs<RecalculationRegisterDetails> args)
+        public void OpenManualRecalculationForm(object sender, EventArgs<RecalculationRegisterDetails> args)
 		{
             // Subscribed on the UI thread, so the view can be touched directly.
             var registerDetails = args.Data;

@@ -21,7 +21,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.OwnershipformVie
         /// topic.
         /// </summary>
         [EventSubscription("OwnershipformViewOpen", ThreadOption = ThreadOption.UserInterface)]
-        public void OpenDebitContractOpenForm(Object sender, EventArgs<AccountFullNumber> args)
+        public void OpenOwnershipformForm(Object sender, EventArgs<AccountFullNumber> args)
         {
             AccountFullNumber account = args.Data;
 

@@ -45,7 +45,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.RegistrationView
         /// ignored.
         /// </summary>
         [EventSubscription("AccountRegistrationOpen", ThreadOption = ThreadOption.UserInterface)]
-        public void OpenAccountSquareForm(object sender, EventArgs<AccountFullNumber> args)
+        public void OpenAccountRegistrationForm(object sender, EventArgs<AccountFullNumber> args)
         {
             AccountFullNumber account = args.Data;
             if (account != null)
