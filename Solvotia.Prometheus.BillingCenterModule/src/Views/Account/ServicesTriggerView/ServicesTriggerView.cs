@@ -43,12 +43,12 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesTriggerV
         /// and validation messages look names up here by id, so each id below must be present in
         /// this list, or the lookup yields null and reading Name throws.
         /// </summary>
-        private List<DocumentType> _сhangeServiceDocumentTypes = new List<DocumentType>();
+        private List<DocumentType> _changeServiceDocumentTypes = new List<DocumentType>();
         private List<QuotaType> _quotaTypes;
 
         /// <summary>
         /// Only the ids of these instances are used. Display names always come from
-        /// _сhangeServiceDocumentTypes.
+        /// _changeServiceDocumentTypes.
         /// </summary>
         private readonly DocumentType
             _servicesOnOffActsDocType = new DocumentType(DocumentType.ServicesOnOffActsDocTypeId),
@@ -158,7 +158,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesTriggerV
 
             foreach (DataRow docType in _presenter.GetDocumentService.GetDocumentType2Event(new DocumentEvent(DocumentPeriod.DocumentEventTypeChangeService), new DocumentType()).Rows)
             {
-                _сhangeServiceDocumentTypes.Add(new DocumentType()
+                _changeServiceDocumentTypes.Add(new DocumentType()
                              {
                                  Id = (long)docType["Document_Type_Id"],
                                  Name = (string)docType["Document_Type_Name"]
@@ -281,7 +281,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesTriggerV
                     string caption = string.Empty;
                     List<string> reasons = new List<string>();
                     reasons.Add("Для данной операции должен быть выбран только один из документов типа " +
-                                "\"" + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + "\"");
+                                "\"" + _changeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + "\"");
                     MessageBoxConstant.ValidationAbort(caption, reasons);
                     return false;
                 }
@@ -295,7 +295,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesTriggerV
                         string caption = string.Empty;
                         List<string> reasons = new List<string>();
                         reasons.Add("Для данной операции привязка документа типа " +
-                                    "\"" + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + "\"" + " недопустима");
+                                    "\"" + _changeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + "\"" + " недопустима");
                         MessageBoxConstant.ValidationAbort(caption, reasons);
                         return false;
                     }
@@ -668,9 +668,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesTriggerV
                                      "В соответствии с распоряжением РКЦ к добавлению услуг" +
                                      "\r\nмогут быть привязаны документы только следующих типов:" +
                                      "\r\n" +
-                                     "\r\n1. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _housingFundAndHoaTransitionDocType.Id).Name +
-                                     "\r\n2. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _housingFundOperationsDocType.Id).Name +
-                                     "\r\n3. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + " (кроме услуги \"Отопление\")");
+                                     "\r\n1. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _housingFundAndHoaTransitionDocType.Id).Name +
+                                     "\r\n2. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _housingFundOperationsDocType.Id).Name +
+                                     "\r\n3. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + " (кроме услуги \"Отопление\")");
         }
 
         private void btnServicesTriggerDocumentHelp_Click(object sender, EventArgs e)
@@ -680,18 +680,18 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Account.ServicesTriggerV
                           "\r\n" +
                           "\r\nК включению услуг могут быть привязаны документы" +
                           "\r\nтолько следующих типов:" +
-                          "\r\n1. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _housingFundAndHoaTransitionDocType.Id).Name +
-                          "\r\n2. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _housingFundOperationsDocType.Id).Name +
-                          "\r\n3. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + " (кроме услуги \"Отопление\")" + 
+                          "\r\n1. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _housingFundAndHoaTransitionDocType.Id).Name +
+                          "\r\n2. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _housingFundOperationsDocType.Id).Name +
+                          "\r\n3. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + " (кроме услуги \"Отопление\")" + 
                           "\r\n" +
                           "\r\nК отключению (НЕ СЕЗОННОМУ) услуг могут быть привязаны документы только следующих типов:" +
-                          "\r\n1. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _housingFundAndHoaTransitionDocType.Id).Name +
-                          "\r\n2. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _alternativeHeatingWaysDocType.Id).Name + " (только для услуги \"Отопление\")" +
-                          "\r\n3. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _housingFundOperationsDocType.Id).Name +
-                          "\r\n4. " + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + " (кроме услуги \"Отопление\")" + 
+                          "\r\n1. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _housingFundAndHoaTransitionDocType.Id).Name +
+                          "\r\n2. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _alternativeHeatingWaysDocType.Id).Name + " (только для услуги \"Отопление\")" +
+                          "\r\n3. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _housingFundOperationsDocType.Id).Name +
+                          "\r\n4. " + _changeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name + " (кроме услуги \"Отопление\")" + 
                           "\r\n"+
                           "\r\nК СЕЗОНОМУ отключению услуг могут быть привязаны документы только следующего типа:" +
-                          "\r\n" + _сhangeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name);
+                          "\r\n" + _changeServiceDocumentTypes.Find(docType => docType.Id == _servicesOnOffActsDocType.Id).Name);
         }
 
         private void btnDocumentUpdate_Click(object sender, EventArgs e)
