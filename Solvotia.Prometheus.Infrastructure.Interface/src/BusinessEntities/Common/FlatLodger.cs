@@ -7,7 +7,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
 	[Serializable]
 	public class FlatLodger
 	{
-		public static string BusinessEntitуLabel = "Ответственный квартиросъемщик";
+		public static string BusinessEntityLabel = "Ответственный квартиросъемщик";
 
 		#region Private fields
 

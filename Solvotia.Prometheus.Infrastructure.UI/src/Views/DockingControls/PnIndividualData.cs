@@ -740,7 +740,7 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.DockingControls
                     Tag = l
                 });
                 lvi.SubItems.Add(new ListViewItem.ListViewSubItem() { Text = l.AddressObject, Tag = l });
-                lvi.SubItems.Add(new ListViewItem.ListViewSubItem() { Text = FlatLodger.BusinessEntitуLabel, Tag = l });
+                lvi.SubItems.Add(new ListViewItem.ListViewSubItem() { Text = FlatLodger.BusinessEntityLabel, Tag = l });
                 lvi.SubItems.Add(new ListViewItem.ListViewSubItem() { Tag = l, Text = l.Opened.ToString("d") });
                 // A close date later than now means the account is still open. It shows as
                 // "Действующая" instead of a date.

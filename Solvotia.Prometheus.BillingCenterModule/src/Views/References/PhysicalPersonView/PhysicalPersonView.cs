@@ -264,7 +264,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
                     // object goes into every tag so the draw handler can colour by it.
                     var acountLodgers = lvRegistrations.Items.Add(new ListViewItem { Text = accountTemp.ListAccountFullNumber[0].FullNumber, Tag = accountTemp });
                     acountLodgers.SubItems.Add(new ListViewItem.ListViewSubItem { Text = accountTemp.AddressObject, Tag = accountTemp });
-                    acountLodgers.SubItems.Add(new ListViewItem.ListViewSubItem { Text = FlatLodger.BusinessEntitуLabel, Tag = accountTemp });
+                    acountLodgers.SubItems.Add(new ListViewItem.ListViewSubItem { Text = FlatLodger.BusinessEntityLabel, Tag = accountTemp });
                     acountLodgers.SubItems.Add(new ListViewItem.ListViewSubItem { Tag = accountTemp, Text = accountTemp.Opened.ToString("d") });
                     // A close date later than now means the account is still open and shows
                     // "Действующая" instead of a date.
