@@ -932,7 +932,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtorsView
 
         private void dlvNoWastedPeriods_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            OLVListItem li = (OLVListItem)(dlvNoWastedPeriods.FocusedItem as OLVListItem);
+            OLVListItem li = dlvNoWastedPeriods.FocusedItem as OLVListItem;
             NoWastedDebtPeriod np = (NoWastedDebtPeriod)li.RowObject;
             if (np == null)
                 return;
