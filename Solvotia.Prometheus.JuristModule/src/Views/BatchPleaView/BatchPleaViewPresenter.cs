@@ -242,7 +242,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.BatchPleaView
             }
             WorkItem.Workspaces["ContentWorkspace"].Show(view);
             (view as Solvotia.Prometheus.JuristModule.Views.JuristEditorSettingsView.JuristEditorSettingsView).ShowPanel("AllStatementGeneration");
-            (view as Solvotia.Prometheus.Infrastructure.Interface.PrometheusView).Tag = "BatchPleaView|Массовая печать исковых пакетов";
+            view.Tag = "BatchPleaView|Массовая печать исковых пакетов";
         }
         /// <summary>
         /// deletes suit by suitId
