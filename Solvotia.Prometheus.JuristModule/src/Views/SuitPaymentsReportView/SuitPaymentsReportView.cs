@@ -83,7 +83,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitPaymentsReportView
     {
       // The data source name must match the dataset name in the embedded report template. Table 0
       // holds the rows.
-      var dataSourceSuitPayments = new Microsoft.Reporting.WinForms.ReportDataSource("SuitPaymentsReport", (System.Data.DataTable)reportData.Tables[0]);
+      var dataSourceSuitPayments = new Microsoft.Reporting.WinForms.ReportDataSource("SuitPaymentsReport", reportData.Tables[0]);
       // Clearing first keeps repeated generations from stacking data sources.
       suitPaymentsReportViewer.LocalReport.DataSources.Clear();    
       suitPaymentsReportViewer.LocalReport.DataSources.Add(dataSourceSuitPayments);

@@ -118,8 +118,8 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.SocialRecipient
                 reportViewer.LocalReport.ReportEmbeddedResource = ReportConstants.GetReportLocation(_requestedReportName);
                 reportViewer.LocalReport.EnableExternalImages = true;
 
-                ((System.Collections.ObjectModel.Collection<ReportDataSource>)(reportViewer.LocalReport.DataSources)).Add(new ReportDataSource(_requestedReportName, (System.Data.DataTable)(dataSet.Tables[0])));
-                ((System.Collections.ObjectModel.Collection<ReportDataSource>)(reportViewer.LocalReport.DataSources)).Add(new ReportDataSource("tCommon", (System.Data.DataTable)(dataSet.Tables[1])));
+                ((System.Collections.ObjectModel.Collection<ReportDataSource>)(reportViewer.LocalReport.DataSources)).Add(new ReportDataSource(_requestedReportName, dataSet.Tables[0]));
+                ((System.Collections.ObjectModel.Collection<ReportDataSource>)(reportViewer.LocalReport.DataSources)).Add(new ReportDataSource("tCommon", dataSet.Tables[1]));
                 reportViewer.RefreshReport();
                 // The display name is set after RefreshReport; it becomes the default file name
                 // when the report is exported from the viewer.
