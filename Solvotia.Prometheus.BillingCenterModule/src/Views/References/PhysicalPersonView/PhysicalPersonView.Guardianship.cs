@@ -475,9 +475,9 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.References.PhysicalPerso
             {
                 if (btbChoosePhysicalperson.Items != null)
                 {
-                    if (((List<object>)btbChoosePhysicalperson.Items).Count > 0)
+                    if (btbChoosePhysicalperson.Items.Count > 0)
                     {
-                        btbChoosePhysicalperson.ShowItemsToChoose((List<object>)btbChoosePhysicalperson.Items);
+                        btbChoosePhysicalperson.ShowItemsToChoose(btbChoosePhysicalperson.Items);
                     }
                     else
                     {
