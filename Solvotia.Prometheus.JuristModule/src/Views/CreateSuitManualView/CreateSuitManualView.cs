@@ -1040,7 +1040,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
                     if (writMaxSetting != null)
                     {
                         writMaxSetting.Parce();
-                        var writMaxValue = (decimal)((Dictionary<string, object>)writMaxSetting.left_value)["value"];
+                        var writMaxValue = (decimal)writMaxSetting.left_value["value"];
                         // A writ application is refused when debt plus penalty reaches the
                         // region's writ_max setting. The comparison is <=, so an amount exactly at
                         // the limit fails. A limit of 0 or less disables the check.
