@@ -504,7 +504,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.TransactionRegist
                         accountPicker1.AccountFullNumber.ServiceGroupId,
                         chbTrTypesAll.Checked ? GetCheckedItems(_cbTypes) : null,
                         _chbScope != null && _chbScope.Checked ? GetCheckedItems(_cbScopes) : null,
-                        (long)(cbServiceFilter.SelectedItem as Service).Id,
+                        (cbServiceFilter.SelectedItem as Service).Id,
                         dtpMonth.Value, cbGroupType.Text);
                 }
                 else
@@ -514,7 +514,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Report.TransactionRegist
                         accountPicker1.AccountFullNumber.ServiceGroupId,
                         chbTrTypesAll.Checked ? GetCheckedItems(_cbTypes) : null,
                         _chbScope != null && _chbScope.Checked ? GetCheckedItems(_cbScopes) : null,
-                        (long)(cbServiceFilter.SelectedItem as Service).Id,
+                        (cbServiceFilter.SelectedItem as Service).Id,
                         null, cbGroupType.Text);
                 }
             }
