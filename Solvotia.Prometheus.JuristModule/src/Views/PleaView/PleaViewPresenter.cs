@@ -133,9 +133,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.PleaView
 
         public JudicialSector GetCurrentJudicialSector(long suitId, long sectorTypeId = -1)
         {
-            JudicialSector judicialSector = _suitService.GetOneJudicialSectorBySuitId(suitId, sectorTypeId);
-
-            return judicialSector;
+            return _suitService.GetOneJudicialSectorBySuitId(suitId, sectorTypeId);
         }
 
         public Suit UpdateSuitAttributeValue(long suitId, string attribute, string attrValue)
