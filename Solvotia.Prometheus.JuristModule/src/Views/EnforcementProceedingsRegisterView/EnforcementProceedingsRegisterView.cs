@@ -80,13 +80,13 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
             // The font is reset to the control's size on every draw, then shrunk one point at a
             // time until the text fits the tab width minus 1. For example, a 9-point font whose
             // text measures too wide in 8 points is drawn at 7.
-            tab.TabPages[e.Index].Font = new Font(tab.Font.FontFamily, (float)tab.Font.Size, FontStyle.Regular);
+            tab.TabPages[e.Index].Font = new Font(tab.Font.FontFamily, tab.Font.Size, FontStyle.Regular);
             var g = tab.CreateGraphics();
             var measWidth = Convert.ToInt32(g.MeasureString(tab.TabPages[e.Index].Text, tab.TabPages[e.Index].Font).Width);
             var i = 1;
             while (measWidth > e.Bounds.Width - 1)
             {
-                tab.TabPages[e.Index].Font = new Font(tab.Font.FontFamily, (float)tab.Font.Size - i, FontStyle.Regular);
+                tab.TabPages[e.Index].Font = new Font(tab.Font.FontFamily, tab.Font.Size - i, FontStyle.Regular);
                 measWidth = Convert.ToInt32(g.MeasureString(tab.TabPages[e.Index].Text, tab.TabPages[e.Index].Font).Width);
                 i++;
             }
