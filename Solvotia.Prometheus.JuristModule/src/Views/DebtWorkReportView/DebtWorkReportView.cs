@@ -419,7 +419,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.DebtWorkReportView
             set
             {
                 _presenter = value;
-                _presenter.View = (IDebtWorkReportView)this;
+                _presenter.View = this;
             }
         }
 

@@ -53,7 +53,7 @@ namespace Solvotia.Prometheus.BillingCenterModule.Views.Exchange.Exchange1CView
                 _presenter = value;
                 // The presenter is injected by the container ([CreateNew]) and gets this view as
                 // its view.
-                _presenter.View = (IExchange1CView)this;
+                _presenter.View = this;
             }
         }
 
