@@ -417,7 +417,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.CombiningIndividualDataView
         {
             if (idOwner.IsModified)
             {
-                if (Informant.ShowQuestion("В Н И М А Н И Е!", string.Format("Запись физлица {0}{1}{0}модифицирована!{0}Отменить введённые Вами изменения?", Environment.NewLine, ((PhysicalPerson)Physicaplerson).GetFIO()), DialogType.YesNoCancel) != DialogResult.Yes)
+                if (Informant.ShowQuestion("В Н И М А Н И Е!", string.Format("Запись физлица {0}{1}{0}модифицирована!{0}Отменить введённые Вами изменения?", Environment.NewLine, Physicaplerson.GetFIO()), DialogType.YesNoCancel) != DialogResult.Yes)
                 {
                     return;
                 }
