@@ -1,5 +1,5 @@
--- The billing reports of BillingCenterModule's ReportService.cs, ReportService.HousingAndInquiries.cs and
--- ReportService.Debtors.cs: the bills, the trial balance, the inquiries on an account's
+-- The billing reports of BillingCenterModule's ReportService.cs, ReportService.2.cs and
+-- ReportService.3.cs: the bills, the trial balance, the inquiries on an account's
 -- charges and payments, heating, boiler houses, empty flats, sewage, social payments, recalculations, debtors and their
 -- notices, the exports to the social office. Each computes its rows from the charges (400), the payments (500), the
 -- accounts and persons (100, 110), addresses (040, 200), services, rates and quotas (210) and counters (300).

@@ -1,4 +1,4 @@
--- The billing reports of BillingCenterModule's ReportService.NoticesAndPayments.cs and ReportService.CountersAndQuotas.cs:
+-- The billing reports of BillingCenterModule's ReportService.4.cs and ReportService.5.cs:
 -- the payments (by register, way, account, service, suit; their
 -- aggregates and accumulation, the honest payers), the charges by quota and the people they were charged for, the
 -- higher quotas, the charges and payments of a month, the plan of collecting funds, the flat and house counters and

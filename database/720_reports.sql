@@ -1,5 +1,5 @@
--- The billing reports of BillingCenterModule's ReportService.ChargesAndCustomReports.cs, ReportService.DebtorInventories.cs
--- and ReportService.InventoryAndOverheads.cs: the custom reports and the database jobs, the versions of
+-- The billing reports of BillingCenterModule's ReportService.6.cs, ReportService.7.cs
+-- and ReportService.8.cs: the custom reports and the database jobs, the versions of
 -- the database, the certificates of no debt, the warnings before a service is cut off (4 ГВС), the debtor inventories,
 -- the reports on recalculations, penalties, instalment agreements, houses, persons and services. Each computes its
 -- rows from the accounts and persons (100, 110), addresses (040, 200), services, rates and quotas (210), charges (400),

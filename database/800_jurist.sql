@@ -1,6 +1,6 @@
--- The lawyers' debtors and suits (Infrastructure.Library's SuitService.cs, .DebtsAndJudges.cs, .DebtorListAndPersons.cs,
--- .DefendantsAndTypes.cs, .HistoriesAndWrits.cs and .ReservationsAndSectors.cs, with the module's settings of
--- SuitService.Settings.cs/.SettingValuesAndRegisters.cs and the overheads of SuitService.Overheads.cs that the suit
+-- The lawyers' debtors and suits (Infrastructure.Library's SuitService.cs, .2.cs, .3.cs,
+-- .4.cs, .5.cs and .6.cs, with the module's settings of
+-- SuitService.8.cs/.9.cs and the overheads of SuitService.11.cs that the suit
 -- screens read): the suits' states, histories,
 -- defendants, court decisions and writs, the debtors' list, the judicial sectors, the reservations, the joins of
 -- persons, the write-off links. The suits, defendants, enforcement proceedings and suit payments are 070's tables.
@@ -2222,7 +2222,7 @@ END
 $$;
 
 ------------------------------------------------------------------------------------------------------------------------
--- The lawyers' module settings (SuitService.Settings.cs/.SettingValuesAndRegisters.cs: JuristEditorSettingsView,
+-- The lawyers' module settings (SuitService.8.cs/.9.cs: JuristEditorSettingsView,
 -- PleaSettings): categories of values by
 -- heat region, the kinds of values, the sub-categories a value belongs to and the templates a text may use
 
@@ -2421,7 +2421,7 @@ END
 $$;
 
 ------------------------------------------------------------------------------------------------------------------------
--- Overheads (SuitService.Overheads.cs): the kinds (500's jurist.overhead_types; the system one is the state duty) and their
+-- Overheads (SuitService.11.cs): the kinds (500's jurist.overhead_types; the system one is the state duty) and their
 -- costs in force from a date, by heat region (-1 all) and kind of statement ('all' both)
 
 CREATE TABLE jurist.overhead_costs (

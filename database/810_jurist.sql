@@ -1,5 +1,5 @@
--- The lawyers' court documents after the suit (Infrastructure.Library's SuitService.BailiffExchange.cs, .Settings.cs,
--- .SettingValuesAndRegisters.cs, .EnforcementProceedings.cs, .Overheads.cs and .ChecksAndReports.cs, JuristModule's
+-- The lawyers' court documents after the suit (Infrastructure.Library's SuitService.7.cs, .8.cs,
+-- .9.cs, .10.cs, .11.cs and .12.cs, JuristModule's
 -- ReportService): the
 -- enforcement proceedings of court orders and writs, the registers of statements handed to bailiffs, banks and
 -- employers, the bailiffs' exchange files checked against the documents, the write-off documents' details, and the

@@ -8,7 +8,7 @@ using Solvotia.Prometheus.Tests.Addresses;
 namespace Solvotia.Prometheus.Tests.PaymentAndCounterReports
 {
     /// <summary>
-    /// The report screens of ReportService.NoticesAndPayments.cs and ReportService.CountersAndQuotas.cs as the program opens them
+    /// The report screens of ReportService.4.cs and ReportService.5.cs as the program opens them
     /// (Отчеты › Список, or their own menu), on the
     /// database of database/setup.sh with the sample data (last charge date 31.05.2024).
     /// </summary>
