@@ -249,5 +249,24 @@ namespace Solvotia.Prometheus.Tests.Accounts
             }, opened);
             Assert.Empty(dialogs.Texts);
         }
+
+        [Fact]
+        public void ACopiedAccountsPeriodsServicesAndUtilitiesChangeWithoutTheOriginal()
+        {
+            var account = new Account(1);
+            account.AddAccountPeriod(new AccountPeriod { Square = 50m });
+            account.AddAccountService(new AccountServicePeriod());
+            account.AddAccountUtility(new AccountUtility(1));
+
+            var copy = (Account)account.Clone();
+            copy.AddAccountPeriod(new AccountPeriod { Square = 60m });
+            copy.ClearAccountServices();
+            copy.ClearAccountUtility();
+
+            Assert.Single(account.AccountPeriods);
+            Assert.Single(account.AccountService);
+            Assert.Single(account.AccountUtility);
+            Assert.Equal(2, copy.AccountPeriods.Count);
+        }
     }
 }

@@ -46,9 +46,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         /// <param name="obj"> Исходный объект</param>
         public Account(Account obj) : base(obj)
         {
-            // The three private lists are shared, not duplicated, so adding a period or service
-            // through the copy also changes the source. Services and TimeComment are not carried
-            // over.
+            // The three private lists are copied, so adding a period or service through the copy
+            // leaves the source as it was. Services and TimeComment are not carried over.
             AddressObjectId = obj.AddressObjectId;
             PhysicalPersonId = obj.PhysicalPersonId;
             ImportedNumber = obj.ImportedNumber;
@@ -58,9 +57,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
             RegistrationCount = obj.RegistrationCount;
             AccountUtilityId = obj.AccountUtilityId;
             AccountPeriodsId = obj.AccountPeriodsId;
-            accountUtilitis = obj.accountUtilitis;
-            accountPeriods = obj.accountPeriods;
-            accountServices = obj.accountServices;
+            accountUtilitis = new List<AccountUtility>(obj.accountUtilitis);
+            accountPeriods = new List<AccountPeriod>(obj.accountPeriods);
+            accountServices = new List<AccountServicePeriod>(obj.accountServices);
             Opened = obj.Opened;
             Closed = obj.Closed;
             CreateDate = obj.CreateDate;
