@@ -6,6 +6,7 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Solvotia.Prometheus.BillingCenterModule.Views.Account.ApartmentOwnersView;
 using Solvotia.Prometheus.Infrastructure.Interface;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
 using Solvotia.Prometheus.Infrastructure.Interface.Services;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Common;
@@ -123,6 +124,23 @@ namespace Solvotia.Prometheus.Tests.Accounts
                 Assert.Equal(2, presenter.GetApartmentOwners(account).Count);
             });
             Assert.Empty(dialogs.Texts);
+        }
+
+        [Fact]
+        public void AnOwnerIsFoundByTheBeginningOfTheirFullName()
+        {
+            string[] fromStart = null, fromInside = null;
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = world.OpenFrom(AccountEditorTests.OpenFor(world, "AccountEditorOpen", 1), "lblOwners");
+                var presenter = (ApartmentOwnersViewPresenter)typeof(ApartmentOwnersView).GetField("_presenter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                var search = (PhysicalPersonSearchParameter)typeof(ApartmentOwnersView).GetField("_searchParameter", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                fromStart = presenter.SearchPhysicalpersons(search.GetConditionStr("Сидоров Пётр")).Select(person => person.Surname + " " + person.Name).ToArray();
+                fromInside = presenter.SearchPhysicalpersons(search.GetConditionStr("Пётр Иванович")).Select(person => person.Surname + " " + person.Name).ToArray();
+            });
+            Assert.Empty(dialogs.Texts);
+            Assert.Equal(new[] { "Сидоров Пётр" }, fromStart);
+            Assert.Empty(fromInside);
         }
 
         [Fact]

@@ -14,7 +14,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
         Inside = escInside,
         Contain = escInside,
         End = escEnd,
-        // Criteria that only some views offer; GetConditionStr searches them as escInside.
+        // Criteria that only some views offer; GetConditionStr searches scBegin from the start
+        // of the value and MostMatched as escInside.
         scBegin = 3,
         ESearchCriterionBegin = scBegin,
         MostMatched = 4

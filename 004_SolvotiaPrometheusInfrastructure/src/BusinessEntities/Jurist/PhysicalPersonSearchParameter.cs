@@ -35,12 +35,12 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
       switch (SearchBy)
       {
          case ESearchBy.esbSurname:
-            // Equal uses "=" with no wildcards; Begin-style criteria add a leading "%", and a
-            // trailing "%" is added unless the criterion is Equal or End. For example, "Ivan" with
-            // escEnd gives like UPPER('%Ivan').
+            // Equal uses "=" with no wildcards; a leading "%" is added unless the criterion is Equal
+            // or scBegin, and a trailing "%" unless it is Equal or End. For example, "Ivan" with
+            // escEnd gives like UPPER('%Ivan'), and with scBegin like UPPER('Ivan%').
             _sqlStr = string.Format(@"UPPER(surname) {0} UPPER('{1}{2}{3}')", // фамилия
                _searchCriterion == ESearchCriterion.escEqual ? "=" : "like",
-               _searchCriterion == ESearchCriterion.escEqual ? "" : "%",
+               _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.scBegin ? "" : "%",
                EscapeSql(searchStr.Trim()),
                _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.escEnd ? "" : "%");
             break;
@@ -49,35 +49,35 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
             // space between parts to hit Equal.
             _sqlStr = string.Format(@"(UPPER(surname) || ' ' || UPPER(name)) {0} UPPER('{1}{2}{3}')",
                _searchCriterion == ESearchCriterion.escEqual ? "=" : "like",
-               _searchCriterion == ESearchCriterion.escEqual ? "" : "%",
+               _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.scBegin ? "" : "%",
                EscapeSql(searchStr.Trim()),
                _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.escEnd ? "" : "%");
             break;
          case ESearchBy.esbSurnameNameMiddlename:
             _sqlStr = string.Format(@"(UPPER(surname) || ' ' || UPPER(name) || ' ' || UPPER(middlename)) {0} UPPER('{1}{2}{3}')",
                _searchCriterion == ESearchCriterion.escEqual ? "=" : "like",
-               _searchCriterion == ESearchCriterion.escEqual ? "" : "%",
+               _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.scBegin ? "" : "%",
                EscapeSql(searchStr.Trim()),
                _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.escEnd ? "" : "%");
             break;
          case ESearchBy.esbName:
             _sqlStr = string.Format(@"UPPER(name) {0} UPPER('{1}{2}{3}')", // имя
                _searchCriterion == ESearchCriterion.escEqual ? "=" : "like",
-               _searchCriterion == ESearchCriterion.escEqual ? "" : "%",
+               _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.scBegin ? "" : "%",
                EscapeSql(searchStr.Trim()),
                _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.escEnd ? "" : "%");
             break;
          case ESearchBy.esbNameMiddlename:
             _sqlStr = string.Format(@"(UPPER(name) || ' ' || UPPER(middlename)) {0} UPPER('{1}{2}{3}')", 
                _searchCriterion == ESearchCriterion.escEqual ? "=" : "like",
-               _searchCriterion == ESearchCriterion.escEqual ? "" : "%",
+               _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.scBegin ? "" : "%",
                EscapeSql(searchStr.Trim()),
                _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.escEnd ? "" : "%");
             break;
          case ESearchBy.esbMiddlename:
             _sqlStr = string.Format(@"UPPER(middlename) {0} UPPER('{1}{2}{3}')", // отчество 
                _searchCriterion == ESearchCriterion.escEqual ? "=" : "like",
-               _searchCriterion == ESearchCriterion.escEqual ? "" : "%",
+               _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.scBegin ? "" : "%",
                EscapeSql(searchStr.Trim()),
                _searchCriterion == ESearchCriterion.escEqual || _searchCriterion == ESearchCriterion.escEnd ? "" : "%");
             break;
