@@ -65,5 +65,21 @@ namespace Solvotia.Prometheus.Tests.InfrastructureInterface
             Assert.Equal(new DateTime(2024, 1, 1), details.PeriodStartDate);
             Assert.True(details.IsAct);
         }
+
+        [Fact]
+        public void AnAddressObjectTypeFromAJoinedRowReadsEveryColumnWithItsPrefix()
+        {
+            var table = new DataTable();
+            table.Columns.Add("t_addressobjecttypeid", typeof(long));
+            table.Columns.Add("t_addressobjectlevelid", typeof(long));
+            table.Columns.Add("t_name", typeof(string));
+            table.Rows.Add(5L, 3L, "улица");
+
+            var type = new AddressObjectType(table, 0, "t_");
+
+            Assert.Equal(5L, type.AddressObjectTypeid);
+            Assert.Equal(3L, type.AddressObjectLevelId);
+            Assert.Equal("улица", type.Name);
+        }
     }
 }

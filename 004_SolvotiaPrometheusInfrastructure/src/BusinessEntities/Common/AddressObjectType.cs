@@ -102,12 +102,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         }
 
         /// <summary>
-        /// Reads one row. The type id column is looked up with an empty prefix, while the other
-        /// columns use prefixColumnName.
+        /// Reads one row; every column is looked up with prefixColumnName before its name.
         /// </summary>
         public AddressObjectType(DataTable tableReader, int rowIndex, string prefixColumnName)
         {
-            AddressObjectTypeid = ParserObjectFromDataBase.GetValueFromRowInt64("addressobjecttypeid", "", tableReader, rowIndex);
+            AddressObjectTypeid = ParserObjectFromDataBase.GetValueFromRowInt64("addressobjecttypeid", prefixColumnName, tableReader, rowIndex);
             AddressObjectLevelId = ParserObjectFromDataBase.GetValueFromRowInt64("addressobjectlevelid", prefixColumnName, tableReader, rowIndex);
             Name = ParserObjectFromDataBase.GetValueFromRow("name", prefixColumnName, tableReader, rowIndex);
             ShortName = ParserObjectFromDataBase.GetValueFromRow("shortname", prefixColumnName, tableReader, rowIndex);
