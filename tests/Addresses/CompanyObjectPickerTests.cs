@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Xunit;
 
@@ -33,6 +34,15 @@ namespace Solvotia.Prometheus.Tests.Addresses
             Assert.Equal(new[] { "Котельная №1" }, boilers);
             Assert.Equal(new[] { "Окраина", "Центр" }, groups);
             Assert.Equal(Boiler + " / Котельные / Котельная №1", found);
+        }
+
+        [Fact]
+        public void TheUnionOfAllObjectsIsMarkedAsTheUnion()
+        {
+            var union = CompanyObject.GetUnionCompanyObject();
+
+            Assert.True(union.IsUnionCompanyObject);
+            Assert.Equal("Все", union.FullName);
         }
     }
 }

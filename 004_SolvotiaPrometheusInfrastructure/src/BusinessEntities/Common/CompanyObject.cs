@@ -126,8 +126,8 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common
         /// <returns></returns>
         static public CompanyObject GetUnionCompanyObject()
         {
-            // Has an empty id and the display name "Все". IsUnionCompanyObject is left false here.
-            return new CompanyObject(string.Empty, "Все");
+            // Has an empty id and the display name "Все", and is marked as the union.
+            return new CompanyObject(string.Empty, "Все") { IsUnionCompanyObject = true };
         }
 
         /// <summary>
