@@ -36,6 +36,9 @@ namespace Solvotia.Prometheus.Tests.JuristCourtDocuments
 
                 world.Dialogs.Answer = DialogResult.Yes;
                 JuristScreens.Handle(screen, "btPrint_Click");
+                // The printed register stays the one the screen holds: its documents are shown again.
+                JuristScreens.Handle(screen, "btShowLinkedItems_Click");
+                Assert.Single(JuristScreens.Field<ObjectListView>(screen, "dlvContent").Objects.Cast<EnforcementProceedingDocument>());
                 Assert.Equal("16007.90 4", world.Scalar("SELECT l.link_debt || ' ' || (SELECT count(*) FROM jurist.enforcement_proceedings_register_print_values v " +
                     "WHERE v.epr_id = 1) FROM jurist.enforcement_proceedings_register_links l WHERE l.link_register_id = 1"));
                 world.Dialogs.Answer = DialogResult.None;

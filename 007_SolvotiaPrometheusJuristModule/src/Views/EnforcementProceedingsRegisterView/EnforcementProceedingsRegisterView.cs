@@ -974,10 +974,10 @@ namespace Solvotia.Prometheus.JuristModule.Views.EnforcementProceedingsRegisterV
                 {
                     // After a recorded print, the register is reloaded because its status may have
                     // changed. Export state is then forced to recompute.
-                    _register = _presenter.SuitService.RefreshEnforcementProceedingsRegister(_register, out res);
-                    if (res && _register != null)
+                    EnforcementProceedingsRegister newRegister = _presenter.SuitService.RefreshEnforcementProceedingsRegister(_register, out res);
+                    if (res && newRegister != null)
                     {
-                        RefreshRegister(_register);
+                        RefreshRegister(newRegister);
                         var sanctionType = _scTypes.FirstOrDefault(item => item.Id.Equals(_register.epr_type_id));
                         OnSanctionTypeChanged(sanctionType, true);
                     }
