@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
+using Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView;
 using Solvotia.Prometheus.JuristModule.Views.SuitRegistryView;
 using Solvotia.Prometheus.Tests.Addresses;
 using Solvotia.Prometheus.Tests.JuristCourtDocuments;
@@ -66,8 +67,20 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
                 world.Scalar("DELETE FROM jurist.suits WHERE suit_id = @p0", deleted);
                 ScreenWorld.Click(suit, "btnRefresh");
                 Assert.Same(registry, ((IWorkspace)world.RootWorkItem.Workspaces["ContentWorkspace"]).ActiveSmartPart);
+
+                // A new registry view takes the work item's list over and the old one is disposed: a double-click on
+                // the suit deleted is answered once, by the new view alone.
+                var content = (IWorkspace)world.RootWorkItem.Workspaces["ContentWorkspace"];
+                var second = JuristScreens.Lawyers(world).Items.AddNew<SuitRegistryView>();
+                content.Show(second);
+                Application.DoEvents();
+                content.Close(registry);
+                registry.Dispose();
+                var listView = JuristScreens.Field<SuitListView>(second, "_suitListView");
+                JuristScreens.Field<SuitListViewPresenter>(listView, "_presenter").DoubleClickEvent(list, new Suit { SuitId = deleted });
+                JuristScreens.Wait();
             });
-            Assert.Equal(new[] { "Запись не найдена" }, dialogs.Closed);
+            Assert.Equal(new[] { "Запись не найдена", "Операция отменена" }, dialogs.Closed);
         }
     }
 }

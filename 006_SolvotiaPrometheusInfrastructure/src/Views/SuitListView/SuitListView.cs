@@ -300,6 +300,11 @@ namespace Solvotia.Prometheus.Infrastructure.UI.Views.SuitListView
             this._presenter.OnDoubleClick += eventHandler;
         }
 
+        public void RemoveHandlerDoubleClick(SuitViewDelegates.SuitListEvent eventHandler)
+        {
+            this._presenter.OnDoubleClick -= eventHandler;
+        }
+
         public void AddHandlerRowSelect(SuitViewDelegates.SuitListEvent eventHandler)
         {
             this._presenter.OnRowSelect += eventHandler;

@@ -151,6 +151,13 @@ namespace Solvotia.Prometheus.JuristModule.Views.SuitRegistryView
         {
             if (disposing)
             {
+                // The list view stays in the work item for the next registry view, so this view's
+                // handlers come off it.
+                if (_suitListView != null)
+                {
+                    _suitListView.RemoveHandlerDoubleClick(_presenter.OnSuitListDoubleClick);
+                    _suitListView.OnAfterHideView -= this._suitListView_OnAfterHideView;
+                }
                 // ReSharper disable once MaximumChainedReferences
                 if (_presenter != null) _presenter.Dispose();
                 if (components != null)
