@@ -245,14 +245,14 @@ CREATE VIEW jurist.enforcement_proceedings_registers_view AS
     r.epr_transfer_date
   FROM jurist.enforcement_proceedings_registers r;
 
--- The registers of a heat region in a status (-1 any) made over the days given, or the one of p_id (while in the status
--- given: a register the screen holds that has moved on is no longer the one it shows).
+-- The registers of a heat region in a status (-1 any) made over the days given, or the one of p_id in whatever status it
+-- is now (the screen follows a register that has moved on to its new status).
 CREATE FUNCTION jurist.enforcement_proceedings_registers_get(p_source_id bigint, p_status_id bigint, p_begin date,
   p_end date, p_id bigint)
 RETURNS SETOF jurist.enforcement_proceedings_registers_view LANGUAGE sql STABLE AS $$
   SELECT * FROM jurist.enforcement_proceedings_registers_view r
-  WHERE ($2 <= 0 OR r.epr_status_id = $2)
-    AND CASE WHEN $5 > 0 THEN r.epr_id = $5 ELSE r.epr_source_id = $1 AND r.epr_date::date BETWEEN $3 AND $4 END
+  WHERE CASE WHEN $5 > 0 THEN r.epr_id = $5
+    ELSE ($2 <= 0 OR r.epr_status_id = $2) AND r.epr_source_id = $1 AND r.epr_date::date BETWEEN $3 AND $4 END
   ORDER BY r.epr_id
 $$;
 

@@ -44,9 +44,8 @@ namespace Solvotia.Prometheus.Tests.JuristCourtDocuments
                 world.Dialogs.Answer = DialogResult.None;
                 Assert.Equal("Передан исполнителю", world.Scalar("SELECT s.status_description FROM jurist.enforcement_proceedings_registers r " +
                     "JOIN jurist.enforcement_proceedings_register_statuses s ON s.status_id = r.epr_status_id WHERE r.epr_id = 1"));
-                var status = JuristScreens.Field<ComboBox>(screen, "cbStatus");
-                status.SelectedIndex = status.FindString("Передан исполнителю");
-                JuristScreens.Wait();
+                // The screen follows the printed register to its new status.
+                Assert.Equal("Передан исполнителю", JuristScreens.Field<ComboBox>(screen, "cbStatus").Text);
                 Assert.Equal(new[] { 1L }, registers.Objects.Cast<EnforcementProceedingsRegister>().Select(item => item.epr_id));
                 Assert.Equal("Передано исполнителю 8 16007.90", world.Scalar("SELECT st.description || ' ' || e.proceeding_performer_id || ' ' || " +
                     "e.proceeding_debt FROM jurist.enforcement_proceedings e JOIN jurist.suit_states st ON st.suit_state_id = e.proceeding_state_id " +

@@ -293,9 +293,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
         {
             ok = false;
             EnforcementProceedingsRegister item = null;
-            // Passing the record's own date as both bounds narrows the search to that date, and
-            // the identifier selects the single row; a record whose status or source changed in
-            // the database since it was loaded will not be found.
+            // The identifier selects the single row, in the status it has now in the database.
             var items = GetEnforcementProceedingsRegisters(regItem.epr_source_id, regItem.epr_status_id,
                 regItem.epr_date, regItem.epr_date, regItem.epr_id);
             if (items != null && items.Count > 0)
