@@ -1,8 +1,10 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
+using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Components;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.UI;
@@ -14,7 +16,8 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
 {
     /// <summary>
     /// Юрист › Формирование исков (ручной режим) on DebtorWorld's account: a court order's statement over its free
-    /// months, its debt, penalty, duty, defendants and court taken from the account; then the same months refused.
+    /// months, its debt, penalty, duty, defendants and court taken from the account; then the same months refused; a
+    /// statement opened from the debtor's details over months chosen there.
     /// </summary>
     public class CreateSuitTests
     {
@@ -59,6 +62,38 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
                 });
                 Assert.Equal(new[] { "Выполнено" }, dialogs.Closed);
                 Assert.StartsWith("Заявление успешно создано (ID = ", dialogs.Texts[0]);
+            }
+        }
+
+        [Fact]
+        public void AStatementOpenedFromADebtorsChosenMonthsClaimsTheDebtAndPenaltyOfThoseMonths()
+        {
+            using (new DebtorWorld())
+            {
+                ScreenWorld.Run(world =>
+                {
+                    var debtors = world.Open("SuitWorkItemController", "DebtorsView");
+                    ScreenWorld.Click(debtors, "btnApplyFilter");
+                    var list = ScreenWorld.Find<DataListView>(debtors, "dlvDebtors");
+                    list.SelectObject(list.Objects.Cast<Debtor>().Single(d => d.AccountId == DebtorWorld.Account));
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new KeyEventArgs(Keys.Enter) });
+                    Application.DoEvents();
+                    var details = (Control)((IWorkspace)world.RootWorkItem.Workspaces["ContentWorkspace"]).ActiveSmartPart;
+                    var owners = ScreenWorld.Find<ObjectListView>(details, "dlvAccountOwners");
+                    owners.CheckObject(owners.Objects.Cast<object>().Single());
+                    var months = ScreenWorld.Find<ListView>(details, "lvDebtPeriods");
+                    months.Items[2].Checked = true;
+                    months.Items[4].Checked = true;
+                    ScreenWorld.Find<Button>(details, "btnCreateSuit").ContextMenuStrip.Items["menuitemCreateWrit"].PerformClick();
+                    Application.DoEvents();
+
+                    var screen = (Control)((IWorkspace)world.RootWorkItem.Workspaces["ContentWorkspace"]).ActiveSmartPart;
+                    object penalty = world.Scalar("SELECT jurist.get_penalty_for_period(3201, 1, '2023-10-01', '2023-12-31', 1, 1, current_date)");
+                    Assert.Equal("2023-10-01 2023-12-01", ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodBeg").Value.ToString("yyyy-MM-dd")
+                        + " " + ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodEnd").Value.ToString("yyyy-MM-dd"));
+                    Assert.Equal(new[] { 4500m, (decimal)penalty }, new[] { "numDebt", "numPenalty" }.Select(name => ScreenWorld.Find<NumericEdit>(screen, name).Value));
+                    Assert.Equal(new[] { 3211L }, ScreenWorld.Find<mdcSuitDefendantesList>(screen, "pnAccountDefendantes").Items.Select(d => d.Id));
+                });
             }
         }
     }

@@ -245,6 +245,12 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
             // is stored only after this point.
             SetCurrentViewMode(CurrentViewMode.ViewMode);
 
+            // Устанавливаем также максимальный период задолженности
+            // The period is set before the debt below is calculated over it: in ViewMode the
+            // date pickers do not recalculate by themselves.
+            dtPeriodBeg.Value = periodData.first_month;
+            dtPeriodEnd.Value = _presenter.BegOfMonth(periodData.last_month);
+
             // Устанавливаем пеню
             numPenalty.Value = PenaltyIsLocked() ? 0 : periodData.penalty;
 
@@ -258,10 +264,6 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
             }
             else
                 numDebt.Value = periodData.debt_sum;
-
-            // Устанавливаем также максимальный период задолженности
-            dtPeriodBeg.Value = periodData.first_month;
-            dtPeriodEnd.Value = _presenter.BegOfMonth(periodData.last_month);
 
             // Устанавливаем вид заявления
             for (int n = 0; n <= cbSuitType.Items.Count - 1; n++)
