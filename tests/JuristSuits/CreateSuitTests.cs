@@ -16,8 +16,8 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
 {
     /// <summary>
     /// Юрист › Формирование исков (ручной режим) on DebtorWorld's account: a court order's statement over its free
-    /// months, its debt, penalty, duty, defendants and court taken from the account; then the same months refused; a
-    /// statement opened from the debtor's details over months chosen there.
+    /// months, its debt, penalty, duty, defendants and court taken from the account, a cost line's paid amount up to its
+    /// cost; then the same months refused; a statement opened from the debtor's details over months chosen there.
     /// </summary>
     public class CreateSuitTests
     {
@@ -44,6 +44,15 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
                     Assert.Equal(new[] { "Госпошлина " + ((decimal)duty).ToString("0.00", Invariant) + " True", "Почтовые расходы 120.00 False", "Выписка из ЕГРН 0.00 False" },
                         ScreenWorld.Find<ObjectListView>(screen, "olvCostValues").Items.Cast<OLVListItem>().Select(item => ((OverheadType)item.RowObject).ovt_name + " "
                             + ((OverheadType)item.RowObject).ovt_cost_value.ToString("0.00", Invariant) + " " + item.Checked));
+                    // The postage's paid amount is raised, and then held at its cost of 120.
+                    var costs = ScreenWorld.Find<ObjectListView>(screen, "olvCostValues");
+                    Assert.Equal(new[] { 50m, 120m }, new[] { 50m, 500m }.Select(paid =>
+                    {
+                        costs.StartCellEdit((OLVListItem)costs.Items[1], 2);
+                        costs.Controls.OfType<NumericEdit>().Single().Value = paid;
+                        costs.FinishCellEdit();
+                        return ((OverheadType)costs.GetModelObject(1)).ovt_cost_paid;
+                    }).ToArray());
                     ScreenWorld.Click(screen, "btCheck");
                     Assert.Equal("writ statement 2023-08-01 2024-04-30 9 13500.00 " + ((decimal)duty).ToString("0.00", Invariant) + " Создан 3211 Судебный участок № 1 Энского судебного района",
                         world.Scalar(@"SELECT concat_ws(' ', s.suit_type, s.period_start, s.period_end, s.debt_month_count, s.suit_debt, s.suit_duty, c.state_description,

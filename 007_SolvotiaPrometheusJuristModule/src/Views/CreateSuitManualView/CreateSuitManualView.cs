@@ -587,12 +587,15 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
                     var rowObject = (OverheadType)e.RowObject;
                 
                     if (e.Column.Equals(col_ovt_cost_paid))
-                        rowObject.ovt_cost_paid = editControl.Value > rowObject.ovt_cost_paid ? rowObject.ovt_cost_paid : editControl.Value;
+                        rowObject.ovt_cost_paid = editControl.Value > rowObject.ovt_cost_value ? rowObject.ovt_cost_value : editControl.Value;
 
                     else if (e.Column.Equals(col_ovt_cost_value))
                         rowObject.ovt_cost_value = editControl.Value <= 0 ? rowObject.ovt_cost_value : editControl.Value;
 
                     olvCostValues.RefreshObject(rowObject);
+                    // The value is written above, so the list must not write the editor's raw
+                    // value back over it.
+                    e.Cancel = true;
                     return;
                 }
             }
