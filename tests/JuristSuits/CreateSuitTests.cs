@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +11,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.JuristModule.ModuleDockingControls;
 using Solvotia.Prometheus.Tests.Addresses;
+using Solvotia.Prometheus.Tests.JuristModuleViews;
 using Xunit;
 
 namespace Solvotia.Prometheus.Tests.JuristSuits
@@ -17,7 +19,8 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
     /// <summary>
     /// Юрист › Формирование исков (ручной режим) on DebtorWorld's account: a court order's statement over its free
     /// months, its debt, penalty, duty, defendants and court taken from the account, a cost line's paid amount up to its
-    /// cost; then the same months refused; a statement opened from the debtor's details over months chosen there.
+    /// cost; then the same months refused, and the defendant's editor opened; a statement opened from the debtor's details
+    /// over months chosen there.
     /// </summary>
     public class CreateSuitTests
     {
@@ -68,6 +71,14 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
                     ScreenWorld.Click(screen, "btCheck");
                     Assert.Contains("имеется пересечение!", ScreenWorld.Find<RichTextBox>(screen, "rboxErrorList").Text);
                     Assert.Equal(1L, world.Scalar("SELECT count(*) FROM jurist.suits WHERE account_id = 3201"));
+
+                    // The account was chosen twice; the defendant's editor opens once for one click.
+                    var heard = new List<string>();
+                    world.RootWorkItem.Items.AddNew<ScreenPresenterTests.PersonListener>().Heard = heard;
+                    var tree = ScreenWorld.Find<TreeView>(screen, "tvSuitDefendantes");
+                    tree.SelectedNode = tree.Nodes[0];
+                    ScreenWorld.Click(screen, "btOpenEditor");
+                    Assert.Equal(new[] { "3211/CreateSuitManualViewOpen" }, heard);
                 });
                 Assert.Equal(new[] { "Выполнено" }, dialogs.Closed);
                 Assert.StartsWith("Заявление успешно создано (ID = ", dialogs.Texts[0]);

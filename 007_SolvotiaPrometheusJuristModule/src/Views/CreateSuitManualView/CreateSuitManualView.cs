@@ -355,7 +355,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
             // Надо заполнить контрол неответственных
             pnAccountDefendantes.EndDate = _presenter.EndOfMonth(dtPeriodEnd.Value);
             pnAccountDefendantes.AccountId = _account.account_id;
-            // Subscribed on every fill, so each account change adds one more handler.
+            // Detached first, so one handler stays however often the account changes.
+            pnAccountDefendantes.OnPhysicalPersonEditorOpenClick -= new EventHandler(pnAccountDefendantes_OnPhysicalPersonEditorOpenClick);
             pnAccountDefendantes.OnPhysicalPersonEditorOpenClick += new EventHandler(pnAccountDefendantes_OnPhysicalPersonEditorOpenClick);
             gbSuit.Enabled = true;
             gbSuitType.Enabled = true;
