@@ -245,6 +245,12 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
             // is stored only after this point.
             SetCurrentViewMode(CurrentViewMode.ViewMode);
 
+            // Устанавливаем также максимальный период задолженности
+            // The period is set before the debt below is calculated over it: in ViewMode the
+            // date pickers do not recalculate by themselves.
+            dtPeriodBeg.Value = periodData.first_month;
+            dtPeriodEnd.Value = _presenter.BegOfMonth(periodData.last_month);
+
             // Устанавливаем пеню
             numPenalty.Value = PenaltyIsLocked() ? 0 : periodData.penalty;
 
@@ -258,10 +264,6 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
             }
             else
                 numDebt.Value = periodData.debt_sum;
-
-            // Устанавливаем также максимальный период задолженности
-            dtPeriodBeg.Value = periodData.first_month;
-            dtPeriodEnd.Value = _presenter.BegOfMonth(periodData.last_month);
 
             // Устанавливаем вид заявления
             for (int n = 0; n <= cbSuitType.Items.Count - 1; n++)
@@ -353,7 +355,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
             // Надо заполнить контрол неответственных
             pnAccountDefendantes.EndDate = _presenter.EndOfMonth(dtPeriodEnd.Value);
             pnAccountDefendantes.AccountId = _account.account_id;
-            // Subscribed on every fill, so each account change adds one more handler.
+            // Detached first, so one handler stays however often the account changes.
+            pnAccountDefendantes.OnPhysicalPersonEditorOpenClick -= new EventHandler(pnAccountDefendantes_OnPhysicalPersonEditorOpenClick);
             pnAccountDefendantes.OnPhysicalPersonEditorOpenClick += new EventHandler(pnAccountDefendantes_OnPhysicalPersonEditorOpenClick);
             gbSuit.Enabled = true;
             gbSuitType.Enabled = true;
@@ -585,12 +588,15 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
                     var rowObject = (OverheadType)e.RowObject;
                 
                     if (e.Column.Equals(col_ovt_cost_paid))
-                        rowObject.ovt_cost_paid = editControl.Value > rowObject.ovt_cost_paid ? rowObject.ovt_cost_paid : editControl.Value;
+                        rowObject.ovt_cost_paid = editControl.Value > rowObject.ovt_cost_value ? rowObject.ovt_cost_value : editControl.Value;
 
                     else if (e.Column.Equals(col_ovt_cost_value))
                         rowObject.ovt_cost_value = editControl.Value <= 0 ? rowObject.ovt_cost_value : editControl.Value;
 
                     olvCostValues.RefreshObject(rowObject);
+                    // The value is written above, so the list must not write the editor's raw
+                    // value back over it.
+                    e.Cancel = true;
                     return;
                 }
             }
