@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
+using Solvotia.Prometheus.JuristModule.ModuleDockingControls;
 using Solvotia.Prometheus.JuristModule.Views.RequestTakingEvidenceView;
 using Solvotia.Prometheus.JuristModule.Views.ReservationToCourtView;
 using Solvotia.Prometheus.Tests.Addresses;
@@ -108,6 +109,43 @@ namespace Solvotia.Prometheus.Tests.JuristCourtDocuments
                 Assert.True(reservations.DeleteReservationToCourt(kept.reservation_id));
                 Assert.DoesNotContain(reservations.GetReservationsAll(string.Empty, false, false, false, false, 1, 2), r => r.reservation_id == kept.reservation_id);
             });
+        }
+
+        [Fact]
+        public void AReservationEditedInItsPanelShowsWhatTheDatabaseKeeps()
+        {
+            var dialogs = ScreenWorld.Run(world =>
+            {
+                var screen = JuristScreens.Open<ReservationToCourtView>(world);
+                var reservations = JuristScreens.Field<ReservationToCourtViewPresenter>(screen, "_presenter");
+                const string stored = "Рассрочка по заявлению собственника от 03.06.2024";
+                ReservationToCourt held = reservations.ApplyReservationToCourt(new ReservationToCourt
+                {
+                    reservation_account_id = 2, reservation_begin = new DateTime(2024, 6, 1), reservation_end = new DateTime(2024, 12, 31),
+                    reservation_reason = stored
+                }, 1);
+                ScreenWorld.Find<RadioButton>(screen, "rbAllMethods").Checked = true;
+                ScreenWorld.Click(screen, "btnReloadReservation");
+                var manager = JuristScreens.Field<mdcReservationToCourtManager>(screen, "mdcRCManager");
+                var rows = JuristScreens.Field<_panelReservationList>(manager, "pnReservationList");
+                var list = ScreenWorld.Find<DataListView>(screen, "dlvReservations");
+                var editor = JuristScreens.Field<_panelReservationEditor>(manager, "panelReservationEditor");
+                var reason = ScreenWorld.Find<TextBox>(editor, "tbReason");
+                Func<ReservationToCourt> row = () => list.Objects.Cast<ReservationToCourt>().Single(r => r.reservation_id == held.reservation_id);
+
+                // The hold opened and its reason changed while another user deletes it: the save is refused, and the
+                // panel and the list show what was stored, not the edit.
+                list.SelectObject(row());
+                JuristScreens.Handle(rows, "dlvReservations_DoubleClick");
+                ScreenWorld.Click(editor, "btEdit");
+                reason.Text = "Рассрочка по заявлению собственника от 10.06.2024";
+                world.Scalar("DELETE FROM jurist.reservations_to_court WHERE reservation_id = @p0", held.reservation_id);
+                ScreenWorld.Click(editor, "btSave");
+                Assert.Equal(stored, reason.Text);
+                Assert.Equal(stored, row().reservation_reason);
+            });
+            Assert.Equal(new[] { "ВНИМАНИЕ!" }, dialogs.Closed);
+            Assert.Contains("Карантин", dialogs.Texts.Single());
         }
     }
 }

@@ -164,9 +164,9 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
         /// <returns></returns>
         private ReservationToCourt GetReservationItem()
         {
-            // An existing hold is reused, not copied, so reading the panel changes _Item in place;
-            // a new instance is made only when the panel is empty.
-            ReservationToCourt result = _Item == null ? new ReservationToCourt() : _Item;
+            // An existing hold is copied, so reading the panel leaves _Item as it was until the
+            // database has stored the change; a new instance is made when the panel is empty.
+            ReservationToCourt result = _Item == null ? new ReservationToCourt() : _Item.Clone();
             result.reservation_account_id = apPnAddress.AccountFullNumber.AccountId;
             result.reservation_address = apPnAddress.SelectedAddress.ToString();
             result.reservation_begin = dtpFromDate.Value;
@@ -295,8 +295,7 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
         private void btSave_Click(object sender, EventArgs e)
         {
             if (!Valid()) return;
-            // GetReservationItem writes into _Item itself when one exists, so the snapshot must be
-            // taken before that call or old and new would be the same object.
+            // The hold as shown before the edit, to compare with what the panel reads now.
             ReservationToCourt oldItem = _Item.Clone();
             ReservationToCourt newItem = GetReservationItem();
             // The postgres rule is checked again on save, because Save can be pressed while an

@@ -174,8 +174,8 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             set
             {
                 _curRes = value;
-                // The editor receives the same reference, so edits there change the object
-                // returned by CurrentReservation.
+                // The editor receives the same reference; it saves its edits from a copy, so the
+                // object returned by CurrentReservation keeps the values it was read with.
                 panelReservationEditor.ReservationItem = _curRes;
                 if (bottomPanel != null)
                 {
