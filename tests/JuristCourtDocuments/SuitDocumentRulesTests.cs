@@ -143,6 +143,23 @@ namespace Solvotia.Prometheus.Tests.JuristCourtDocuments
                 ScreenWorld.Click(editor, "btSave");
                 Assert.Equal(stored, reason.Text);
                 Assert.Equal(stored, row().reservation_reason);
+
+                // Another hold changed and saved: its row keeps the saved reason when the list is sorted by a column.
+                held = reservations.ApplyReservationToCourt(new ReservationToCourt
+                {
+                    reservation_account_id = 2, reservation_begin = new DateTime(2025, 1, 1), reservation_end = new DateTime(2025, 6, 30),
+                    reservation_reason = stored
+                }, 1);
+                ScreenWorld.Click(screen, "btnReloadReservation");
+                list.SelectObject(row());
+                JuristScreens.Handle(rows, "dlvReservations_DoubleClick");
+                ScreenWorld.Click(editor, "btEdit");
+                reason.Text = "Рассрочка по заявлению собственника от 10.01.2025";
+                ScreenWorld.Click(editor, "btSave");
+                JuristScreens.Handle(list, "OnColumnClick", new ColumnClickEventArgs(0));
+                Assert.Equal(reason.Text, world.Scalar("SELECT reservation_reason FROM jurist.reservations_to_court WHERE reservation_id = @p0", held.reservation_id));
+                Assert.Contains(reason.Text, list.Items.Cast<OLVListItem>().Single(item => item.RowObject == row()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
+                world.Scalar("DELETE FROM jurist.reservations_to_court WHERE reservation_id = @p0", held.reservation_id);
             });
             Assert.Equal(new[] { "ВНИМАНИЕ!" }, dialogs.Closed);
             Assert.Contains("Карантин", dialogs.Texts.Single());

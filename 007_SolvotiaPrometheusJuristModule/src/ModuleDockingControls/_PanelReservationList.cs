@@ -64,6 +64,10 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
             // that row. It must run first.
             if (FindReservation(rcToRefresh.reservation_id))
             {
+                // The list's collection takes the new object too, so rows rebuilt later (a sort,
+                // AddLine) show it.
+                List<ReservationToCourt> list = (List<ReservationToCourt>) OldSearchResult;
+                list[list.FindIndex(rc => rc.reservation_id == rcToRefresh.reservation_id)] = newRc;
                 dlvReservations.SelectedItem.RowObject = newRc;
                 dlvReservations.RefreshObject(newRc);
             }
