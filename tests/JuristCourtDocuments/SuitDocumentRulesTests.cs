@@ -124,11 +124,14 @@ namespace Solvotia.Prometheus.Tests.JuristCourtDocuments
                     reservation_account_id = 2, reservation_begin = new DateTime(2024, 6, 1), reservation_end = new DateTime(2024, 12, 31),
                     reservation_reason = stored
                 }, 1);
-                ScreenWorld.Find<RadioButton>(screen, "rbAllMethods").Checked = true;
-                ScreenWorld.Click(screen, "btnReloadReservation");
                 var manager = JuristScreens.Field<mdcReservationToCourtManager>(screen, "mdcRCManager");
                 var rows = JuristScreens.Field<_panelReservationList>(manager, "pnReservationList");
                 var list = ScreenWorld.Find<DataListView>(screen, "dlvReservations");
+                // A hold saved before the list was ever loaded becomes its first row.
+                manager.AddLine(held);
+                Assert.Same(held, list.Objects.Cast<ReservationToCourt>().Single());
+                ScreenWorld.Find<RadioButton>(screen, "rbAllMethods").Checked = true;
+                ScreenWorld.Click(screen, "btnReloadReservation");
                 var editor = JuristScreens.Field<_panelReservationEditor>(manager, "panelReservationEditor");
                 var reason = ScreenWorld.Find<TextBox>(editor, "tbReason");
                 Func<ReservationToCourt> row = () => list.Objects.Cast<ReservationToCourt>().Single(r => r.reservation_id == held.reservation_id);
