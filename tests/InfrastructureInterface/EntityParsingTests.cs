@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Reflection;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
@@ -64,6 +66,18 @@ namespace Solvotia.Prometheus.Tests.InfrastructureInterface
             Assert.Equal(RecalculationReason.ReasonByOldYears, details.RecalculationReason.Id);
             Assert.Equal(new DateTime(2024, 1, 1), details.PeriodStartDate);
             Assert.True(details.IsAct);
+        }
+
+        [Fact]
+        public void EntitiesHoldingTheSameValuesAreEqualAndHashAlike()
+        {
+            // A copy of a group of filters holds the same values, so it is equal until one of them changes.
+            var group = new FiltersGroup { ReportTitleName = "Должники", DebtMin = 5000 };
+            var copy = (FiltersGroup)typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(group, null);
+            Assert.True(group.Equals(copy));
+            Assert.Equal(group.GetHashCode(), copy.GetHashCode());
+            copy.DebtMin = 6000;
+            Assert.False(group.Equals(copy));
         }
     }
 }

@@ -463,12 +463,12 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities
         public OwnershipForm OwnershipForm { get; set; }
 
         /// <summary>
-        /// Equals decides equality through the == operator on the cast object. Keep GetHashCode
+        /// Equals decides equality through the member-wise comparison below. Keep GetHashCode
         /// consistent with whatever that comparison uses.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return obj is FiltersGroup && this == (FiltersGroup)obj;
+            return obj is FiltersGroup && Equals((FiltersGroup)obj);
         }
 
         /// <summary>
