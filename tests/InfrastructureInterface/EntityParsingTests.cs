@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Xunit;
@@ -78,6 +80,10 @@ namespace Solvotia.Prometheus.Tests.InfrastructureInterface
             Assert.Equal(group.GetHashCode(), copy.GetHashCode());
             copy.DebtMin = 6000;
             Assert.False(group.Equals(copy));
+
+            // A subcategory without a second description is found in a set that holds an equal one.
+            var subCategories = new HashSet<JuristSettingValueSubCategory> { new JuristSettingValueSubCategory { mssc_id = "writ_max", mssc_description = "Наибольшая цена" } };
+            Assert.Contains(new JuristSettingValueSubCategory { mssc_id = "writ_max", mssc_description = "Наибольшая цена" }, subCategories);
         }
     }
 }

@@ -63,11 +63,11 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // A null string field throws.
+            // A null string field adds 0, as Equals takes nulls too.
             var result = 0;
-            result = (result * 397) ^ mssc_id.GetHashCode();
-            result = (result * 397) ^ mssc_description.GetHashCode();
-            result = (result * 397) ^ mssc_slave_description.GetHashCode();
+            result = (result * 397) ^ (mssc_id != null ? mssc_id.GetHashCode() : 0);
+            result = (result * 397) ^ (mssc_description != null ? mssc_description.GetHashCode() : 0);
+            result = (result * 397) ^ (mssc_slave_description != null ? mssc_slave_description.GetHashCode() : 0);
             return result;
         }
         #endregion
