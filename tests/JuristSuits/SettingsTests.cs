@@ -80,6 +80,19 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
             });
             Assert.Empty(dialogs.Closed);
         }
+
+        [Fact]
+        public void AValuesChangesAreTakenBackOneByOne()
+        {
+            var text = new JuristSettingValueType { msvt_type = "string", msvt_type_caption = "Строка" };
+            var company = new JuristSettingValueSubCategory { mssc_id = "company", mssc_description = "Взыскатель" };
+            var value = new JuristSettingValue { ValueType = text, SubCategory = company };
+            value.HistoryClear();
+
+            value.msv_type = "multiline_text";
+            value.Back();
+            Assert.Equal("string", value.msv_type);
+        }
     
         [Fact]
         public void TheOverheadCostsListTheirTypesAndRatesAndARateIsAddedAndDeletedButATypeWithoutItsTextIsRefused()

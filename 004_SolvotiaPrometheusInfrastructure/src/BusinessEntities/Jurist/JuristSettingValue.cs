@@ -474,6 +474,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
                 case "msv_description":
                     msv_description = (string)last.value;
                     break;
+                case "msv_type":
+                    msv_type = (string)last.value;
+                    break;
             }
             _old_values.RemoveAt(_old_values.Count - 1);
             _lock_history = false;
