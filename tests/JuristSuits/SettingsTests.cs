@@ -92,6 +92,13 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
             value.msv_type = "multiline_text";
             value.Back();
             Assert.Equal("string", value.msv_type);
+
+            // A type and a subcategory chosen in the value's editor each take two steps back: the id, then the object.
+            value.ValueType = new JuristSettingValueType { msvt_type = "decimal[10.2]", msvt_type_caption = "Число" };
+            value.SubCategory = new JuristSettingValueSubCategory { mssc_id = "writ_max", mssc_description = "Наибольшая цена" };
+            while (value.HistoryCount > 0)
+                value.Back();
+            Assert.Equal(new object[] { text, "string", company, "company" }, new object[] { value.ValueType, value.msv_type, value.SubCategory, value.msv_sub_category });
         }
     
         [Fact]

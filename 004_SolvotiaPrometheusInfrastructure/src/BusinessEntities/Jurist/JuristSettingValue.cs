@@ -156,9 +156,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
             get { return _value_type; }
             set
             {
-                // Works like SubCategory. Back has no case for "ValueType" or "SubCategory", so
-                // calling Back on such an entry only removes it from the history without restoring
-                // the value.
+                // Works like SubCategory.
                 if (!ReferenceEquals(value,_value_type))
                 {
                     _value_type = (JuristSettingValueType)SetHistory("ValueType", _value_type, value);
@@ -476,6 +474,13 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
                     break;
                 case "msv_type":
                     msv_type = (string)last.value;
+                    break;
+                // The object alone is restored: its id has an entry of its own.
+                case "SubCategory":
+                    _sub_category = (JuristSettingValueSubCategory)last.value;
+                    break;
+                case "ValueType":
+                    _value_type = (JuristSettingValueType)last.value;
                     break;
             }
             _old_values.RemoveAt(_old_values.Count - 1);
