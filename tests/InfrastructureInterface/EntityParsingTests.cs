@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Registers;
 using Solvotia.Prometheus.Infrastructure.Interface.Constants;
 using Xunit;
@@ -80,6 +84,22 @@ namespace Solvotia.Prometheus.Tests.InfrastructureInterface
             Assert.Equal(5L, type.AddressObjectTypeid);
             Assert.Equal(3L, type.AddressObjectLevelId);
             Assert.Equal("улица", type.Name);
+        }
+
+        [Fact]
+        public void EntitiesHoldingTheSameValuesAreEqualAndHashAlike()
+        {
+            // A copy of a group of filters holds the same values, so it is equal until one of them changes.
+            var group = new FiltersGroup { ReportTitleName = "Должники", DebtMin = 5000 };
+            var copy = (FiltersGroup)typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(group, null);
+            Assert.True(group.Equals(copy));
+            Assert.Equal(group.GetHashCode(), copy.GetHashCode());
+            copy.DebtMin = 6000;
+            Assert.False(group.Equals(copy));
+
+            // A subcategory without a second description is found in a set that holds an equal one.
+            var subCategories = new HashSet<JuristSettingValueSubCategory> { new JuristSettingValueSubCategory { mssc_id = "writ_max", mssc_description = "Наибольшая цена" } };
+            Assert.Contains(new JuristSettingValueSubCategory { mssc_id = "writ_max", mssc_description = "Наибольшая цена" }, subCategories);
         }
     }
 }
