@@ -13,6 +13,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Penalty;
 using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
 using Solvotia.Prometheus.JuristModule.Services;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Solvotia.Prometheus.Tests.InfrastructureUI;
 using Xunit;
 
@@ -123,6 +124,34 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
                 Assert.Equal("Мировой судья участка № 1" + Environment.NewLine + "Иванов И.И.", _pleaAccount.Rows[0]["judge_data"]);
                 Assert.Equal("Счёт", _pleaAccount.Rows[0]["bill_part"]);
                 Assert.StartsWith("12_", preview.Report.FileName);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = directory;
+            }
+        }
+
+        [Fact]
+        public void APleaIsShownOnScreenWithoutAPrinterButIsNotPrintedWithoutOne()
+        {
+            string directory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(PleaGeneratorService).Assembly.Location);
+            try
+            {
+                using (var dialogs = new DialogCloser())
+                {
+                    var preview = new PreviewControl();
+                    Suit suit = NewSuit(Suit.SuitTypeWritStatement, 1, 1, 0);
+                    var generator = NewGenerator(suit, preview);
+                    string[] judgeInfo = { "", "", "", "" };
+
+                    Assert.True(generator.PrintPlea(suit, false, judgeInfo, ESuitOutMode.somViewer));
+                    Assert.Equal(new[] { "WritStatement", "ChargePayment" }, preview.Report.Pages.Select(p => p.Name));
+                    Assert.Empty(dialogs.Texts);
+
+                    Assert.False(generator.PrintPlea(suit, false, judgeInfo, ESuitOutMode.somPrinter));
+                    Assert.Equal(new[] { "Не указан принтер!" }, dialogs.Texts);
+                }
             }
             finally
             {

@@ -575,9 +575,9 @@ namespace Solvotia.Prometheus.JuristModule.Services
             Cursor.Current = Cursors.WaitCursor;
             bool done = false;
             this.vSuit = pSuit;
-            // Printing or saving goes ahead in any mode other than on screen, and on screen only
-            // when a printer name is set; otherwise a warning is shown and false is returned.
-            if (suitOutMode != ESuitOutMode.somViewer || !string.IsNullOrEmpty(printerName))
+            // Showing on screen always goes ahead, and printing or saving only when a printer name
+            // (the folder for PDF files) is set; otherwise a warning is shown and false is returned.
+            if (suitOutMode == ESuitOutMode.somViewer || !string.IsNullOrEmpty(printerName))
                 try
                 {
                     // The data is taken as of now, and the meter-reading request table is never
