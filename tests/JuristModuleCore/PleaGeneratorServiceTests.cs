@@ -26,6 +26,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
     public class PleaGeneratorServiceTests
     {
         private readonly List<object[]> _chargePaymentCalls = new List<object[]>();
+        private readonly List<object[]> _requestTakingEvidenceCalls = new List<object[]>();
         private readonly DataTable _pleaAccount = new DataTable();
 
         private static Suit NewSuit(string suitType, int numerator, int denominator, decimal penalty)
@@ -62,7 +63,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
                     return table;
                 })
                 .On("GetPenaltyRegistersIntervalTableBySuit", args => new DataTable())
-                .On("GetRequestTakingEvidenceText", args => new DataTable());
+                .On("GetRequestTakingEvidenceText", args => { _requestTakingEvidenceCalls.Add(args); return new DataTable(); });
             var reports = new Fake<IReportService>()
                 .On("GetPleaAccountView", args => _pleaAccount)
                 .On("GetChargePayment", args => { _chargePaymentCalls.Add(args); return new DataTable(); })
@@ -152,6 +153,29 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
                     Assert.False(generator.PrintPlea(suit, false, judgeInfo, ESuitOutMode.somPrinter));
                     Assert.Equal(new[] { "Не указан принтер!" }, dialogs.Texts);
                 }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = directory;
+            }
+        }
+
+        [Fact]
+        public void APleaPrintedWithTheMeterReadingRequestGetsTheRequestsData()
+        {
+            string directory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(PleaGeneratorService).Assembly.Location);
+            try
+            {
+                var preview = new PreviewControl();
+                Suit suit = NewSuit(Suit.SuitTypeSuitStatement, 1, 1, 0);
+                var generator = NewGenerator(suit, preview);
+                generator.printerName = "Принтер";
+
+                Assert.True(generator.PrintPlea(suit, false, new[] { "", "", "", "" }, ESuitOutMode.somViewer, true));
+
+                Assert.Equal(new[] { "SuitStatement", "ChargePayment", "RequestTakingEvidence" }, preview.Report.Pages.Select(p => p.Name));
+                Assert.Equal(new object[] { 7L, 3L }, _requestTakingEvidenceCalls.Single().Take(2));
             }
             finally
             {

@@ -580,9 +580,9 @@ namespace Solvotia.Prometheus.JuristModule.Services
             if (suitOutMode == ESuitOutMode.somViewer || !string.IsNullOrEmpty(printerName))
                 try
                 {
-                    // The data is taken as of now, and the meter-reading request table is never
-                    // added here even when putRequestTakingEvidence is set.
-                    DataSet _DataSet = PrepareDataSet(UnionServices, DateTime.Now, false); //тут нужно взять все как есть!
+                    // The data is taken as of now, with the meter-reading request table when
+                    // putRequestTakingEvidence is set.
+                    DataSet _DataSet = PrepareDataSet(UnionServices, DateTime.Now, putRequestTakingEvidence); //тут нужно взять все как есть!
                     if (_DataSet != null)
                     {
                         /***** setting up judge data from suit *****/
