@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using FastReport.Preview;
 using Microsoft.Practices.CompositeUI;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
@@ -13,6 +14,7 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Penalty;
 using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
 using Solvotia.Prometheus.JuristModule.Services;
+using Solvotia.Prometheus.JuristModule.Views.PleaView;
 using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Solvotia.Prometheus.Tests.InfrastructureUI;
 using Xunit;
@@ -21,7 +23,8 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
 {
     /// <summary>
     /// What the plea generator hands to the plea report: the tables it gathers for a suit, under the names the
-    /// report's pages read, and the pages it keeps for the suit's type, share and penalty.
+    /// report's pages read, the pages it keeps for the suit's type, share and penalty, and the values a user changes in
+    /// those tables before printing.
     /// </summary>
     public class PleaGeneratorServiceTests
     {
@@ -180,6 +183,33 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
             finally
             {
                 Environment.CurrentDirectory = directory;
+            }
+        }
+
+        [Fact]
+        public void ManualValuesLeftWithoutSavingAreNotKeptInThePleasData()
+        {
+            var data = new DataSet();
+            DataTable common = data.Tables.Add("tCommon");
+            common.Columns.Add("judge_fio");
+            common.Rows.Add("Иванов И.И.");
+            using (var form = new Form())
+            {
+                var view = new PrePrintManualValuesView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.InitFromDataSet(data, null, new PleaViewPresenter { WorkItem = new WorkItem() });
+                var grid = (DataGridView)view.Controls.Find("dataGridView_ChangeParams_Account", true).Single();
+                // The grid edits a cell as soon as it is entered.
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Assert.True(grid.IsCurrentCellInEditMode);
+                grid.EditingControl.Text = "Петров П.П.";
+                Assert.True(grid.EndEdit());
+                Assert.Equal("Петров П.П.", common.Rows[0]["judge_fio"]);
+
+                ((Button)view.Controls.Find("button_cancelAndExit", true).Single()).PerformClick();
+
+                Assert.Equal(new object[] { "Иванов И.И." }, common.Rows[0].ItemArray);
             }
         }
     }

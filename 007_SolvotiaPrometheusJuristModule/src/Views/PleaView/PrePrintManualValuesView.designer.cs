@@ -54,6 +54,8 @@ namespace Solvotia.Prometheus.JuristModule.Views.PleaView
 			_currentViewName = EViewNames.None;
 			_reportViewer = reportViewer;
 			_manualDataSet = initialDs;
+			// The values as given are those that the cancel button returns to.
+			_manualDataSet.AcceptChanges();
 			listBox1.SelectedIndex = -1;
 			listBox1.SelectedIndex = 0;
 			_presenter = presenter;
@@ -296,6 +298,7 @@ namespace Solvotia.Prometheus.JuristModule.Views.PleaView
 
 		private void button_cancelAndExit_Click(object sender, EventArgs e)
 		{
+			_manualDataSet.RejectChanges();
 			_presenter.SwitchContent(ViewNames.ViewId(@"PleaView|Исковой пакет документов"), false);
 		}
 
