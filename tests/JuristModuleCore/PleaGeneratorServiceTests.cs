@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using FastReport.Preview;
 using Microsoft.Practices.CompositeUI;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
@@ -13,6 +14,8 @@ using Solvotia.Prometheus.Infrastructure.Interface.Services.Jurist;
 using Solvotia.Prometheus.Infrastructure.Interface.Services.Penalty;
 using IReportService = Solvotia.Prometheus.JuristModule.Interface.Services.IReportService;
 using Solvotia.Prometheus.JuristModule.Services;
+using Solvotia.Prometheus.JuristModule.Views.PleaView;
+using Solvotia.Prometheus.Tests.BillingCenterModuleCore;
 using Solvotia.Prometheus.Tests.InfrastructureUI;
 using Xunit;
 
@@ -20,11 +23,13 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
 {
     /// <summary>
     /// What the plea generator hands to the plea report: the tables it gathers for a suit, under the names the
-    /// report's pages read, and the pages it keeps for the suit's type, share and penalty.
+    /// report's pages read, the pages it keeps for the suit's type, share and penalty, and the values a user changes in
+    /// those tables before printing.
     /// </summary>
     public class PleaGeneratorServiceTests
     {
         private readonly List<object[]> _chargePaymentCalls = new List<object[]>();
+        private readonly List<object[]> _requestTakingEvidenceCalls = new List<object[]>();
         private readonly DataTable _pleaAccount = new DataTable();
 
         private static Suit NewSuit(string suitType, int numerator, int denominator, decimal penalty)
@@ -61,7 +66,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
                     return table;
                 })
                 .On("GetPenaltyRegistersIntervalTableBySuit", args => new DataTable())
-                .On("GetRequestTakingEvidenceText", args => new DataTable());
+                .On("GetRequestTakingEvidenceText", args => { _requestTakingEvidenceCalls.Add(args); return new DataTable(); });
             var reports = new Fake<IReportService>()
                 .On("GetPleaAccountView", args => _pleaAccount)
                 .On("GetChargePayment", args => { _chargePaymentCalls.Add(args); return new DataTable(); })
@@ -127,6 +132,84 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
             finally
             {
                 Environment.CurrentDirectory = directory;
+            }
+        }
+
+        [Fact]
+        public void APleaIsShownOnScreenWithoutAPrinterButIsNotPrintedWithoutOne()
+        {
+            string directory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(PleaGeneratorService).Assembly.Location);
+            try
+            {
+                using (var dialogs = new DialogCloser())
+                {
+                    var preview = new PreviewControl();
+                    Suit suit = NewSuit(Suit.SuitTypeWritStatement, 1, 1, 0);
+                    var generator = NewGenerator(suit, preview);
+                    string[] judgeInfo = { "", "", "", "" };
+
+                    Assert.True(generator.PrintPlea(suit, false, judgeInfo, ESuitOutMode.somViewer));
+                    Assert.Equal(new[] { "WritStatement", "ChargePayment" }, preview.Report.Pages.Select(p => p.Name));
+                    Assert.Empty(dialogs.Texts);
+
+                    Assert.False(generator.PrintPlea(suit, false, judgeInfo, ESuitOutMode.somPrinter));
+                    Assert.Equal(new[] { "Не указан принтер!" }, dialogs.Texts);
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = directory;
+            }
+        }
+
+        [Fact]
+        public void APleaPrintedWithTheMeterReadingRequestGetsTheRequestsData()
+        {
+            string directory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(PleaGeneratorService).Assembly.Location);
+            try
+            {
+                var preview = new PreviewControl();
+                Suit suit = NewSuit(Suit.SuitTypeSuitStatement, 1, 1, 0);
+                var generator = NewGenerator(suit, preview);
+                generator.printerName = "Принтер";
+
+                Assert.True(generator.PrintPlea(suit, false, new[] { "", "", "", "" }, ESuitOutMode.somViewer, true));
+
+                Assert.Equal(new[] { "SuitStatement", "ChargePayment", "RequestTakingEvidence" }, preview.Report.Pages.Select(p => p.Name));
+                Assert.Equal(new object[] { 7L, 3L }, _requestTakingEvidenceCalls.Single().Take(2));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = directory;
+            }
+        }
+
+        [Fact]
+        public void ManualValuesLeftWithoutSavingAreNotKeptInThePleasData()
+        {
+            var data = new DataSet();
+            DataTable common = data.Tables.Add("tCommon");
+            common.Columns.Add("judge_fio");
+            common.Rows.Add("Иванов И.И.");
+            using (var form = new Form())
+            {
+                var view = new PrePrintManualValuesView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.InitFromDataSet(data, null, new PleaViewPresenter { WorkItem = new WorkItem() });
+                var grid = (DataGridView)view.Controls.Find("dataGridView_ChangeParams_Account", true).Single();
+                // The grid edits a cell as soon as it is entered.
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Assert.True(grid.IsCurrentCellInEditMode);
+                grid.EditingControl.Text = "Петров П.П.";
+                Assert.True(grid.EndEdit());
+                Assert.Equal("Петров П.П.", common.Rows[0]["judge_fio"]);
+
+                ((Button)view.Controls.Find("button_cancelAndExit", true).Single()).PerformClick();
+
+                Assert.Equal(new object[] { "Иванов И.И." }, common.Rows[0].ItemArray);
             }
         }
     }

@@ -575,14 +575,14 @@ namespace Solvotia.Prometheus.JuristModule.Services
             Cursor.Current = Cursors.WaitCursor;
             bool done = false;
             this.vSuit = pSuit;
-            // Printing or saving goes ahead in any mode other than on screen, and on screen only
-            // when a printer name is set; otherwise a warning is shown and false is returned.
-            if (suitOutMode != ESuitOutMode.somViewer || !string.IsNullOrEmpty(printerName))
+            // Showing on screen always goes ahead, and printing or saving only when a printer name
+            // (the folder for PDF files) is set; otherwise a warning is shown and false is returned.
+            if (suitOutMode == ESuitOutMode.somViewer || !string.IsNullOrEmpty(printerName))
                 try
                 {
-                    // The data is taken as of now, and the meter-reading request table is never
-                    // added here even when putRequestTakingEvidence is set.
-                    DataSet _DataSet = PrepareDataSet(UnionServices, DateTime.Now, false); //тут нужно взять все как есть!
+                    // The data is taken as of now, with the meter-reading request table when
+                    // putRequestTakingEvidence is set.
+                    DataSet _DataSet = PrepareDataSet(UnionServices, DateTime.Now, putRequestTakingEvidence); //тут нужно взять все как есть!
                     if (_DataSet != null)
                     {
                         /***** setting up judge data from suit *****/
