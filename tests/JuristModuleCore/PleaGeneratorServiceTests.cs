@@ -136,7 +136,7 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
         }
 
         [Fact]
-        public void APleaIsShownOnScreenWithoutAPrinterButIsNotPrintedWithoutOne()
+        public void APleaIsShownOnScreenWithItsRequestPageWithoutAPrinterButIsNotPrintedWithoutOne()
         {
             string directory = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Path.GetDirectoryName(typeof(PleaGeneratorService).Assembly.Location);
@@ -145,40 +145,19 @@ namespace Solvotia.Prometheus.Tests.JuristModuleCore
                 using (var dialogs = new DialogCloser())
                 {
                     var preview = new PreviewControl();
-                    Suit suit = NewSuit(Suit.SuitTypeWritStatement, 1, 1, 0);
+                    Suit suit = NewSuit(Suit.SuitTypeSuitStatement, 1, 1, 0);
                     var generator = NewGenerator(suit, preview);
                     string[] judgeInfo = { "", "", "", "" };
 
-                    Assert.True(generator.PrintPlea(suit, false, judgeInfo, ESuitOutMode.somViewer));
-                    Assert.Equal(new[] { "WritStatement", "ChargePayment" }, preview.Report.Pages.Select(p => p.Name));
+                    // On screen no printer is needed, and the meter-reading request page gets its data.
+                    Assert.True(generator.PrintPlea(suit, false, judgeInfo, ESuitOutMode.somViewer, true));
+                    Assert.Equal(new[] { "SuitStatement", "ChargePayment", "RequestTakingEvidence" }, preview.Report.Pages.Select(p => p.Name));
+                    Assert.Equal(new object[] { 7L, 3L }, _requestTakingEvidenceCalls.Single().Take(2));
                     Assert.Empty(dialogs.Texts);
 
                     Assert.False(generator.PrintPlea(suit, false, judgeInfo, ESuitOutMode.somPrinter));
                     Assert.Equal(new[] { "Не указан принтер!" }, dialogs.Texts);
                 }
-            }
-            finally
-            {
-                Environment.CurrentDirectory = directory;
-            }
-        }
-
-        [Fact]
-        public void APleaPrintedWithTheMeterReadingRequestGetsTheRequestsData()
-        {
-            string directory = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(PleaGeneratorService).Assembly.Location);
-            try
-            {
-                var preview = new PreviewControl();
-                Suit suit = NewSuit(Suit.SuitTypeSuitStatement, 1, 1, 0);
-                var generator = NewGenerator(suit, preview);
-                generator.printerName = "Принтер";
-
-                Assert.True(generator.PrintPlea(suit, false, new[] { "", "", "", "" }, ESuitOutMode.somViewer, true));
-
-                Assert.Equal(new[] { "SuitStatement", "ChargePayment", "RequestTakingEvidence" }, preview.Report.Pages.Select(p => p.Name));
-                Assert.Equal(new object[] { 7L, 3L }, _requestTakingEvidenceCalls.Single().Take(2));
             }
             finally
             {
