@@ -40,6 +40,8 @@ namespace BrightIdeasSoftware
             public int GetHashCode(object obj) { return RuntimeHelpers.GetHashCode(obj); }
         }
 
+        // The collection as given (null before one is given and after ClearObjects); the list shows from objects.
+        private IEnumerable givenObjects;
         private IEnumerable objects = new ArrayList();
         private ArrayList filteredObjects = new ArrayList();
         private readonly Dictionary<object, CheckState> checkStates = new Dictionary<object, CheckState>(new ReferenceComparer());
@@ -157,7 +159,7 @@ namespace BrightIdeasSoftware
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public virtual IEnumerable Objects
         {
-            get { return objects; }
+            get { return givenObjects; }
             set { SetObjects(value); }
         }
 
@@ -199,6 +201,7 @@ namespace BrightIdeasSoftware
 
         public virtual void SetObjects(IEnumerable collection)
         {
+            givenObjects = collection;
             objects = collection ?? new ArrayList();
             checkStates.Clear();
             BuildList(false);
@@ -223,7 +226,7 @@ namespace BrightIdeasSoftware
         {
             ArrayList list = ObjectList();
             list.InsertRange(Math.Max(0, Math.Min(index, list.Count)), modelObjects);
-            objects = list;
+            givenObjects = objects = list;
             BuildList(true);
         }
 
@@ -240,7 +243,7 @@ namespace BrightIdeasSoftware
                 list.Remove(modelObject);
                 checkStates.Remove(modelObject);
             }
-            objects = list;
+            givenObjects = objects = list;
             BuildList(true);
         }
 

@@ -75,9 +75,9 @@ namespace Solvotia.Prometheus.JuristModule.ModuleDockingControls
 
         public void AddLine(ReservationToCourt Item)
         {
-            // The control holds a List<ReservationToCourt> once filled; a list that was never
-            // filled gives no list here and a new one is started.
-            List<ReservationToCourt> list = OldSearchResult as List<ReservationToCourt>;
+            // This only works while the control holds a List<ReservationToCourt>. Null covers a
+            // list that was never filled.
+            List<ReservationToCourt> list = (List<ReservationToCourt>) OldSearchResult;
             if (list == null)
             {
                 list = new List<ReservationToCourt>();
