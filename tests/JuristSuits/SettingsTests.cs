@@ -102,6 +102,23 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
         }
     
         [Fact]
+        public void ADecimalValueIsReadWithItsPointInACultureWhosePointIsADot()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var value = new JuristSettingValue { msv_type = "decimal[10.2]", msv_value = "12500.50" };
+                value.Parce();
+                Assert.Equal(12500.50m, value.left_value["value"]);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void TheOverheadCostsListTheirTypesAndRatesAndARateIsAddedAndDeletedButATypeWithoutItsTextIsRefused()
         {
             var dialogs = ScreenWorld.Run(world =>

@@ -274,10 +274,9 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
                                 {
                                     _left_value_precision = 2;
                                 }
-                                // The dot is replaced with a comma, so parsing assumes a culture
-                                // whose decimal separator is a comma. Otherwise it falls back to
-                                // 0.
-                                try { _left_value = Convert.ToDecimal(msv_value.Replace('.', ',')); }
+                                // A comma is read as the decimal point too, in any culture. Text
+                                // that does not convert falls back to 0.
+                                try { _left_value = Convert.ToDecimal(msv_value.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture); }
                                 catch { _left_value = (decimal)0; }
                                 break;
                             case "date":
@@ -332,7 +331,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
                                                 {
                                                     _left_value_precision = 2;
                                                 }
-                                                try { _left_value = Convert.ToDecimal(msv_value.Replace('.', ',')); }
+                                                try { _left_value = Convert.ToDecimal(msv_value.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture); }
                                                 catch { _left_value = (decimal)0; }
                                                 break;
                                             case "date":
@@ -377,7 +376,7 @@ namespace Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist
 												{
                                                     _right_value_precision = 2;
 												}
-                                                try { _right_value = Convert.ToDecimal(msv_slave_value.Replace('.', ',')); }
+                                                try { _right_value = Convert.ToDecimal(msv_slave_value.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture); }
 												catch { _right_value = (decimal)0; }
 												break;
 											case "date":
