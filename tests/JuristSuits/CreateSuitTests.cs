@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Solvotia.Prometheus.Infrastructure.Components;
+using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Common;
 using Solvotia.Prometheus.Infrastructure.Interface.BusinessEntities.Jurist;
 using Solvotia.Prometheus.Infrastructure.UI;
 using Solvotia.Prometheus.JuristModule.ModuleDockingControls;
@@ -17,10 +18,11 @@ using Xunit;
 namespace Solvotia.Prometheus.Tests.JuristSuits
 {
     /// <summary>
-    /// Юрист › Формирование исков (ручной режим) on DebtorWorld's account: a court order's statement over its free
-    /// months, its debt, penalty, duty, defendants and court taken from the account, a cost line's paid amount up to its
-    /// cost; then the same months refused, and the defendant's editor opened; a statement opened from the debtor's details
-    /// over months chosen there.
+    /// Юрист › Формирование исков (ручной режим) on DebtorWorld's account: a number whose account is not found leaves the
+    /// form empty; a court order's statement over its free months, its debt, penalty, duty, defendants and court taken
+    /// from the account, a cost line's paid amount up to its cost; then the same months refused, and the defendant's editor
+    /// opened, and the same months made over another service group; a statement opened from the debtor's details over
+    /// months chosen there.
     /// </summary>
     public class CreateSuitTests
     {
@@ -34,6 +36,11 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
                 var dialogs = ScreenWorld.Run(world =>
                 {
                     var screen = world.Open("SuitWorkItemController", "CreateSuitManualView");
+                    // An account opened today, whose number is not found, leaves the form empty: a month chosen calculates nothing.
+                    world.Scalar("INSERT INTO public.accounts (accountid, addressobjectid, opened) VALUES (3202, @p0, current_date)", DebtorWorld.Flat);
+                    ScreenWorld.Find<AccountPicker>(screen, "apAddress").AccountFullNumber = new AccountFullNumber(3202, 1, 1, "", "010320200001", null);
+                    ScreenWorld.Find<DateTimePicker>(screen, "dtPeriodBeg").Value = new DateTime(2023, 9, 1);
+                    Assert.Equal(0m, ScreenWorld.Find<NumericEdit>(screen, "numPenalty").Value);
                     ScreenWorld.Find<AccountPicker>(screen, "apAddress").SetByFullNumberId = "010320100001";
                     Application.DoEvents();
                     ScreenWorld.Find<ComboBox>(screen, "cbSuitType").SelectedIndex = 1;
@@ -79,8 +86,13 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
                     tree.SelectedNode = tree.Nodes[0];
                     ScreenWorld.Click(screen, "btOpenEditor");
                     Assert.Equal(new[] { "3211/CreateSuitManualViewOpen" }, heard);
+
+                    // A suit of another service group over the same months is no overlap.
+                    world.Scalar("UPDATE jurist.suits SET servicegroupid = 2 WHERE account_id = 3201");
+                    ScreenWorld.Click(screen, "btCheck");
+                    Assert.Equal(2L, world.Scalar("SELECT count(*) FROM jurist.suits WHERE account_id = 3201"));
                 });
-                Assert.Equal(new[] { "Выполнено" }, dialogs.Closed);
+                Assert.Equal(new[] { "Выполнено", "Выполнено" }, dialogs.Closed);
                 Assert.StartsWith("Заявление успешно создано (ID = ", dialogs.Texts[0]);
             }
         }

@@ -46,7 +46,7 @@ namespace Solvotia.Prometheus.Tests.JuristSuits
                 DELETE FROM registers.transaction_registers WHERE transactionregisterid IN (3201, 3202);
                 DELETE FROM public.flat_lodgers WHERE accountid = 3201;
                 DELETE FROM public.account_full_numbers WHERE accountid = 3201;
-                DELETE FROM public.accounts WHERE accountid = 3201;
+                DELETE FROM public.accounts WHERE accountid IN (3201, 3202);
                 DELETE FROM public.physical_persons WHERE physicalpersonid = 3211;");
         }
 

@@ -339,7 +339,7 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
             exists = false;
             NpgsqlCommand cmd = base
                 .GetSqlStringCommand("select exists( select true from jurist.suit_current s where" +
-                                     " (s.accountid = @p_accountid) " +
+                                     " (s.accountid = @p_accountid) and (s.servicegroupid = @p_servicegroupid) " +
                                      "and " +
                                      "((@p_start_month::date, @p_end_month::date) OVERLAPS ( s.paymentperiodstart, s.paymentperiodend )) " +
                                      "and " +
@@ -351,6 +351,12 @@ namespace Solvotia.Prometheus.Infrastructure.Library.Services.Jurist
                                                     ParameterName = "p_accountid",
                                                     NpgsqlDbType = NpgsqlDbType.Bigint,
                                                     Value = accountId
+                                                },
+                                            new NpgsqlParameter()
+                                                {
+                                                    ParameterName = "p_servicegroupid",
+                                                    NpgsqlDbType = NpgsqlDbType.Bigint,
+                                                    Value = serviceGroupId
                                                 },
                                             new NpgsqlParameter()
                                                 {

@@ -300,10 +300,12 @@ namespace Solvotia.Prometheus.JuristModule.Views.CreateSuitManualView
                 if (prevMode != CurrentViewMode.ViewMode)
                 {
                     // Passes through ControlsMode or ViewMode before SettingsMode. The first call
-                    // resets or fills the form; the second unlocks editing. From ViewMode this is
-                    // skipped, and only the account and region update.
+                    // resets or fills the form; the second unlocks editing, only for an account
+                    // that was found. From ViewMode this is skipped, and only the account and
+                    // region update.
                     SetCurrentViewMode(_account == null ? CurrentViewMode.ControlsMode : CurrentViewMode.ViewMode);
-                    SetCurrentViewMode(CurrentViewMode.SettingsMode);
+                    if (_account != null)
+                        SetCurrentViewMode(CurrentViewMode.SettingsMode);
                 }
 
                 // Скажем контролу о регионе тепла
